@@ -1,0 +1,245 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace App.MasterData
+{
+    // マスターデータの実体
+    public partial class Story {
+        // エピソード別に記録するための辞書
+        static Dictionary<int, List<Story>> recordsByEpisode;
+        /// <summary>
+        /// The backing fields are set only through the private setters, which makes each record
+        /// read-only outside this class after it is built.
+        /// </summary>
+        MasterEnum.Story id_;
+        int value_;
+        int episode_;
+        int seqNumber_;
+        MasterEnum.StoryCmd command_;
+        MasterEnum.Person speaker_;
+        Lstring message_;
+        int numParam_;
+        int numParam2_;
+        MasterEnum.Effect effectID_;
+        MasterEnum.SoundEffect seID_;
+        static bool _RuntimeInitializeOnLoadMethod;
+        public Story(
+        MasterEnum.Story id,
+        int value,
+        int episode,
+        int seqNumber,
+        MasterEnum.StoryCmd command,
+        MasterEnum.Person speaker,
+        Lstring message,
+        int numParam,
+        int numParam2,
+        MasterEnum.Effect effectID,
+        MasterEnum.SoundEffect seID)
+        {
+            this.id = id;
+            this.value = value;
+            this.episode = episode;
+            this.seqNumber = seqNumber;
+            this.command = command;
+            this.speaker = speaker;
+            this.message = message;
+            this.numParam = numParam;
+            this.numParam2 = numParam2;
+            this.effectID = effectID;
+            this.seID = seID;
+        }
+
+        /// <summary>
+        /// The output leaves out speaker, message, numParam2, the effect and the sound, so two
+        /// different rows can print the same text.
+        /// </summary>
+        public override string ToString()
+        {
+            return string.Format( "id:{0}({1}), epi:{2}, seq:{3}, cmd:{4}, para:{5}",
+                id, value, episode, seqNumber, command, numParam );
+        }
+
+        /// <summary>
+        /// Returns the cached list itself, so a caller that modifies it changes what every later
+        /// Select returns. An episode with no rows, or one requested before Preprocess has run,
+        /// gets a new empty list and never null.
+        /// </summary>
+        public static List<Story> Select( MasterEnum.Episode episode )
+        {
+            List<Story> recordList;
+            if( recordsByEpisode.TryGetValue( (int)episode, out recordList ) )
+            {
+                return recordList;
+            }
+            return new List<Story>();
+        }
+
+        /// <summary>
+        /// Rebuilds the per-episode lists from _recoards. Clearing first means a repeated call does
+        /// not append duplicate rows to existing lists.
+        /// </summary>
+        public static void Preprocess()
+        {
+            recordsByEpisode.Clear();
+            for( int i = 0; i < recoards.Length; i++ )
+            {
+                Story storyData = recoards[i];
+                // The Invalid row at index 0 is a placeholder. It stays reachable through
+                // Select(id), but it is kept out of every episode list.
+                if( storyData.id == MasterEnum.Story.Invalid )
+                {
+                    continue;
+                }
+
+                List<Story> recordList;
+                if( !recordsByEpisode.TryGetValue( storyData.episode, out recordList ) )
+                {
+                    recordList = new List<Story>();
+                    recordsByEpisode.Add( storyData.episode, recordList );
+                }
+                recordList.Add( storyData );
+            }
+
+            foreach( var kv in recordsByEpisode )
+            {
+                // EpisodeがEpisodeマスターの中に定義されているか調べる
+                if( Episode.Select( (MasterEnum.Episode)kv.Key ) == null )
+                {
+                    Debug.LogErrorFormat( "StoryMasterのEpisode:{0}がEpisodeマスターに定義されていません", kv.Key );
+                    // This leaves the whole foreach, so after the first undefined episode no later
+                    // episode is checked at all.
+                    break;
+                }
+
+                // seqNumberが連番になっているか調べる
+                var storyList = kv.Value;
+                // Numbering must start at 1 with no gaps or repeats. For rows 1, 2, 4 the error
+                // names seqNumber 4.
+                int expectedSeqNum = 1;
+                for( int i = 0; i < storyList.Count; i++ )
+                {
+                    if( storyList[i].seqNumber != expectedSeqNum++ )
+                    {
+                        Debug.LogErrorFormat( "StoryMasterのEpisode:{0}のseqNumberが1から始まる連番になっていません。 seqNumber:{1}を確認してください", storyList[i].episode, storyList[i].seqNumber );
+                        // Only the first break in numbering is reported for each episode. The
+                        // other episodes are still checked.
+                        break;
+                    }
+                }
+            }
+        }
+
+        #region アクセサー
+        public static Story[] recoards { get { return _recoards; } }
+        public MasterEnum.Story id { get { return id_; } private set { id_ = value; } }
+        public int value { get { return value_; } private set { value_ = value; } }
+        public int episode { get { return episode_; } private set { episode_ = value; } }
+        public int seqNumber { get { return seqNumber_; } private set { seqNumber_ = value; } }
+        public MasterEnum.StoryCmd command { get { return command_; } private set { command_ = value; } }
+        public MasterEnum.Person speaker { get { return speaker_; } private set { speaker_ = value; } }
+        public Lstring message { get { return message_; } private set { message_ = value; } }
+        public int numParam { get { return numParam_; } private set { numParam_ = value; } }
+        public int numParam2 { get { return numParam2_; } private set { numParam2_ = value; } }
+        public MasterEnum.Effect effectID { get { return effectID_; } private set { effectID_ = value; } }
+        public MasterEnum.SoundEffect seID { get { return seID_; } private set { seID_ = value; } }
+        #endregion アクセサー
+
+        #region レコード
+        /// <summary>
+        /// Rows for one episode must stay together in ascending seqNumber order, because Preprocess
+        /// groups them in array order and checks numbering in that order. For example, episode 10
+        /// runs seq 1 to 8, then episode 11 restarts at 1 and runs to 5.
+        /// </summary>
+        static readonly Story[] _recoards =
+        {
+            new Story( MasterEnum.Story.Invalid, 0, 0, 0, MasterEnum.StoryCmd.Welcome, MasterEnum.Person.Invalid, null, 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP1_01, 1, 10, 1, MasterEnum.StoryCmd.None, MasterEnum.Person.Player, LstringMaster.StoryDic[78], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP1_02, 2, 10, 2, MasterEnum.StoryCmd.None, MasterEnum.Person.Student1, LstringMaster.StoryDic[79], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP1_03, 3, 10, 3, MasterEnum.StoryCmd.None, MasterEnum.Person.Student2, LstringMaster.StoryDic[80], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP1_04, 4, 10, 4, MasterEnum.StoryCmd.None, MasterEnum.Person.Player, LstringMaster.StoryDic[81], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP1_05, 5, 10, 5, MasterEnum.StoryCmd.None, MasterEnum.Person.Student1, LstringMaster.StoryDic[82], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP1_06, 6, 10, 6, MasterEnum.StoryCmd.None, MasterEnum.Person.Student2, LstringMaster.StoryDic[83], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP1_07, 7, 10, 7, MasterEnum.StoryCmd.None, MasterEnum.Person.Student2, LstringMaster.StoryDic[84], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP1_08, 8, 10, 8, MasterEnum.StoryCmd.Stop, MasterEnum.Person.Student2, LstringMaster.StoryDic[85], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP1_09, 9, 11, 1, MasterEnum.StoryCmd.None, MasterEnum.Person.Student1, LstringMaster.StoryDic[86], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP1_10, 10, 11, 2, MasterEnum.StoryCmd.None, MasterEnum.Person.Student2, LstringMaster.StoryDic[87], 0, 0, MasterEnum.Effect.EffectIn, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP1_11, 11, 11, 3, MasterEnum.StoryCmd.None, MasterEnum.Person.Player, LstringMaster.StoryDic[88], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP1_12, 12, 11, 4, MasterEnum.StoryCmd.None, MasterEnum.Person.Student2, LstringMaster.StoryDic[89], 0, 0, MasterEnum.Effect.EffectOut, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP1_13, 13, 11, 5, MasterEnum.StoryCmd.Stop, MasterEnum.Person.Player, LstringMaster.StoryDic[90], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP2_01, 14, 13, 1, MasterEnum.StoryCmd.Stop, MasterEnum.Person.Student1, LstringMaster.StoryDic[24], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP3_01, 15, 15, 1, MasterEnum.StoryCmd.None, MasterEnum.Person.Player, LstringMaster.StoryDic[16], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP3_02, 16, 15, 2, MasterEnum.StoryCmd.None, MasterEnum.Person.Student1, LstringMaster.StoryDic[128], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Play ),
+            new Story( MasterEnum.Story.EP3_03, 17, 15, 3, MasterEnum.StoryCmd.None, MasterEnum.Person.Student2, LstringMaster.StoryDic[129], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.EP4_01, 18, 16, 1, MasterEnum.StoryCmd.Stop, MasterEnum.Person.Student2, LstringMaster.StoryDic[127], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+        };
+        #endregion レコード
+
+        #region インデックス辞書
+        /// <summary>
+        /// Keys are array positions, and Select(id) looks up (int)id, so a record is found only
+        /// when its enum's integer value equals its position in _recoards. Adding a record means
+        /// adding an entry here at the same index. This initializer reads _recoards, so it must
+        /// stay below that field: static initializers in one file run in textual order, and an
+        /// earlier position would see a null array.
+        /// </summary>
+        static readonly Dictionary<int,Story> _keymap = new Dictionary<int,Story>
+        {
+            { 0, _recoards[0] },
+            { 1, _recoards[1] },
+            { 2, _recoards[2] },
+            { 3, _recoards[3] },
+            { 4, _recoards[4] },
+            { 5, _recoards[5] },
+            { 6, _recoards[6] },
+            { 7, _recoards[7] },
+            { 8, _recoards[8] },
+            { 9, _recoards[9] },
+            { 10, _recoards[10] },
+            { 11, _recoards[11] },
+            { 12, _recoards[12] },
+            { 13, _recoards[13] },
+            { 14, _recoards[14] },
+            { 15, _recoards[15] },
+            { 16, _recoards[16] },
+            { 17, _recoards[17] },
+            { 18, _recoards[18] },
+        };
+
+        /// <summary>
+        /// Returns null for an id that has no entry in the index.
+        /// </summary>
+        public static Story Select( MasterEnum.Story id )
+        {
+            Story ret;
+            return _keymap.TryGetValue( (int)id, out ret ) ? ret : null;
+        }
+        #endregion インデックス辞書
+
+        // 参照を柔軟に管理する為、必ずInitializeされるRuntimeInitializeOnLoadMethodAttribute経由にしておく
+        [RuntimeInitializeOnLoadMethod( RuntimeInitializeLoadType.BeforeSceneLoad )]
+        static void RuntimeInitializeOnLoadMethod()
+        {
+            // Unity calls this before the first scene loads. The flag makes sure SetLanguage is
+            // registered only once, so a language change is not applied twice.
+            if( _RuntimeInitializeOnLoadMethod )
+            {	// 既に登録済みなら何もしない
+                return;
+            }
+            _RuntimeInitializeOnLoadMethod = true;
+            MasterDataExtension.AddSetLanguageDelegate( SetLanguage );
+        }
+
+        /// <summary>
+        /// Switches the text of every row in place, including the placeholder row. All Story
+        /// instances share these message objects, so the change is visible through both lookups
+        /// right away.
+        /// </summary>
+        public static void SetLanguage( Language lang )
+        {
+            for( int i = 0; i < _recoards.Length; i++ )
+            {
+                _recoards[i].message_.ChangeLanguage( lang );
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class GradenInventory_Footer : MonoBehaviour
+{
+    GameObject[] obj;
+    int isShowBanner;
+    bool judge;
+    // Start is called before the first frame update
+    void Start()
+    {
+        if (PlayerPrefs.HasKey("showBanner"))
+        {
+            isShowBanner = PlayerPrefs.GetInt("showBanner");
+            judge = true;
+        }
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (judge && isShowBanner == 1 && gameObject.activeSelf)
+        {
+            obj = FindObjectsOfType(typeof(GameObject)) as GameObject[];
+            foreach (var obj_temp in obj)
+            {
+                if (obj_temp.name == "Footer")
+                {
+                    // Same lookup as the other footer scripts, but hides the nested child.
+                    obj_temp.transform.GetChild(0).GetChild(0).GetChild(0).gameObject.SetActive(false);
+                }
+            }
+        }
+    }
+}
