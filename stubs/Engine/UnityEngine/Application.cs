@@ -1,0 +1,164 @@
+// Stand-in for UnityEngine.Application (engine): data folders named by GAME_DATA_PATH / GAME_CACHE_PATH, version, platform, log events.
+using System;
+using System.IO;
+
+namespace UnityEngine
+{
+	public static class Application
+	{
+		public delegate void LogCallback(string condition, string stackTrace, LogType type);
+
+		public static event LogCallback logMessageReceived;
+		public static event LogCallback logMessageReceivedThreaded;
+
+		public static string persistentDataPath
+		{
+			get { return Folder("GAME_DATA_PATH", Path.Combine(Directory.GetCurrentDirectory(), "gamedata")); }
+		}
+
+		public static string temporaryCachePath
+		{
+			get { return Folder("GAME_CACHE_PATH", Path.Combine(persistentDataPath, "cache")); }
+		}
+
+		public static string dataPath
+		{
+			get { return Directory.GetCurrentDirectory(); }
+		}
+
+		public static string streamingAssetsPath
+		{
+			get { return Path.Combine(dataPath, "StreamingAssets"); }
+		}
+
+		static string Folder(string variable, string fallback)
+		{
+			string path = Environment.GetEnvironmentVariable(variable);
+			path = Path.GetFullPath(string.IsNullOrEmpty(path) ? fallback : path);
+			Directory.CreateDirectory(path);
+			return path;
+		}
+
+		public static string version
+		{
+			get { return "1.0.0"; }
+		}
+
+		public static string identifier
+		{
+			get { return "com.example.game"; }
+		}
+
+		public static string productName
+		{
+			get { return "Game"; }
+		}
+
+		public static string unityVersion
+		{
+			get { return "2019.4.0f1"; }
+		}
+
+		public static RuntimePlatform platform
+		{
+			get { return RuntimePlatform.LinuxPlayer; }
+		}
+
+		public static bool isEditor
+		{
+			get { return false; }
+		}
+
+		public static bool isPlaying
+		{
+			get { return true; }
+		}
+
+		public static bool isMobilePlatform
+		{
+			get { return false; }
+		}
+
+		public static SystemLanguage systemLanguage
+		{
+			get { return SystemLanguage.English; }
+		}
+
+		public static NetworkReachability internetReachability
+		{
+			get { return NetworkReachability.ReachableViaLocalAreaNetwork; }
+		}
+
+		public static int targetFrameRate { get; set; } = -1;
+
+		public static bool runInBackground { get; set; }
+
+		public static bool isQuitting { get; private set; }
+
+		public static void OpenURL(string url)
+		{
+			Console.WriteLine("OpenURL " + url);
+		}
+
+		public static void Quit()
+		{
+			if (!isQuitting)
+			{
+				isQuitting = true;
+				foreach (MonoBehaviour mb in StandIn.Runtime.Behaviours.ToArray())
+				{
+					if (mb != null)
+					{
+						StandIn.Messages.Call(mb, "OnApplicationQuit");
+					}
+				}
+			}
+		}
+
+		internal static void RaiseLog(string condition, string stackTrace, LogType type)
+		{
+			logMessageReceived?.Invoke(condition, stackTrace, type);
+			logMessageReceivedThreaded?.Invoke(condition, stackTrace, type);
+		}
+
+		internal static void ResetEvents()
+		{
+			logMessageReceived = null;
+			logMessageReceivedThreaded = null;
+			isQuitting = false;
+		}
+	}
+
+	public enum RuntimePlatform
+	{
+		OSXEditor = 0,
+		OSXPlayer = 1,
+		WindowsPlayer = 2,
+		WindowsEditor = 7,
+		IPhonePlayer = 8,
+		Android = 11,
+		LinuxPlayer = 13,
+		LinuxEditor = 16
+	}
+
+	public enum NetworkReachability
+	{
+		NotReachable,
+		ReachableViaCarrierDataNetwork,
+		ReachableViaLocalAreaNetwork
+	}
+
+	public enum SystemLanguage
+	{
+		Chinese = 6,
+		English = 10,
+		French = 14,
+		German = 15,
+		Japanese = 22,
+		Korean = 23,
+		Spanish = 34,
+		ChineseSimplified = 40,
+		ChineseTraditional = 41,
+		Unknown = 42
+	}
+}

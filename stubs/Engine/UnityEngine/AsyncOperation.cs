@@ -1,0 +1,56 @@
+// Stand-in for UnityEngine.AsyncOperation and UnityEngine.ResourceRequest (engine).
+using System;
+
+namespace UnityEngine
+{
+	public class AsyncOperation : YieldInstruction
+	{
+		Action<AsyncOperation> _completed;
+
+		public bool isDone { get; private set; }
+
+		public float progress { get; internal set; }
+
+		public bool allowSceneActivation { get; set; } = true;
+
+		public int priority { get; set; }
+
+		public event Action<AsyncOperation> completed
+		{
+			add
+			{
+				if (isDone)
+				{
+					value(this);
+				}
+				else
+				{
+					_completed += value;
+				}
+			}
+			remove
+			{
+				_completed -= value;
+			}
+		}
+
+		internal void Complete()
+		{
+			progress = 1f;
+			isDone = true;
+			Action<AsyncOperation> c = _completed;
+			_completed = null;
+			c?.Invoke(this);
+		}
+	}
+
+	public class ResourceRequest : AsyncOperation
+	{
+		internal Object _asset;
+
+		public Object asset
+		{
+			get { return _asset; }
+		}
+	}
+}

@@ -1,0 +1,131 @@
+// Stand-in for UnityEngine.Events (engine): UnityAction and UnityEvent with runtime listeners.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+	public delegate void UnityAction();
+
+	public delegate void UnityAction<T0>(T0 arg0);
+
+	public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
+
+	public delegate void UnityAction<T0, T1, T2>(T0 arg0, T1 arg1, T2 arg2);
+
+	[Serializable]
+	public abstract class UnityEventBase
+	{
+		internal List<Delegate> _listeners = new List<Delegate>();
+
+		public void RemoveAllListeners()
+		{
+			_listeners.Clear();
+		}
+
+		public int GetPersistentEventCount()
+		{
+			return 0;
+		}
+
+		internal void AddDelegate(Delegate call)
+		{
+			if (call != null)
+			{
+				_listeners.Add(call);
+			}
+		}
+
+		internal void RemoveDelegate(Delegate call)
+		{
+			_listeners.Remove(call);
+		}
+	}
+
+	[Serializable]
+	public class UnityEvent : UnityEventBase
+	{
+		public void AddListener(UnityAction call)
+		{
+			AddDelegate(call);
+		}
+
+		public void RemoveListener(UnityAction call)
+		{
+			RemoveDelegate(call);
+		}
+
+		public void Invoke()
+		{
+			foreach (Delegate d in _listeners.ToArray())
+			{
+				((UnityAction)d)();
+			}
+		}
+	}
+
+	[Serializable]
+	public class UnityEvent<T0> : UnityEventBase
+	{
+		public void AddListener(UnityAction<T0> call)
+		{
+			AddDelegate(call);
+		}
+
+		public void RemoveListener(UnityAction<T0> call)
+		{
+			RemoveDelegate(call);
+		}
+
+		public void Invoke(T0 arg0)
+		{
+			foreach (Delegate d in _listeners.ToArray())
+			{
+				((UnityAction<T0>)d)(arg0);
+			}
+		}
+	}
+
+	[Serializable]
+	public class UnityEvent<T0, T1> : UnityEventBase
+	{
+		public void AddListener(UnityAction<T0, T1> call)
+		{
+			AddDelegate(call);
+		}
+
+		public void RemoveListener(UnityAction<T0, T1> call)
+		{
+			RemoveDelegate(call);
+		}
+
+		public void Invoke(T0 arg0, T1 arg1)
+		{
+			foreach (Delegate d in _listeners.ToArray())
+			{
+				((UnityAction<T0, T1>)d)(arg0, arg1);
+			}
+		}
+	}
+
+	[Serializable]
+	public class UnityEvent<T0, T1, T2> : UnityEventBase
+	{
+		public void AddListener(UnityAction<T0, T1, T2> call)
+		{
+			AddDelegate(call);
+		}
+
+		public void RemoveListener(UnityAction<T0, T1, T2> call)
+		{
+			RemoveDelegate(call);
+		}
+
+		public void Invoke(T0 arg0, T1 arg1, T2 arg2)
+		{
+			foreach (Delegate d in _listeners.ToArray())
+			{
+				((UnityAction<T0, T1, T2>)d)(arg0, arg1, arg2);
+			}
+		}
+	}
+}

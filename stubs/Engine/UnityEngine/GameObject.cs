@@ -1,0 +1,397 @@
+// Stand-in for UnityEngine.GameObject (engine): components, activation, lookups.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
+
+namespace UnityEngine
+{
+	public sealed class GameObject : Object
+	{
+		internal readonly List<Component> _components = new List<Component>();
+		internal RectTransform _transform;
+		internal SceneData _scene;
+		internal bool _activeSelf = true;
+		internal bool _wasActive;
+		internal bool _blank;
+		internal bool _wired;
+		internal bool _asset;
+		string _tag = "Untagged";
+
+		public GameObject() : this("New Game Object")
+		{
+		}
+
+		public GameObject(string name) : this(name, null)
+		{
+		}
+
+		public GameObject(string name, params Type[] components)
+		{
+			base.name = name;
+			Component._pendingOwner = this;
+			_transform = new RectTransform();
+			_components.Add(_transform);
+			Runtime.OnCreated(this);
+			if (components != null)
+			{
+				foreach (Type t in components)
+				{
+					AddComponent(t);
+				}
+			}
+		}
+
+		public Transform transform
+		{
+			get { return _transform; }
+		}
+
+		public GameObject gameObject
+		{
+			get { return this; }
+		}
+
+		public int layer { get; set; }
+
+		public bool isStatic { get; set; }
+
+		public string tag
+		{
+			get { return _tag; }
+			set { _tag = value; }
+		}
+
+		public bool CompareTag(string tag)
+		{
+			return _tag == tag;
+		}
+
+		public Scene scene
+		{
+			get
+			{
+				GameObject root = _transform.root.gameObject;
+				return new Scene(root._scene);
+			}
+		}
+
+		public bool activeSelf
+		{
+			get { return _activeSelf; }
+		}
+
+		public bool activeInHierarchy
+		{
+			get
+			{
+				if (!_activeSelf || _destroyed)
+				{
+					return false;
+				}
+				Transform p = _transform.parent;
+				if (p == null)
+				{
+					return _scene != null && _scene.loaded;
+				}
+				return p.gameObject.activeInHierarchy;
+			}
+		}
+
+		public void SetActive(bool value)
+		{
+			if (_activeSelf != value)
+			{
+				_activeSelf = value;
+				Runtime.Refresh(this);
+			}
+		}
+
+		public T AddComponent<T>() where T : Component
+		{
+			return (T)AddComponent(typeof(T));
+		}
+
+		public Component AddComponent(Type componentType)
+		{
+			if (componentType == typeof(Transform) || componentType == typeof(RectTransform))
+			{
+				return _transform;
+			}
+			if (componentType.IsAbstract || !typeof(Component).IsAssignableFrom(componentType))
+			{
+				Debug.LogError("AddComponent: cannot add " + componentType.Name + " to " + name);
+				return null;
+			}
+			foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
+			{
+				foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
+				{
+					if (t != null && !t.IsAbstract && GetComponent(t) == null)
+					{
+						AddComponent(t);
+					}
+				}
+			}
+			Component c;
+			Component._pendingOwner = this;
+			try
+			{
+				c = (Component)Activator.CreateInstance(componentType, true);
+			}
+			catch (TargetInvocationException e)
+			{
+				Debug.LogException(e.InnerException);
+				return null;
+			}
+			finally
+			{
+				Component._pendingOwner = null;
+			}
+			c._gameObject = this;
+			_components.Add(c);
+			Runtime.OnComponentAdded(c);
+			return c;
+		}
+
+		public T GetComponent<T>()
+		{
+			object c = GetComponent(typeof(T));
+			return c == null ? default(T) : (T)c;
+		}
+
+		public Component GetComponent(Type type)
+		{
+			foreach (Component c in _components)
+			{
+				if (type.IsInstanceOfType(c) && !c._destroyed)
+				{
+					return c;
+				}
+			}
+			if (_blank && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
+			{
+				return AddComponent(type);
+			}
+			return null;
+		}
+
+		public Component GetComponent(string type)
+		{
+			foreach (Component c in _components)
+			{
+				if (c.GetType().Name == type && !c._destroyed)
+				{
+					return c;
+				}
+			}
+			return null;
+		}
+
+		public bool TryGetComponent<T>(out T component)
+		{
+			component = GetComponent<T>();
+			return component != null;
+		}
+
+		public T[] GetComponents<T>()
+		{
+			List<T> list = new List<T>();
+			GetComponents(list);
+			return list.ToArray();
+		}
+
+		public void GetComponents<T>(List<T> results)
+		{
+			results.Clear();
+			foreach (Component c in _components)
+			{
+				if (c is T && !c._destroyed)
+				{
+					results.Add((T)(object)c);
+				}
+			}
+		}
+
+		public Component[] GetComponents(Type type)
+		{
+			List<Component> list = new List<Component>();
+			foreach (Component c in _components)
+			{
+				if (type.IsInstanceOfType(c) && !c._destroyed)
+				{
+					list.Add(c);
+				}
+			}
+			return list.ToArray();
+		}
+
+		public T GetComponentInChildren<T>()
+		{
+			return GetComponentInChildren<T>(false);
+		}
+
+		public T GetComponentInChildren<T>(bool includeInactive)
+		{
+			object c = GetComponentInChildren(typeof(T), includeInactive);
+			return c == null ? default(T) : (T)c;
+		}
+
+		public Component GetComponentInChildren(Type type)
+		{
+			return GetComponentInChildren(type, false);
+		}
+
+		public Component GetComponentInChildren(Type type, bool includeInactive)
+		{
+			foreach (Component c in Walk(type, includeInactive))
+			{
+				return c;
+			}
+			return null;
+		}
+
+		public T[] GetComponentsInChildren<T>()
+		{
+			return GetComponentsInChildren<T>(false);
+		}
+
+		public T[] GetComponentsInChildren<T>(bool includeInactive)
+		{
+			List<T> list = new List<T>();
+			GetComponentsInChildren(includeInactive, list);
+			return list.ToArray();
+		}
+
+		public void GetComponentsInChildren<T>(bool includeInactive, List<T> results)
+		{
+			results.Clear();
+			foreach (Component c in Walk(typeof(T), includeInactive))
+			{
+				results.Add((T)(object)c);
+			}
+		}
+
+		public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
+		{
+			return new List<Component>(Walk(type, includeInactive)).ToArray();
+		}
+
+		IEnumerable<Component> Walk(Type type, bool includeInactive)
+		{
+			if (!includeInactive && !_activeSelf)
+			{
+				yield break;
+			}
+			foreach (Component c in _components.ToArray())
+			{
+				if (type.IsInstanceOfType(c) && !c._destroyed)
+				{
+					yield return c;
+				}
+			}
+			foreach (Transform child in _transform._children.ToArray())
+			{
+				foreach (Component c in child._gameObject.Walk(type, includeInactive))
+				{
+					yield return c;
+				}
+			}
+		}
+
+		public T GetComponentInParent<T>()
+		{
+			object c = GetComponentInParent(typeof(T));
+			return c == null ? default(T) : (T)c;
+		}
+
+		public Component GetComponentInParent(Type type)
+		{
+			for (Transform t = _transform; t != null; t = t.parent)
+			{
+				foreach (Component c in t._gameObject._components)
+				{
+					if (type.IsInstanceOfType(c) && !c._destroyed)
+					{
+						return c;
+					}
+				}
+			}
+			return null;
+		}
+
+		public T[] GetComponentsInParent<T>(bool includeInactive = false)
+		{
+			List<T> list = new List<T>();
+			for (Transform t = _transform; t != null; t = t.parent)
+			{
+				if (!includeInactive && !t._gameObject.activeInHierarchy && !t._gameObject._asset)
+				{
+					continue;
+				}
+				foreach (Component c in t._gameObject._components)
+				{
+					if (c is T && !c._destroyed)
+					{
+						list.Add((T)(object)c);
+					}
+				}
+			}
+			return list.ToArray();
+		}
+
+		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+		{
+			bool found = false;
+			foreach (Component c in _components.ToArray())
+			{
+				if (c is MonoBehaviour mb && Messages.CallNamed(mb, methodName, value))
+				{
+					found = true;
+				}
+			}
+			if (!found && options == SendMessageOptions.RequireReceiver)
+			{
+				Debug.LogError("SendMessage " + methodName + " has no receiver!");
+			}
+		}
+
+		public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+		{
+			foreach (Component c in Walk(typeof(MonoBehaviour), false))
+			{
+				Messages.CallNamed((MonoBehaviour)c, methodName, parameter);
+			}
+		}
+
+		public static GameObject Find(string name)
+		{
+			return Runtime.FindGameObject(name);
+		}
+
+		public static GameObject FindWithTag(string tag)
+		{
+			return FindGameObjectWithTag(tag);
+		}
+
+		public static GameObject FindGameObjectWithTag(string tag)
+		{
+			GameObject[] all = FindGameObjectsWithTag(tag);
+			return all.Length > 0 ? all[0] : null;
+		}
+
+		public static GameObject[] FindGameObjectsWithTag(string tag)
+		{
+			List<GameObject> list = new List<GameObject>();
+			foreach (GameObject go in Runtime.LiveObjects())
+			{
+				if (go.activeInHierarchy && go._tag == tag)
+				{
+					list.Add(go);
+				}
+			}
+			return list.ToArray();
+		}
+	}
+}

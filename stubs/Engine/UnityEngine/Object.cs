@@ -1,0 +1,189 @@
+// Stand-in for UnityEngine.Object (engine): identity, destroyed-equals-null, Destroy, Instantiate, Find.
+using System;
+using System.Collections.Generic;
+using UnityEngine.StandIn;
+
+namespace UnityEngine
+{
+	public class Object
+	{
+		static int _nextId;
+		readonly int _id = ++_nextId;
+		string _name;
+		internal bool _destroyed;
+
+		public virtual string name
+		{
+			get { return _name ?? ""; }
+			set { _name = value; }
+		}
+
+		public HideFlags hideFlags { get; set; }
+
+		public int GetInstanceID()
+		{
+			return _id;
+		}
+
+		public override string ToString()
+		{
+			return name + " (" + GetType().FullName + ")";
+		}
+
+		public override bool Equals(object other)
+		{
+			if (other != null && !(other is Object))
+			{
+				return false;
+			}
+			return this == (Object)other;
+		}
+
+		public override int GetHashCode()
+		{
+			return _id;
+		}
+
+		static bool IsNull(Object o)
+		{
+			return (object)o == null || o._destroyed;
+		}
+
+		public static bool operator ==(Object a, Object b)
+		{
+			bool an = IsNull(a), bn = IsNull(b);
+			if (an || bn)
+			{
+				return an && bn;
+			}
+			return ReferenceEquals(a, b);
+		}
+
+		public static bool operator !=(Object a, Object b)
+		{
+			return !(a == b);
+		}
+
+		public static implicit operator bool(Object o)
+		{
+			return !IsNull(o);
+		}
+
+		public static void Destroy(Object obj)
+		{
+			Runtime.Destroy(obj, 0f);
+		}
+
+		public static void Destroy(Object obj, float t)
+		{
+			Runtime.Destroy(obj, t);
+		}
+
+		public static void DestroyImmediate(Object obj)
+		{
+			Runtime.DestroyNow(obj);
+		}
+
+		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
+		{
+			Runtime.DestroyNow(obj);
+		}
+
+		public static void DontDestroyOnLoad(Object target)
+		{
+			Runtime.DontDestroyOnLoad(target);
+		}
+
+		public static Object Instantiate(Object original)
+		{
+			return Cloner.Instantiate(original, null, false, null, null);
+		}
+
+		public static Object Instantiate(Object original, Transform parent)
+		{
+			return Cloner.Instantiate(original, parent, false, null, null);
+		}
+
+		public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace)
+		{
+			return Cloner.Instantiate(original, parent, instantiateInWorldSpace, null, null);
+		}
+
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+		{
+			return Cloner.Instantiate(original, null, true, position, rotation);
+		}
+
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent)
+		{
+			return Cloner.Instantiate(original, parent, true, position, rotation);
+		}
+
+		public static T Instantiate<T>(T original) where T : Object
+		{
+			return (T)Cloner.Instantiate(original, null, false, null, null);
+		}
+
+		public static T Instantiate<T>(T original, Transform parent) where T : Object
+		{
+			return (T)Cloner.Instantiate(original, parent, false, null, null);
+		}
+
+		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
+		{
+			return (T)Cloner.Instantiate(original, parent, worldPositionStays, null, null);
+		}
+
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+		{
+			return (T)Cloner.Instantiate(original, null, true, position, rotation);
+		}
+
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
+		{
+			return (T)Cloner.Instantiate(original, parent, true, position, rotation);
+		}
+
+		public static T FindObjectOfType<T>() where T : Object
+		{
+			return (T)FindObjectOfType(typeof(T));
+		}
+
+		public static Object FindObjectOfType(Type type)
+		{
+			foreach (Object o in Runtime.FindObjects(type))
+			{
+				return o;
+			}
+			return null;
+		}
+
+		public static T[] FindObjectsOfType<T>() where T : Object
+		{
+			List<T> list = new List<T>();
+			foreach (Object o in Runtime.FindObjects(typeof(T)))
+			{
+				list.Add((T)o);
+			}
+			return list.ToArray();
+		}
+
+		public static Object[] FindObjectsOfType(Type type)
+		{
+			return new List<Object>(Runtime.FindObjects(type)).ToArray();
+		}
+	}
+
+	public enum HideFlags
+	{
+		None = 0,
+		HideInHierarchy = 1,
+		HideInInspector = 2,
+		DontSaveInEditor = 4,
+		NotEditable = 8,
+		DontSaveInBuild = 16,
+		DontUnloadUnusedAsset = 32,
+		DontSave = 52,
+		HideAndDontSave = 61
+	}
+}

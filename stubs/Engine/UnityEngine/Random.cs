@@ -1,0 +1,38 @@
+// Stand-in for UnityEngine.Random (engine): a seeded generator, so a run is repeatable.
+namespace UnityEngine
+{
+	public static class Random
+	{
+		static System.Random _random = new System.Random(0);
+
+		public static void InitState(int seed)
+		{
+			_random = new System.Random(seed);
+		}
+
+		public static float value
+		{
+			get { return (float)_random.NextDouble(); }
+		}
+
+		public static int Range(int minInclusive, int maxExclusive)
+		{
+			return maxExclusive <= minInclusive ? minInclusive : _random.Next(minInclusive, maxExclusive);
+		}
+
+		public static float Range(float minInclusive, float maxInclusive)
+		{
+			return minInclusive + (float)_random.NextDouble() * (maxInclusive - minInclusive);
+		}
+
+		public static Vector2 insideUnitCircle
+		{
+			get
+			{
+				float a = Range(0f, Mathf.PI * 2f);
+				float r = Mathf.Sqrt(value);
+				return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r);
+			}
+		}
+	}
+}

@@ -1,0 +1,116 @@
+// Stand-in for UnityEngine.Resources (engine): registered prefabs as templates, ScriptableObjects as new instances, other assets as blank placeholders.
+using System;
+using System.Collections.Generic;
+using UnityEngine.StandIn;
+
+namespace UnityEngine
+{
+	public static class Resources
+	{
+		static readonly Dictionary<string, KeyValuePair<string, Type[]>> _prefabs = new Dictionary<string, KeyValuePair<string, Type[]>>();
+		static readonly Dictionary<string, Object> _loaded = new Dictionary<string, Object>();
+
+		internal static void RegisterPrefab(string path, string rootName, Type[] components)
+		{
+			_prefabs[path] = new KeyValuePair<string, Type[]>(rootName, components);
+			_loaded.Remove(path + "|" + typeof(GameObject).FullName);
+		}
+
+		public static T Load<T>(string path) where T : Object
+		{
+			return Load(path, typeof(T)) as T;
+		}
+
+		public static Object Load(string path)
+		{
+			return Load(path, typeof(Object));
+		}
+
+		public static Object Load(string path, Type systemTypeInstance)
+		{
+			Type type = systemTypeInstance;
+			bool wantsObject = type == typeof(GameObject) || type == typeof(Object) || typeof(Component).IsAssignableFrom(type);
+			if (wantsObject)
+			{
+				GameObject template = Template(path, type);
+				return type == typeof(GameObject) || type == typeof(Object) ? template : (Object)template.GetComponent(type);
+			}
+			string key = path + "|" + type.FullName;
+			Object asset;
+			if (!_loaded.TryGetValue(key, out asset) || asset == null)
+			{
+				asset = Blank.Placeholder(type, LastPart(path));
+				if (asset is ScriptableObject)
+				{
+					Blank.FillAsset(asset);
+				}
+				_loaded[key] = asset;
+			}
+			return asset;
+		}
+
+		static GameObject Template(string path, Type type)
+		{
+			string key = path + "|" + typeof(GameObject).FullName;
+			Object cached;
+			if (_loaded.TryGetValue(key, out cached) && cached != null)
+			{
+				return (GameObject)cached;
+			}
+			KeyValuePair<string, Type[]> spec;
+			GameObject go;
+			if (_prefabs.TryGetValue(path, out spec))
+			{
+				go = SceneLoader.BuildRoot(spec.Key, spec.Value);
+			}
+			else
+			{
+				go = SceneLoader.BuildRoot(LastPart(path), typeof(Component).IsAssignableFrom(type) ? new[] { type } : Type.EmptyTypes);
+				go._blank = true;
+			}
+			go._asset = true;
+			_loaded[key] = go;
+			return go;
+		}
+
+		static string LastPart(string path)
+		{
+			int i = path.LastIndexOf('/');
+			return i >= 0 ? path.Substring(i + 1) : path;
+		}
+
+		public static ResourceRequest LoadAsync(string path)
+		{
+			return LoadAsync(path, typeof(Object));
+		}
+
+		public static ResourceRequest LoadAsync<T>(string path) where T : Object
+		{
+			return LoadAsync(path, typeof(T));
+		}
+
+		public static ResourceRequest LoadAsync(string path, Type type)
+		{
+			ResourceRequest request = new ResourceRequest();
+			request._asset = Load(path, type);
+			request.Complete();
+			return request;
+		}
+
+		public static void UnloadAsset(Object assetToUnload)
+		{
+		}
+
+		public static AsyncOperation UnloadUnusedAssets()
+		{
+			AsyncOperation op = new AsyncOperation();
+			op.Complete();
+			return op;
+		}
+
+		internal static void Reset()
+		{
+			_loaded.Clear();
+		}
+	}
+}

@@ -1,0 +1,98 @@
+// The engine stand-in's runtime: finds and calls a script's messages (Awake, Start, Update...) and named methods by reflection.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine.StandIn
+{
+	internal static class Messages
+	{
+		const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+		static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo> _cache = new Dictionary<KeyValuePair<Type, string>, MethodInfo>();
+
+		static MethodInfo Find(Type type, string name, bool oneArgument)
+		{
+			KeyValuePair<Type, string> key = new KeyValuePair<Type, string>(type, oneArgument ? name + "/1" : name);
+			MethodInfo found;
+			if (_cache.TryGetValue(key, out found))
+			{
+				return found;
+			}
+			for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
+			{
+				foreach (MethodInfo m in t.GetMethods(Flags))
+				{
+					if (m.Name == name && !m.IsGenericMethodDefinition && m.GetParameters().Length == (oneArgument ? 1 : 0))
+					{
+						found = m;
+						break;
+					}
+				}
+				if (found != null)
+				{
+					break;
+				}
+			}
+			_cache[key] = found;
+			return found;
+		}
+
+		internal static bool Has(Type type, string name)
+		{
+			return Find(type, name, false) != null;
+		}
+
+		internal static object Call(object target, string name)
+		{
+			MethodInfo m = Find(target.GetType(), name, false);
+			return m == null ? null : Invoke(m, target, null);
+		}
+
+		static object Invoke(MethodInfo m, object target, object[] args)
+		{
+			try
+			{
+				return m.Invoke(target, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				Debug.LogException(e.InnerException ?? e);
+				return null;
+			}
+		}
+
+		internal static bool CallNamed(MonoBehaviour target, string name, object value)
+		{
+			MethodInfo m = Find(target.GetType(), name, true);
+			if (m != null)
+			{
+				Invoke(m, target, new[] { value });
+				return true;
+			}
+			m = Find(target.GetType(), name, false);
+			if (m != null)
+			{
+				Invoke(m, target, null);
+				return true;
+			}
+			return false;
+		}
+
+		internal static IEnumerator CallForEnumerator(MonoBehaviour target, string name, object value)
+		{
+			MethodInfo m = Find(target.GetType(), name, true);
+			if (m != null)
+			{
+				return Invoke(m, target, new[] { value }) as IEnumerator;
+			}
+			m = Find(target.GetType(), name, false);
+			if (m != null)
+			{
+				return Invoke(m, target, null) as IEnumerator;
+			}
+			Debug.LogError("Coroutine '" + name + "' couldn't be started!");
+			return null;
+		}
+	}
+}

@@ -1,0 +1,121 @@
+// The engine stand-in's runtime: the host's entry points (registration of scenes and prefabs, start, frames, reset).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine.SceneManagement;
+
+namespace UnityEngine.StandIn
+{
+	public sealed class RootSpec
+	{
+		public RootSpec(string name, params Type[] components)
+		{
+			Name = name;
+			Components = components ?? Type.EmptyTypes;
+		}
+
+		public string Name { get; }
+
+		public Type[] Components { get; }
+	}
+
+	public static class Player
+	{
+		public static int frame { get; private set; }
+
+		public static void RegisterPrefab(string resourcePath, string rootName, params Type[] rootComponents)
+		{
+			Resources.RegisterPrefab(resourcePath, rootName, rootComponents ?? Type.EmptyTypes);
+		}
+
+		public static void RegisterScene(string sceneName, params RootSpec[] roots)
+		{
+			SceneLoader.Register(sceneName, roots ?? new RootSpec[0]);
+		}
+
+		public static void Start(string firstScene)
+		{
+			RunInitializers(RuntimeInitializeLoadType.BeforeSceneLoad);
+			SceneLoader.LoadNow(firstScene, LoadSceneMode.Single);
+			RunInitializers(RuntimeInitializeLoadType.AfterSceneLoad);
+		}
+
+		public static void Step(int frames = 1)
+		{
+			for (int i = 0; i < frames; i++)
+			{
+				Runtime.Step();
+				frame++;
+			}
+		}
+
+		public static bool RunUntil(Func<bool> condition, int maxFrames)
+		{
+			for (int i = 0; i < maxFrames; i++)
+			{
+				if (condition())
+				{
+					return true;
+				}
+				Step();
+			}
+			return condition();
+		}
+
+		public static IEnumerable<GameObject> AllObjects()
+		{
+			return Runtime.LiveObjects();
+		}
+
+		public static void Reset()
+		{
+			Runtime.Reset();
+			frame = 0;
+		}
+
+		static void RunInitializers(RuntimeInitializeLoadType when)
+		{
+			List<MethodInfo> methods = new List<MethodInfo>();
+			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies().OrderBy(x => x.GetName().Name, StringComparer.Ordinal))
+			{
+				string n = a.GetName().Name;
+				if (n.StartsWith("System", StringComparison.Ordinal) || n.StartsWith("Microsoft", StringComparison.Ordinal) || n == "mscorlib" || n == "netstandard")
+				{
+					continue;
+				}
+				Type[] types;
+				try
+				{
+					types = a.GetTypes();
+				}
+				catch (ReflectionTypeLoadException e)
+				{
+					types = e.Types.Where(t => t != null).ToArray();
+				}
+				foreach (Type t in types.OrderBy(x => x.FullName, StringComparer.Ordinal))
+				{
+					foreach (MethodInfo m in t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					{
+						RuntimeInitializeOnLoadMethodAttribute attr = m.GetCustomAttribute<RuntimeInitializeOnLoadMethodAttribute>();
+						if (attr != null && attr.loadType == when && m.GetParameters().Length == 0 && !m.ContainsGenericParameters)
+						{
+							methods.Add(m);
+						}
+					}
+				}
+			}
+			foreach (MethodInfo m in methods)
+			{
+				try
+				{
+					m.Invoke(null, null);
+				}
+				catch (TargetInvocationException e)
+				{
+					Debug.LogException(e.InnerException ?? e);
+				}
+			}
+		}
+	}
+}
