@@ -101,7 +101,7 @@ namespace UnityEngine
 		static void Write(LogType type, object message, string stackTrace)
 		{
 			string text = message == null ? "Null" : message.ToString();
-			TextWriter(type).WriteLine((type == LogType.Log ? "" : "[" + type + "] ") + text);
+			TextWriter(type).WriteLine((type == LogType.Log ? "" : "[" + type + "] ") + text + (type == LogType.Exception ? "\n" + stackTrace : ""));
 			Application.RaiseLog(text, stackTrace, type);
 		}
 

@@ -249,6 +249,10 @@ namespace UnityEngine
 			{
 				return c;
 			}
+			if (_blank && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
+			{
+				return AddComponent(type);
+			}
 			return null;
 		}
 

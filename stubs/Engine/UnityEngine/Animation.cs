@@ -1,0 +1,104 @@
+// Stand-in for UnityEngine.Animation, AnimationCurve, Keyframe and Animator (engine): clips end at once, curves are evaluated.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public sealed class Animation : Behaviour
+	{
+		public bool isPlaying
+		{
+			get { return false; }
+		}
+
+		public bool playAutomatically { get; set; } = true;
+
+		public bool Play()
+		{
+			return true;
+		}
+
+		public bool Play(string animation)
+		{
+			return true;
+		}
+
+		public bool IsPlaying(string name)
+		{
+			return false;
+		}
+
+		public void Stop()
+		{
+		}
+	}
+
+	[Serializable]
+	public struct Keyframe
+	{
+		public Keyframe(float time, float value)
+		{
+			this.time = time;
+			this.value = value;
+		}
+
+		public float time { get; set; }
+		public float value { get; set; }
+	}
+
+	[Serializable]
+	public class AnimationCurve
+	{
+		public AnimationCurve(params Keyframe[] keys)
+		{
+			this.keys = keys ?? new Keyframe[0];
+		}
+
+		public Keyframe[] keys { get; set; }
+
+		public int length
+		{
+			get { return keys.Length; }
+		}
+
+		public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
+		{
+			return new AnimationCurve(new Keyframe(timeStart, valueStart), new Keyframe(timeEnd, valueEnd));
+		}
+
+		public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
+		{
+			return Linear(timeStart, valueStart, timeEnd, valueEnd);
+		}
+
+		public float Evaluate(float time)
+		{
+			if (keys.Length == 0)
+			{
+				return 0f;
+			}
+			if (time <= keys[0].time)
+			{
+				return keys[0].value;
+			}
+			for (int i = 1; i < keys.Length; i++)
+			{
+				if (time <= keys[i].time)
+				{
+					Keyframe a = keys[i - 1], b = keys[i];
+					float span = b.time - a.time;
+					return span <= 0f ? b.value : Mathf.Lerp(a.value, b.value, (time - a.time) / span);
+				}
+			}
+			return keys[keys.Length - 1].value;
+		}
+
+		public int AddKey(float time, float value)
+		{
+			List<Keyframe> list = new List<Keyframe>(keys) { new Keyframe(time, value) };
+			list.Sort((x, y) => x.time.CompareTo(y.time));
+			keys = list.ToArray();
+			return list.FindIndex(k => k.time == time);
+		}
+	}
+}

@@ -1,0 +1,80 @@
+// Stand-in for UnityEngine.AudioSource and UnityEngine.AudioClip (engine): playback state only, no sound; a clip lasts its length in frame time.
+namespace UnityEngine
+{
+	public sealed class AudioClip : Object
+	{
+		public float length { get; set; } = 1f;
+		public int samples { get { return (int)(length * frequency); } }
+		public int frequency { get { return 44100; } }
+		public int channels { get { return 2; } }
+	}
+
+	public sealed class AudioSource : Behaviour
+	{
+		bool _playing;
+		bool _paused;
+		float _startTime;
+
+		public AudioClip clip { get; set; }
+		public float volume { get; set; } = 1f;
+		public float pitch { get; set; } = 1f;
+		public bool loop { get; set; }
+		public bool mute { get; set; }
+		public bool playOnAwake { get; set; } = true;
+		public int priority { get; set; } = 128;
+		public float spatialBlend { get; set; }
+
+		public float time
+		{
+			get { return _playing ? Time.unscaledTime - _startTime : 0f; }
+			set { _startTime = Time.unscaledTime - value; }
+		}
+
+		public bool isPlaying
+		{
+			get
+			{
+				if (!_playing || _paused)
+				{
+					return false;
+				}
+				if (!loop && (clip == null || Time.unscaledTime - _startTime >= clip.length))
+				{
+					_playing = false;
+				}
+				return _playing;
+			}
+		}
+
+		public void Play()
+		{
+			_playing = true;
+			_paused = false;
+			_startTime = Time.unscaledTime;
+		}
+
+		public void PlayOneShot(AudioClip clip)
+		{
+		}
+
+		public void PlayOneShot(AudioClip clip, float volumeScale)
+		{
+		}
+
+		public void Stop()
+		{
+			_playing = false;
+			_paused = false;
+		}
+
+		public void Pause()
+		{
+			_paused = true;
+		}
+
+		public void UnPause()
+		{
+			_paused = false;
+		}
+	}
+}

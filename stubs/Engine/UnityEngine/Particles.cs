@@ -1,0 +1,123 @@
+// Stand-in for UnityEngine.ParticleSystem and ParticleSystemRenderer (engine): play state that ends after the main module's duration unless it loops.
+namespace UnityEngine
+{
+	public sealed class ParticleSystem : Component
+	{
+		bool _playing;
+		float _startTime;
+		internal bool _unscaled;
+		internal bool _loop;
+		internal float _duration = 1f;
+
+		public MainModule main
+		{
+			get { return new MainModule(this); }
+		}
+
+		float Now
+		{
+			get { return _unscaled ? Time.unscaledTime : Time.time; }
+		}
+
+		public float time
+		{
+			get { return _playing ? Now - _startTime : 0f; }
+			set { _startTime = Now - value; }
+		}
+
+		public bool isPlaying
+		{
+			get
+			{
+				if (_playing && !_loop && Now - _startTime >= _duration)
+				{
+					_playing = false;
+				}
+				return _playing;
+			}
+		}
+
+		public bool isStopped
+		{
+			get { return !isPlaying; }
+		}
+
+		public void Play()
+		{
+			Play(true);
+		}
+
+		public void Play(bool withChildren)
+		{
+			_playing = true;
+			_startTime = Now;
+		}
+
+		public void Stop()
+		{
+			Stop(true, ParticleSystemStopBehavior.StopEmitting);
+		}
+
+		public void Stop(bool withChildren)
+		{
+			Stop(withChildren, ParticleSystemStopBehavior.StopEmitting);
+		}
+
+		public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior)
+		{
+			_playing = false;
+		}
+
+		public void Clear()
+		{
+		}
+
+		public bool IsAlive()
+		{
+			return isPlaying;
+		}
+
+		public bool IsAlive(bool withChildren)
+		{
+			return isPlaying;
+		}
+
+		public struct MainModule
+		{
+			readonly ParticleSystem _system;
+
+			internal MainModule(ParticleSystem system)
+			{
+				_system = system;
+			}
+
+			public bool useUnscaledTime
+			{
+				get { return _system._unscaled; }
+				set { _system._unscaled = value; }
+			}
+
+			public bool loop
+			{
+				get { return _system._loop; }
+				set { _system._loop = value; }
+			}
+
+			public float duration
+			{
+				get { return _system._duration; }
+				set { _system._duration = value; }
+			}
+		}
+	}
+
+	public enum ParticleSystemStopBehavior
+	{
+		StopEmittingAndClear,
+		StopEmitting
+	}
+
+	public sealed class ParticleSystemRenderer : Renderer
+	{
+	}
+}
