@@ -1,0 +1,12 @@
+// Stand-in for GameDevWare.Serialization.SerializationOptions (Json + MessagePack Serializer for Unity).
+using System;
+
+namespace GameDevWare.Serialization
+{
+	[Flags]
+	public enum SerializationOptions
+	{
+		None = 0,
+		SuppressTypeInformation = 1,
+	}
+}
