@@ -17,6 +17,7 @@ namespace UnityEngine
 		internal string _methodName;
 		internal object _wait;
 		internal float _resumeTime;
+		internal int _waitFrame;
 		internal bool _done;
 	}
 

@@ -65,6 +65,7 @@ namespace UnityEngine.StandIn
 					continue;
 				}
 				c._wait = y;
+				c._waitFrame = Time.frameCount;
 				if (y is WaitForSeconds w)
 				{
 					c._resumeTime = Time.time + w._seconds;
@@ -80,7 +81,7 @@ namespace UnityEngine.StandIn
 			{
 				return endOfFrame;
 			}
-			if (endOfFrame)
+			if (endOfFrame || Time.frameCount == c._waitFrame)
 			{
 				return false;
 			}
