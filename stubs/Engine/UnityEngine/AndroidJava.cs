@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.AndroidJavaObject, AndroidJavaClass and GUIUtility (engine): there is no Java side, calls do nothing.
+// Stand-in for UnityEngine.AndroidJavaObject, AndroidJavaClass and GUIUtility (engine): there is no Java side, calls do nothing; no immediate-mode GUI is drawn.
 using System;
 
 namespace UnityEngine
@@ -47,5 +47,9 @@ namespace UnityEngine
 	public static class GUIUtility
 	{
 		public static string systemCopyBuffer { get; set; } = "";
+
+		public static void ScaleAroundPivot(Vector2 scale, Vector2 pivotPoint)
+		{
+		}
 	}
 }

@@ -33,6 +33,28 @@ namespace UnityEngine
 		{
 			get { return new Texture2D(4, 4); }
 		}
+
+		public void ReadPixels(Rect source, int destX, int destY)
+		{
+		}
+
+		public void Apply()
+		{
+		}
+
+		public void Apply(bool updateMipmaps, bool makeNoLongerReadable)
+		{
+		}
+
+		public byte[] EncodeToPNG()
+		{
+			return BlankImage.Png(width, height);
+		}
+
+		public byte[] EncodeToJPG()
+		{
+			return BlankImage.Png(width, height);
+		}
 	}
 
 	public sealed class Sprite : Object
@@ -56,6 +78,19 @@ namespace UnityEngine
 
 	public class Shader : Object
 	{
+		static readonly System.Collections.Generic.List<string> _properties = new System.Collections.Generic.List<string>();
+
+		public static int PropertyToID(string name)
+		{
+			int i = _properties.IndexOf(name);
+			if (i < 0)
+			{
+				_properties.Add(name);
+				i = _properties.Count - 1;
+			}
+			return i;
+		}
+
 		public static Shader Find(string name)
 		{
 			return new Shader { name = name };
@@ -80,9 +115,17 @@ namespace UnityEngine
 			mainTexture = source.mainTexture;
 		}
 
+		readonly System.Collections.Generic.Dictionary<int, object> _values = new System.Collections.Generic.Dictionary<int, object>();
+		readonly System.Collections.Generic.Dictionary<int, Vector2> _offsets = new System.Collections.Generic.Dictionary<int, Vector2>();
+
 		public Shader shader { get; set; }
 		public Color color { get; set; } = Color.white;
 		public Texture mainTexture { get; set; }
+
+		public void SetColor(int nameID, Color value) { _values[nameID] = value; }
+		public void SetFloat(int nameID, float value) { _values[nameID] = value; }
+		public void SetTexture(int nameID, Texture value) { _values[nameID] = value; }
+		public void SetTextureOffset(int nameID, Vector2 value) { _offsets[nameID] = value; }
 	}
 
 	public class TextAsset : Object

@@ -253,6 +253,11 @@ namespace UnityEngine
 			Translate(new Vector3(x, y, z), Space.Self);
 		}
 
+		public void Translate(float x, float y, float z, Space relativeTo)
+		{
+			Translate(new Vector3(x, y, z), relativeTo);
+		}
+
 		public void Rotate(Vector3 eulers)
 		{
 			Rotate(eulers, Space.Self);
