@@ -198,7 +198,7 @@ namespace App
             for ( int i = 0; i < MasterData.ADV.recoards.Length; ++i )
             {
                 MasterData.ADV recordADV = MasterData.ADV.recoards[i];
-                if ( recordADV.id == MasterEnum.ADV.Invalid ) continue;
+                if ( recordADV.id == MasterEnum.ADV.None ) continue;
 
                 if ( recordADV.BSkillLevel > skillLevel ) continue;
                 if ( recordADV.BSkillLevel == 1 ) continue; // 始めから開放されているやつはほっとく

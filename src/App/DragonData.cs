@@ -783,7 +783,7 @@ namespace App
             {
                 // Empty ability slots add nothing. Filled slots must have their data loaded or
                 // this line throws.
-                if (abilities[i].ID == MasterEnum.Ability.NONE) continue;
+                if (abilities[i].ID == MasterEnum.Ability.None) continue;
 
                 var mst = abilities[i].data;
                 addedStatusValues[0] += mst.addHP;
@@ -800,7 +800,7 @@ namespace App
             int num = 0;
             for (int i = 0; i < abilities.Length; i++)
             {
-                if (abilities[i].ID == MasterEnum.Ability.NONE) continue;
+                if (abilities[i].ID == MasterEnum.Ability.None) continue;
 
                 num++;
             }

@@ -153,7 +153,7 @@ public class DragonModel : HasShadowModel
 		// is left unchanged.
 		_treasureNum = treasureNum;
 
-		if (race == MasterEnum.DragonRace.NONE)
+		if (race == MasterEnum.DragonRace.None)
 		{
 			// With NONE, the previous race, parameters and sprite stay as they were.
 			return;

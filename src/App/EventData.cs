@@ -709,7 +709,7 @@ namespace App
 
                     MasterData.Episode mstEpisode = MasterData.Episode.Select(openEvent.nextEpisode);
                     // プレイ条件が「なし」以外のものはスルー
-                    if (mstEpisode.cond != MasterEnum.EpiPlayCond.EpiPlayCond_None) { continue; }
+                    if (mstEpisode.cond != MasterEnum.EpiPlayCond.None) { continue; }
 
                     MasterData.Event mstEvent = openEvent.mstEvent;
                     // 毎日挑戦型、毎日イベントはスルー
@@ -1033,7 +1033,7 @@ namespace App
                         break;
                 }
                 // numParam2 of 0 accepts any map level; otherwise the level must match exactly.
-                if (ownEpisode.numParam2 != 0 && mapData.level != (MasterEnum.MapLevel)ownEpisode.numParam2) { continue; }
+                if (ownEpisode.numParam2 != 0 && mapData.level != (MapLevel)ownEpisode.numParam2) { continue; }
 
                 return ownEpisode.id;
             }

@@ -87,7 +87,7 @@ namespace App
 					}
 				}
 				
-				SingletoneMonoBehaviour<SceneSystem>.instance.ChangeScene(MasterEnum.SceneName.Garden);
+				SingletoneMonoBehaviour<SceneSystem>.instance.ChangeScene(SceneName.Garden);
 				GameObject.Destroy(gameObject);
 			}
 		}

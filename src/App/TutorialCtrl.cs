@@ -30,7 +30,7 @@ public class TutorialCtrl : MonoBehaviour
         var title = transform.Find("Title").GetComponent<Text>();
         title.text = (string)masterTutorial.title;
         // Explain
-        string[] explainArray = masterTutorial.explain.Split('\n');
+        string[] explainArray = ((string)masterTutorial.explain).Split('\n');
         // The page has exactly five lines L1 to L5; explain lines beyond five are not shown,
         // unused lines are hidden.
         for (int i = 0; i < 5; i++)
@@ -54,7 +54,7 @@ public class TutorialCtrl : MonoBehaviour
             var decoText = trans.GetComponent<Text>();
             // Japanese uses the JP texts, every other language the EN texts; extra Deco children
             // are hidden.
-            var decosArray = (LanguageData.current.language == MasterEnum.Language.JP) ? masterTutorial.decoTextsJP : masterTutorial.decoTextsEN;
+            var decosArray = (LanguageData.current.language == Language.JP) ? masterTutorial.decoTextsJP : masterTutorial.decoTextsEN;
             if (i < decosArray.Length)
             {
                 decoText.enabled = true;

@@ -594,7 +594,7 @@ namespace App.Areana
 			startParam._autoBattle		= true;
 			startParam._randomSeed		= _battleRandomSeed;
 			startParam._sceneCaller		= BattleSceneCaller.PvP;
-			startParam._localPlayerSide	= UIAreana_VsRoom.startParam.host ? App.Battle.Side.LEFT : App.Battle.Side.RIGHT;
+			startParam._localPlayerSide	= UIAreana_VsRoom.startParam.host ? App.Battle.Side.Left : App.Battle.Side.Right;
 
 			SceneSystem.instance.ChangeScene(SceneName.Battle);
 		}

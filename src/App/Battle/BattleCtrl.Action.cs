@@ -35,7 +35,7 @@ namespace App.Battle
 			action.owner = owner;
 			action._basePosition = owner.transform.position;
 			// Left-side fighters move in the +x direction and right-side fighters in -x.
-			action._moveSign = (owner.side == MasterEnum.DragonSide.Left) ? 1.0f : -1.0f;
+			action._moveSign = (owner.side == Side.Left) ? 1.0f : -1.0f;
 			action._enemy = owner.enemy;
 			return action;
 		}

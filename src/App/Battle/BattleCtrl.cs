@@ -74,7 +74,7 @@ namespace App.Battle
 
 				// This assigns the breeder's own array by reference, so SetPlayerAcce afterwards
 				// writes into the breeder's equipment array.
-				_playerAcces			= (breederData.sex == Breeder.Sex.BOY) ? (breederData.boyEquipAcces) : (breederData.girlEquipAcces);
+				_playerAcces			= (breederData.sex == Sex.Male) ? (breederData.boyEquipAcces) : (breederData.girlEquipAcces);
 			}
 
 			public void SetPlayerAcce(Accessory head, Accessory body, Accessory side)
@@ -634,7 +634,7 @@ namespace App.Battle
 				for (int iSP = 0; iSP < dragonData.specials.Length; ++iSP)
 				{
 					Special mstSP = dragonData.specials.GetData(iSP);
-					if (mstSP == null || mstSP.id == Special.ID.NONE)
+					if (mstSP == null || mstSP.id == App.MasterEnum.Special.None)
 					{
 						continue;
 					}

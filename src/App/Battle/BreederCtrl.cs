@@ -187,7 +187,7 @@ public class BreederCtrl : MonoBehaviour
 		// Exactly three accessory slots are read, so acceIDs must hold at least three entries; the
 		// index maps to AccePartsPos.
 		for(int i = 0; i < 3; ++i) {
-			var mstAcce = (acceIDs[i] == App.MasterEnum.Accessory.NONE) ? null : App.MasterData.Accessory.Select(acceIDs[i]);
+			var mstAcce = (acceIDs[i] == App.MasterEnum.Accessory.None) ? null : App.MasterData.Accessory.Select(acceIDs[i]);
 			_accessory.SetData(mstAcce, (AccePartsPos)i);
 		}
 		_accessory.SetupSortingStuff(_spriteCtrl.GetSpriteRenderer());
@@ -576,7 +576,7 @@ public class BreederCtrl : MonoBehaviour
 
 
 			//必殺技
-			if(mstEffect.special != App.MasterEnum.Special.NONE) {
+			if(mstEffect.special != App.MasterEnum.Special.None) {
 				var mstSpecial = App.MasterData.Special.Select(mstEffect.special);
 				var mstCate = App.MasterData.SpecialCategory.Select(mstSpecial.category);
 

@@ -216,7 +216,7 @@ namespace App.Battle
 			{
 				// An element gets its treasure status effect only when its favored level is at
 				// least 2 and the table entry is not Null.
-				if(raceData.GetFavoredLevel((StatusElement)t) >= 2 && treasureEffect.statusEffects[t] != MasterEnum.StatusEffectKind.Null)
+				if(raceData.GetFavoredLevel((StatusElement)t) >= 2 && treasureEffect.statusEffects[t] != MasterEnum.StatusEffect.None)
 				{
 					status.AddStatusEffect(treasureEffect.statusEffects[t]);
 				}

@@ -271,7 +271,7 @@ public class DragonStatus
 	public void AddStatusEffect(Mst.StatusEffect statusEffect) {
 		// Order matters: Null, the stun-veil block and ability resistance are all checked before
 		// the clear commands, so they can cancel a clear too.
-		if (statusEffect == Mst.StatusEffect.Null)
+		if (statusEffect == Mst.StatusEffect.None)
 			return;
 		if (IsNoEffectByHealthyStatus(statusEffect))
 			return;
@@ -358,8 +358,8 @@ public class DragonStatus
 	}
 
 	private bool IsNoEffectByHealthyStatus(Mst.StatusEffect statusEffect) {
-		// While StunVeil is active, every bad status effect is refused.
-		Effect effect = _effects[(int)Mst.StatusEffectKind.StunVeil];
+		// While Healthy is active, every bad status effect is refused.
+		Effect effect = _effects[(int)Mst.StatusEffectKind.Healthy];
 		if (!effect.enabled)
 			return false;
 		var statusEffectKind = MstD.StatusEffect.Select(statusEffect).GetKindData();
@@ -375,7 +375,7 @@ public class DragonStatus
 		}
 	}
 	public void RemoveStatusEffect(Mst.StatusEffectKind kind) {
-		if (kind == Mst.StatusEffectKind.Null)
+		if (kind == Mst.StatusEffectKind.None)
 			return;
 		var effect = _effects[(int)kind];
 		effect.Reset();
@@ -434,7 +434,7 @@ public class DragonStatus
 				_uiCtrl.SetDisplay(effect._mstKind.id, effect.enabled, effect.level, effect.remainTime);
 			}
 			// NOTE:毎ターンHP回復の更新
-			Effect stRegen = _effects[(int)Mst.StatusEffectKind.Regeneration];
+			Effect stRegen = _effects[(int)Mst.StatusEffectKind.Regen];
 			// _timer only advances while the effect ticks, so heals fire once every RegenTimespan
 			// of unstopped combat time, and the leftover time past the threshold is dropped.
 			if (stRegen.enabled && stRegen._timer >= VarietyParam.instance.RegenTimespan) {

@@ -322,7 +322,7 @@ namespace App.Battle
                 _usableNumText = _root.Find("usableNum").GetComponent<Text>();
                 // A NULL id means the slot is empty. Every member below treats a null _special as
                 // "no skill": it is not usable, its rate is 0, and it ignores resets.
-                _special = (specialID == MasterEnum.Special.NULL) ? null : MasterData.Special.Select(specialID);
+                _special = (specialID == MasterEnum.Special.None) ? null : MasterData.Special.Select(specialID);
                 _skillButton = _button.GetComponent<SkillButton>();
                 _useCount = 0;
 

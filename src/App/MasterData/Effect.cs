@@ -273,7 +273,7 @@ namespace App.MasterData
 		/// instance with the table, so holders of a record see the new path without fetching it
 		/// again.
 		/// </summary>
-		public static void SetLanguage( App.MasterData.Language lang )
+		public static void SetLanguage( App.Language lang )
 		{
 			for(int i = 0 ; i < _recoards.Length ; ++i)
 			{

@@ -198,7 +198,7 @@ namespace App.MasterData
       for (int i = 0; i < recoards.Length; ++i)
       {
         var cur = recoards[i];
-        if (cur.id == App.MasterEnum.EventBattle.Invalid)
+        if (cur.id == App.MasterEnum.EventBattle.None)
         {
           continue;
         }

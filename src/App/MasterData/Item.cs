@@ -129,7 +129,7 @@ namespace App.MasterData
 				Item rec = recoards[ i ];
 
 				// The null entry is kept out of both shop lists and gets no accessory link.
-				if( rec.id == MasterEnum.Item.Item_Null )
+				if( rec.id == MasterEnum.Item.None )
 				{
 					continue;
 				}
@@ -232,13 +232,13 @@ namespace App.MasterData
 		}
 
 		/// <summary>
-		/// Returns DragonRace_Null when no race has the derived sequence number, as happens for
+		/// Returns None when no race has the derived sequence number, as happens for
 		/// items outside the creature range.
 		/// </summary>
 		public static App.MasterEnum.DragonRace ConvertToRaceID( App.MasterEnum.Item itemID )
 		{
 			DragonRace mstDragon = DragonRace.SelectBySeqNumber( ConvertToRaceSeqNum( itemID ) );
-			return mstDragon == null ? MasterEnum.DragonRace.DragonRace_Null : mstDragon.id;
+			return mstDragon == null ? MasterEnum.DragonRace.None : mstDragon.id;
 		}
 
 		/// <summary>

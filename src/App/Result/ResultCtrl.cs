@@ -288,7 +288,7 @@ namespace App.Result
                 {
                     Debug.Log("Lottery levelup special");
                     var levelupSpecial = Utility.LotteryLevelupSpecial();
-                    if (levelupSpecial != App.MasterEnum.Special.Special_None)
+                    if (levelupSpecial != App.MasterEnum.Special.None)
                     {
                         var nextLevelLpecial = Utility.SelectNextLevelSpecial(levelupSpecial);
                         Debug.LogFormat("Levelup Special {0} => {1}", levelupSpecial, nextLevelLpecial.id);
@@ -304,7 +304,7 @@ namespace App.Result
                 {
                     Debug.Log("Lottery levelup ability");
                     var levelupAbility = Utility.LotteryLevelupAbility();
-                    if (levelupAbility != MasterEnum.Ability.Ability_None)
+                    if (levelupAbility != MasterEnum.Ability.None)
                     {
                         var nextLevelAbility = Utility.SelectNextLevelAbility(levelupAbility);
                         Debug.LogFormat("Levelup Ability {0} => {1}", levelupAbility, nextLevelAbility.id);
@@ -639,7 +639,7 @@ namespace App.Result
                         {
                             AreanaRank clearRank = (AreanaRank)startParam._mstWrapper.mstAreana.rank;
                             var nextEpisode = GameData.current.eventData.SearchPlayableEpisodeAfterBattleWin(clearRank);
-                            if (nextEpisode != App.MasterEnum.Episode.Episode_None)
+                            if (nextEpisode != App.MasterEnum.Episode.None)
                             {
                                 //直後にエピソードが控えている
                                 App.MasterData.Episode mstEpisode = App.MasterData.Episode.Select(nextEpisode);

@@ -197,7 +197,7 @@ namespace App.World {
 			// Skips the None entry, tutorial courses and courses not yet opened.
 			for (int i = 0; i < App.MasterData.ADV.recoards.Length; ++i) {
 				var mstADV = App.MasterData.ADV.recoards[i];
-				if (mstADV.id == MasterEnum.DestinationID.None) {
+				if (mstADV.id == MasterEnum.ADV.None) {
 					continue;
 				}
 				if (mstADV.location == App.MasterEnum.ADVLocation.Tutorial) {

@@ -249,7 +249,7 @@ namespace App.World
                     continue;
                 }
 				MasterEnum.Episode episode = GameData.current.eventData.SearchPlayableEpisodeAfterUseMap(destinations[i].mapDataCopy);
-				if (MasterEnum.Episode.Zero != episode) {
+				if (MasterEnum.Episode.None != episode) {
 					var mstEpisode = MasterData.Episode.Select(episode);
                     switch (mstEpisode.numParam3) {
                         case 0: nextSceneByPlayEpisode = SceneName.Areana; break;
@@ -322,7 +322,7 @@ namespace App.World
                     DragonData lastEnemyDragonData = null;
 
                     MasterEnum.Enemy[] rounds = null;
-                    if (ADV.ID.Zero != destData.advID) {
+                    if (MasterEnum.ADV.None != destData.advID) {
                         var mstADV = MasterData.ADV.Select(destData.advID);
                         // Rare caves take their foe list by ADV level; level 1 reads index 0.
                         // Other caves use the map's first master ID.
@@ -341,7 +341,7 @@ namespace App.World
                     for (int i = 0; i < rounds.Length; i++) {
                         var roundEnemy = rounds[i];
 
-                        if (roundEnemy == MasterEnum.Enemy.Zero) {
+                        if (roundEnemy == MasterEnum.Enemy.None) {
 						    startParam._enemyDragonDataArray[i] = null;
 						    continue;
 					    }
@@ -490,7 +490,7 @@ namespace App.World
 				yield return SingletoneMonoBehaviour<GrowUPUIRoot>.instance.uiStatus.CoUpdate(result.GetStatusValues());
 			}
 			// 特技上がり
-			if(result.levelupSpecial != MasterEnum.Special.Zero)
+			if(result.levelupSpecial != MasterEnum.Special.None)
 			{
 				SetDeactivateAllRoot();
 				SetInfoMessage(LTX.World_Result_SpecialLvUp);
@@ -506,7 +506,7 @@ namespace App.World
 				}
 			}
 			// 技能上がり
-			if(result.levelupAbility != MasterEnum.Ability.Zero)
+			if(result.levelupAbility != MasterEnum.Ability.None)
 			{
 				SetDeactivateAllRoot();
 				SetInfoMessage(LTX.World_Result_AbilityLvUp);
@@ -609,7 +609,7 @@ namespace App.World
 				// Breeder exp is takeTime times the coef, floored, then scaled again for the first
 				// rare location. For example, 10 × 1.5 gives 15.
 				var exp = Mathf.FloorToInt (destData.takeTime * VarietyParam.instance.ADVBreederExpCoef);
-                if (ADV.ID.Zero != destData.advID) {
+                if (MasterEnum.ADV.None != destData.advID) {
                     var mstADV = MasterData.ADV.Select(destData.advID);
                     if (mstADV.location == AppConst.RareADVLocations[0]) {
                         exp = Mathf.FloorToInt(exp * VarietyParam.instance.ADVBreederExpCoefRare1);

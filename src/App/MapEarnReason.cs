@@ -1,0 +1,8 @@
+namespace App
+{
+	public enum MapEarnReason
+	{
+		None = 0,
+		Share,
+	}
+}

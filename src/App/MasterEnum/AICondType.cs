@@ -1,0 +1,8 @@
+namespace App.MasterEnum
+{
+	public enum AICondType
+	{
+		None = 0,
+		HP_RATIO,
+	}
+}

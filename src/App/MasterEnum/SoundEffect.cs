@@ -1,0 +1,51 @@
+namespace App.MasterEnum
+{
+	/// <summary>
+	/// Sound effect ids; the value indexes the SoundEffect table and AudioManager's clip cache, MaxNum counts them.
+	/// </summary>
+	public enum SoundEffect
+	{
+		None = 0,
+		ADVBalloonBurst,
+		ADVTap,
+		Audience,
+		BSkillLevelUP,
+		BUFF,
+		Back,
+		BalloonAppear,
+		BattleClear,
+		BattleDeathLightIn,
+		BattleDeathLightOut,
+		BattleStart,
+		BoxFallOff,
+		BoxLanding,
+		BuyItem,
+		CameraShutter,
+		DEBUFF,
+		Decide,
+		DragonLanding,
+		DragonLandingWing,
+		GoodStatusEffect,
+		HPHeal,
+		ItemEquip,
+		JingleADVFinish,
+		JingleAreanaRankUp,
+		JingleFoodLimitDialog,
+		JingleGetItemDialog,
+		JingleGetItemUI,
+		JingleMedalGet,
+		JingleNewDestDialog,
+		JingleStoryDialog,
+		OpenRareADVDest,
+		Play,
+		RodBurstPerform,
+		RodPerform,
+		Select,
+		SpecialReadyToUse,
+		SwayBack,
+		TODOME,
+		UseADVItem,
+		UseItem,
+		MaxNum,
+	}
+}

@@ -1,0 +1,8 @@
+namespace App.MasterEnum
+{
+	public enum SpecialEffPos
+	{
+		EnemyBody = 0,
+		MyMouth = 1,
+	}
+}
