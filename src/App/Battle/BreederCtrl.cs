@@ -7,7 +7,7 @@ using DG.Tweening;
 
 using App;
 using App.SpriteAnim;
-using Inventory;
+using static App.Inventory;
 using LTX = LocalizeTextData;
 using SoundEffect = App.MasterEnum.SoundEffect;
 
