@@ -15,7 +15,7 @@ namespace MessagePack.Resolvers
         /// <summary>
         /// Returns null, not an exception, for unsupported types.
         /// </summary>
-        public global::MessagePack.IMessagePackFormatter<T> GetFormatter<T>()
+        public global::MessagePack.Formatters.IMessagePackFormatter<T> GetFormatter<T>()
         {
             return FormatterCache<T>.formatter;
         }
@@ -26,7 +26,7 @@ namespace MessagePack.Resolvers
         /// </summary>
         static class FormatterCache<T>
         {
-            public static readonly global::MessagePack.IMessagePackFormatter<T> formatter;
+            public static readonly global::MessagePack.Formatters.IMessagePackFormatter<T> formatter;
 
             static FormatterCache()
             {
@@ -35,7 +35,7 @@ namespace MessagePack.Resolvers
                 // remembers a miss.
                 if (f != null)
                 {
-                    formatter = (global::MessagePack.IMessagePackFormatter<T>)f;
+                    formatter = (global::MessagePack.Formatters.IMessagePackFormatter<T>)f;
                 }
             }
         }

@@ -12,14 +12,14 @@ namespace MessagePack.Resolvers
     /// </summary>
     public class MessagePackResolver : global::MessagePack.IFormatterResolver
     {
-        public global::MessagePack.IMessagePackFormatter<T> GetFormatter<T>()
+        public global::MessagePack.Formatters.IMessagePackFormatter<T> GetFormatter<T>()
         {
             return FormatterCache<T>.formatter;
         }
 
         static class FormatterCache<T>
         {
-            public static readonly global::MessagePack.IMessagePackFormatter<T> formatter;
+            public static readonly global::MessagePack.Formatters.IMessagePackFormatter<T> formatter;
 
             /// <summary>
             /// Runs once per closed T. The cast cannot fail because each switch case builds the
@@ -30,7 +30,7 @@ namespace MessagePack.Resolvers
                 var f = MessagePackResolverGetFormatterHelper.GetFormatter(typeof(T));
                 if (f != null)
                 {
-                    formatter = (global::MessagePack.IMessagePackFormatter<T>)f;
+                    formatter = (global::MessagePack.Formatters.IMessagePackFormatter<T>)f;
                 }
             }
         }

@@ -8,7 +8,7 @@ namespace MessagePack.Formatters.App
     using MessagePack;
     using MessagePack.Internal;
 
-    public sealed class GameDataFormatter : global::MessagePack.IMessagePackFormatter<global::App.GameData>
+    public sealed class GameDataFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.GameData>
     {
         readonly global::MessagePack.Internal.AutomataDictionary ____keyMapping;
         readonly byte[][] ____stringByteKeys;

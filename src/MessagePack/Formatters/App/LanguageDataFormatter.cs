@@ -5,7 +5,7 @@ namespace MessagePack.Formatters.App
     /// <summary>
     /// Writes LanguageData as a one-entry string-keyed map holding the Language value.
     /// </summary>
-    public sealed class LanguageDataFormatter : global::MessagePack.IMessagePackFormatter<global::App.LanguageData>
+    public sealed class LanguageDataFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.LanguageData>
     {
         readonly global::MessagePack.Internal.AutomataDictionary ____keyMapping;
         readonly byte[][] ____stringByteKeys;

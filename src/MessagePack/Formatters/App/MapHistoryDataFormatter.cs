@@ -6,7 +6,7 @@ namespace MessagePack.Formatters.App
     /// Writes MapHistoryData as a string-keyed map, so field order in the stream is free, but
     /// renaming a key drops that value when old saves are read.
     /// </summary>
-    public sealed class MapHistoryDataFormatter : global::MessagePack.IMessagePackFormatter<global::App.MapHistoryData>
+    public sealed class MapHistoryDataFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.MapHistoryData>
     {
         readonly global::MessagePack.Internal.AutomataDictionary ____keyMapping;
         readonly byte[][] ____stringByteKeys;

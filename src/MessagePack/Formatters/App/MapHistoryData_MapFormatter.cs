@@ -7,7 +7,7 @@ namespace MessagePack.Formatters.App
     /// Writes a Map as a three-element array in key order url, date, newMark; readers match fields
     /// by position, so reordering or inserting entries breaks existing saves.
     /// </summary>
-    public sealed class MapHistoryData_MapFormatter : global::MessagePack.IMessagePackFormatter<global::App.MapHistoryData.Map>
+    public sealed class MapHistoryData_MapFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.MapHistoryData.Map>
     {
         public int Serialize(ref byte[] bytes, int offset, global::App.MapHistoryData.Map value, global::MessagePack.IFormatterResolver formatterResolver)
         {

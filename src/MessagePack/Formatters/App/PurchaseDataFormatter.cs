@@ -6,7 +6,7 @@ namespace MessagePack.Formatters.App
     /// Writes PurchaseData as a string-keyed map; the money fields go through the Anti-Cheat
     /// Toolkit obscured-type formatters rather than as plain numbers.
     /// </summary>
-    public sealed class PurchaseDataFormatter : global::MessagePack.IMessagePackFormatter<global::App.PurchaseData>
+    public sealed class PurchaseDataFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.PurchaseData>
     {
         readonly global::MessagePack.Internal.AutomataDictionary ____keyMapping;
         readonly byte[][] ____stringByteKeys;

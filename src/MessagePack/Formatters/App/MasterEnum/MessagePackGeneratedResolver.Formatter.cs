@@ -10,7 +10,7 @@ namespace MessagePack.Formatters.App.MasterEnum
     /// Enums are stored as their Int32 value, not by name, so renumbering an enum member changes
     /// how existing saved data reads back.
     /// </summary>
-    public sealed class ExAreanaFormatter : global::MessagePack.IMessagePackFormatter<global::App.MasterEnum.ExAreana>
+    public sealed class ExAreanaFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.MasterEnum.ExAreana>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::App.MasterEnum.ExAreana value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -28,7 +28,7 @@ namespace MessagePack.Formatters.App.MasterEnum
         }
     }
 
-    public sealed class ADVRareCaveFormatter : global::MessagePack.IMessagePackFormatter<global::App.MasterEnum.ADVRareCave>
+    public sealed class ADVRareCaveFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.MasterEnum.ADVRareCave>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::App.MasterEnum.ADVRareCave value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -42,7 +42,7 @@ namespace MessagePack.Formatters.App.MasterEnum
         }
     }
 
-    public sealed class EventFormatter : global::MessagePack.IMessagePackFormatter<global::App.MasterEnum.Event>
+    public sealed class EventFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.MasterEnum.Event>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::App.MasterEnum.Event value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -56,7 +56,7 @@ namespace MessagePack.Formatters.App.MasterEnum
         }
     }
 
-    public sealed class EpisodeFormatter : global::MessagePack.IMessagePackFormatter<global::App.MasterEnum.Episode>
+    public sealed class EpisodeFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.MasterEnum.Episode>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::App.MasterEnum.Episode value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -82,7 +82,7 @@ namespace MessagePack.Formatters.App
     /// Same Int32 encoding as the master enum formatters. Reordering MapLevel members shifts what
     /// stored numbers mean.
     /// </summary>
-    public sealed class MapLevelFormatter : global::MessagePack.IMessagePackFormatter<global::App.MapLevel>
+    public sealed class MapLevelFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.MapLevel>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::App.MapLevel value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -97,7 +97,7 @@ namespace MessagePack.Formatters.App
         }
     }
 
-    public sealed class MapEarnReasonFormatter : global::MessagePack.IMessagePackFormatter<global::App.MapEarnReason>
+    public sealed class MapEarnReasonFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.MapEarnReason>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::App.MapEarnReason value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -111,7 +111,7 @@ namespace MessagePack.Formatters.App
         }
     }
 
-    public sealed class SexFormatter : global::MessagePack.IMessagePackFormatter<global::App.Sex>
+    public sealed class SexFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.Sex>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::App.Sex value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -129,7 +129,7 @@ namespace MessagePack.Formatters.App
     /// DestStatus is nested in ADVData, and StatusFormatter below is for the nested
     /// ADVOpenData.Status. The formatter names drop the outer type.
     /// </summary>
-    public sealed class DestStatusFormatter : global::MessagePack.IMessagePackFormatter<global::App.ADVData.DestStatus>
+    public sealed class DestStatusFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.ADVData.DestStatus>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::App.ADVData.DestStatus value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -143,7 +143,7 @@ namespace MessagePack.Formatters.App
         }
     }
 
-    public sealed class CaveBattleResultFormatter : global::MessagePack.IMessagePackFormatter<global::App.ADVResult.CaveBattleResult>
+    public sealed class CaveBattleResultFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.ADVResult.CaveBattleResult>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::App.ADVResult.CaveBattleResult value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -160,7 +160,7 @@ namespace MessagePack.Formatters.App
     /// <summary>
     /// Formatter for ADVOpenData.Status.
     /// </summary>
-    public sealed class StatusFormatter : global::MessagePack.IMessagePackFormatter<global::App.ADVOpenData.Status>
+    public sealed class StatusFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.ADVOpenData.Status>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::App.ADVOpenData.Status value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -174,7 +174,7 @@ namespace MessagePack.Formatters.App
         }
     }
 
-    public sealed class StoryProgressFormatter : global::MessagePack.IMessagePackFormatter<global::App.StoryProgress>
+    public sealed class StoryProgressFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.StoryProgress>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::App.StoryProgress value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -188,7 +188,7 @@ namespace MessagePack.Formatters.App
         }
     }
 
-    public sealed class AreanaRankFormatter : global::MessagePack.IMessagePackFormatter<global::App.AreanaRank>
+    public sealed class AreanaRankFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.AreanaRank>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::App.AreanaRank value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -202,7 +202,7 @@ namespace MessagePack.Formatters.App
         }
     }
 
-    public sealed class LanguageFormatter : global::MessagePack.IMessagePackFormatter<global::App.Language>
+    public sealed class LanguageFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.Language>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::App.Language value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -228,7 +228,7 @@ namespace MessagePack.Formatters.CodeStage.AntiCheat.ObscuredTypes
     /// Writes the five fields as a positional array. The array position is the key, so the write
     /// order here and the case numbers in Deserialize must stay in step.
     /// </summary>
-    public sealed class ObscuredShortFormatter : global::MessagePack.IMessagePackFormatter<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredShort>
+    public sealed class ObscuredShortFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredShort>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::CodeStage.AntiCheat.ObscuredTypes.ObscuredShort value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -317,7 +317,7 @@ namespace MessagePack.Formatters.CodeStage.AntiCheat.ObscuredTypes
     /// Same positional five-element layout as ObscuredShort, but the field types differ: a byte
     /// key, an Int32 hidden value, and a bool fake value.
     /// </summary>
-    public sealed class ObscuredBoolFormatter : global::MessagePack.IMessagePackFormatter<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredBool>
+    public sealed class ObscuredBoolFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredBool>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::CodeStage.AntiCheat.ObscuredTypes.ObscuredBool value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -394,7 +394,7 @@ namespace MessagePack.Formatters.CodeStage.AntiCheat.ObscuredTypes
     /// <summary>
     /// Positional five-element layout. The key, hidden value and fake value are all Int32.
     /// </summary>
-    public sealed class ObscuredIntFormatter : global::MessagePack.IMessagePackFormatter<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredInt>
+    public sealed class ObscuredIntFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredInt>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::CodeStage.AntiCheat.ObscuredTypes.ObscuredInt value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -469,7 +469,7 @@ namespace MessagePack.Formatters.CodeStage.AntiCheat.ObscuredTypes
     /// Unlike the other obscured formatters, this one stores a map keyed by field name. Entries can
     /// come in any order, and renaming a field string changes the stored format.
     /// </summary>
-    public sealed class ObscuredSByteFormatter : global::MessagePack.IMessagePackFormatter<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredSByte>
+    public sealed class ObscuredSByteFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredSByte>
     {
         private readonly global::MessagePack.Internal.AutomataDictionary ____keyMapping;
         private readonly byte[][] ____stringByteKeys;
@@ -592,7 +592,7 @@ namespace MessagePack.Formatters.CodeStage.AntiCheat.ObscuredTypes
     /// <summary>
     /// Positional five-element layout, with Int64 for the key, hidden value and fake value.
     /// </summary>
-    public sealed class ObscuredLongFormatter : global::MessagePack.IMessagePackFormatter<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredLong>
+    public sealed class ObscuredLongFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredLong>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::CodeStage.AntiCheat.ObscuredTypes.ObscuredLong value, global::MessagePack.IFormatterResolver formatterResolver)
@@ -667,7 +667,7 @@ namespace MessagePack.Formatters.CodeStage.AntiCheat.ObscuredTypes
     /// ObscuredString is a reference type, so nil is written and read back as null. This differs
     /// from the struct formatters.
     /// </summary>
-    public sealed class ObscuredStringFormatter : global::MessagePack.IMessagePackFormatter<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredString>
+    public sealed class ObscuredStringFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredString>
     {
 
         public int Serialize(ref byte[] bytes, int offset, global::CodeStage.AntiCheat.ObscuredTypes.ObscuredString value, global::MessagePack.IFormatterResolver formatterResolver)

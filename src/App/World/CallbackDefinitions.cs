@@ -1,0 +1,4 @@
+// Namespace of the callback signatures, opened by the map list; it declares no types of its own.
+namespace CallbackDefinitions
+{
+}
