@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using App;
 using App.MasterData;
 using App.UI;
-using AppButton = App.UI.CommonButton;
+using AppButton = App.UIButton;
 using AppUpActionParam = App.ShopUtil.AppUpActionParamCalculater;
 
 using AppMapLimiter = App.World.Map.LearnLimitChecker;
