@@ -9,13 +9,19 @@ namespace UnityEngine.StandIn
 	internal static class Messages
 	{
 		const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
-		static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo> _cache = new Dictionary<KeyValuePair<Type, string>, MethodInfo>();
+		static readonly Dictionary<Type, Dictionary<string, MethodInfo>> _cache = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 
 		static MethodInfo Find(Type type, string name, bool oneArgument)
 		{
-			KeyValuePair<Type, string> key = new KeyValuePair<Type, string>(type, oneArgument ? name + "/1" : name);
+			Dictionary<string, MethodInfo> methods;
+			if (!_cache.TryGetValue(type, out methods))
+			{
+				methods = new Dictionary<string, MethodInfo>();
+				_cache[type] = methods;
+			}
+			string key = oneArgument ? name + "/1" : name;
 			MethodInfo found;
-			if (_cache.TryGetValue(key, out found))
+			if (methods.TryGetValue(key, out found))
 			{
 				return found;
 			}
@@ -34,7 +40,7 @@ namespace UnityEngine.StandIn
 					break;
 				}
 			}
-			_cache[key] = found;
+			methods[key] = found;
 			return found;
 		}
 
