@@ -11,6 +11,7 @@ namespace UnityEngine.StandIn
 		internal readonly int handle = ++_nextHandle;
 		internal readonly List<Transform> roots = new List<Transform>();
 		internal bool loaded;
+		internal bool placeholder;
 
 		internal SceneData(string name, int buildIndex)
 		{

@@ -22,7 +22,7 @@ namespace UnityEngine.StandIn
 			{
 				if (Active == null)
 				{
-					Active = new SceneData("Untitled", -1) { loaded = true };
+					Active = new SceneData("Untitled", -1) { loaded = true, placeholder = true };
 					Scenes.Add(Active);
 				}
 				return Active;

@@ -95,14 +95,25 @@ namespace UnityEngine.StandIn
 			{
 				Debug.LogWarning("Scene '" + name + "' is not registered; an empty scene stands in.");
 			}
+			SceneData scene = new SceneData(name, index);
+			List<Transform> carried = new List<Transform>();
 			if (mode == LoadSceneMode.Single)
 			{
 				foreach (SceneData s in Runtime.Scenes.ToArray())
 				{
+					if (s.placeholder)
+					{
+						carried.AddRange(s.roots);
+						s.roots.Clear();
+					}
 					Unload(s);
 				}
 			}
-			SceneData scene = new SceneData(name, index);
+			foreach (Transform t in carried)
+			{
+				t._gameObject._scene = scene;
+				scene.roots.Add(t);
+			}
 			List<GameObject> roots = new List<GameObject>();
 			if (index >= 0)
 			{
@@ -151,7 +162,10 @@ namespace UnityEngine.StandIn
 			{
 				Runtime.Active = Runtime.Scenes.Count > 0 ? Runtime.Scenes[Runtime.Scenes.Count - 1] : null;
 			}
-			SceneManager.RaiseUnloaded(scene);
+			if (!scene.placeholder)
+			{
+				SceneManager.RaiseUnloaded(scene);
+			}
 		}
 
 		internal static void Reset()
