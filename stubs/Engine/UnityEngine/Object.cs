@@ -160,17 +160,15 @@ namespace UnityEngine
 
 		public static T[] FindObjectsOfType<T>() where T : Object
 		{
-			List<T> list = new List<T>();
-			foreach (Object o in Runtime.FindObjects(typeof(T)))
-			{
-				list.Add((T)o);
-			}
-			return list.ToArray();
+			return (T[])FindObjectsOfType(typeof(T));
 		}
 
 		public static Object[] FindObjectsOfType(Type type)
 		{
-			return new List<Object>(Runtime.FindObjects(type)).ToArray();
+			List<Object> found = new List<Object>(Runtime.FindObjects(type));
+			Object[] result = (Object[])Array.CreateInstance(type, found.Count);
+			found.CopyTo(result);
+			return result;
 		}
 	}
 
