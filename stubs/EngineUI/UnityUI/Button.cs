@@ -1,0 +1,24 @@
+// Stand-in for UnityEngine.UI.Button (Unity UI): a tap (OnPointerClick) raises onClick while active and interactable.
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+	public class Button : Selectable, IPointerClickHandler
+	{
+		public class ButtonClickedEvent : UnityEvent
+		{
+		}
+
+		public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
+
+		public virtual void OnPointerClick(PointerEventData eventData)
+		{
+			if (!IsActive() || !IsInteractable())
+			{
+				return;
+			}
+			onClick.Invoke();
+		}
+	}
+}

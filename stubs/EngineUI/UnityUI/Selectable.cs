@@ -1,0 +1,37 @@
+// Stand-in for UnityEngine.UI.Selectable (Unity UI): the interactable state shared by the controls.
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+	public class Selectable : UIBehaviour
+	{
+		public bool interactable { get; set; } = true;
+
+		public Graphic targetGraphic { get; set; }
+
+		// A control answers only while it and every enclosing CanvasGroup allow interaction.
+		public virtual bool IsInteractable()
+		{
+			if (!interactable)
+			{
+				return false;
+			}
+			for (var t = transform; t != null; t = t.parent)
+			{
+				var group = t.GetComponent<CanvasGroup>();
+				if (group != null && group.enabled)
+				{
+					if (!group.interactable)
+					{
+						return false;
+					}
+					if (group.ignoreParentGroups)
+					{
+						break;
+					}
+				}
+			}
+			return true;
+		}
+	}
+}

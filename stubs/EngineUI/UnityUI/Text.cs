@@ -1,0 +1,14 @@
+// Stand-in for UnityEngine.UI.Text (Unity UI): holds the string the screen shows.
+namespace UnityEngine.UI
+{
+	public class Text : MaskableGraphic
+	{
+		public virtual string text { get; set; } = "";
+
+		// Lines times a 14-point line height: no font is laid out.
+		public virtual float preferredHeight
+		{
+			get { return string.IsNullOrEmpty(text) ? 0f : text.Split('\n').Length * 14f; }
+		}
+	}
+}
