@@ -117,8 +117,15 @@ namespace UnityEngine
 
 		internal static void RaiseLog(string condition, string stackTrace, LogType type)
 		{
-			logMessageReceived?.Invoke(condition, stackTrace, type);
-			logMessageReceivedThreaded?.Invoke(condition, stackTrace, type);
+			try
+			{
+				logMessageReceived?.Invoke(condition, stackTrace, type);
+				logMessageReceivedThreaded?.Invoke(condition, stackTrace, type);
+			}
+			catch (Exception e)
+			{
+				Console.Error.WriteLine(e);
+			}
 		}
 
 		internal static void ResetEvents()

@@ -40,7 +40,7 @@ namespace UnityEngine
 			isDone = true;
 			Action<AsyncOperation> c = _completed;
 			_completed = null;
-			c?.Invoke(this);
+			StandIn.Runtime.Safely(() => c?.Invoke(this));
 		}
 	}
 

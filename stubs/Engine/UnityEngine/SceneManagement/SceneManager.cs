@@ -215,17 +215,17 @@ namespace UnityEngine.SceneManagement
 
 		internal static void RaiseLoaded(SceneData s, LoadSceneMode mode)
 		{
-			sceneLoaded?.Invoke(new Scene(s), mode);
+			Runtime.Safely(() => sceneLoaded?.Invoke(new Scene(s), mode));
 		}
 
 		internal static void RaiseUnloaded(SceneData s)
 		{
-			sceneUnloaded?.Invoke(new Scene(s));
+			Runtime.Safely(() => sceneUnloaded?.Invoke(new Scene(s)));
 		}
 
 		internal static void RaiseActiveChanged(SceneData from, SceneData to)
 		{
-			activeSceneChanged?.Invoke(new Scene(from), new Scene(to));
+			Runtime.Safely(() => activeSceneChanged?.Invoke(new Scene(from), new Scene(to)));
 		}
 
 		internal static void ClearEvents()

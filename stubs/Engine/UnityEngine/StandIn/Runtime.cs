@@ -29,6 +29,18 @@ namespace UnityEngine.StandIn
 			}
 		}
 
+		internal static void Safely(Action action)
+		{
+			try
+			{
+				action();
+			}
+			catch (Exception e)
+			{
+				Debug.LogException(e);
+			}
+		}
+
 		internal static void OnCreated(GameObject go)
 		{
 			if (Building > 0)
