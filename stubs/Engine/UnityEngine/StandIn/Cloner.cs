@@ -152,6 +152,10 @@ namespace UnityEngine.StandIn
 			{
 				return v;
 			}
+			if (v is Events.UnityEventBase)
+			{
+				return Activator.CreateInstance(t, true);
+			}
 			if (v is Array a)
 			{
 				Array copy = Array.CreateInstance(t.GetElementType(), a.Length);
