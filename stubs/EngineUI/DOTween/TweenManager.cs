@@ -11,13 +11,14 @@ namespace DG.Tweening
 
 		internal static void Add(Tween tween)
 		{
-			_tweens.Add(tween);
 			if (_component == null)
 			{
+				_tweens.Clear();
 				var go = new GameObject("[DOTween]");
 				Object.DontDestroyOnLoad(go);
 				_component = go.AddComponent<DOTweenComponent>();
 			}
+			_tweens.Add(tween);
 		}
 
 		internal static void Remove(Tween tween)

@@ -10,9 +10,24 @@ namespace Lean.Touch
 	{
 		public static event Action<LeanFinger> OnFingerTap;
 
+		// Handlers of destroyed objects are dropped rather than called.
 		public static void SimulateTap(Vector2 screenPosition)
 		{
-			OnFingerTap?.Invoke(new LeanFinger { ScreenPosition = screenPosition });
+			if (OnFingerTap == null)
+			{
+				return;
+			}
+			var finger = new LeanFinger { ScreenPosition = screenPosition };
+			foreach (Action<LeanFinger> handler in OnFingerTap.GetInvocationList())
+			{
+				var owner = handler.Target as UnityEngine.Object;
+				if (!ReferenceEquals(owner, null) && owner == null)
+				{
+					OnFingerTap -= handler;
+					continue;
+				}
+				handler(finger);
+			}
 		}
 
 		// The UI under a screen point: no layout is rendered, so no UI element is hit.

@@ -35,6 +35,30 @@ namespace UnityEngine.UI
 
 		public ContentType contentType { get; set; }
 
+		private Graphic _placeholder;
+
+		// Unity's default layout: a "Placeholder" child with a Text.
+		public Graphic placeholder
+		{
+			get
+			{
+				if (_placeholder == null)
+				{
+					var child = transform.Find("Placeholder");
+					if (child != null)
+					{
+						_placeholder = child.GetComponent<Graphic>();
+						if (_placeholder == null)
+						{
+							_placeholder = child.gameObject.AddComponent<Text>();
+						}
+					}
+				}
+				return _placeholder;
+			}
+			set { _placeholder = value; }
+		}
+
 		public string text
 		{
 			get { return _text; }

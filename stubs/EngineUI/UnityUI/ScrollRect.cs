@@ -7,7 +7,21 @@ namespace UnityEngine.UI
 	{
 		private float _verticalNormalizedPosition = 1f;
 
-		public RectTransform content { get; set; }
+		private RectTransform _content;
+
+		// Unity's default layout: a "Viewport/Content" child.
+		public RectTransform content
+		{
+			get
+			{
+				if (_content == null)
+				{
+					_content = transform.Find("Viewport/Content") as RectTransform;
+				}
+				return _content;
+			}
+			set { _content = value; }
+		}
 
 		public float verticalNormalizedPosition
 		{

@@ -7,7 +7,25 @@ namespace UnityEngine.UI
 	{
 		public bool interactable { get; set; } = true;
 
-		public Graphic targetGraphic { get; set; }
+		private Graphic _targetGraphic;
+
+		// Unity's default layout: the Image on the control's own object.
+		public Graphic targetGraphic
+		{
+			get
+			{
+				if (_targetGraphic == null)
+				{
+					_targetGraphic = GetComponent<Graphic>();
+					if (_targetGraphic == null)
+					{
+						_targetGraphic = gameObject.AddComponent<Image>();
+					}
+				}
+				return _targetGraphic;
+			}
+			set { _targetGraphic = value; }
+		}
 
 		// A control answers only while it and every enclosing CanvasGroup allow interaction.
 		public virtual bool IsInteractable()
