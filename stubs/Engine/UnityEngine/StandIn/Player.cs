@@ -63,6 +63,7 @@ namespace UnityEngine.StandIn
 			return condition();
 		}
 
+		// Inspect with GetComponents<T>(): GetComponent<T>() on a blank object adds a missing T.
 		public static IEnumerable<GameObject> AllObjects()
 		{
 			return Runtime.LiveObjects();
