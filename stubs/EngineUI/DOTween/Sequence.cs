@@ -57,10 +57,15 @@ namespace DG.Tweening
 			_lastLocal = local;
 		}
 
+		// A sequence takes its first tween's target, so a kill by that target ends it too.
 		private Sequence Add(float time, Tween tween, TweenCallback callback)
 		{
 			if (tween != null)
 			{
+				if (target == null)
+				{
+					target = tween.target;
+				}
 				TweenManager.Remove(tween);
 				tween.owner = this;
 				_duration = Math.Max(_duration, time + tween.fullDuration);
@@ -75,6 +80,7 @@ namespace DG.Tweening
 			return Add(_duration, tween, null);
 		}
 
+		// Joins at the time of the last tween, interval or callback appended.
 		public Sequence Join(Tween tween)
 		{
 			return Add(_lastAppendTime, tween, null);
@@ -87,6 +93,7 @@ namespace DG.Tweening
 
 		public Sequence AppendInterval(float interval)
 		{
+			_lastAppendTime = _duration;
 			_duration += interval;
 			return this;
 		}
@@ -104,6 +111,7 @@ namespace DG.Tweening
 
 		public Sequence AppendCallback(TweenCallback callback)
 		{
+			_lastAppendTime = _duration;
 			return Add(_duration, null, callback);
 		}
 	}
