@@ -1,0 +1,358 @@
+using System.Collections.Generic;
+
+namespace App.MasterData
+{
+	/// <summary>
+	/// Status effects by kind and level. power is a percent (a count for ExtendComboLimit) and fPower the same as a rate; duration is in seconds.
+	/// </summary>
+	public class StatusEffect
+	{
+		static readonly Dictionary<int, StatusEffect> _recoardsByKindLevel = new Dictionary<int, StatusEffect>();
+
+		public StatusEffect(global::App.MasterEnum.StatusEffect id, int value, global::App.MasterEnum.StatusEffectKind kind, int level, int power, float fPower, float duration)
+		{
+			this.id = id;
+			this.value = value;
+			this.kind = kind;
+			this.level = level;
+			this.power = power;
+			this.fPower = fPower;
+			this.duration = duration;
+		}
+
+		static readonly StatusEffect[] _recoards = new StatusEffect[]
+		{
+			new StatusEffect(global::App.MasterEnum.StatusEffect.None, 0, global::App.MasterEnum.StatusEffectKind.None, 0, 0, 0f, 0f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstPOW_1, 1, global::App.MasterEnum.StatusEffectKind.BstPOW, 1, 110, 1.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstPOW_2, 2, global::App.MasterEnum.StatusEffectKind.BstPOW, 2, 120, 1.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstPOW_3, 3, global::App.MasterEnum.StatusEffectKind.BstPOW, 3, 130, 1.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstHIT_1, 4, global::App.MasterEnum.StatusEffectKind.BstHIT, 1, 110, 1.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstHIT_2, 5, global::App.MasterEnum.StatusEffectKind.BstHIT, 2, 120, 1.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstHIT_3, 6, global::App.MasterEnum.StatusEffectKind.BstHIT, 3, 130, 1.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstDEF_1, 7, global::App.MasterEnum.StatusEffectKind.BstDEF, 1, 110, 1.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstDEF_2, 8, global::App.MasterEnum.StatusEffectKind.BstDEF, 2, 120, 1.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstDEF_3, 9, global::App.MasterEnum.StatusEffectKind.BstDEF, 3, 130, 1.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstAVO_1, 10, global::App.MasterEnum.StatusEffectKind.BstAVO, 1, 110, 1.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstAVO_2, 11, global::App.MasterEnum.StatusEffectKind.BstAVO, 2, 120, 1.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstAVO_3, 12, global::App.MasterEnum.StatusEffectKind.BstAVO, 3, 130, 1.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstSPD_1, 13, global::App.MasterEnum.StatusEffectKind.BstSPD, 1, 110, 1.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstSPD_2, 14, global::App.MasterEnum.StatusEffectKind.BstSPD, 2, 120, 1.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstSPD_3, 15, global::App.MasterEnum.StatusEffectKind.BstSPD, 3, 130, 1.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstCRI_1, 16, global::App.MasterEnum.StatusEffectKind.BstCRI, 1, 110, 1.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstCRI_2, 17, global::App.MasterEnum.StatusEffectKind.BstCRI, 2, 120, 1.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstCRI_3, 18, global::App.MasterEnum.StatusEffectKind.BstCRI, 3, 130, 1.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.SureHIT_1, 19, global::App.MasterEnum.StatusEffectKind.SureHIT, 1, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.SureHIT_2, 20, global::App.MasterEnum.StatusEffectKind.SureHIT, 2, 20, 0.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.SureHIT_3, 21, global::App.MasterEnum.StatusEffectKind.SureHIT, 3, 30, 0.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Veil_1, 22, global::App.MasterEnum.StatusEffectKind.Veil, 1, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Veil_2, 23, global::App.MasterEnum.StatusEffectKind.Veil, 2, 20, 0.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Veil_3, 24, global::App.MasterEnum.StatusEffectKind.Veil, 3, 30, 0.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Regen_1, 25, global::App.MasterEnum.StatusEffectKind.Regen, 1, 5, 0.05f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Regen_2, 26, global::App.MasterEnum.StatusEffectKind.Regen, 2, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Regen_3, 27, global::App.MasterEnum.StatusEffectKind.Regen, 3, 15, 0.15f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Healthy_1, 28, global::App.MasterEnum.StatusEffectKind.Healthy, 1, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Healthy_2, 29, global::App.MasterEnum.StatusEffectKind.Healthy, 2, 20, 0.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Healthy_3, 30, global::App.MasterEnum.StatusEffectKind.Healthy, 3, 30, 0.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedPOW_1, 31, global::App.MasterEnum.StatusEffectKind.RedPOW, 1, 90, 0.9f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedPOW_2, 32, global::App.MasterEnum.StatusEffectKind.RedPOW, 2, 80, 0.8f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedPOW_3, 33, global::App.MasterEnum.StatusEffectKind.RedPOW, 3, 70, 0.7f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedHIT_1, 34, global::App.MasterEnum.StatusEffectKind.RedHIT, 1, 90, 0.9f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedHIT_2, 35, global::App.MasterEnum.StatusEffectKind.RedHIT, 2, 80, 0.8f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedHIT_3, 36, global::App.MasterEnum.StatusEffectKind.RedHIT, 3, 70, 0.7f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedDEF_1, 37, global::App.MasterEnum.StatusEffectKind.RedDEF, 1, 90, 0.9f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedDEF_2, 38, global::App.MasterEnum.StatusEffectKind.RedDEF, 2, 80, 0.8f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedDEF_3, 39, global::App.MasterEnum.StatusEffectKind.RedDEF, 3, 70, 0.7f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedAVO_1, 40, global::App.MasterEnum.StatusEffectKind.RedAVO, 1, 90, 0.9f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedAVO_2, 41, global::App.MasterEnum.StatusEffectKind.RedAVO, 2, 80, 0.8f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedAVO_3, 42, global::App.MasterEnum.StatusEffectKind.RedAVO, 3, 70, 0.7f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedSPD_1, 43, global::App.MasterEnum.StatusEffectKind.RedSPD, 1, 90, 0.9f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedSPD_2, 44, global::App.MasterEnum.StatusEffectKind.RedSPD, 2, 80, 0.8f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedSPD_3, 45, global::App.MasterEnum.StatusEffectKind.RedSPD, 3, 70, 0.7f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedCRI_1, 46, global::App.MasterEnum.StatusEffectKind.RedCRI, 1, 90, 0.9f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedCRI_2, 47, global::App.MasterEnum.StatusEffectKind.RedCRI, 2, 80, 0.8f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedCRI_3, 48, global::App.MasterEnum.StatusEffectKind.RedCRI, 3, 70, 0.7f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Seal_1, 49, global::App.MasterEnum.StatusEffectKind.Seal, 1, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Seal_2, 50, global::App.MasterEnum.StatusEffectKind.Seal, 2, 20, 0.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Seal_3, 51, global::App.MasterEnum.StatusEffectKind.Seal, 3, 30, 0.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.ClearBuff, 52, global::App.MasterEnum.StatusEffectKind.ClearBuff, 1, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.ClearDebuff, 53, global::App.MasterEnum.StatusEffectKind.ClearDebuff, 1, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Invinsible_1, 54, global::App.MasterEnum.StatusEffectKind.Invinsible, 1, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Invinsible_2, 55, global::App.MasterEnum.StatusEffectKind.Invinsible, 2, 20, 0.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Invinsible_3, 56, global::App.MasterEnum.StatusEffectKind.Invinsible, 3, 30, 0.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.CureDown_1, 57, global::App.MasterEnum.StatusEffectKind.CureDown, 1, 80, 0.8f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.CureDown_2, 58, global::App.MasterEnum.StatusEffectKind.CureDown, 2, 60, 0.6f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.CureDown_3, 59, global::App.MasterEnum.StatusEffectKind.CureDown, 3, 40, 0.4f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Sleep_1, 60, global::App.MasterEnum.StatusEffectKind.Sleep, 1, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Sleep_2, 61, global::App.MasterEnum.StatusEffectKind.Sleep, 2, 20, 0.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.Sleep_3, 62, global::App.MasterEnum.StatusEffectKind.Sleep, 3, 30, 0.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.MaximumCombo_1, 63, global::App.MasterEnum.StatusEffectKind.MaximumCombo, 1, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.MaximumCombo_2, 64, global::App.MasterEnum.StatusEffectKind.MaximumCombo, 2, 20, 0.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.MaximumCombo_3, 65, global::App.MasterEnum.StatusEffectKind.MaximumCombo, 3, 30, 0.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.AvoidCounter_1, 66, global::App.MasterEnum.StatusEffectKind.AvoidCounter, 1, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.AvoidCounter_2, 67, global::App.MasterEnum.StatusEffectKind.AvoidCounter, 2, 20, 0.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.AvoidCounter_3, 68, global::App.MasterEnum.StatusEffectKind.AvoidCounter, 3, 30, 0.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstBreath_1, 69, global::App.MasterEnum.StatusEffectKind.BstBreath, 1, 110, 1.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstBreath_2, 70, global::App.MasterEnum.StatusEffectKind.BstBreath, 2, 120, 1.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstBreath_3, 71, global::App.MasterEnum.StatusEffectKind.BstBreath, 3, 130, 1.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstFang_1, 72, global::App.MasterEnum.StatusEffectKind.BstFang, 1, 110, 1.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstFang_2, 73, global::App.MasterEnum.StatusEffectKind.BstFang, 2, 120, 1.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstFang_3, 74, global::App.MasterEnum.StatusEffectKind.BstFang, 3, 130, 1.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstMultiBeat_1, 75, global::App.MasterEnum.StatusEffectKind.BstMultiBeat, 1, 110, 1.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstMultiBeat_2, 76, global::App.MasterEnum.StatusEffectKind.BstMultiBeat, 2, 120, 1.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstMultiBeat_3, 77, global::App.MasterEnum.StatusEffectKind.BstMultiBeat, 3, 130, 1.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedBadDuration_1, 78, global::App.MasterEnum.StatusEffectKind.RedBadDuration, 1, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedBadDuration_2, 79, global::App.MasterEnum.StatusEffectKind.RedBadDuration, 2, 20, 0.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.RedBadDuration_3, 80, global::App.MasterEnum.StatusEffectKind.RedBadDuration, 3, 30, 0.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstStrongBeat_1, 81, global::App.MasterEnum.StatusEffectKind.BstStrongBeat, 1, 110, 1.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstStrongBeat_2, 82, global::App.MasterEnum.StatusEffectKind.BstStrongBeat, 2, 120, 1.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.BstStrongBeat_3, 83, global::App.MasterEnum.StatusEffectKind.BstStrongBeat, 3, 130, 1.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.ExtendComboLimit_1, 84, global::App.MasterEnum.StatusEffectKind.ExtendComboLimit, 1, 1, 1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.ExtendComboLimit_2, 85, global::App.MasterEnum.StatusEffectKind.ExtendComboLimit, 2, 2, 2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.ExtendComboLimit_3, 86, global::App.MasterEnum.StatusEffectKind.ExtendComboLimit, 3, 3, 3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.IgnoreCRI_1, 87, global::App.MasterEnum.StatusEffectKind.IgnoreCRI, 1, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.IgnoreCRI_2, 88, global::App.MasterEnum.StatusEffectKind.IgnoreCRI, 2, 20, 0.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.IgnoreCRI_3, 89, global::App.MasterEnum.StatusEffectKind.IgnoreCRI, 3, 30, 0.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.IgnoreSureHit_1, 90, global::App.MasterEnum.StatusEffectKind.IgnoreSureHit, 1, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.IgnoreSureHit_2, 91, global::App.MasterEnum.StatusEffectKind.IgnoreSureHit, 2, 20, 0.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.IgnoreSureHit_3, 92, global::App.MasterEnum.StatusEffectKind.IgnoreSureHit, 3, 30, 0.3f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.InitialBoost_1, 93, global::App.MasterEnum.StatusEffectKind.InitialBoost, 1, 10, 0.1f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.InitialBoost_2, 94, global::App.MasterEnum.StatusEffectKind.InitialBoost, 2, 20, 0.2f, 10f),
+			new StatusEffect(global::App.MasterEnum.StatusEffect.InitialBoost_3, 95, global::App.MasterEnum.StatusEffectKind.InitialBoost, 3, 30, 0.3f, 10f),
+		};
+		public static StatusEffect[] recoards { get { return _recoards; } }
+
+		public global::App.MasterEnum.StatusEffect id { get; private set; }
+		public int value { get; private set; }
+		public global::App.MasterEnum.StatusEffectKind kind { get; private set; }
+		public int level { get; private set; }
+		public int power { get; private set; }
+		public float fPower { get; private set; }
+		public float duration { get; private set; }
+
+		enum RIDX
+		{
+			_0 = 0,
+			_1 = 1,
+			_2 = 2,
+			_3 = 3,
+			_4 = 4,
+			_5 = 5,
+			_6 = 6,
+			_7 = 7,
+			_8 = 8,
+			_9 = 9,
+			_10 = 10,
+			_11 = 11,
+			_12 = 12,
+			_13 = 13,
+			_14 = 14,
+			_15 = 15,
+			_16 = 16,
+			_17 = 17,
+			_18 = 18,
+			_19 = 19,
+			_20 = 20,
+			_21 = 21,
+			_22 = 22,
+			_23 = 23,
+			_24 = 24,
+			_25 = 25,
+			_26 = 26,
+			_27 = 27,
+			_28 = 28,
+			_29 = 29,
+			_30 = 30,
+			_31 = 31,
+			_32 = 32,
+			_33 = 33,
+			_34 = 34,
+			_35 = 35,
+			_36 = 36,
+			_37 = 37,
+			_38 = 38,
+			_39 = 39,
+			_40 = 40,
+			_41 = 41,
+			_42 = 42,
+			_43 = 43,
+			_44 = 44,
+			_45 = 45,
+			_46 = 46,
+			_47 = 47,
+			_48 = 48,
+			_49 = 49,
+			_50 = 50,
+			_51 = 51,
+			_52 = 52,
+			_53 = 53,
+			_54 = 54,
+			_55 = 55,
+			_56 = 56,
+			_57 = 57,
+			_58 = 58,
+			_59 = 59,
+			_60 = 60,
+			_61 = 61,
+			_62 = 62,
+			_63 = 63,
+			_64 = 64,
+			_65 = 65,
+			_66 = 66,
+			_67 = 67,
+			_68 = 68,
+			_69 = 69,
+			_70 = 70,
+			_71 = 71,
+			_72 = 72,
+			_73 = 73,
+			_74 = 74,
+			_75 = 75,
+			_76 = 76,
+			_77 = 77,
+			_78 = 78,
+			_79 = 79,
+			_80 = 80,
+			_81 = 81,
+			_82 = 82,
+			_83 = 83,
+			_84 = 84,
+			_85 = 85,
+			_86 = 86,
+			_87 = 87,
+			_88 = 88,
+			_89 = 89,
+			_90 = 90,
+			_91 = 91,
+			_92 = 92,
+			_93 = 93,
+			_94 = 94,
+			_95 = 95,
+		}
+		static readonly Dictionary<int, StatusEffect> _keymap = new Dictionary<int, StatusEffect>()
+		{
+			{ 0, _recoards[(int)RIDX._0] },
+			{ 1, _recoards[(int)RIDX._1] },
+			{ 2, _recoards[(int)RIDX._2] },
+			{ 3, _recoards[(int)RIDX._3] },
+			{ 4, _recoards[(int)RIDX._4] },
+			{ 5, _recoards[(int)RIDX._5] },
+			{ 6, _recoards[(int)RIDX._6] },
+			{ 7, _recoards[(int)RIDX._7] },
+			{ 8, _recoards[(int)RIDX._8] },
+			{ 9, _recoards[(int)RIDX._9] },
+			{ 10, _recoards[(int)RIDX._10] },
+			{ 11, _recoards[(int)RIDX._11] },
+			{ 12, _recoards[(int)RIDX._12] },
+			{ 13, _recoards[(int)RIDX._13] },
+			{ 14, _recoards[(int)RIDX._14] },
+			{ 15, _recoards[(int)RIDX._15] },
+			{ 16, _recoards[(int)RIDX._16] },
+			{ 17, _recoards[(int)RIDX._17] },
+			{ 18, _recoards[(int)RIDX._18] },
+			{ 19, _recoards[(int)RIDX._19] },
+			{ 20, _recoards[(int)RIDX._20] },
+			{ 21, _recoards[(int)RIDX._21] },
+			{ 22, _recoards[(int)RIDX._22] },
+			{ 23, _recoards[(int)RIDX._23] },
+			{ 24, _recoards[(int)RIDX._24] },
+			{ 25, _recoards[(int)RIDX._25] },
+			{ 26, _recoards[(int)RIDX._26] },
+			{ 27, _recoards[(int)RIDX._27] },
+			{ 28, _recoards[(int)RIDX._28] },
+			{ 29, _recoards[(int)RIDX._29] },
+			{ 30, _recoards[(int)RIDX._30] },
+			{ 31, _recoards[(int)RIDX._31] },
+			{ 32, _recoards[(int)RIDX._32] },
+			{ 33, _recoards[(int)RIDX._33] },
+			{ 34, _recoards[(int)RIDX._34] },
+			{ 35, _recoards[(int)RIDX._35] },
+			{ 36, _recoards[(int)RIDX._36] },
+			{ 37, _recoards[(int)RIDX._37] },
+			{ 38, _recoards[(int)RIDX._38] },
+			{ 39, _recoards[(int)RIDX._39] },
+			{ 40, _recoards[(int)RIDX._40] },
+			{ 41, _recoards[(int)RIDX._41] },
+			{ 42, _recoards[(int)RIDX._42] },
+			{ 43, _recoards[(int)RIDX._43] },
+			{ 44, _recoards[(int)RIDX._44] },
+			{ 45, _recoards[(int)RIDX._45] },
+			{ 46, _recoards[(int)RIDX._46] },
+			{ 47, _recoards[(int)RIDX._47] },
+			{ 48, _recoards[(int)RIDX._48] },
+			{ 49, _recoards[(int)RIDX._49] },
+			{ 50, _recoards[(int)RIDX._50] },
+			{ 51, _recoards[(int)RIDX._51] },
+			{ 52, _recoards[(int)RIDX._52] },
+			{ 53, _recoards[(int)RIDX._53] },
+			{ 54, _recoards[(int)RIDX._54] },
+			{ 55, _recoards[(int)RIDX._55] },
+			{ 56, _recoards[(int)RIDX._56] },
+			{ 57, _recoards[(int)RIDX._57] },
+			{ 58, _recoards[(int)RIDX._58] },
+			{ 59, _recoards[(int)RIDX._59] },
+			{ 60, _recoards[(int)RIDX._60] },
+			{ 61, _recoards[(int)RIDX._61] },
+			{ 62, _recoards[(int)RIDX._62] },
+			{ 63, _recoards[(int)RIDX._63] },
+			{ 64, _recoards[(int)RIDX._64] },
+			{ 65, _recoards[(int)RIDX._65] },
+			{ 66, _recoards[(int)RIDX._66] },
+			{ 67, _recoards[(int)RIDX._67] },
+			{ 68, _recoards[(int)RIDX._68] },
+			{ 69, _recoards[(int)RIDX._69] },
+			{ 70, _recoards[(int)RIDX._70] },
+			{ 71, _recoards[(int)RIDX._71] },
+			{ 72, _recoards[(int)RIDX._72] },
+			{ 73, _recoards[(int)RIDX._73] },
+			{ 74, _recoards[(int)RIDX._74] },
+			{ 75, _recoards[(int)RIDX._75] },
+			{ 76, _recoards[(int)RIDX._76] },
+			{ 77, _recoards[(int)RIDX._77] },
+			{ 78, _recoards[(int)RIDX._78] },
+			{ 79, _recoards[(int)RIDX._79] },
+			{ 80, _recoards[(int)RIDX._80] },
+			{ 81, _recoards[(int)RIDX._81] },
+			{ 82, _recoards[(int)RIDX._82] },
+			{ 83, _recoards[(int)RIDX._83] },
+			{ 84, _recoards[(int)RIDX._84] },
+			{ 85, _recoards[(int)RIDX._85] },
+			{ 86, _recoards[(int)RIDX._86] },
+			{ 87, _recoards[(int)RIDX._87] },
+			{ 88, _recoards[(int)RIDX._88] },
+			{ 89, _recoards[(int)RIDX._89] },
+			{ 90, _recoards[(int)RIDX._90] },
+			{ 91, _recoards[(int)RIDX._91] },
+			{ 92, _recoards[(int)RIDX._92] },
+			{ 93, _recoards[(int)RIDX._93] },
+			{ 94, _recoards[(int)RIDX._94] },
+			{ 95, _recoards[(int)RIDX._95] },
+		};
+		public static StatusEffect Select(global::App.MasterEnum.StatusEffect id)
+		{
+			StatusEffect ret;
+			if (_keymap.TryGetValue((int)id, out ret))
+				return ret;
+			return null;
+		}
+
+		public static void Preprocess()
+		{
+			_recoardsByKindLevel.Clear();
+			for (int i = 0; i < _recoards.Length; ++i)
+			{
+				_recoardsByKindLevel[(int)_recoards[i].kind * 10 + _recoards[i].level] = _recoards[i];
+			}
+		}
+
+		/// <summary>
+		/// The status effect of the given kind and level, or null when there is none.
+		/// </summary>
+		public static StatusEffect Select(global::App.MasterEnum.StatusEffectKind kind, int level)
+		{
+			StatusEffect ret;
+			if (_recoardsByKindLevel.TryGetValue((int)kind * 10 + level, out ret))
+				return ret;
+			return null;
+		}
+	}
+}
