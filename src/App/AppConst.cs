@@ -167,7 +167,7 @@ namespace App
 			float statusAdvMax = 0f;
 			foreach (var adv in MasterData.ADV.recoards)
 			{
-				if (adv.id == MasterEnum.ADV.FirstNull)	// 成長率なし
+				if (adv.id == MasterEnum.ADV.None)	// 成長率なし
 					continue;
 				statusAdvMax = Mathf.Max(
 					adv.HPAdjust,
@@ -180,7 +180,7 @@ namespace App
 			}
 			foreach (var range in MasterData.MapStatus.recoards)
 			{
-				if (range.id == MasterEnum.MapStatus.FirstNull)	// 成長率なし
+				if (range.id == MasterEnum.MapStatus.None)	// 成長率なし
 					continue;
 				statusAdvMax = Mathf.Max(
 					range.HP,
