@@ -162,7 +162,7 @@ namespace App
 		/// </summary>
 		public static void OnMasterDataPreprocess()
 		{
-			// Highest adjust over every ADV and MapStatus row except FirstNull, with 0 as the
+			// Highest adjust over every ADV and MapStatus row except None, with 0 as the
 			// floor; e.g. rows with highest values 1.2 and 1.5 give 1.5.
 			float statusAdvMax = 0f;
 			foreach (var adv in MasterData.ADV.recoards)

@@ -3,88 +3,108 @@ using System.Collections.Generic;
 namespace App.MasterData
 {
 	/// <summary>
-	/// RodEffect master records.
+	/// Effects of a rod skill: its target, a special, status effects and a feature; category and ratio drive the draw of an ultimate rod's effects.
 	/// </summary>
 	public class RodEffect
 	{
 		private static bool _RuntimeInitializeOnLoadMethod = false;
 
-		public RodEffect(global::App.MasterEnum.RodEffect id, int value)
+		public RodEffect(global::App.MasterEnum.RodEffect id, int value, Lstring text, int category, int ratio, bool canBeUltimate, global::App.MasterEnum.RodTarget target, global::App.MasterEnum.Special special, global::App.MasterEnum.StatusEffect[] statusEffect, float fPower, global::App.MasterEnum.RodFeature rodFeature, global::App.MasterEnum.RodTriggerType triggerType)
 		{
 			this.id = id;
 			this.value = value;
+			this.text = text;
+			this.category = category;
+			this.ratio = ratio;
+			this.canBeUltimate = canBeUltimate;
+			this.target = target;
+			this.special = special;
+			this.statusEffect = statusEffect;
+			this.fPower = fPower;
+			this.rodFeature = rodFeature;
+			this.triggerType = triggerType;
 		}
 
 		static readonly RodEffect[] _recoards = new RodEffect[]
 		{
-			new RodEffect(global::App.MasterEnum.RodEffect.None, 0),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0001, 1),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0002, 2),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0003, 3),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0004, 4),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0005, 5),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0006, 6),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0007, 7),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0008, 8),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0009, 9),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0010, 10),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0011, 11),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0012, 12),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0013, 13),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0014, 14),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0015, 15),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0016, 16),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0017, 17),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0018, 18),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0019, 19),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0020, 20),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0021, 21),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0022, 22),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0023, 23),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0024, 24),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0025, 25),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0026, 26),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0027, 27),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0028, 28),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0029, 29),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0030, 30),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0031, 31),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0032, 32),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0033, 33),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0034, 34),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0035, 35),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0036, 36),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0037, 37),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0038, 38),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0039, 39),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0040, 40),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0041, 41),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0042, 42),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0043, 43),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0044, 44),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0045, 45),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0046, 46),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0047, 47),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0048, 48),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0049, 49),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0050, 50),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0051, 51),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0052, 52),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0053, 53),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0054, 54),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0055, 55),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0056, 56),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0057, 57),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0058, 58),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0059, 59),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0060, 60),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0061, 61),
-			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0062, 62),
+			new RodEffect(global::App.MasterEnum.RodEffect.None, 0, new Lstring("", ""), -1, 0, false, global::App.MasterEnum.RodTarget.None, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.None),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0001, 1, new Lstring("RodEffect_0001", "RodEffect_0001"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0002, 2, new Lstring("RodEffect_0002", "RodEffect_0002"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0003, 3, new Lstring("RodEffect_0003", "RodEffect_0003"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0004, 4, new Lstring("RodEffect_0004", "RodEffect_0004"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0005, 5, new Lstring("RodEffect_0005", "RodEffect_0005"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0006, 6, new Lstring("RodEffect_0006", "RodEffect_0006"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0007, 7, new Lstring("RodEffect_0007", "RodEffect_0007"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0008, 8, new Lstring("RodEffect_0008", "RodEffect_0008"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0009, 9, new Lstring("RodEffect_0009", "RodEffect_0009"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0010, 10, new Lstring("RodEffect_0010", "RodEffect_0010"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0011, 11, new Lstring("RodEffect_0011", "RodEffect_0011"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0012, 12, new Lstring("RodEffect_0012", "RodEffect_0012"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0013, 13, new Lstring("RodEffect_0013", "RodEffect_0013"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0014, 14, new Lstring("RodEffect_0014", "RodEffect_0014"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0015, 15, new Lstring("RodEffect_0015", "RodEffect_0015"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0016, 16, new Lstring("RodEffect_0016", "RodEffect_0016"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0017, 17, new Lstring("RodEffect_0017", "RodEffect_0017"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0018, 18, new Lstring("RodEffect_0018", "RodEffect_0018"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0019, 19, new Lstring("RodEffect_0019", "RodEffect_0019"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0020, 20, new Lstring("RodEffect_0020", "RodEffect_0020"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0021, 21, new Lstring("RodEffect_0021", "RodEffect_0021"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0022, 22, new Lstring("RodEffect_0022", "RodEffect_0022"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0023, 23, new Lstring("RodEffect_0023", "RodEffect_0023"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0024, 24, new Lstring("RodEffect_0024", "RodEffect_0024"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0025, 25, new Lstring("RodEffect_0025", "RodEffect_0025"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0026, 26, new Lstring("RodEffect_0026", "RodEffect_0026"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0027, 27, new Lstring("RodEffect_0027", "RodEffect_0027"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0028, 28, new Lstring("RodEffect_0028", "RodEffect_0028"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0029, 29, new Lstring("RodEffect_0029", "RodEffect_0029"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0030, 30, new Lstring("RodEffect_0030", "RodEffect_0030"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0031, 31, new Lstring("RodEffect_0031", "RodEffect_0031"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0032, 32, new Lstring("RodEffect_0032", "RodEffect_0032"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0033, 33, new Lstring("RodEffect_0033", "RodEffect_0033"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0034, 34, new Lstring("RodEffect_0034", "RodEffect_0034"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0035, 35, new Lstring("RodEffect_0035", "RodEffect_0035"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0036, 36, new Lstring("RodEffect_0036", "RodEffect_0036"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0037, 37, new Lstring("RodEffect_0037", "RodEffect_0037"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0038, 38, new Lstring("RodEffect_0038", "RodEffect_0038"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0039, 39, new Lstring("RodEffect_0039", "RodEffect_0039"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0040, 40, new Lstring("RodEffect_0040", "RodEffect_0040"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0041, 41, new Lstring("RodEffect_0041", "RodEffect_0041"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0042, 42, new Lstring("RodEffect_0042", "RodEffect_0042"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0043, 43, new Lstring("RodEffect_0043", "RodEffect_0043"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0044, 44, new Lstring("RodEffect_0044", "RodEffect_0044"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0045, 45, new Lstring("RodEffect_0045", "RodEffect_0045"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0046, 46, new Lstring("RodEffect_0046", "RodEffect_0046"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0047, 47, new Lstring("RodEffect_0047", "RodEffect_0047"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0048, 48, new Lstring("RodEffect_0048", "RodEffect_0048"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0049, 49, new Lstring("RodEffect_0049", "RodEffect_0049"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0050, 50, new Lstring("RodEffect_0050", "RodEffect_0050"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0051, 51, new Lstring("RodEffect_0051", "RodEffect_0051"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0052, 52, new Lstring("RodEffect_0052", "RodEffect_0052"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0053, 53, new Lstring("RodEffect_0053", "RodEffect_0053"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0054, 54, new Lstring("RodEffect_0054", "RodEffect_0054"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0055, 55, new Lstring("RodEffect_0055", "RodEffect_0055"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0056, 56, new Lstring("RodEffect_0056", "RodEffect_0056"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0057, 57, new Lstring("RodEffect_0057", "RodEffect_0057"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0058, 58, new Lstring("RodEffect_0058", "RodEffect_0058"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0059, 59, new Lstring("RodEffect_0059", "RodEffect_0059"), 3, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.Special_0061, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0060, 60, new Lstring("RodEffect_0060", "RodEffect_0060"), 0, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] {  }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0061, 61, new Lstring("RodEffect_0061", "RodEffect_0061"), 1, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstPOW_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
+			new RodEffect(global::App.MasterEnum.RodEffect.RodEffect_0062, 62, new Lstring("RodEffect_0062", "RodEffect_0062"), 2, 1, true, global::App.MasterEnum.RodTarget.MySelf, global::App.MasterEnum.Special.None, new global::App.MasterEnum.StatusEffect[] { global::App.MasterEnum.StatusEffect.BstDEF_1 }, 0.1f, global::App.MasterEnum.RodFeature.None, global::App.MasterEnum.RodTriggerType.Instant),
 		};
 		public static RodEffect[] recoards { get { return _recoards; } }
 
 		public global::App.MasterEnum.RodEffect id { get; private set; }
 		public int value { get; private set; }
+		public Lstring text { get; private set; }
+		public int category { get; private set; }
+		public int ratio { get; private set; }
+		public bool canBeUltimate { get; private set; }
+		public global::App.MasterEnum.RodTarget target { get; private set; }
+		public global::App.MasterEnum.Special special { get; private set; }
+		public global::App.MasterEnum.StatusEffect[] statusEffect { get; private set; }
+		public float fPower { get; private set; }
+		public global::App.MasterEnum.RodFeature rodFeature { get; private set; }
+		public global::App.MasterEnum.RodTriggerType triggerType { get; private set; }
 
 		enum RIDX
 		{
@@ -154,69 +174,69 @@ namespace App.MasterData
 		}
 		static readonly Dictionary<int, RodEffect> _keymap = new Dictionary<int, RodEffect>()
 		{
-			{ (int)global::App.MasterEnum.RodEffect.None, _recoards[(int)RIDX._0] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0001, _recoards[(int)RIDX._1] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0002, _recoards[(int)RIDX._2] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0003, _recoards[(int)RIDX._3] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0004, _recoards[(int)RIDX._4] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0005, _recoards[(int)RIDX._5] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0006, _recoards[(int)RIDX._6] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0007, _recoards[(int)RIDX._7] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0008, _recoards[(int)RIDX._8] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0009, _recoards[(int)RIDX._9] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0010, _recoards[(int)RIDX._10] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0011, _recoards[(int)RIDX._11] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0012, _recoards[(int)RIDX._12] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0013, _recoards[(int)RIDX._13] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0014, _recoards[(int)RIDX._14] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0015, _recoards[(int)RIDX._15] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0016, _recoards[(int)RIDX._16] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0017, _recoards[(int)RIDX._17] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0018, _recoards[(int)RIDX._18] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0019, _recoards[(int)RIDX._19] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0020, _recoards[(int)RIDX._20] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0021, _recoards[(int)RIDX._21] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0022, _recoards[(int)RIDX._22] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0023, _recoards[(int)RIDX._23] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0024, _recoards[(int)RIDX._24] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0025, _recoards[(int)RIDX._25] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0026, _recoards[(int)RIDX._26] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0027, _recoards[(int)RIDX._27] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0028, _recoards[(int)RIDX._28] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0029, _recoards[(int)RIDX._29] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0030, _recoards[(int)RIDX._30] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0031, _recoards[(int)RIDX._31] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0032, _recoards[(int)RIDX._32] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0033, _recoards[(int)RIDX._33] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0034, _recoards[(int)RIDX._34] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0035, _recoards[(int)RIDX._35] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0036, _recoards[(int)RIDX._36] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0037, _recoards[(int)RIDX._37] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0038, _recoards[(int)RIDX._38] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0039, _recoards[(int)RIDX._39] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0040, _recoards[(int)RIDX._40] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0041, _recoards[(int)RIDX._41] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0042, _recoards[(int)RIDX._42] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0043, _recoards[(int)RIDX._43] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0044, _recoards[(int)RIDX._44] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0045, _recoards[(int)RIDX._45] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0046, _recoards[(int)RIDX._46] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0047, _recoards[(int)RIDX._47] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0048, _recoards[(int)RIDX._48] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0049, _recoards[(int)RIDX._49] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0050, _recoards[(int)RIDX._50] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0051, _recoards[(int)RIDX._51] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0052, _recoards[(int)RIDX._52] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0053, _recoards[(int)RIDX._53] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0054, _recoards[(int)RIDX._54] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0055, _recoards[(int)RIDX._55] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0056, _recoards[(int)RIDX._56] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0057, _recoards[(int)RIDX._57] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0058, _recoards[(int)RIDX._58] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0059, _recoards[(int)RIDX._59] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0060, _recoards[(int)RIDX._60] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0061, _recoards[(int)RIDX._61] },
-			{ (int)global::App.MasterEnum.RodEffect.RodEffect_0062, _recoards[(int)RIDX._62] },
+			{ 0, _recoards[(int)RIDX._0] },
+			{ 1, _recoards[(int)RIDX._1] },
+			{ 2, _recoards[(int)RIDX._2] },
+			{ 3, _recoards[(int)RIDX._3] },
+			{ 4, _recoards[(int)RIDX._4] },
+			{ 5, _recoards[(int)RIDX._5] },
+			{ 6, _recoards[(int)RIDX._6] },
+			{ 7, _recoards[(int)RIDX._7] },
+			{ 8, _recoards[(int)RIDX._8] },
+			{ 9, _recoards[(int)RIDX._9] },
+			{ 10, _recoards[(int)RIDX._10] },
+			{ 11, _recoards[(int)RIDX._11] },
+			{ 12, _recoards[(int)RIDX._12] },
+			{ 13, _recoards[(int)RIDX._13] },
+			{ 14, _recoards[(int)RIDX._14] },
+			{ 15, _recoards[(int)RIDX._15] },
+			{ 16, _recoards[(int)RIDX._16] },
+			{ 17, _recoards[(int)RIDX._17] },
+			{ 18, _recoards[(int)RIDX._18] },
+			{ 19, _recoards[(int)RIDX._19] },
+			{ 20, _recoards[(int)RIDX._20] },
+			{ 21, _recoards[(int)RIDX._21] },
+			{ 22, _recoards[(int)RIDX._22] },
+			{ 23, _recoards[(int)RIDX._23] },
+			{ 24, _recoards[(int)RIDX._24] },
+			{ 25, _recoards[(int)RIDX._25] },
+			{ 26, _recoards[(int)RIDX._26] },
+			{ 27, _recoards[(int)RIDX._27] },
+			{ 28, _recoards[(int)RIDX._28] },
+			{ 29, _recoards[(int)RIDX._29] },
+			{ 30, _recoards[(int)RIDX._30] },
+			{ 31, _recoards[(int)RIDX._31] },
+			{ 32, _recoards[(int)RIDX._32] },
+			{ 33, _recoards[(int)RIDX._33] },
+			{ 34, _recoards[(int)RIDX._34] },
+			{ 35, _recoards[(int)RIDX._35] },
+			{ 36, _recoards[(int)RIDX._36] },
+			{ 37, _recoards[(int)RIDX._37] },
+			{ 38, _recoards[(int)RIDX._38] },
+			{ 39, _recoards[(int)RIDX._39] },
+			{ 40, _recoards[(int)RIDX._40] },
+			{ 41, _recoards[(int)RIDX._41] },
+			{ 42, _recoards[(int)RIDX._42] },
+			{ 43, _recoards[(int)RIDX._43] },
+			{ 44, _recoards[(int)RIDX._44] },
+			{ 45, _recoards[(int)RIDX._45] },
+			{ 46, _recoards[(int)RIDX._46] },
+			{ 47, _recoards[(int)RIDX._47] },
+			{ 48, _recoards[(int)RIDX._48] },
+			{ 49, _recoards[(int)RIDX._49] },
+			{ 50, _recoards[(int)RIDX._50] },
+			{ 51, _recoards[(int)RIDX._51] },
+			{ 52, _recoards[(int)RIDX._52] },
+			{ 53, _recoards[(int)RIDX._53] },
+			{ 54, _recoards[(int)RIDX._54] },
+			{ 55, _recoards[(int)RIDX._55] },
+			{ 56, _recoards[(int)RIDX._56] },
+			{ 57, _recoards[(int)RIDX._57] },
+			{ 58, _recoards[(int)RIDX._58] },
+			{ 59, _recoards[(int)RIDX._59] },
+			{ 60, _recoards[(int)RIDX._60] },
+			{ 61, _recoards[(int)RIDX._61] },
+			{ 62, _recoards[(int)RIDX._62] },
 		};
 		public static RodEffect Select(global::App.MasterEnum.RodEffect id)
 		{
@@ -236,6 +256,10 @@ namespace App.MasterData
 
 		public static void SetLanguage(Language lang)
 		{
+			for (int i = 0; i < _recoards.Length; ++i)
+			{
+				_recoards[i].text.ChangeLanguage(lang);
+			}
 		}
 	}
 }

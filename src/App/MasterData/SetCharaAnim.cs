@@ -3,28 +3,28 @@ using System.Collections.Generic;
 namespace App.MasterData
 {
 	/// <summary>
-	/// SetCharaAnim master records.
+	/// Poses a story character can be set up in, by the number in a story row.
 	/// </summary>
 	public class SetCharaAnim
 	{
-		private static bool _RuntimeInitializeOnLoadMethod = false;
-
-		public SetCharaAnim(global::App.MasterEnum.SetCharaAnim id, int value)
+		public SetCharaAnim(global::App.MasterEnum.SetCharaAnim id, int value, string animationName)
 		{
 			this.id = id;
 			this.value = value;
+			this.animationName = animationName;
 		}
 
 		static readonly SetCharaAnim[] _recoards = new SetCharaAnim[]
 		{
-			new SetCharaAnim(global::App.MasterEnum.SetCharaAnim.Stand, 0),
-			new SetCharaAnim(global::App.MasterEnum.SetCharaAnim.Sit, 1),
-			new SetCharaAnim(global::App.MasterEnum.SetCharaAnim.Sit2, 2),
+			new SetCharaAnim(global::App.MasterEnum.SetCharaAnim.Stand, 0, "Stand"),
+			new SetCharaAnim(global::App.MasterEnum.SetCharaAnim.Sit, 1, "Sit"),
+			new SetCharaAnim(global::App.MasterEnum.SetCharaAnim.Sit2, 2, "Sit2"),
 		};
 		public static SetCharaAnim[] recoards { get { return _recoards; } }
 
 		public global::App.MasterEnum.SetCharaAnim id { get; private set; }
 		public int value { get; private set; }
+		public string animationName { get; private set; }
 
 		enum RIDX
 		{
@@ -34,9 +34,9 @@ namespace App.MasterData
 		}
 		static readonly Dictionary<int, SetCharaAnim> _keymap = new Dictionary<int, SetCharaAnim>()
 		{
-			{ (int)global::App.MasterEnum.SetCharaAnim.Stand, _recoards[(int)RIDX._0] },
-			{ (int)global::App.MasterEnum.SetCharaAnim.Sit, _recoards[(int)RIDX._1] },
-			{ (int)global::App.MasterEnum.SetCharaAnim.Sit2, _recoards[(int)RIDX._2] },
+			{ 0, _recoards[(int)RIDX._0] },
+			{ 1, _recoards[(int)RIDX._1] },
+			{ 2, _recoards[(int)RIDX._2] },
 		};
 		public static SetCharaAnim Select(global::App.MasterEnum.SetCharaAnim id)
 		{
@@ -46,16 +46,18 @@ namespace App.MasterData
 			return null;
 		}
 
-		[UnityEngine.RuntimeInitializeOnLoadMethod(UnityEngine.RuntimeInitializeLoadType.BeforeSceneLoad)]
-		static void RuntimeInitializeOnLoadMethod()
+		public static void Preprocess()
 		{
-			if (_RuntimeInitializeOnLoadMethod) return;
-			_RuntimeInitializeOnLoadMethod = true;
-			MasterDataExtension.AddSetLanguageDelegate(SetLanguage);
+
 		}
 
-		public static void SetLanguage(Language lang)
+		/// <summary>
+		/// The animation name of the pose with this value, or the standing pose's for an unknown value.
+		/// </summary>
+		public static string GetAnimationName(int value)
 		{
+			var rec = Select((global::App.MasterEnum.SetCharaAnim)value);
+			return rec != null ? rec.animationName : _recoards[0].animationName;
 		}
 	}
 }
