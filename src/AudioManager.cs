@@ -78,7 +78,7 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 		for (int i = 0; i < _seWork.Length; i++)
 		{
 			SEWork work;
-			work.id = MasterEnum.SoundEffect.None;
+			work.id = App.MasterEnum.SoundEffect.None;
 
 			var childGo = new GameObject("se" + i);
 			childGo.transform.SetParent( go.transform );
@@ -91,9 +91,9 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 	/// <summary>
 	/// None gives a null clip, which PlayBGM uses to stop music.
 	/// </summary>
-	private AudioClip GetAudioClip(MasterEnum.BGM bgm)
+	private AudioClip GetAudioClip(App.MasterEnum.BGM bgm)
 	{
-		if (bgm == MasterEnum.BGM.None)
+		if (bgm == App.MasterEnum.BGM.None)
 		{
 			return null;
 		}
@@ -129,7 +129,7 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 	/// <summary>
 	/// Checks only the first channel holding the clip.
 	/// </summary>
-	public bool IsPlaying( MasterEnum.BGM bgm )
+	public bool IsPlaying( App.MasterEnum.BGM bgm )
 	{
 		var audioClip = GetAudioClip( bgm );
 
@@ -163,7 +163,7 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 	/// A negative or zero fade switches at once; a positive one fades the old track out on its
 	/// source while the new one fades in on the other.
 	/// </summary>
-	public void PlayBGM(MasterEnum.BGM bgm, float fadeDuration = -1f)
+	public void PlayBGM(App.MasterEnum.BGM bgm, float fadeDuration = -1f)
 	{
 		// A new request replaces any reserved one so the reserved track cannot start later over
 		// it.
@@ -218,7 +218,7 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 		}
 	}
 
-	public void SetReservedPlayBGM(MasterEnum.BGM bgm)
+	public void SetReservedPlayBGM(App.MasterEnum.BGM bgm)
 	{
 		if (_coReservedPlayBGM != null)
 		{
@@ -228,7 +228,7 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 		_coReservedPlayBGM = StartCoroutine( CoReservedPlayBGM(bgm) );
 	}
 
-	private IEnumerator CoReservedPlayBGM(MasterEnum.BGM bgm)
+	private IEnumerator CoReservedPlayBGM(App.MasterEnum.BGM bgm)
 	{
 		// Waits until the current main track stops, so this suits tracks that do not loop.
 		yield return new WaitWhile(() => { return _audioSourceBGM[(int)BGMChannel.Main].isPlaying; });
@@ -239,7 +239,7 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 
 	private AudioClip GetAudioClip(App.MasterEnum.SoundEffect id)
 	{
-		if( id == MasterEnum.SoundEffect.None )
+		if( id == App.MasterEnum.SoundEffect.None )
 		{
 			return null;
 		}
@@ -338,7 +338,7 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 	{
 		work.source.Stop();
 		// Clearing the ID keeps this source out of later per-sound counts.
-		work.id = MasterEnum.SoundEffect.None;
+		work.id = App.MasterEnum.SoundEffect.None;
 	}
 	#endregion
 

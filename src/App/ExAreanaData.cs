@@ -119,8 +119,8 @@ namespace App
                         rateSet.mstItemsCache[i] = MasterData.Item.Select(item_id);
                     }
 
-                    if(rateSet.mstItemsCache[i].category == ItemCategory.ItemCategory_Contract
-                        || rateSet.mstItemsCache[i].category == ItemCategory.ItemCategory_Accessory)
+                    if(rateSet.mstItemsCache[i].category == MasterEnum.ItemCategory.ItemCategory_Contract
+                        || rateSet.mstItemsCache[i].category == MasterEnum.ItemCategory.ItemCategory_Accessory)
                     {
                         // Contracts and accessories are one-off items: owning one removes it from
                         // the pool.
@@ -132,7 +132,7 @@ namespace App
                         continue;
                     }
                     
-                    if(rateSet.mstItemsCache[i].category == ItemCategory.ItemCategory_Treasure)
+                    if(rateSet.mstItemsCache[i].category == MasterEnum.ItemCategory.ItemCategory_Treasure)
                     {
                         int orgId = MasterData.Item.ConvertToRaceSeqNum(rateSet.mstItemsCache[i].id);
                         int num = TreasurePossessionInventory.instance.PossessNum(orgId);

@@ -55,7 +55,7 @@ namespace App
 		//!< 再生可能なエピソード
 		public class PlayableEpisode
 		{
-			Episode		_episode;
+			MasterEnum.Episode		_episode;
 			SceneName	_sceneName;
 			bool		_elapseTurn;
 			int			_elapseTurnNum;
@@ -65,7 +65,7 @@ namespace App
 				Clear();
 			}
 
-			public Episode	episode		{ get { return _episode; } }
+			public MasterEnum.Episode	episode		{ get { return _episode; } }
 			public SceneName sceneName	{ get { return _sceneName; } }
 			public bool elapseTurn		{ get { return _elapseTurn; } }
 			public int elapseTurnNum	{ get { return _elapseTurnNum; } }
@@ -76,12 +76,12 @@ namespace App
 			/// </summary>
 			public void Clear()
 			{
-				_episode	= Episode.None;
+				_episode	= MasterEnum.Episode.None;
 				_sceneName	= SceneName.None;
 				_elapseTurn	= false;
 			}
 
-			public void Set(Episode episode, SceneName sceneName)
+			public void Set(MasterEnum.Episode episode, SceneName sceneName)
 			{
 				Clear();
 
@@ -91,7 +91,7 @@ namespace App
 				Debug.Log("Set PlayableEpisode: " + this);
 			}
 
-			public void Set(Episode episode, SceneName sceneName, bool elapseTurn, int elapseTurnNum)
+			public void Set(MasterEnum.Episode episode, SceneName sceneName, bool elapseTurn, int elapseTurnNum)
 			{
 				Clear();
 
@@ -110,14 +110,14 @@ namespace App
 		}
 
 
-		Episode							_playingEpisode;		// 再生中エピソード
+		MasterEnum.Episode							_playingEpisode;		// 再生中エピソード
 		bool							_isPlayingEpisode;		// エピソード再生中かどうか
 		EpisodePlayParam				_episodePlayParam;		// エピソード再生パラメータ
 		List<int>						_setupCharaPositionList = new List<int>();	// 今回のエピソードで開始したキャラ配置位置
 
 		PlayableEpisode					_playableEpisode		= new PlayableEpisode();
 
-		public Episode playingEpisode
+		public MasterEnum.Episode playingEpisode
 		{
 			get { return _playingEpisode; }
 		}
@@ -150,7 +150,7 @@ namespace App
 		{
 			// Plays the queued episode only when the current scene matches the one it was queued
 			// for. The queue is cleared only after playback has started.
-			if (_playableEpisode.episode == Episode.None)
+			if (_playableEpisode.episode == MasterEnum.Episode.None)
 			{
 				return false;
 			}
@@ -180,12 +180,12 @@ namespace App
 		// 1回だけのエピソード再生
 		//
 
-		public void InstantPlay(Person speaker, string message)
+		public void InstantPlay(MasterEnum.Person speaker, string message)
 		{
 			StartCoroutine(CoInstancePlay(speaker, message));
 		}
 
-		IEnumerator CoInstancePlay(Person speaker, string message)
+		IEnumerator CoInstancePlay(MasterEnum.Person speaker, string message)
 		{
 			yield return CoInstancePlayBegin();
 
@@ -255,10 +255,10 @@ namespace App
 		// エピソード再生
 		//
 
-		public bool CanPlayEpisode(Episode episode)
+		public bool CanPlayEpisode(MasterEnum.Episode episode)
 		{
 			// エピソードIDなしは無視
-			if (episode == Episode.None)
+			if (episode == MasterEnum.Episode.None)
 			{
 				return false;
 			}
@@ -276,11 +276,11 @@ namespace App
 
 			// The previous episode must have been seen only in main and sub stories. The prologue
 			// and None count as having no predecessor.
-			if ((prevEpisodeId != Episode.None) && (prevEpisodeId != Episode.Episode_Prologue))
+			if ((prevEpisodeId != MasterEnum.Episode.None) && (prevEpisodeId != MasterEnum.Episode.Episode_Prologue))
 			{
 				// 1つ前のエピソードがある場合
 				var mstEvent = MasterData.Event.Select(mstEpisode.@event);
-				if ((mstEvent.kind == EventKind.EventKind_MainStory) || (mstEvent.kind == EventKind.EventKind_SubStory))
+				if ((mstEvent.kind == MasterEnum.EventKind.EventKind_MainStory) || (mstEvent.kind == MasterEnum.EventKind.EventKind_SubStory))
 				{
 					if (!SystemFlagData.GetEpisodeFlag(prevEpisodeId))
 					{
@@ -292,13 +292,13 @@ namespace App
 			return true;
 		}
 
-		public bool TryPlayEpisode(Episode episode)
+		public bool TryPlayEpisode(MasterEnum.Episode episode)
 		{
 			var param = new EpisodePlayParam(true, true);
 			return TryPlayEpisode(episode, param);
 		}
 
-		public bool TryPlayEpisode(Episode episode, EpisodePlayParam param)
+		public bool TryPlayEpisode(MasterEnum.Episode episode, EpisodePlayParam param)
 		{
 			if (CanPlayEpisode(episode))
 				{
@@ -309,7 +309,7 @@ namespace App
 			return false;
 		}
 
-		public void PlayEpisode(Episode episode, EpisodePlayParam param)
+		public void PlayEpisode(MasterEnum.Episode episode, EpisodePlayParam param)
 		{
 			Debug.Log("PlayEpisode: " + episode + ", " + param);
 
@@ -362,11 +362,11 @@ namespace App
 				while (iStory < stories.Count)
 				{
 					var mstStory = stories[iStory];
-					if (mstStory.speaker != Person.None)
+					if (mstStory.speaker != MasterEnum.Person.None)
 					{
 						GameData.current.albumData.AddPerson(mstStory.speaker);
 					}
-					if (mstStory.command == StoryCmd.StoryCmd_SetChara)
+					if (mstStory.command == MasterEnum.StoryCmd.StoryCmd_SetChara)
 					{
 						SetupChara(mstStory, sceneCtrl);
 					}
@@ -404,7 +404,7 @@ namespace App
 
 			Utility.SetEventSystemEanble(true, Utility.EventSystemSetEnableLayer.StorySystem);
 
-			StoryCmd			prevCommand			= StoryCmd.None;
+			MasterEnum.StoryCmd			prevCommand			= MasterEnum.StoryCmd.None;
 			EventCallbackContext eventCallbackContext = new EventCallbackContext();
 
 			while (iStory < stories.Count)
@@ -413,13 +413,13 @@ namespace App
 				Debug.LogFormat("UpdateEpisode({0}): {1}", _playingEpisode, mstStory);
 
 				// 前回メッセージを表示していたら非表示にする
-				if ((prevCommand == StoryCmd.StoryCmd_Msg) && (mstStory.command != StoryCmd.StoryCmd_Msg))
+				if ((prevCommand == MasterEnum.StoryCmd.StoryCmd_Msg) && (mstStory.command != MasterEnum.StoryCmd.StoryCmd_Msg))
 				{
 					SingletoneMonoBehaviour<InfoMessageUICtrl>.instance.Hide();
 				}
 
 				// セリフ話者をアルバムに登録
-				if (mstStory.speaker != Person.None)
+				if (mstStory.speaker != MasterEnum.Person.None)
 				{
 					GameData.current.albumData.AddPerson(mstStory.speaker);
 				}
@@ -429,7 +429,7 @@ namespace App
 				switch (mstStory.command)
 				{
 				// メッセージ表示
-				case StoryCmd.StoryCmd_Msg:
+				case MasterEnum.StoryCmd.StoryCmd_Msg:
 					yield return new WaitForEndOfFrame();
 					SingletoneMonoBehaviour<StoryUICtrl>.instance.ShowMessage((string)mstStory.message, mstStory.speaker);
 					while (SingletoneMonoBehaviour<StoryUICtrl>.instance.showingMessage)
@@ -439,7 +439,7 @@ namespace App
 					break;
 
 				// イベントグラフィック表示
-				case StoryCmd.StoryCmd_Picture:
+				case MasterEnum.StoryCmd.StoryCmd_Picture:
 					// 画像指定がなければ閉じる
 					if (mstStory.numParam > 0)
 					{
@@ -461,8 +461,8 @@ namespace App
 					break;
 
 				// チュートリアル表示
-				case StoryCmd.StoryCmd_Tutorial:
-					SingletoneMonoBehaviour<StoryUICtrl>.instance.ShowTutorialIfNeverShow((Tutorial)mstStory.numParam);
+				case MasterEnum.StoryCmd.StoryCmd_Tutorial:
+					SingletoneMonoBehaviour<StoryUICtrl>.instance.ShowTutorialIfNeverShow((MasterEnum.Tutorial)mstStory.numParam);
 					while (SingletoneMonoBehaviour<StoryUICtrl>.instance.showingTutorial)
 					{
 						yield return null;
@@ -470,15 +470,15 @@ namespace App
 					break;
 
 				// お金獲得表示
-				case StoryCmd.StoryCmd_GetMoney:
+				case MasterEnum.StoryCmd.StoryCmd_GetMoney:
 					yield return DialogWindow.CoOpenYes((string)mstStory.message);
 					GameData.current.AddMoney(mstStory.numParam, true);
 					break;
 
 				// アイテム獲得
-				case StoryCmd.StoryCmd_GetItem:
+				case MasterEnum.StoryCmd.StoryCmd_GetItem:
 					{
-						var mstItem = MasterData.Item.Select((Item)mstStory.numParam);
+						var mstItem = MasterData.Item.Select((MasterEnum.Item)mstStory.numParam);
 						if (mstItem == null)
 						{
 							Debug.LogWarning("StoryCmd_GetItem: itemID:" + mstStory.numParam + "がItemマスターに存在しません");
@@ -495,7 +495,7 @@ namespace App
 					break;
 
 				// メッセージログをシステム側にセットして通常メッセージと同じように表示完了待ちさせる
-				case StoryCmd.StoryCmd_MsgMakeRuntime:
+				case MasterEnum.StoryCmd.StoryCmd_MsgMakeRuntime:
 					{
 						var msg = (string)mstStory.message;
 						// シーン側に動的メッセージの生成を依頼して会話を進める
@@ -514,7 +514,7 @@ namespace App
 					break;
 
 				// シーンにコールバックを投げて処理してもらう(特定BG表示・エンディング用)
-				case StoryCmd.StoryCmd_EventCallback:
+				case MasterEnum.StoryCmd.StoryCmd_EventCallback:
 					if (EventUtility.currentContext != null)
 					{
 						eventCallbackContext.Clear();
@@ -537,28 +537,28 @@ namespace App
 					break;
 
 				// 指定シーケンスへジャンプ
-				case StoryCmd.StoryCmd_JumpSeqNum:
+				case MasterEnum.StoryCmd.StoryCmd_JumpSeqNum:
 					jumpTargetSeqNum = mstStory.numParam;
 					break;
 
 				// ストーリィから抜ける
-				case StoryCmd.StoryCmd_ExitEpisode:
+				case MasterEnum.StoryCmd.StoryCmd_ExitEpisode:
 					exitEpisode = true;
 					break;
 
 				// ダイアログウィンドウ表示
-				case StoryCmd.StoryCmd_MsgDialog:
-					SingletoneMonoBehaviour<AudioManager>.instance.PlaySE(SoundEffect.JingleStoryDialog);
+				case MasterEnum.StoryCmd.StoryCmd_MsgDialog:
+					SingletoneMonoBehaviour<AudioManager>.instance.PlaySE(MasterEnum.SoundEffect.JingleStoryDialog);
 					yield return DialogWindow.CoOpenYes((string)mstStory.message);
 					break;
 
 				// キャラ配置変更
-				case StoryCmd.StoryCmd_SetChara:
+				case MasterEnum.StoryCmd.StoryCmd_SetChara:
 					SetupChara(mstStory, sceneCtrl);
 					break;
 
 				// キャラ配置解除
-				case StoryCmd.StoryCmd_UnSetChara:
+				case MasterEnum.StoryCmd.StoryCmd_UnSetChara:
 					UnsetChara(mstStory, sceneCtrl);
 					break;
 
@@ -567,7 +567,7 @@ namespace App
 				//
 
 				// フェードイン
-				case StoryCmd.StoryCmd_FadeIN:
+				case MasterEnum.StoryCmd.StoryCmd_FadeIN:
 					{
 						// numParam is in milliseconds. A value of 0 passes -1, which the fade call
 						// takes as its own duration. For example, 1500 gives 1.5 seconds.
@@ -577,7 +577,7 @@ namespace App
 					break;
 
 				// フェードアウト
-				case StoryCmd.StoryCmd_FadeOUT:
+				case MasterEnum.StoryCmd.StoryCmd_FadeOUT:
 					{
 						var duration = (mstStory.numParam == 0) ? -1 : mstStory.numParam / 1000f;
 						Color	color;
@@ -592,7 +592,7 @@ namespace App
 					break;
 
 				// 指定時間待機
-				case StoryCmd.StoryCmd_WaitSeconds:
+				case MasterEnum.StoryCmd.StoryCmd_WaitSeconds:
 					{
 						// A numParam of 0 gives WaitForSeconds(-1), which does not wait; 250 gives
 						// a quarter second.
@@ -602,13 +602,13 @@ namespace App
 					break;
 
 				// エフェクト・SE再生 + 指定時間待機
-				case StoryCmd.StoryCmd_PlayEffects:
-					if (mstStory.effectID != Effect.None)
+				case MasterEnum.StoryCmd.StoryCmd_PlayEffects:
+					if (mstStory.effectID != MasterEnum.Effect.None)
 					{
 						SingletoneMonoBehaviour<EffectManager>.instance.Play(mstStory.effectID, false);
 					}
 
-					if (mstStory.seID != SoundEffect.None)
+					if (mstStory.seID != MasterEnum.SoundEffect.None)
 					{
 						SingletoneMonoBehaviour<AudioManager>.instance.PlaySE(mstStory.seID);
 					}
@@ -620,13 +620,13 @@ namespace App
 					break;
 
 				// エフェクト・SE停止
-				case StoryCmd.StoryCmd_StopEffects:
-					if (mstStory.effectID != Effect.None)
+				case MasterEnum.StoryCmd.StoryCmd_StopEffects:
+					if (mstStory.effectID != MasterEnum.Effect.None)
 					{
 						SingletoneMonoBehaviour<EffectManager>.instance.Stop(mstStory.effectID, true);
 					}
 
-					if (mstStory.seID != SoundEffect.None)
+					if (mstStory.seID != MasterEnum.SoundEffect.None)
 					{
 						SingletoneMonoBehaviour<AudioManager>.instance.StopSE(mstStory.seID);
 					}
@@ -684,7 +684,7 @@ namespace App
 			if (openEvent != null)
 			{
 				var e = openEvent.mstEvent;
-				if ((e.kind == EventKind.EventKind_MainStory) || (e.kind == EventKind.EventKind_SubStory))
+				if ((e.kind == MasterEnum.EventKind.EventKind_MainStory) || (e.kind == MasterEnum.EventKind.EventKind_SubStory))
 				{
 					if (openEvent.ForwardEpisode(mstEpisode.nextEpisode))
 					{
@@ -713,7 +713,7 @@ namespace App
 			}
 
 			// 終了時に会話が残っていたら消すよ〜
-			if (prevCommand == StoryCmd.StoryCmd_Msg)
+			if (prevCommand == MasterEnum.StoryCmd.StoryCmd_Msg)
 			{
 				SingletoneMonoBehaviour<InfoMessageUICtrl>.instance.Hide();
 				yield return new WaitForSeconds(0.5f);
@@ -743,7 +743,7 @@ namespace App
 			ProgressTutorial(_playingEpisode);
 
 			// イベント状態リセット
-			_playingEpisode		= Episode.None;
+			_playingEpisode		= MasterEnum.Episode.None;
 			// This is cleared before the save and before the scene reopens, so OnStartScene no
 			// longer sees an episode playing.
 			_isPlayingEpisode	= false;
@@ -794,7 +794,7 @@ namespace App
 		}
 
 		// チュートリアルステータスを進める
-		void ProgressTutorial(Episode playedEpisode)
+		void ProgressTutorial(MasterEnum.Episode playedEpisode)
 		{
 			// The tutorial stage only moves on when the matching episode ends at the expected
 			// stage. Any other episode and stage pair leaves it as it is.
@@ -803,7 +803,7 @@ namespace App
 				// チュートリアル開始
 				case StoryProgress.Initial:
 					// 初期契約シーンが終了時に冒険シーンへ
-					if (playedEpisode == Episode.Episode_Contract2)
+					if (playedEpisode == MasterEnum.Episode.Episode_Contract2)
 					{
 						GameData.current.storyProgress = StoryProgress.GotoAdvScene;
 					}
@@ -811,7 +811,7 @@ namespace App
 
 				// 冒険画面へ
 				case StoryProgress.PlayAdv:
-					if (playedEpisode == Episode.Episode_Adventure2)
+					if (playedEpisode == MasterEnum.Episode.Episode_Adventure2)
 					{
 						GameData.current.storyProgress = StoryProgress.GotoAreana;
 					}
@@ -819,7 +819,7 @@ namespace App
 
 				// アリーナへ
 				case StoryProgress.GotoAreana:
-					if (playedEpisode == Episode.Episode_Areana1)
+					if (playedEpisode == MasterEnum.Episode.Episode_Areana1)
 					{
 						GameData.current.storyProgress = StoryProgress.SelectEnemy;
 					}
@@ -827,7 +827,7 @@ namespace App
 
 				// バトル画面中
 				case StoryProgress.PlayBattle:
-					if (playedEpisode == Episode.Episode_Areana2)
+					if (playedEpisode == MasterEnum.Episode.Episode_Areana2)
 					{
 						GameData.current.storyProgress = StoryProgress.DoneTutorial;
 					}
@@ -846,12 +846,12 @@ namespace App
 			var person		= mstStory.speaker;
 			// Speakers 001 and 002 stand for the active and the waiting player, drawn as the
 			// breeder type.
-			if (person == Person.Person_001)
+			if (person == MasterEnum.Person.Person_001)
 			{
 				charaType	= CharaType.Breeder;
 				person		= Utility.GetActivePlayerPerson();
 			}
-			else if (person == Person.Person_002)
+			else if (person == MasterEnum.Person.Person_002)
 			{
 				charaType	= CharaType.Breeder;
 				person		= Utility.GetWaitPlayerPerson();

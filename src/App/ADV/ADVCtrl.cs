@@ -185,10 +185,10 @@ namespace App.ADV
 			_lastUpdateTimeDate = GameClock.Now;
 
 			// バルーン選択スキル（タップ短縮秒）
-			int level = GameData.current.breederData.GetSkillLevel(BSkillKind.BSkillKind_ADVTap);
+			int level = GameData.current.breederData.GetSkillLevel(MasterEnum.BSkillKind.BSkillKind_ADVTap);
 			// Each tap shortens the trip by 1 second plus the skill bonus. Level 0 skips the skill
 			// lookup.
-			_tapShortingSec = 1f + (level == 0 ? 0f : BSkill.Select(BSkillKind.BSkillKind_ADVTap, level).effValue);
+			_tapShortingSec = 1f + (level == 0 ? 0f : MasterData.BSkill.Select(MasterEnum.BSkillKind.BSkillKind_ADVTap, level).effValue);
 
 			// UI pools are built only on the first start. Later starts reuse them and just hide
 			// them.
@@ -272,8 +272,8 @@ namespace App.ADV
 			}
 			
 			// エフェクト終了
-			SingletoneMonoBehaviour<EffectManager>.instance.Stop( Effect.ADVWind2, true );
-			SingletoneMonoBehaviour<EffectManager>.instance.Stop( Effect.ADVWind1, true );
+			SingletoneMonoBehaviour<EffectManager>.instance.Stop( MasterEnum.Effect.ADVWind2, true );
+			SingletoneMonoBehaviour<EffectManager>.instance.Stop( MasterEnum.Effect.ADVWind1, true );
 
 			// ゲームデータ保存
 			GameData.Save();
@@ -354,7 +354,7 @@ namespace App.ADV
 			yield return DOTween.To(t => _tapPerSecond = t, 0f, _animationBaseLineTPS * 5f, 1.5f).SetEase(Ease.OutExpo).WaitForCompletion();
 			yield return ScreenFadeSystem.instance.CoPaternOUT( 0.7f );
 
-			AudioManager.instance.PlaySE( SoundEffect.JingleADVFinish );
+			AudioManager.instance.PlaySE( MasterEnum.SoundEffect.JingleADVFinish );
 
 			if(GameData.current.advData.IsLastDestination(_destData))
 			{
@@ -561,7 +561,7 @@ namespace App.ADV
 				{
 					if(_effHashWind2 == 0)
 					{
-						_effHashWind2 = SingletoneMonoBehaviour<EffectManager>.instance.Play( Effect.ADVWind2, false );
+						_effHashWind2 = SingletoneMonoBehaviour<EffectManager>.instance.Play( MasterEnum.Effect.ADVWind2, false );
 					}
 				}
 				else if(_tapPerSecond < VarietyParam.instance.ADVWind2EffectStopTPS)
@@ -624,18 +624,18 @@ namespace App.ADV
 			GameData.current.recordData.advTapNum++;
 
 			// メダル / 連打ちドーラ
-			GameData.current.medalData.CheckAchieve( Medal.Medal_ADVTap10thou, ()=> {return GameData.current.recordData.advTapNum > 10000;} );
+			GameData.current.medalData.CheckAchieve( MasterEnum.Medal.Medal_ADVTap10thou, ()=> {return GameData.current.recordData.advTapNum > 10000;} );
 
 			_windEffectTapCounter++;
 			// The light wind plays on the 3rd, 6th, and every 10th tap of a streak. The counter
 			// resets when TPS drops below 0.5.
 			if(_windEffectTapCounter == 3 || _windEffectTapCounter == 6 || _windEffectTapCounter % 10 == 0)
 			{
-				SingletoneMonoBehaviour<EffectManager>.instance.Play( Effect.ADVWind1, false );
+				SingletoneMonoBehaviour<EffectManager>.instance.Play( MasterEnum.Effect.ADVWind1, false );
 			}
 
 			// SE
-			SingletoneMonoBehaviour<AudioManager>.instance.PlaySE( SoundEffect.ADVTap );
+			SingletoneMonoBehaviour<AudioManager>.instance.PlaySE( MasterEnum.SoundEffect.ADVTap );
 		}
 		
 		#endregion
@@ -785,7 +785,7 @@ namespace App.ADV
 				_balloonCount++;
 
 				// SE
-				SingletoneMonoBehaviour<AudioManager>.instance.PlaySE( SoundEffect.BalloonAppear );
+				SingletoneMonoBehaviour<AudioManager>.instance.PlaySE( MasterEnum.SoundEffect.BalloonAppear );
 
 				// 出現回数を記録する
 				if(!balloonInfo.seenByPlayer)

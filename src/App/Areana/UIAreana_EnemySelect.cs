@@ -137,7 +137,7 @@ namespace App.Areana
 
                 var battleInfoList = new List<BattleInfo>();
                 if (startParam.championship) {
-                    var mstList = ChampionShip.SelectByCategory(category);
+                    var mstList = MasterData.ChampionShip.SelectByCategory(category);
                     battleInfoList.Capacity = mstList.Count;
                     for (int i = 0; i < mstList.Count; i++) {
                         battleInfoList.Add(new BattleInfo()
@@ -213,7 +213,7 @@ namespace App.Areana
                     var cleared = info._cleared;
 
                     // Showing an opponent records its person in the album, even before any battle.
-                    if (mstWrapper.person != Person.None) {
+                    if (mstWrapper.person != MasterEnum.Person.None) {
                         album.AddPerson(mstWrapper.person);
                     }
 
@@ -237,7 +237,7 @@ namespace App.Areana
                         });
                         uiItem._nameText.text = mstWrapper.name;
                         uiItem._roundText.text = string.Format(LTX.Areana_EnemySelect_EnemyRound,
-                                                               mstWrapper.rounds.TakeWhile(x => x != Enemy.None).Count()
+                                                               mstWrapper.rounds.TakeWhile(x => x != MasterEnum.Enemy.None).Count()
                             );
                         uiItem._faceIcon.sprite = SpriteManager.GetOrLoadAtlas(SpriteAtlasID.Areana).GetSprite(string.Format("icon_{0}", mstWrapper.chara));
                         uiItem._completeIcon.enabled = cleared;
@@ -350,7 +350,7 @@ namespace App.Areana
             // battle stays in the array.
             for (int i = 0; i < mstWrapper.rounds.Length; i++) {
                 var round = mstWrapper.rounds[i];
-                param._enemyDragonDataArray[i] = round != Enemy.None ? DragonData.CreateFromEnemy(round) : null;
+                param._enemyDragonDataArray[i] = round != MasterEnum.Enemy.None ? DragonData.CreateFromEnemy(round) : null;
             }
             param._mstWrapper = mstWrapper;
 

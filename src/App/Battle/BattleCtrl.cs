@@ -20,8 +20,8 @@ namespace App.Battle
 			public string					_enemyCharaID;
 			public Inventory.Rod			_playerRod;
 			public Inventory.Rod			_enemyRod;
-			public Accessory[]				_playerAcces;	// Head, Body, Side
-			public Accessory[]				_enemyAcces;	// Head, Body, Side
+			public MasterEnum.Accessory[]				_playerAcces;	// Head, Body, Side
+			public MasterEnum.Accessory[]				_enemyAcces;	// Head, Body, Side
 			public DragonData				_playerDraonData;
 			public DragonData[]				_enemyDragonDataArray;
 			public Result.MatchMasterWrapper	_mstWrapper;
@@ -48,8 +48,8 @@ namespace App.Battle
 				// The slot order is fixed as head, body, side, and the Set methods use that order.
 				// The enemy array holds at most five dragons, one per round, packed from the
 				// front.
-				_playerAcces			= new Accessory[3];
-				_enemyAcces				= new Accessory[3];
+				_playerAcces			= new MasterEnum.Accessory[3];
+				_enemyAcces				= new MasterEnum.Accessory[3];
 				_playerDraonData		= null;
 				_enemyDragonDataArray	= new DragonData[5];
 				_mstWrapper				= null;
@@ -77,14 +77,14 @@ namespace App.Battle
 				_playerAcces			= (breederData.sex == Sex.Male) ? (breederData.boyEquipAcces) : (breederData.girlEquipAcces);
 			}
 
-			public void SetPlayerAcce(Accessory head, Accessory body, Accessory side)
+			public void SetPlayerAcce(MasterEnum.Accessory head, MasterEnum.Accessory body, MasterEnum.Accessory side)
             {
 				_playerAcces[0]			= head;
 				_playerAcces[1]			= body;
 				_playerAcces[2]			= side;
 			}
 
-			public void SetEnemyAcce(Accessory head, Accessory body, Accessory side)
+			public void SetEnemyAcce(MasterEnum.Accessory head, MasterEnum.Accessory body, MasterEnum.Accessory side)
             {
 				_enemyAcces[0]			= head;
 				_enemyAcces[1]			= body;
@@ -361,7 +361,7 @@ namespace App.Battle
 				startParam._enemyRod = null;
 			}
 
-			AudioManager.instance.PlayBGM(BGM.None);
+			AudioManager.instance.PlayBGM(MasterEnum.BGM.None);
 
 			if (startParam._randomSeed == 0)
 			{
@@ -394,7 +394,7 @@ namespace App.Battle
 			string[] charaIDArray				= { "SpriteRoot/Chara/Player", "SpriteRoot/Chara/Enemy" };
 			Inventory.Rod[] rodArray			= { startParam._playerRod, startParam._enemyRod };
 			string[] spaIDArray					= { startParam._playerCharaID, startParam._enemyCharaID };
-			Accessory[][] acceArray				= { startParam._playerAcces, startParam._enemyAcces };
+			MasterEnum.Accessory[][] acceArray				= { startParam._playerAcces, startParam._enemyAcces };
 
 			for (int i = 0; i < TeamMaxNum; ++i)
 			{
@@ -633,7 +633,7 @@ namespace App.Battle
 
 				for (int iSP = 0; iSP < dragonData.specials.Length; ++iSP)
 				{
-					Special mstSP = dragonData.specials.GetData(iSP);
+					MasterData.Special mstSP = dragonData.specials.GetData(iSP);
 					if (mstSP == null || mstSP.id == App.MasterEnum.Special.None)
 					{
 						continue;
@@ -701,7 +701,7 @@ namespace App.Battle
 				{
 					// One BGM is picked for a battle of several rounds and another for a single
 					// round.
-					BGM bgm = _roundOfFinal > 0 ? BGM.NormalBattleLoopLeft1 : BGM.NormalBattleLoopLeft2;
+					MasterEnum.BGM bgm = _roundOfFinal > 0 ? MasterEnum.BGM.NormalBattleLoopLeft1 : MasterEnum.BGM.NormalBattleLoopLeft2;
 					AudioManager.instance.PlayBGM(bgm);
 
 					ScreenFadeSystem.instance.IN();
@@ -709,7 +709,7 @@ namespace App.Battle
 
 					if(startParam._sceneCaller == BattleSceneCaller.Areana)
                     {
-						if(StoryUICtrl.instance.ShowTutorialIfNeverShow(Tutorial.Tutorial_006))
+						if(StoryUICtrl.instance.ShowTutorialIfNeverShow(MasterEnum.Tutorial.Tutorial_006))
                         {
 							while(StoryUICtrl.instance.showingTutorial)
                             {
@@ -719,7 +719,7 @@ namespace App.Battle
 
 						if(startParam._mstWrapper != null && startParam._mstWrapper.rank == AreanaRank.C)
                         {
-							if(StoryUICtrl.instance.ShowTutorialIfNeverShow( Tutorial.Tutorial_010))
+							if(StoryUICtrl.instance.ShowTutorialIfNeverShow( MasterEnum.Tutorial.Tutorial_010))
                             {
 								while (StoryUICtrl.instance.showingTutorial)
 								{
@@ -732,7 +732,7 @@ namespace App.Battle
 					// 技の説明（バースト）
 					if(GameData.current.IsEnabledRodBurst() == true)
                     {
-						if(StoryUICtrl.instance.ShowTutorialIfNeverShow(Tutorial.Tutorial_025))
+						if(StoryUICtrl.instance.ShowTutorialIfNeverShow(MasterEnum.Tutorial.Tutorial_025))
                         {
 							while (StoryUICtrl.instance.showingTutorial)
 							{
@@ -775,12 +775,12 @@ namespace App.Battle
 					for (int i = 0; i < _dragonCtrls.Length; ++i)
 					{
 						DragonCtrl dragonCtrl = _dragonCtrls[i];
-						if (dragonCtrl.status.IsEnabledEffect(StatusEffectKind.InitialBoost) == false)
+						if (dragonCtrl.status.IsEnabledEffect(MasterEnum.StatusEffectKind.InitialBoost) == false)
 						{
 							continue;
 						}
 
-						var powerRate = dragonCtrl.status.GetEnabledStatusEffect(StatusEffectKind.InitialBoost).fPower;
+						var powerRate = dragonCtrl.status.GetEnabledStatusEffect(MasterEnum.StatusEffectKind.InitialBoost).fPower;
 						dragonCtrl.specialCtrl.AddRecastRate(powerRate);
 					}
 
@@ -811,11 +811,11 @@ namespace App.Battle
 						}
 					}
 
-					EffectManager.instance.Play(Effect.BattleRoundStart, Vector3.zero);
-					while (EffectManager.instance.IsPlaying(Effect.BattleRoundStart)) yield return null;
+					EffectManager.instance.Play(MasterEnum.Effect.BattleRoundStart, Vector3.zero);
+					while (EffectManager.instance.IsPlaying(MasterEnum.Effect.BattleRoundStart)) yield return null;
 
-					AudioManager.instance.PlaySE(SoundEffect.BattleStart);
-					EffectManager.instance.Play(Effect.BattleStart, Vector3.zero);
+					AudioManager.instance.PlaySE(MasterEnum.SoundEffect.BattleStart);
+					EffectManager.instance.Play(MasterEnum.Effect.BattleStart, Vector3.zero);
 					yield return new BattleWaitForSeconds(vp.BattleOpeningWaitTime);
 
 					coroutineScheduler.StartCoroutine(CoRefereeAnimation());
@@ -875,13 +875,13 @@ namespace App.Battle
 						if(_roundFinishCause == RoundFinishCause.Defeat)
                         {
 							// とどめをとったときだけSEとSlowを入れたいので
-							AudioManager.instance.PlaySE(SoundEffect.TODOME);
-							int effHash = EffectManager.instance.Play(Effect.BattleSaturated, true);
+							AudioManager.instance.PlaySE(MasterEnum.SoundEffect.TODOME);
+							int effHash = EffectManager.instance.Play(MasterEnum.Effect.BattleSaturated, true);
 							Time.timeScale = vp.BattleTodomeTimeScale;
 							yield return new BattleWaitForSecondsRealTime(vp.BattleTodomeTime);
 							EffectManager.instance.Stop(effHash);
 							UpdateTimeScaleByGameSpeed();
-							AudioManager.instance.PlaySE(SoundEffect.Audience);
+							AudioManager.instance.PlaySE(MasterEnum.SoundEffect.Audience);
 						}
 
 						while(!_dragonCtrls[_roundWinnerIndex].IsActionDone())
@@ -889,8 +889,8 @@ namespace App.Battle
 							yield return null;
                         }
 						_dragonCtrls[_roundLooserIndex].PlaySpriteAnim(SpriteAnim.AnimationName.Battle_Dead, false, true);
-						EffectManager.instance.Play(Effect.DragonLanding, _dragonCtrls[_roundLooserIndex].footPos);
-						AudioManager.instance.PlaySE(SoundEffect.DragonLanding);
+						EffectManager.instance.Play(MasterEnum.Effect.DragonLanding, _dragonCtrls[_roundLooserIndex].footPos);
+						AudioManager.instance.PlaySE(MasterEnum.SoundEffect.DragonLanding);
 						while (!_dragonCtrls[_roundLooserIndex].IsActionDone())
 						{
 							yield return null;
@@ -899,7 +899,7 @@ namespace App.Battle
 
 					if (_roundFinishCause == RoundFinishCause.Timeup)
 					{
-						EffectManager.instance.Play(Effect.BattleTimeupEnd);
+						EffectManager.instance.Play(MasterEnum.Effect.BattleTimeupEnd);
 						yield return new BattleWaitForSeconds(2.5f);
 					}
 
@@ -939,7 +939,7 @@ namespace App.Battle
 					bool climax = (_round == _roundOfFinal - 1);
 					if (climax)
 					{
-						AudioManager.instance.PlayBGM(BGM.None, 2f);
+						AudioManager.instance.PlayBGM(MasterEnum.BGM.None, 2f);
 					}
 
 					// The light-ball exit is played only when the enemy falls and more rounds
@@ -948,7 +948,7 @@ namespace App.Battle
                     {
 						// 相手が倒れたら暫定撤収
 						DragonCtrl looserDragonCtrl = _dragonCtrls[_roundLooserIndex];
-						int hash = EffectManager.instance.Play(Effect.BattleDeathLightBall, looserDragonCtrl.deathLightBallPos);
+						int hash = EffectManager.instance.Play(MasterEnum.Effect.BattleDeathLightBall, looserDragonCtrl.deathLightBallPos);
 						Transform effTrans = EffectManager.instance.GetTransform(hash);
 						Sequence dotSeq = DOTween.Sequence();
 						// 小さい球が飛んでくる
@@ -956,7 +956,7 @@ namespace App.Battle
 						// 空の画面外まで飛んでいく
 						dotSeq.Append(effTrans.DOLocalMoveY(1000f, vp.BattleDeathLightBallParam3));
 						yield return new BattleWaitForSeconds(vp.BattleDeathLightBallParam1);
-						AudioManager.instance.PlaySE(SoundEffect.BattleDeathLightIn);
+						AudioManager.instance.PlaySE(MasterEnum.SoundEffect.BattleDeathLightIn);
 						// The tint goes above 1 so the dragon fades out to white. The fade ends
 						// 0.1 s before the wait so it is complete when the dragon is hidden.
 						looserDragonCtrl.dragonModel.spriteCtrl.FadeTintColor(new Color(5f, 5f, 5f, 0f), vp.BattleDeathLightBallParam2 - 0.1f, Ease.InOutQuart);
@@ -967,7 +967,7 @@ namespace App.Battle
 							_refereeModel.spriteCtrl.Play(SpriteAnim.AnimationName.Battle_SpecialBuff);
 						}
 						looserDragonCtrl.SetVisibility(false);
-						AudioManager.instance.PlaySE(SoundEffect.BattleDeathLightOut);
+						AudioManager.instance.PlaySE(MasterEnum.SoundEffect.BattleDeathLightOut);
 						yield return new BattleWaitForSeconds(vp.BattleDeathLightBallParam4);
 						// 色を戻す
 						looserDragonCtrl.dragonModel.spriteCtrl.SetTintColor(Color.white);
@@ -998,8 +998,8 @@ namespace App.Battle
 						if (_round == _roundOfFinal)
 						{
 							yield return new BattleWaitForSeconds(vp.BattleClearBGMPlayDelay);
-							AudioManager.instance.PlayBGM(BGM.BattleWinIntro, -1);
-							AudioManager.instance.SetReservedPlayBGM(BGM.BattleWinLoop);
+							AudioManager.instance.PlayBGM(MasterEnum.BGM.BattleWinIntro, -1);
+							AudioManager.instance.SetReservedPlayBGM(MasterEnum.BGM.BattleWinLoop);
 							if (_breederCtrls[_roundWinnerIndex] != null)
 							{
 								_breederCtrls[_roundWinnerIndex].spriteCtrl.Play(SpriteAnim.AnimationName.Battle_Win);
@@ -1014,8 +1014,8 @@ namespace App.Battle
 							_dragonCtrls[_roundWinnerIndex].PlaySpriteAnim(SpriteAnim.AnimationName.Battle_Win, false, false);
 							AudioManager.instance.PlaySE(_dragonCtrls[_roundWinnerIndex].dragonData.raceData.voice1);
 							yield return new BattleWaitForSeconds(vp.BattleClearEffectPlayDelay);
-							EffectManager.instance.Play(Effect.BattleWinEnd);
-							AudioManager.instance.PlaySE(SoundEffect.BattleClear);
+							EffectManager.instance.Play(MasterEnum.Effect.BattleWinEnd);
+							AudioManager.instance.PlaySE(MasterEnum.SoundEffect.BattleClear);
 							_sequence = BattleSequence.Ending;
 						}
 						else
@@ -1023,7 +1023,7 @@ namespace App.Battle
 							_sequence = BattleSequence.RoundBreak;
 							if (climax)
 							{
-								AudioManager.instance.PlayBGM(BGM.BattleClimax, -1);
+								AudioManager.instance.PlayBGM(MasterEnum.BGM.BattleClimax, -1);
 							}
 						}
 					}
@@ -1032,7 +1032,7 @@ namespace App.Battle
 					case CombatResult.Lose:
 					{
 						yield return new BattleWaitForSeconds(vp.BattleClearBGMPlayDelay);
-						AudioManager.instance.PlayBGM(BGM.BattleLose, -1);
+						AudioManager.instance.PlayBGM(MasterEnum.BGM.BattleLose, -1);
 						if(_breederCtrls[_roundWinnerIndex] != null)
                         {
 							_breederCtrls[_roundWinnerIndex].spriteCtrl.Play(SpriteAnim.AnimationName.Battle_Win);
@@ -1047,16 +1047,16 @@ namespace App.Battle
 						_dragonCtrls[_roundWinnerIndex].PlaySpriteAnim(SpriteAnim.AnimationName.Battle_Win, false, false);
 						AudioManager.instance.PlaySE(_dragonCtrls[_roundWinnerIndex].dragonData.raceData.voice1);
 						yield return new BattleWaitForSeconds(vp.BattleClearEffectPlayDelay);
-						EffectManager.instance.Play(Effect.BattleLooseEnd);
+						EffectManager.instance.Play(MasterEnum.Effect.BattleLooseEnd);
 						_sequence = BattleSequence.Ending;
 					}
 					break;
 
 					case CombatResult.Draw:
 					{
-						AudioManager.instance.PlayBGM(BGM.BattleLose, -1);
+						AudioManager.instance.PlayBGM(MasterEnum.BGM.BattleLose, -1);
 						yield return new BattleWaitForSeconds(vp.BattleClearEffectPlayDelay);
-						EffectManager.instance.Play(Effect.BattleDrawEnd);
+						EffectManager.instance.Play(MasterEnum.Effect.BattleDrawEnd);
 						_sequence = BattleSequence.Ending;
 					}
 					break;
@@ -1114,15 +1114,15 @@ namespace App.Battle
 			AudioManager.instance.PlaySE(raceData.voice1);
 			while (!_dragonCtrls[index].CheckEndOfAppearAnim()) yield return null;
 
-			if (raceData.klass == DragonClass.Ground)
+			if (raceData.klass == MasterEnum.DragonClass.Ground)
 			{
-				AudioManager.instance.PlaySE(SoundEffect.DragonLanding);
-				EffectManager.instance.Play(Effect.DragonLanding, _dragonCtrls[index].footPos);
+				AudioManager.instance.PlaySE(MasterEnum.SoundEffect.DragonLanding);
+				EffectManager.instance.Play(MasterEnum.Effect.DragonLanding, _dragonCtrls[index].footPos);
 			}
 			else
 			{
-				AudioManager.instance.PlaySE(SoundEffect.DragonLandingWing);
-				EffectManager.instance.Play(Effect.DragonLandingWing, _dragonCtrls[index].footPos);
+				AudioManager.instance.PlaySE(MasterEnum.SoundEffect.DragonLandingWing);
+				EffectManager.instance.Play(MasterEnum.Effect.DragonLandingWing, _dragonCtrls[index].footPos);
 			}
 
 			callback.Invoke();

@@ -465,7 +465,7 @@ namespace App.Battle
                 _positive = !statusEffectKind.badSE;
                 _text.text = statusEffectKind.displayText;
 
-                var soundEffect = _positive ? SoundEffect.BUFF : SoundEffect.DEBUFF;
+                var soundEffect = _positive ? MasterEnum.SoundEffect.BUFF : MasterEnum.SoundEffect.DEBUFF;
 
                  _text.DOKill();
                 _outline.DOKill();

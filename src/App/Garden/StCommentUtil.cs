@@ -21,7 +21,7 @@ namespace App.Garden
 			// Category 0 is skipped; 14 categories are walked, one comment at most from each.
 			for (int i = 0; i < 14; i++)
 			{
-				StCommentCategory stCommentCategory = (StCommentCategory)i;
+				MasterEnum.StCommentCategory stCommentCategory = (MasterEnum.StCommentCategory)i;
 				if (i != 0)
 				{
 					List<MasterData.StComment> list2 = MasterData.StComment.Select(stCommentCategory);
@@ -47,19 +47,19 @@ namespace App.Garden
 			DragonData currentDragon = GameData.current.currentDragon;
 			switch (mstStComment.category)
 			{
-			case StCommentCategory.StCommentCategory_Rank:
+			case MasterEnum.StCommentCategory.StCommentCategory_Rank:
 				return currentDragon.rank >= mstStComment.condition;
-			case StCommentCategory.StCommentCategory_Turn:
+			case MasterEnum.StCommentCategory.StCommentCategory_Turn:
 				return currentDragon.contractTurn >= mstStComment.condition;
-			case StCommentCategory.StCommentCategory_Race:
+			case MasterEnum.StCommentCategory.StCommentCategory_Race:
 				return currentDragon.raceData.category == mstStComment.condition;
-			case StCommentCategory.StCommentCategory_Personality:
+			case MasterEnum.StCommentCategory.StCommentCategory_Personality:
 				return (int)currentDragon.personality == mstStComment.condition;
-			case StCommentCategory.StCommentCategory_WinNum:
+			case MasterEnum.StCommentCategory.StCommentCategory_WinNum:
 				return currentDragon.battleResult.totalWin >= mstStComment.condition;
-			case StCommentCategory.StCommentCategory_Prize:
+			case MasterEnum.StCommentCategory.StCommentCategory_Prize:
 				return currentDragon.prize >= mstStComment.condition;
-			case StCommentCategory.StCommentCategory_HP:
+			case MasterEnum.StCommentCategory.StCommentCategory_HP:
 			{
 				// Must use the same 0.2 scaling as the status array or the min/max equality checks
 				// would never match.
@@ -78,17 +78,17 @@ namespace App.Garden
 				}
 				break;
 			}
-			case StCommentCategory.StCommentCategory_POW:
+			case MasterEnum.StCommentCategory.StCommentCategory_POW:
 				return IsAchievedStCommentBasicSt(mstStComment.condition, currentDragon.POW, StatusElement.POW, minStatus, maxStatus);
-			case StCommentCategory.StCommentCategory_HIT:
+			case MasterEnum.StCommentCategory.StCommentCategory_HIT:
 				return IsAchievedStCommentBasicSt(mstStComment.condition, currentDragon.HIT, StatusElement.HIT, minStatus, maxStatus);
-			case StCommentCategory.StCommentCategory_DEF:
+			case MasterEnum.StCommentCategory.StCommentCategory_DEF:
 				return IsAchievedStCommentBasicSt(mstStComment.condition, currentDragon.DEF, StatusElement.DEF, minStatus, maxStatus);
-			case StCommentCategory.StCommentCategory_AVO:
+			case MasterEnum.StCommentCategory.StCommentCategory_AVO:
 				return IsAchievedStCommentBasicSt(mstStComment.condition, currentDragon.AVO, StatusElement.AVO, minStatus, maxStatus);
-			case StCommentCategory.StCommentCategory_SPD:
+			case MasterEnum.StCommentCategory.StCommentCategory_SPD:
 				return IsAchievedStCommentBasicSt(mstStComment.condition, currentDragon.SPD, StatusElement.SPD, minStatus, maxStatus);
-			case StCommentCategory.StCommentCategory_ALL:
+			case MasterEnum.StCommentCategory.StCommentCategory_ALL:
 			{
 				if (currentDragon.HP < AppConst.StatusMaxValueArray[0])
 				{

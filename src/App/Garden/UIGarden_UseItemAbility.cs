@@ -12,8 +12,8 @@ namespace App.Garden
     {
         public class StartParam
         {
-            public Item _mstItem;
-            public Ability _mstAbility;
+            public MasterData.Item _mstItem;
+            public MasterData.Ability _mstAbility;
 
             public StartParam()
             {
@@ -66,7 +66,7 @@ namespace App.Garden
         IEnumerator CoUpdate()
         {
             //わざ(カテゴリ)の覚えている単発系を調べる
-            Ability mstConflict = null;
+            MasterData.Ability mstConflict = null;
             {
                 var ability = startParam._mstAbility;
 
@@ -94,8 +94,8 @@ namespace App.Garden
             if (mstConflict == null)
             {
                 // The use effect only plays when learning may take place.
-                AudioManager.instance.PlaySE(SoundEffect.UseItem);
-                yield return EffectManager.instance.CoPlay(Effect.GardenItemUse, GardenDragonCtrl.instance.GetEffectPlayPos());
+                AudioManager.instance.PlaySE(MasterEnum.SoundEffect.UseItem);
+                yield return EffectManager.instance.CoPlay(MasterEnum.Effect.GardenItemUse, GardenDragonCtrl.instance.GetEffectPlayPos());
             }
 
             //付きの演出の間

@@ -16,7 +16,7 @@ namespace App.Garden
         /// </summary>
         public class StartParam
         {
-            public Item _mstItem;
+            public MasterData.Item _mstItem;
             public int _num;
 
             public StartParam()
@@ -81,9 +81,9 @@ namespace App.Garden
 
         #region Coroutine Functions
 
-        IEnumerator CoPlayUseEffect(Effect effectID, bool withMoveDragon)
+        IEnumerator CoPlayUseEffect(MasterEnum.Effect effectID, bool withMoveDragon)
         {
-            AudioManager.instance.PlaySE(SoundEffect.UseItem);
+            AudioManager.instance.PlaySE(MasterEnum.SoundEffect.UseItem);
 
             yield return EffectManager.instance.CoPlay(effectID, GardenDragonCtrl.instance.GetEffectPlayPos());
 
@@ -159,7 +159,7 @@ namespace App.Garden
                 // message is shown.
                 if (GameData.current.currentDragon.contractPeriod < 70)
                 {
-                    yield return CoPlayUseEffect(Effect.GardenTurnUp, false);
+                    yield return CoPlayUseEffect(MasterEnum.Effect.GardenTurnUp, false);
 
                     yield return GetParentScene<GardenCtrl>().CoTurnAddAnimation
                                 (
@@ -186,7 +186,7 @@ namespace App.Garden
                 var uiStatus = GrowUPUIRoot.instance.uiStatus;
                 if (!refuseUseFood)
                 {
-                    yield return CoPlayUseEffect(Effect.GardenItemUse, true);
+                    yield return CoPlayUseEffect(MasterEnum.Effect.GardenItemUse, true);
                     yield return uiStatus.CoUpdate(growStatusValues);
                     consume = true;
                 }
@@ -203,9 +203,9 @@ namespace App.Garden
 
             #region アイテム使用；スキルリセット
 
-            if (mstItem.subCategory == ItemSubCategory.SkillResetFood)
+            if (mstItem.subCategory == MasterEnum.ItemSubCategory.SkillResetFood)
             {
-                yield return CoPlayUseEffect(Effect.GardenItemUse, false);
+                yield return CoPlayUseEffect(MasterEnum.Effect.GardenItemUse, false);
                 yield return CoDisplayMessageAndWaitClick(LTX.Garden_UseItemSkillReset);
 
                 GameData.current.breederData.ResetSkill();
@@ -218,9 +218,9 @@ namespace App.Garden
 
             #region アイテム使用；能力レベルアップ
 
-            if (mstItem.subCategory == ItemSubCategory.ABILvUpFood || mstItem.subCategory == ItemSubCategory.AllABILvUpFood)
+            if (mstItem.subCategory == MasterEnum.ItemSubCategory.ABILvUpFood || mstItem.subCategory == MasterEnum.ItemSubCategory.AllABILvUpFood)
             {
-                var candidates = new List<Ability>();
+                var candidates = new List<MasterData.Ability>();
 
                 var abilities = GameData.current.currentDragon.abilities;
                 for (int i = 0; i < abilities.Length; i++)
@@ -235,7 +235,7 @@ namespace App.Garden
 
                     var mastarData = value.data;
                     // Each candidate is the next level of its kind.
-                    mastarData = Ability.Select(mastarData.kind, Mathf.Min(mastarData.level + 1, 3));
+                    mastarData = MasterData.Ability.Select(mastarData.kind, Mathf.Min(mastarData.level + 1, 3));
 
                     candidates.Add(mastarData);
                 }
@@ -247,10 +247,10 @@ namespace App.Garden
                 }
                 else
                 {
-                    yield return CoPlayUseEffect(Effect.GardenItemUse, true);
+                    yield return CoPlayUseEffect(MasterEnum.Effect.GardenItemUse, true);
 
                     var uiAbility = GrowUPUIRoot.instance.uiAbility;
-                    if (mstItem.subCategory == ItemSubCategory.ABILvUpFood)
+                    if (mstItem.subCategory == MasterEnum.ItemSubCategory.ABILvUpFood)
                     {
                         // The turn seed is applied before Random.Range, so the pick depends on
                         // game state.
@@ -275,22 +275,22 @@ namespace App.Garden
 
             #region アイテム使用；特殊技レベルアップ
 
-            if (mstItem.subCategory == ItemSubCategory.SPLvUpFood || mstItem.subCategory == ItemSubCategory.AllSPLvUpFood)
+            if (mstItem.subCategory == MasterEnum.ItemSubCategory.SPLvUpFood || mstItem.subCategory == MasterEnum.ItemSubCategory.AllSPLvUpFood)
             {
-                var candidates = new List<Special>();
+                var candidates = new List<MasterData.Special>();
 
                 var specials = GameData.current.currentDragon.specials;
                 for (int i = 0; i < specials.Length; i++)
                 {
                     var value = specials[i];
                     // Empty slots and level 3 specials are skipped.
-                    if (value == Special.None || specials.mstAry[i].level == 3)
+                    if (value == MasterEnum.Special.None || specials.mstAry[i].level == 3)
                     {
                         continue;
                     }
 
                     var mastarData = specials.mstAry[i];
-                    mastarData = Special.Select(mastarData.kind, Mathf.Min(mastarData.level + 1, 3));
+                    mastarData = MasterData.Special.Select(mastarData.kind, Mathf.Min(mastarData.level + 1, 3));
 
                     candidates.Add(mastarData);
                 }
@@ -301,10 +301,10 @@ namespace App.Garden
                 }
                 else
                 {
-                    yield return CoPlayUseEffect(Effect.GardenItemUse, true);
+                    yield return CoPlayUseEffect(MasterEnum.Effect.GardenItemUse, true);
 
                     var uiSpecial = GrowUPUIRoot.instance.uiSpecial;
-                    if (mstItem.subCategory == ItemSubCategory.SPLvUpFood)
+                    if (mstItem.subCategory == MasterEnum.ItemSubCategory.SPLvUpFood)
                     {
                         GameData.current.ApplyTurnRandomSeed();
 

@@ -12,8 +12,8 @@ namespace App.Garden
     {
         public class StartParam
         {
-            public Item _mstItem;
-            public Special _mstSpecial;
+            public MasterData.Item _mstItem;
+            public MasterData.Special _mstSpecial;
 
             public StartParam()
             {
@@ -65,7 +65,7 @@ namespace App.Garden
         IEnumerator CoUpdate()
         {
             //特殊技(カテゴリ)の覚えている単発系を調べる
-            Special mstConflict = null;
+            MasterData.Special mstConflict = null;
             {
                 var special = startParam._mstSpecial;
 
@@ -74,7 +74,7 @@ namespace App.Garden
                 for (int i = 0; i < specials.Length; i++)
                 {
                     // Empty slots have no valid master data, so they are skipped.
-                    if (specials[i] == Special.None)
+                    if (specials[i] == MasterEnum.Special.None)
                     {
                         continue;
                     }
@@ -98,8 +98,8 @@ namespace App.Garden
             //アイテム使い突き
             if (mstConflict == null)
             {
-                AudioManager.instance.PlaySE(SoundEffect.UseItem);
-                yield return EffectManager.instance.CoPlay(Effect.GardenItemUse, GardenDragonCtrl.instance.GetEffectPlayPos());
+                AudioManager.instance.PlaySE(MasterEnum.SoundEffect.UseItem);
+                yield return EffectManager.instance.CoPlay(MasterEnum.Effect.GardenItemUse, GardenDragonCtrl.instance.GetEffectPlayPos());
             }
 
             //付きの演出の間

@@ -506,7 +506,7 @@ namespace App.MISC
 		private class PersonScrollListStuff : ScrollListStuff
 		{
 			Dictionary<int, string> _textByPerson = new Dictionary<int, string>();
-			private Person[] _persons;
+			private MasterData.Person[] _persons;
 
 			/// <summary><c>UIScenario</c>
 			/// 開くときの処理
@@ -519,14 +519,14 @@ namespace App.MISC
 				{
 					// Sized one less than the master table on the assumption that the None entry
 					// sits at index 0, so record i goes to slot i - 1.
-					_persons = new Person[Person.recoards.Length - 1];
+					_persons = new MasterData.Person[MasterData.Person.recoards.Length - 1];
 				}
 
 				var album = GameData.current.albumData;
 
-				for (int i = 0; i < Person.recoards.Length; ++i)
+				for (int i = 0; i < MasterData.Person.recoards.Length; ++i)
 				{
-					var person = Person.recoards[i];
+					var person = MasterData.Person.recoards[i];
 					if (person.id == PersonID.None)
 						continue;
 					if (album.IsOpen(person.id) == false)
@@ -645,7 +645,7 @@ namespace App.MISC
 				}
 			}
 
-			private string GetText(Person mstPerson)
+			private string GetText(MasterData.Person mstPerson)
 			{
 				string text;
 				// Texts are cached per person id until the parent closes, so the flag checks below
@@ -654,8 +654,8 @@ namespace App.MISC
 					return text;
 
 				// 条件のチェック
-				var helpList = PersonHelp.Select(mstPerson.id);
-				PersonHelp selectedHelp = null;
+				var helpList = MasterData.PersonHelp.Select(mstPerson.id);
+				MasterData.PersonHelp selectedHelp = null;
 				// Entries are read in order and the scan stops at the first one whose flag is off
 				// or whose releaseVer is above 3; the last entry that passed is used, so later
 				// entries replace earlier ones.
@@ -707,9 +707,9 @@ namespace App.MISC
 			}
 
 			private Status _status;
-			private List<Event> _eventDataList;
-			private Event _selectedEvent;
-			private List<Episode> _episodeDataList;
+			private List<MasterData.Event> _eventDataList;
+			private MasterData.Event _selectedEvent;
+			private List<MasterData.Episode> _episodeDataList;
 			private ButtonProxy _decideButton;
 
 			// 決定ボタンから下層に行って戻ってきた場合のために選択状態を保持する
@@ -747,16 +747,16 @@ namespace App.MISC
 				{
 					// リストアップ
 					var openedEventList = GameData.current.eventData.openEventList;
-					_eventDataList = new List<Event>(openedEventList.Count);
+					_eventDataList = new List<MasterData.Event>(openedEventList.Count);
 					for (int i = 0; i < openedEventList.Count; ++i)
 					{
 						var eventData = openedEventList[i].mstEvent;
 						// Only main and sub story events are listed; every other kind is skipped.
 						switch (eventData.kind)
 						{
-						case EventKind.EventKind_MainStory:
+						case MasterEnum.EventKind.EventKind_MainStory:
 							break;
-						case EventKind.EventKind_SubStory:
+						case MasterEnum.EventKind.EventKind_SubStory:
 							break;
 						default:
 							continue;
@@ -776,10 +776,10 @@ namespace App.MISC
 				else
 				{
 					// 既読のエピソードをリストアップ
-					_episodeDataList = new List<Episode>();
+					_episodeDataList = new List<MasterData.Episode>();
 					// Episodes are listed in order up to, and not including, the one stored as
 					// nextEpisode, so only episodes already read appear.
-					var episodeList = Episode.Select(_selectedEvent.id);
+					var episodeList = MasterData.Episode.Select(_selectedEvent.id);
 					var eventData = GameData.current.eventData.GetOpenData(_selectedEvent.id);
 					for (int i = 0; i < episodeList.Count; ++i )
 					{

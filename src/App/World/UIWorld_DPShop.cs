@@ -276,7 +276,7 @@ namespace App.World
 
             public override void AddToInventory(int num)
             {
-                MapCategory cateogry = MapCategory.None;
+                MasterEnum.MapCategory cateogry = MasterEnum.MapCategory.None;
                 MapLevel level = MapLevel.None;
                 Utility.MakeMapCategoryAndLevel(_mstItem.id, out cateogry, out level);
 

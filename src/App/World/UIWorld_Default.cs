@@ -279,7 +279,7 @@ namespace App.World
       }
 
       // スキル取得時のチュートリアル
-      if (GameData.current.breederData.IsSkillLearned(BSkillKind.BSkillKind_MultiADV) &&
+      if (GameData.current.breederData.IsSkillLearned(MasterEnum.BSkillKind.BSkillKind_MultiADV) &&
           SingletoneMonoBehaviour<StoryUICtrl>.instance.ShowTutorialIfNeverShow(App.MasterEnum.Tutorial.Tutorial_020))
       {
         while (SingletoneMonoBehaviour<StoryUICtrl>.instance.showingTutorial)
@@ -392,10 +392,10 @@ namespace App.World
       }
 
       // 解放スキルチェック
-      int destSkillLevel = GameData.current.breederData.GetSkillLevel(BSkillKind.BSkillKind_ADVDest);
+      int destSkillLevel = GameData.current.breederData.GetSkillLevel(MasterEnum.BSkillKind.BSkillKind_ADVDest);
       if (destSkillLevel > 0)
       {
-        BSkill mstBSkill = BSkill.Select(BSkillKind.BSkillKind_ADVDest, destSkillLevel);
+        MasterData.BSkill mstBSkill = MasterData.BSkill.Select(MasterEnum.BSkillKind.BSkillKind_ADVDest, destSkillLevel);
         for (int i = 0; i < App.MasterData.ADV.recoards.Length; i++)
         {
           var advId = App.MasterData.ADV.recoards[i].id;
