@@ -473,8 +473,6 @@ namespace App.MasterData {
 				,0
 				,App.MasterEnum.Item.None
 				,0
-				,App.MasterEnum.Item.None
-				,0
 				,0
 				,0
 				,new Lstring(string.Empty, string.Empty)

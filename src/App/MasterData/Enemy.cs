@@ -8,13 +8,13 @@ namespace App.MasterData
     /// One read-only master record per enemy kind. The private setters mean only the constructor
     /// assigns fields, so a record never changes after it is built.
     /// </summary>
-    public class Enemy
+    public partial class Enemy
     {
 		/// <summary>
 		/// The stat arguments go unchecked, so ranges and null arrays pass through exactly as
 		/// given.
 		/// </summary>
-		public Enemy(App.MasterEnum.Enemy id,int value,DragonRace race,DragonPersonality personality,int HP,int POW,int HIT,int DEF,int AVO,int SPD,Ability[] abilities,Special[] specials,int aiSetID,int treasureNum)
+		public Enemy(App.MasterEnum.Enemy id,int value,App.MasterEnum.DragonRace race,App.MasterEnum.DragonPersonality personality,int HP,int POW,int HIT,int DEF,int AVO,int SPD,App.MasterEnum.Ability[] abilities,App.MasterEnum.Special[] specials,int aiSetID,int treasureNum)
 		{
 			this.id = id;
 			this.value = value;
@@ -52,15 +52,15 @@ namespace App.MasterData
 			private set{ value_ = value; }
 		}
 
-		private DragonRace race_;
-		public DragonRace race
+		private App.MasterEnum.DragonRace race_;
+		public App.MasterEnum.DragonRace race
 		{
 			get { return race_; }
 			private set{ race_ = value; }
 		}
 
-		private DragonPersonality personality_;
-		public DragonPersonality personality
+		private App.MasterEnum.DragonPersonality personality_;
+		public App.MasterEnum.DragonPersonality personality
 		{
 			get { return personality_; }
 			private set{ personality_ = value; }
@@ -112,15 +112,15 @@ namespace App.MasterData
 		/// The getter hands out the stored array itself, so a caller writing into it alters the
 		/// shared master record.
 		/// </summary>
-		private Ability[] abilities_;
-		public Ability[] abilities
+		private App.MasterEnum.Ability[] abilities_;
+		public App.MasterEnum.Ability[] abilities
 		{
 			get { return abilities_; }
 			private set{ abilities_ = value; }
 		}
 
-		private Special[] specials_;
-		public Special[] specials
+		private App.MasterEnum.Special[] specials_;
+		public App.MasterEnum.Special[] specials
 		{
 			get { return specials_; }
 			private set{ specials_ = value; }
