@@ -5,7 +5,7 @@ namespace App.MasterData
 	/// applied is not shown. The StatusEffect and StatusEffectKind parameters sit beside intParam,
 	/// apparently for the SE and SEK keys.
 	/// </summary>
-	public class AICond
+	public partial class AICond
 	{
 		private bool reverse_;
 		private App.MasterEnum.AICondSubject subject_;

@@ -6,7 +6,7 @@ namespace App.MasterData
     // マスターデータの実体
     public partial class Story {
         // エピソード別に記録するための辞書
-        static Dictionary<int, List<Story>> recordsByEpisode;
+        static Dictionary<int, List<Story>> recordsByEpisode = new Dictionary<int, List<Story>>();
         /// <summary>
         /// The backing fields are set only through the private setters, which makes each record
         /// read-only outside this class after it is built.
@@ -152,25 +152,25 @@ namespace App.MasterData
         /// </summary>
         static readonly Story[] _recoards =
         {
-            new Story( MasterEnum.Story.Invalid, 0, 0, 0, MasterEnum.StoryCmd.Welcome, MasterEnum.Person.Invalid, null, 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP1_01, 1, 10, 1, MasterEnum.StoryCmd.None, MasterEnum.Person.Player, LstringMaster.StoryDic[78], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP1_02, 2, 10, 2, MasterEnum.StoryCmd.None, MasterEnum.Person.Student1, LstringMaster.StoryDic[79], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP1_03, 3, 10, 3, MasterEnum.StoryCmd.None, MasterEnum.Person.Student2, LstringMaster.StoryDic[80], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP1_04, 4, 10, 4, MasterEnum.StoryCmd.None, MasterEnum.Person.Player, LstringMaster.StoryDic[81], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP1_05, 5, 10, 5, MasterEnum.StoryCmd.None, MasterEnum.Person.Student1, LstringMaster.StoryDic[82], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP1_06, 6, 10, 6, MasterEnum.StoryCmd.None, MasterEnum.Person.Student2, LstringMaster.StoryDic[83], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP1_07, 7, 10, 7, MasterEnum.StoryCmd.None, MasterEnum.Person.Student2, LstringMaster.StoryDic[84], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP1_08, 8, 10, 8, MasterEnum.StoryCmd.Stop, MasterEnum.Person.Student2, LstringMaster.StoryDic[85], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP1_09, 9, 11, 1, MasterEnum.StoryCmd.None, MasterEnum.Person.Student1, LstringMaster.StoryDic[86], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP1_10, 10, 11, 2, MasterEnum.StoryCmd.None, MasterEnum.Person.Student2, LstringMaster.StoryDic[87], 0, 0, MasterEnum.Effect.EffectIn, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP1_11, 11, 11, 3, MasterEnum.StoryCmd.None, MasterEnum.Person.Player, LstringMaster.StoryDic[88], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP1_12, 12, 11, 4, MasterEnum.StoryCmd.None, MasterEnum.Person.Student2, LstringMaster.StoryDic[89], 0, 0, MasterEnum.Effect.EffectOut, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP1_13, 13, 11, 5, MasterEnum.StoryCmd.Stop, MasterEnum.Person.Player, LstringMaster.StoryDic[90], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP2_01, 14, 13, 1, MasterEnum.StoryCmd.Stop, MasterEnum.Person.Student1, LstringMaster.StoryDic[24], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP3_01, 15, 15, 1, MasterEnum.StoryCmd.None, MasterEnum.Person.Player, LstringMaster.StoryDic[16], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP3_02, 16, 15, 2, MasterEnum.StoryCmd.None, MasterEnum.Person.Student1, LstringMaster.StoryDic[128], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Play ),
-            new Story( MasterEnum.Story.EP3_03, 17, 15, 3, MasterEnum.StoryCmd.None, MasterEnum.Person.Student2, LstringMaster.StoryDic[129], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
-            new Story( MasterEnum.Story.EP4_01, 18, 16, 1, MasterEnum.StoryCmd.Stop, MasterEnum.Person.Student2, LstringMaster.StoryDic[127], 0, 0, MasterEnum.Effect.Invalid, MasterEnum.SoundEffect.Invalid ),
+            new Story( MasterEnum.Story.Invalid, 0, 0, 0, MasterEnum.StoryCmd.Welcome, MasterEnum.Person.None, new Lstring( string.Empty, string.Empty ), 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP1_01, 1, 10, 1, MasterEnum.StoryCmd.None, MasterEnum.Person.Person_001, LstringMaster.StoryDic[78], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP1_02, 2, 10, 2, MasterEnum.StoryCmd.None, MasterEnum.Person.Person_004, LstringMaster.StoryDic[79], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP1_03, 3, 10, 3, MasterEnum.StoryCmd.None, MasterEnum.Person.Person_005, LstringMaster.StoryDic[80], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP1_04, 4, 10, 4, MasterEnum.StoryCmd.None, MasterEnum.Person.Person_001, LstringMaster.StoryDic[81], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP1_05, 5, 10, 5, MasterEnum.StoryCmd.None, MasterEnum.Person.Person_004, LstringMaster.StoryDic[82], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP1_06, 6, 10, 6, MasterEnum.StoryCmd.None, MasterEnum.Person.Person_005, LstringMaster.StoryDic[83], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP1_07, 7, 10, 7, MasterEnum.StoryCmd.None, MasterEnum.Person.Person_005, LstringMaster.StoryDic[84], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP1_08, 8, 10, 8, MasterEnum.StoryCmd.Stop, MasterEnum.Person.Person_005, LstringMaster.StoryDic[85], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP1_09, 9, 11, 1, MasterEnum.StoryCmd.None, MasterEnum.Person.Person_004, LstringMaster.StoryDic[86], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP1_10, 10, 11, 2, MasterEnum.StoryCmd.None, MasterEnum.Person.Person_005, LstringMaster.StoryDic[87], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP1_11, 11, 11, 3, MasterEnum.StoryCmd.None, MasterEnum.Person.Person_001, LstringMaster.StoryDic[88], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP1_12, 12, 11, 4, MasterEnum.StoryCmd.None, MasterEnum.Person.Person_005, LstringMaster.StoryDic[89], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP1_13, 13, 11, 5, MasterEnum.StoryCmd.Stop, MasterEnum.Person.Person_001, LstringMaster.StoryDic[90], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP2_01, 14, 13, 1, MasterEnum.StoryCmd.Stop, MasterEnum.Person.Person_004, LstringMaster.StoryDic[24], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP3_01, 15, 15, 1, MasterEnum.StoryCmd.None, MasterEnum.Person.Person_001, LstringMaster.StoryDic[16], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP3_02, 16, 15, 2, MasterEnum.StoryCmd.None, MasterEnum.Person.Person_004, LstringMaster.StoryDic[128], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.Play ),
+            new Story( MasterEnum.Story.EP3_03, 17, 15, 3, MasterEnum.StoryCmd.None, MasterEnum.Person.Person_005, LstringMaster.StoryDic[129], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
+            new Story( MasterEnum.Story.EP4_01, 18, 16, 1, MasterEnum.StoryCmd.Stop, MasterEnum.Person.Person_005, LstringMaster.StoryDic[127], 0, 0, MasterEnum.Effect.None, MasterEnum.SoundEffect.None ),
         };
         #endregion レコード
 

@@ -370,6 +370,12 @@ namespace App.MasterEnum {
         AI_82002 = 82002,
         AI_82003 = 82003,
         AI_82004 = 82004,
+        GOBLIN_1 = 1,
+        GOBLIN_2 = 2,
+        GOBLIN_3 = 3,
+        GOBLIN_4 = 4,
+        RICHARD = 5,
+        DEMON_1 = 6,
         /// <summary>
         /// MaxNum is one past the largest member (19999904 + 1), not a member count; the enum has
         /// far fewer members. A new plan with a larger id must raise MaxNum so it stays the upper
