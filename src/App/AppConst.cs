@@ -162,12 +162,12 @@ namespace App
 		/// </summary>
 		public static void OnMasterDataPreprocess()
 		{
-			// Highest adjust over every ADV and MapStatus row except FirstNull, with 0 as the
+			// Highest adjust over every ADV and MapStatus row except None, with 0 as the
 			// floor; e.g. rows with highest values 1.2 and 1.5 give 1.5.
 			float statusAdvMax = 0f;
 			foreach (var adv in MasterData.ADV.recoards)
 			{
-				if (adv.id == MasterEnum.ADV.FirstNull)	// 成長率なし
+				if (adv.id == MasterEnum.ADV.None)	// 成長率なし
 					continue;
 				statusAdvMax = Mathf.Max(
 					adv.HPAdjust,
@@ -180,7 +180,7 @@ namespace App
 			}
 			foreach (var range in MasterData.MapStatus.recoards)
 			{
-				if (range.id == MasterEnum.MapStatus.FirstNull)	// 成長率なし
+				if (range.id == MasterEnum.MapStatus.None)	// 成長率なし
 					continue;
 				statusAdvMax = Mathf.Max(
 					range.HP,
