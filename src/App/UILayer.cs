@@ -18,6 +18,12 @@ namespace App
 		public string layerName { get { return _layerName; } }
 
 		/// <summary>
+		/// True once OnOpen has run for the current opening, e.g. to keep sounds quiet while OnOpen
+		/// sets up the toggles.
+		/// </summary>
+		protected bool doneOpen { get; private set; }
+
+		/// <summary>
 		/// Whether a move to the scene's default layer (e.g. from the footer menu) may leave this layer.
 		/// </summary>
 		public abstract bool CanChangeToDefault();
@@ -69,10 +75,12 @@ namespace App
 				}
 			}
 			OnOpen();
+			doneOpen = true;
 		}
 
 		internal void Close()
 		{
+			doneOpen = false;
 			OnClose();
 			_rootTrans.gameObject.SetActive(false);
 		}
