@@ -38,8 +38,8 @@ namespace App
 			_titleText = root.Find("Title").GetComponent<Text>();
 			_messageText = root.Find("Message").GetComponent<Text>();
 			var slots = root.Find("Slots");
-			_slotButtons = new UIButton[slots.childCount];
-			_slotTexts = new Text[slots.childCount];
+			_slotButtons = new UIButton[DragonData.AbilityMaxNum];
+			_slotTexts = new Text[_slotButtons.Length];
 			for (int i = 0; i < _slotButtons.Length; i++)
 			{
 				int slot = i;

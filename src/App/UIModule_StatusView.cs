@@ -42,14 +42,14 @@ namespace App
 				_statusTexts[i] = row.Find("Value").GetComponent<Text>();
 			}
 
-			_abilityTexts = FindTexts(root.Find("Abilities"), "Ability");
-			_specialTexts = FindTexts(root.Find("Specials"), "Special");
+			_abilityTexts = FindTexts(root.Find("Abilities"), "Ability", DragonData.AbilityMaxNum);
+			_specialTexts = FindTexts(root.Find("Specials"), "Special", 3);
 			_battleResultText = root.Find("BattleResult").GetComponent<Text>();
 		}
 
-		static Text[] FindTexts(Transform parent, string prefix)
+		static Text[] FindTexts(Transform parent, string prefix, int num)
 		{
-			var texts = new Text[parent.childCount];
+			var texts = new Text[num];
 			for (int i = 0; i < texts.Length; i++)
 			{
 				texts[i] = parent.Find(prefix + i).GetComponent<Text>();
