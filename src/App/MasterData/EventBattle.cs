@@ -189,7 +189,7 @@ namespace App.MasterData
       // Clearing first means Preprocess can run again without leaving duplicate groups.
       _groups.Clear();
 
-      Event battleEvent = Event.None;
+      App.MasterEnum.Event battleEvent = App.MasterEnum.Event.None;
       int start_index = 0;
       int totalRate = 0;
       var rateList = new List<int>(30);
