@@ -758,7 +758,7 @@ public class BreederCtrl : MonoBehaviour
 			yield return new BattleWaitForSeconds(vp.BreederSkillStartDelay2);
 
 
-			BattleCtrl.instance.SetSpecialWindowVisibility(true, LTX.Garden_Equip_RodBurst);
+			BattleCtrl.instance.SetSpecialWindowVisibility(true, LocalizeTextData.Garden_Equip_RodBurst);
 
 
 			_text.enabled = true;
