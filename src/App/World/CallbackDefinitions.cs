@@ -1,4 +1,0 @@
-// Namespace of the callback signatures, opened by the map list; it declares no types of its own.
-namespace CallbackDefinitions
-{
-}
