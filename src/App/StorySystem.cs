@@ -836,7 +836,7 @@ namespace App
 		}
 
 		// キャラセットアップ(StroyCmd_SetChara)
-		void SetupChara(Story mstStory, SceneCtrl sceneCtrl)
+		void SetupChara(MasterData.Story mstStory, SceneCtrl sceneCtrl)
 		{
 			// numParam:表示位置インデックス(1始まり)
 			// numParam2:モーションアニメ番号
@@ -877,7 +877,7 @@ namespace App
 		}
 
 		// 指定キャラ配置解除
-		void UnsetChara(Story mstStory, SceneCtrl sceneCtrl)
+		void UnsetChara(MasterData.Story mstStory, SceneCtrl sceneCtrl)
 		{
 			// numParam:表示位置インデックス(1始まり)
 			var pos = mstStory.numParam - 1;	// 1始まりで管理されているので-1
