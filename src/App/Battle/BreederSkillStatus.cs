@@ -1,7 +1,7 @@
 namespace App.Battle
 {
 	/// <summary>
-	/// バトル中のブリーダースキルの発動状態
+	/// ブリーダースキルの発動状態
 	/// </summary>
 	public enum BreederSkillStatus
 	{
