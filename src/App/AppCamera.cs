@@ -26,6 +26,8 @@ namespace App
 
 		public static Camera cam { get { return instance._camera != null ? instance._camera : (instance._camera = instance.GetComponent<Camera>()); } }
 
+		public Vector3 basePosition { get { return _basePosition; } }
+
 		private void Awake()
 		{
 			_instance = this;
