@@ -20,7 +20,16 @@ public class LocalizeTextData
 	public static string ADV_TapBonus { get { return TextID.ADV_TapBonus.Get(); } }
 	public static string ADV_TimeAdvance { get { return TextID.ADV_TimeAdvance.Get(); } }
 	public static string ADV_Title { get { return TextID.ADV_Title.Get(); } }
+	public static string AchievementUI_CantReceive { get { return TextID.AchievementUI_CantReceive.Get(); } }
+	public static string AchievementUI_GetAllButton { get { return TextID.AchievementUI_GetAllButton.Get(); } }
+	public static string AchievementUI_GetButton { get { return TextID.AchievementUI_GetButton.Get(); } }
+	public static string AchievementUI_GetReward { get { return TextID.AchievementUI_GetReward.Get(); } }
+	public static string AchievementUI_GetRewardAtOnce { get { return TextID.AchievementUI_GetRewardAtOnce.Get(); } }
 	public static string AchievementUI_GoldTitle { get { return TextID.AchievementUI_GoldTitle.Get(); } }
+	public static string AchievementUI_Help { get { return TextID.AchievementUI_Help.Get(); } }
+	public static string AchievementUI_NoAchieved { get { return TextID.AchievementUI_NoAchieved.Get(); } }
+	public static string AchievementUI_Select { get { return TextID.AchievementUI_Select.Get(); } }
+	public static string AchievementUI_Title { get { return TextID.AchievementUI_Title.Get(); } }
 	public static string Areana_AreanaButton { get { return TextID.Areana_AreanaButton.Get(); } }
 	public static string Areana_AutoBattle { get { return TextID.Areana_AutoBattle.Get(); } }
 	public static string Areana_Championship { get { return TextID.Areana_Championship.Get(); } }
@@ -42,6 +51,7 @@ public class LocalizeTextData
 	public static string Areana_InAutoBattle { get { return TextID.Areana_InAutoBattle.Get(); } }
 	public static string Areana_NotAutoBattle { get { return TextID.Areana_NotAutoBattle.Get(); } }
 	public static string Areana_PvPButton { get { return TextID.Areana_PvPButton.Get(); } }
+	public static string Areana_PvP_DragonSelect_Help { get { return TextID.Areana_PvP_DragonSelect_Help.Get(); } }
 	public static string Areana_PvP_DragonSelect_Title { get { return TextID.Areana_PvP_DragonSelect_Title.Get(); } }
 	public static string Areana_PvP_ModeSelect_CreateRoomButton { get { return TextID.Areana_PvP_ModeSelect_CreateRoomButton.Get(); } }
 	public static string Areana_PvP_ModeSelect_SearchRoomButton { get { return TextID.Areana_PvP_ModeSelect_SearchRoomButton.Get(); } }
@@ -77,6 +87,11 @@ public class LocalizeTextData
 	public static string Battle_PauseDialog_No { get { return TextID.Battle_PauseDialog_No.Get(); } }
 	public static string Battle_PauseDialog_Yes { get { return TextID.Battle_PauseDialog_Yes.Get(); } }
 	public static string Battle_RefuseRetireInTutorial { get { return TextID.Battle_RefuseRetireInTutorial.Get(); } }
+	public static string BreederGrowUP_LevelMax { get { return TextID.BreederGrowUP_LevelMax.Get(); } }
+	public static string BreederGrowUP_LevelUp { get { return TextID.BreederGrowUP_LevelUp.Get(); } }
+	public static string BreederGrowUP_NeedExp { get { return TextID.BreederGrowUP_NeedExp.Get(); } }
+	public static string BreederGrowUP_NextSP { get { return TextID.BreederGrowUP_NextSP.Get(); } }
+	public static string BreederGrowUP_Title { get { return TextID.BreederGrowUP_Title.Get(); } }
 	public static string Common_Boy { get { return TextID.Common_Boy.Get(); } }
 	public static string Common_Buy { get { return TextID.Common_Buy.Get(); } }
 	public static string Common_Cancel { get { return TextID.Common_Cancel.Get(); } }
@@ -128,6 +143,7 @@ public class LocalizeTextData
 	public static string DataRestore_Success { get { return TextID.DataRestore_Success.Get(); } }
 	public static string DataRestore_UserIDFieldLabel { get { return TextID.DataRestore_UserIDFieldLabel.Get(); } }
 	public static string Event_Battle_CancelConfirm { get { return TextID.Event_Battle_CancelConfirm.Get(); } }
+	public static string Event_Battle_ChoseDragon { get { return TextID.Event_Battle_ChoseDragon.Get(); } }
 	public static string Event_Battle_Confirm { get { return TextID.Event_Battle_Confirm.Get(); } }
 	public static string Event_Battle_ConfirmPayMoney { get { return TextID.Event_Battle_ConfirmPayMoney.Get(); } }
 	public static string Event_Battle_GetDailyPoint { get { return TextID.Event_Battle_GetDailyPoint.Get(); } }
@@ -138,10 +154,21 @@ public class LocalizeTextData
 	public static string Event_GrowthDragon_StatusUP { get { return TextID.Event_GrowthDragon_StatusUP.Get(); } }
 	public static string Event_GrowthDragon_TurnAdd { get { return TextID.Event_GrowthDragon_TurnAdd.Get(); } }
 	public static string Event_RodSmith_Confirm { get { return TextID.Event_RodSmith_Confirm.Get(); } }
+	public static string Event_RodSmith_ConfirmDropRod { get { return TextID.Event_RodSmith_ConfirmDropRod.Get(); } }
 	public static string Event_RodSmith_ConfirmUltimate { get { return TextID.Event_RodSmith_ConfirmUltimate.Get(); } }
+	public static string Event_RodSmith_Drop { get { return TextID.Event_RodSmith_Drop.Get(); } }
 	public static string Event_RodSmith_DropUltimate { get { return TextID.Event_RodSmith_DropUltimate.Get(); } }
+	public static string Event_RodSmith_EquipMark { get { return TextID.Event_RodSmith_EquipMark.Get(); } }
+	public static string Event_RodSmith_NewMark { get { return TextID.Event_RodSmith_NewMark.Get(); } }
+	public static string Event_RodSmith_SelectDropRod { get { return TextID.Event_RodSmith_SelectDropRod.Get(); } }
+	public static string Event_TitleSub { get { return TextID.Event_TitleSub.Get(); } }
 	public static string Event_TreasureLot_Confirm { get { return TextID.Event_TreasureLot_Confirm.Get(); } }
 	public static string Event_TreasureLot_SeqWin { get { return TextID.Event_TreasureLot_SeqWin.Get(); } }
+	public static string Footer_ADV { get { return TextID.Footer_ADV.Get(); } }
+	public static string Footer_Areana { get { return TextID.Footer_Areana.Get(); } }
+	public static string Footer_Garden { get { return TextID.Footer_Garden.Get(); } }
+	public static string Footer_LvTitle { get { return TextID.Footer_LvTitle.Get(); } }
+	public static string Footer_MISC { get { return TextID.Footer_MISC.Get(); } }
 	public static string Garden_AkkaGiveDP_Dialog { get { return TextID.Garden_AkkaGiveDP_Dialog.Get(); } }
 	public static string Garden_AkkaGiveDP_Msg { get { return TextID.Garden_AkkaGiveDP_Msg.Get(); } }
 	public static string Garden_AkkaGiveDP_Refuse { get { return TextID.Garden_AkkaGiveDP_Refuse.Get(); } }
@@ -263,6 +290,27 @@ public class LocalizeTextData
 	public static string Garden_UseItemSkillReset { get { return TextID.Garden_UseItemSkillReset.Get(); } }
 	public static string Garden_UseItemSpecialRefuse { get { return TextID.Garden_UseItemSpecialRefuse.Get(); } }
 	public static string Garden_UseItemTurnRefuse { get { return TextID.Garden_UseItemTurnRefuse.Get(); } }
+	public static string ItemGetDialog_GetContractItem { get { return TextID.ItemGetDialog_GetContractItem.Get(); } }
+	public static string ItemGetDialog_GetItem { get { return TextID.ItemGetDialog_GetItem.Get(); } }
+	public static string ItemGetDialog_GetMoney { get { return TextID.ItemGetDialog_GetMoney.Get(); } }
+	public static string ItemGetDialog_GetRod { get { return TextID.ItemGetDialog_GetRod.Get(); } }
+	public static string ItemGetDialog_GetSomeItem { get { return TextID.ItemGetDialog_GetSomeItem.Get(); } }
+	public static string LeanAbility_ConfirmForget { get { return TextID.LeanAbility_ConfirmForget.Get(); } }
+	public static string LeanAbility_ConfirmGiveup { get { return TextID.LeanAbility_ConfirmGiveup.Get(); } }
+	public static string LeanAbility_DoneForget { get { return TextID.LeanAbility_DoneForget.Get(); } }
+	public static string LeanAbility_DoneGiveup { get { return TextID.LeanAbility_DoneGiveup.Get(); } }
+	public static string LeanAbility_DontLean { get { return TextID.LeanAbility_DontLean.Get(); } }
+	public static string LeanAbility_HigherLevel { get { return TextID.LeanAbility_HigherLevel.Get(); } }
+	public static string LeanAbility_Lean { get { return TextID.LeanAbility_Lean.Get(); } }
+	public static string LeanAbility_NeedForget { get { return TextID.LeanAbility_NeedForget.Get(); } }
+	public static string LeanSpecial_ConfirmForget { get { return TextID.LeanSpecial_ConfirmForget.Get(); } }
+	public static string LeanSpecial_ConfirmGiveup { get { return TextID.LeanSpecial_ConfirmGiveup.Get(); } }
+	public static string LeanSpecial_DoneForget { get { return TextID.LeanSpecial_DoneForget.Get(); } }
+	public static string LeanSpecial_DoneGiveup { get { return TextID.LeanSpecial_DoneGiveup.Get(); } }
+	public static string LeanSpecial_DontLean { get { return TextID.LeanSpecial_DontLean.Get(); } }
+	public static string LeanSpecial_HigherLevel { get { return TextID.LeanSpecial_HigherLevel.Get(); } }
+	public static string LeanSpecial_Lean { get { return TextID.LeanSpecial_Lean.Get(); } }
+	public static string LeanSpecial_NeedForget { get { return TextID.LeanSpecial_NeedForget.Get(); } }
 	public static string MISC_Album_Status_WinTitle { get { return TextID.MISC_Album_Status_WinTitle.Get(); } }
 	public static string MISC_Album_Story_DisplayButton { get { return TextID.MISC_Album_Story_DisplayButton.Get(); } }
 	public static string MISC_Album_Story_EpisodeTitle { get { return TextID.MISC_Album_Story_EpisodeTitle.Get(); } }
@@ -311,7 +359,16 @@ public class LocalizeTextData
 	public static string PrivacyPolicy_AgreeButton { get { return TextID.PrivacyPolicy_AgreeButton.Get(); } }
 	public static string PrivacyPolicy_CheckButton { get { return TextID.PrivacyPolicy_CheckButton.Get(); } }
 	public static string PrivacyPolicy_Message { get { return TextID.PrivacyPolicy_Message.Get(); } }
+	public static string SideBySideUI_Personality { get { return TextID.SideBySideUI_Personality.Get(); } }
+	public static string SideBySideUI_Prize { get { return TextID.SideBySideUI_Prize.Get(); } }
+	public static string SideBySideUI_Race { get { return TextID.SideBySideUI_Race.Get(); } }
+	public static string SideBySideUI_Record { get { return TextID.SideBySideUI_Record.Get(); } }
+	public static string SideBySideUI_Record2 { get { return TextID.SideBySideUI_Record2.Get(); } }
+	public static string SideBySideUI_RecordPvP { get { return TextID.SideBySideUI_RecordPvP.Get(); } }
+	public static string SideBySideUI_Turn { get { return TextID.SideBySideUI_Turn.Get(); } }
+	public static string StatusView_BattleResult { get { return TextID.StatusView_BattleResult.Get(); } }
 	public static string TurnIndicatorUI_Msg { get { return TextID.TurnIndicatorUI_Msg.Get(); } }
+	public static string TutorialUI_Help { get { return TextID.TutorialUI_Help.Get(); } }
 	public static string World_AddDest { get { return TextID.World_AddDest.Get(); } }
 	public static string World_AutoTapStat { get { return TextID.World_AutoTapStat.Get(); } }
 	public static string World_DPShop_DPLabel { get { return TextID.World_DPShop_DPLabel.Get(); } }
@@ -354,15 +411,22 @@ public class LocalizeTextData
 	public static string World_SeqWin { get { return TextID.World_SeqWin.Get(); } }
 	public static string World_UseMap_CannotShareReason_Limit { get { return TextID.World_UseMap_CannotShareReason_Limit.Get(); } }
 	public static string World_UseMap_CannotShareReason_Shared { get { return TextID.World_UseMap_CannotShareReason_Shared.Get(); } }
+	public static string World_UseMap_CannotUseReason_Ability { get { return TextID.World_UseMap_CannotUseReason_Ability.Get(); } }
+	public static string World_UseMap_CannotUseReason_Money { get { return TextID.World_UseMap_CannotUseReason_Money.Get(); } }
+	public static string World_UseMap_CannotUseReason_Special { get { return TextID.World_UseMap_CannotUseReason_Special.Get(); } }
 	public static string World_UseMap_DoneDrop { get { return TextID.World_UseMap_DoneDrop.Get(); } }
 	public static string World_UseMap_DonePost { get { return TextID.World_UseMap_DonePost.Get(); } }
 	public static string World_UseMap_DropButton { get { return TextID.World_UseMap_DropButton.Get(); } }
 	public static string World_UseMap_DropConfirm { get { return TextID.World_UseMap_DropConfirm.Get(); } }
 	public static string World_UseMap_EncodeError { get { return TextID.World_UseMap_EncodeError.Get(); } }
+	public static string World_UseMap_GetReasonShare { get { return TextID.World_UseMap_GetReasonShare.Get(); } }
 	public static string World_UseMap_Help { get { return TextID.World_UseMap_Help.Get(); } }
+	public static string World_UseMap_MapDetail { get { return TextID.World_UseMap_MapDetail.Get(); } }
+	public static string World_UseMap_MoneyCostFormat { get { return TextID.World_UseMap_MoneyCostFormat.Get(); } }
 	public static string World_UseMap_PostMsg { get { return TextID.World_UseMap_PostMsg.Get(); } }
 	public static string World_UseMap_ShareButton { get { return TextID.World_UseMap_ShareButton.Get(); } }
 	public static string World_UseMap_ShareConfirm { get { return TextID.World_UseMap_ShareConfirm.Get(); } }
+	public static string World_UseMap_Shared { get { return TextID.World_UseMap_Shared.Get(); } }
 	public static string World_UseMap_TWLogout { get { return TextID.World_UseMap_TWLogout.Get(); } }
 	public static string World_UseMap_TWLogoutButton { get { return TextID.World_UseMap_TWLogoutButton.Get(); } }
 	public static string World_UseMap_UseButton { get { return TextID.World_UseMap_UseButton.Get(); } }
