@@ -1,0 +1,44 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace Game.Tests
+{
+	/// <summary>Starts the program as README does (the host) with a tap script, in its own data folder.</summary>
+	public sealed class HostRun : IDisposable
+	{
+		public string dataPath { get; } = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+
+		public string Run(string script)
+		{
+			string hostDll = Path.Combine(AppContext.BaseDirectory, "Host.dll");
+			var info = new ProcessStartInfo("dotnet", "\"" + hostDll + "\"")
+			{
+				RedirectStandardInput = true,
+				RedirectStandardOutput = true,
+				RedirectStandardError = true,
+				UseShellExecute = false,
+				WorkingDirectory = AppContext.BaseDirectory,
+			};
+			info.Environment["GAME_DATA_PATH"] = dataPath;
+			info.Environment["GAME_CACHE_PATH"] = Path.Combine(dataPath, "cache");
+			using (var process = Process.Start(info))
+			{
+				var error = process.StandardError.ReadToEndAsync();
+				process.StandardInput.Write(script);
+				process.StandardInput.Close();
+				string output = process.StandardOutput.ReadToEnd();
+				process.WaitForExit();
+				return output + error.Result;
+			}
+		}
+
+		public void Dispose()
+		{
+			if (Directory.Exists(dataPath))
+			{
+				Directory.Delete(dataPath, true);
+			}
+		}
+	}
+}
