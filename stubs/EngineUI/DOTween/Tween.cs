@@ -94,6 +94,19 @@ namespace DG.Tweening
 			}
 		}
 
+		// Instance methods, so a call through ShortcutExtensions without the namespace imported finds them.
+		public Tween SetLoops(int loops)
+		{
+			return SetLoops(loops, loopType);
+		}
+
+		public Tween SetLoops(int loops, LoopType loopType)
+		{
+			this.loops = loops == 0 ? 1 : loops;
+			this.loopType = loopType;
+			return this;
+		}
+
 		public void Kill(bool complete = false)
 		{
 			if (!active || owner != null)

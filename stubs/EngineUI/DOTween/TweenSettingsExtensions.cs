@@ -16,19 +16,6 @@ namespace DG.Tweening
 			return t;
 		}
 
-		public static T SetLoops<T>(this T t, int loops) where T : Tween
-		{
-			t.loops = loops == 0 ? 1 : loops;
-			return t;
-		}
-
-		public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween
-		{
-			t.loops = loops == 0 ? 1 : loops;
-			t.loopType = loopType;
-			return t;
-		}
-
 		public static T SetUpdate<T>(this T t, UpdateType updateType, bool isIndependentUpdate) where T : Tween
 		{
 			t.updateType = updateType;

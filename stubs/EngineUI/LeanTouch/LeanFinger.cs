@@ -7,6 +7,8 @@ namespace Lean.Touch
 	{
 		public Vector2 ScreenPosition;
 
+		public Vector2 SwipeScreenDelta;
+
 		public Vector3 GetWorldPosition(float distance, Camera camera = null)
 		{
 			if (camera == null)

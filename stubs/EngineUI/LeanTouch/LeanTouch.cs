@@ -10,6 +10,13 @@ namespace Lean.Touch
 	{
 		public static event Action<LeanFinger> OnFingerTap;
 
+		// No swipe is made on this stand-in's screen, so its handlers are not kept.
+		public static event Action<LeanFinger> OnFingerSwipe
+		{
+			add { }
+			remove { }
+		}
+
 		// Handlers of destroyed objects are dropped rather than called.
 		public static void SimulateTap(Vector2 screenPosition)
 		{

@@ -13,8 +13,6 @@ namespace UnityEngine.EventSystems
 		public PointerEventData(EventSystem eventSystem) : base(eventSystem)
 		{
 		}
-
-		public Vector2 position { get; set; }
 	}
 
 	public struct RaycastResult

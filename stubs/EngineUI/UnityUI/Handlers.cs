@@ -1,11 +1,7 @@
-// Stand-in for the pointer handler interfaces of UnityEngine.EventSystems (Unity UI).
+// Stand-in for the pointer click handler interface of UnityEngine.EventSystems (Unity UI).
 namespace UnityEngine.EventSystems
 {
-	public interface IEventSystemHandler
-	{
-	}
-
-	public interface IPointerClickHandler : IEventSystemHandler
+	public interface IPointerClickHandler
 	{
 		void OnPointerClick(PointerEventData eventData);
 	}
