@@ -52,7 +52,23 @@ namespace DG.Tweening
 				{
 					continue;
 				}
-				tween.Advance(tween.isIndependentUpdate ? Time.unscaledDeltaTime : Time.deltaTime);
+				// As DOTween's safe mode: a tween whose target is destroyed, or that throws, is killed.
+				var owner = tween.target as Object;
+				if (!ReferenceEquals(owner, null) && owner == null)
+				{
+					tween.Kill();
+					continue;
+				}
+				try
+				{
+					tween.Advance(tween.isIndependentUpdate ? Time.unscaledDeltaTime : Time.deltaTime);
+				}
+				catch (System.Exception e)
+				{
+					Debug.LogException(e);
+					tween.Kill();
+					continue;
+				}
 				if (tween.complete)
 				{
 					tween.Kill();
