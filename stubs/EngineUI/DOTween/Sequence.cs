@@ -33,6 +33,12 @@ namespace DG.Tweening
 		{
 		}
 
+		// Callbacks fire again after a restart.
+		internal override void Rewind()
+		{
+			_lastLocal = -1f;
+		}
+
 		internal override void Apply(float local, int loop)
 		{
 			if (loop != _lastLoop)

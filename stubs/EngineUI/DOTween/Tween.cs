@@ -46,6 +46,10 @@ namespace DG.Tweening
 
 		internal abstract void Startup();
 
+		internal virtual void Rewind()
+		{
+		}
+
 		// Sets the value at a time within one loop.
 		internal abstract void Apply(float loopTime, int loop);
 
@@ -127,6 +131,7 @@ namespace DG.Tweening
 			{
 				return;
 			}
+			Rewind();
 			if (_started)
 			{
 				Goto(0f);
