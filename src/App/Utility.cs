@@ -162,7 +162,7 @@ namespace App
 			return string.Format("{0}:{1:D2}", minutes, sec);
 		}
 
-		public static void SetSpriteAndAdjustSize(UnityEngine.UI.Image uiImage, UnityEngine.Sprite sprite)
+		public static void SetSpriteAndAdjustSize(this UnityEngine.UI.Image uiImage, UnityEngine.Sprite sprite)
 		{
 			uiImage.sprite = sprite;
 			SetNativeSize(uiImage);
