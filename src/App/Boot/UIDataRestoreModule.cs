@@ -231,9 +231,9 @@ namespace App.Boot
 			var uploader = S3Uploader.CreateInstance();
 			uploader.Download(S3Uploader.MakeActiveFileKey(backupCode));
 
-			// lastResult stays Waiting until the request finishes; the same uploader is reused for
+			// lastResult stays None until the request finishes; the same uploader is reused for
 			// each later request.
-			while (uploader.lastResult == S3Uploader.Result.Waiting)
+			while (uploader.lastResult == S3Uploader.Result.None)
 			{
 				yield return null;
 			}
@@ -280,7 +280,7 @@ namespace App.Boot
 				// place; local storage is written only after both succeed.
 				uploader.Copy(S3Uploader.MakeActiveFileKey(backupCode), S3Uploader.MakeInactiveFileKey(backupCode));
 
-				while (uploader.lastResult == S3Uploader.Result.Waiting)
+				while (uploader.lastResult == S3Uploader.Result.None)
 				{
 					yield return null;
 				}
@@ -294,7 +294,7 @@ namespace App.Boot
 
 			uploader.Delete(S3Uploader.MakeActiveFileKey(backupCode));
 
-			while (uploader.lastResult == S3Uploader.Result.Waiting)
+			while (uploader.lastResult == S3Uploader.Result.None)
 			{
 				yield return null;
 			}

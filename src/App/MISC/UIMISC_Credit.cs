@@ -75,7 +75,7 @@ namespace App.MISC
 					using (var stream = new System.IO.FileStream(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
 					{
 						s3uploader.Upload(S3Uploader.MakePurchaseLogKey(GameData.current.uuid), stream);
-						while (s3uploader.lastResult == S3Uploader.Result.Waiting)
+						while (s3uploader.lastResult == S3Uploader.Result.None)
 							yield return null;
 					}
 				}

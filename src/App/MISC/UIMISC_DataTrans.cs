@@ -158,7 +158,7 @@ namespace App.MISC
 				using (var stream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
 				{
 					_s3uploader.Upload(S3Uploader.MakeActiveFileKey(backupCode), stream);
-					while (_s3uploader.lastResult == S3Uploader.Result.Waiting)
+					while (_s3uploader.lastResult == S3Uploader.Result.None)
 						yield return null;
 				}
 
