@@ -3,7 +3,13 @@ namespace UnityEngine.UI
 {
 	public class Text : MaskableGraphic
 	{
-		public virtual string text { get; set; } = "";
+		private string _text = "";
+
+		public virtual string text
+		{
+			get { return _text; }
+			set { _text = value ?? ""; }
+		}
 
 		// Lines times a 14-point line height: no font is laid out.
 		public virtual float preferredHeight
