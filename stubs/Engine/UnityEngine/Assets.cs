@@ -34,6 +34,30 @@ namespace UnityEngine
 			get { return new Texture2D(4, 4); }
 		}
 
+		Color[] _pixels;
+
+		public Color[] GetPixels()
+		{
+			if (_pixels == null || _pixels.Length != width * height)
+			{
+				_pixels = new Color[width * height];
+			}
+			return (Color[])_pixels.Clone();
+		}
+
+		public void SetPixels(Color[] colors)
+		{
+			_pixels = (Color[])colors.Clone();
+		}
+
+		public bool Resize(int width, int height)
+		{
+			this.width = width;
+			this.height = height;
+			_pixels = null;
+			return true;
+		}
+
 		public void ReadPixels(Rect source, int destX, int destY)
 		{
 		}
@@ -99,7 +123,7 @@ namespace UnityEngine
 
 	public class Material : Object
 	{
-		internal Material()
+		internal Material() : this(Shader.Find("Standard"))
 		{
 		}
 
@@ -125,6 +149,7 @@ namespace UnityEngine
 		public void SetColor(int nameID, Color value) { _values[nameID] = value; }
 		public void SetFloat(int nameID, float value) { _values[nameID] = value; }
 		public void SetTexture(int nameID, Texture value) { _values[nameID] = value; }
+		public void SetTexture(string name, Texture value) { SetTexture(Shader.PropertyToID(name), value); }
 		public void SetTextureOffset(int nameID, Vector2 value) { _offsets[nameID] = value; }
 	}
 

@@ -10,10 +10,17 @@ namespace UnityEngine
 		public int sortingOrder { get; set; }
 		public int sortingLayerID { get; set; }
 		public string sortingLayerName { get; set; } = "Default";
-		public Material material { get; set; } = new Material((Shader)null);
-		public Material sharedMaterial { get { return material; } set { material = value; } }
-		public Material[] materials { get { return new[] { material }; } set { material = value.Length > 0 ? value[0] : null; } }
-		public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
+		internal Material _material;
+
+		public Material material
+		{
+			get { return _material ?? (_material = new Material(Shader.Find("Standard"))); }
+			set { _material = value; }
+		}
+
+		public Material sharedMaterial { get { return _material; } set { _material = value; } }
+		public Material[] materials { get { return new[] { material }; } set { _material = value.Length > 0 ? value[0] : null; } }
+		public Material[] sharedMaterials { get { return _material != null ? new[] { _material } : new Material[0]; } set { materials = value; } }
 		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 
 		public void GetPropertyBlock(MaterialPropertyBlock properties)
@@ -53,6 +60,11 @@ namespace UnityEngine
 
 	public class SpriteRenderer : Renderer
 	{
+		public SpriteRenderer()
+		{
+			_material = new Material(Shader.Find("Sprites/Default"));
+		}
+
 		public Sprite sprite { get; set; }
 		public Color color { get; set; } = Color.white;
 		public bool flipX { get; set; }
