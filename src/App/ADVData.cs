@@ -651,7 +651,7 @@ namespace App
         /// <summary>
         /// 成功報酬を決める
         /// </summary>
-        private static ADVResult DetermineResultGeneral(ADV advID)
+        private static ADVResult DetermineResultGeneral(MasterEnum.ADV advID)
         {
             // 冒険結果データ。
             ADVResult result = new ADVResult();
@@ -1109,7 +1109,7 @@ namespace App
             /// 冒険先。(冒険ID)
             /// </summary>
             [DataMember]
-            public ADV advID { get; set; }
+            public MasterEnum.ADV advID { get; set; }
 
             /// <summary>
             /// お宝地図データUID

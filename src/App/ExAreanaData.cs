@@ -109,7 +109,7 @@ namespace App
                     // Walking backwards keeps the lower positions valid after RemoveAt, so
                     // firstRwdItems, mstItemsCache and indexs stay aligned with i.
                     var item_id = rateSet.firstRwdItems[i];
-                    if(item_id == MasterEnum.Item.ItemUnknown)
+                    if(item_id == MasterEnum.Item.None)
                     {
                         continue;
                     }

@@ -45,7 +45,7 @@ namespace App
 
 		public static MasterEnum.Person GetPlayerPerson(Sex sex)
 		{
-			return (sex == Sex.Male) ? MasterEnum.Person.Person_0001 : MasterEnum.Person.Person_0002;
+			return (sex == Sex.Male) ? MasterEnum.Person.Person_001 : MasterEnum.Person.Person_002;
 		}
 
 		public static string MakeHierarchyPath(UnityEngine.Transform trans)

@@ -224,7 +224,7 @@ namespace App.Areana
 					var cleared = battleInfo._cleared;
 
 					// 登場人物をアルバムにセットしておく
-					if (mstWrapper.person != Person.Unknown)
+					if (mstWrapper.person != Person.None)
 					{
 						albumData.AddPerson(mstWrapper.person);
 					}
