@@ -535,10 +535,10 @@ namespace App.Garden
                         StringBuilder builder = new StringBuilder();
                         for (int i = 0; i < 6; i++)
                         {
-                            // Only statuses the race favours at HighPriority or above are listed.
+                            // Only statuses the race favours at Favored or above are listed.
                             // The loop index i is used both as the StatusElement value and as the
                             // index into statusEffects.
-                            if ((race2.GetFavoredLevel((StatusElement) i) >= ePreferenceLevel.HighPriority) && (effect.statusEffects[i] != 0))
+                            if ((race2.GetFavoredLevel((StatusElement) i) >= (int)FavoredStatusLevel.Favored) && (effect.statusEffects[i] != 0))
                             {
                                 MasterData.StatusEffect effect2 = MasterData.StatusEffect.Select(effect.statusEffects[i]);
                                 switch (((StatusElement) i))

@@ -217,7 +217,7 @@ namespace App.Garden
                 SkillItem si = _abilityItems[i];
                 // A slot whose ability is None is hidden. The creature's ability array must have
                 // at least as many entries as there are slots.
-                if (dragonAbilities[i].ID == AbilityID.None)
+                if (dragonAbilities[i].ID == MasterEnum.Ability.None)
                 {
                     si._root.SetActive(false);
                 }
@@ -236,7 +236,7 @@ namespace App.Garden
                 SkillItem si = _specialItems[i];
                 // Special slots follow the same rule, with the name and icon taken from mstAry at
                 // the same index.
-                if (dragonSpecials[i] == SpecialID.None)
+                if (dragonSpecials[i] == MasterEnum.Special.None)
                 {
                     si._root.SetActive(false);
                 }

@@ -527,7 +527,7 @@ namespace App.MISC
 				for (int i = 0; i < MasterData.Person.recoards.Length; ++i)
 				{
 					var person = MasterData.Person.recoards[i];
-					if (person.id == PersonID.None)
+					if (person.id == MasterEnum.Person.None)
 						continue;
 					if (album.IsOpen(person.id) == false)
 						continue;
