@@ -1,8 +1,91 @@
+// Formatters for the adventure balloons and the adventure result (MessagePack 1.x, resolved through GeneratedResolver).
+
+#pragma warning disable 168, 219, 414
+
 namespace MessagePack.Formatters.App
 {
-    /// <summary>
-    /// Writes ADVResult as a map keyed by member name: initialize, applied, caveBattleResult, gotExp, HP, POW, HIT, DEF, AVO, SPD, levelupAbility, levelupSpecial, learningAbilities, learningSpecials, items, loseItemIndex, mapDataIndexInItems, mapData.
-    /// </summary>
+    public sealed class ADVData_BalloonFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.ADVData.Balloon>
+    {
+
+        public int Serialize(ref byte[] bytes, int offset, global::App.ADVData.Balloon value, global::MessagePack.IFormatterResolver formatterResolver)
+        {
+            if (value == null)
+            {
+                return global::MessagePack.MessagePackBinary.WriteNil(ref bytes, offset);
+            }
+
+            var startOffset = offset;
+            offset += global::MessagePack.MessagePackBinary.WriteFixedArrayHeaderUnsafe(ref bytes, offset, 6);
+            offset += global::MessagePack.MessagePackBinary.WriteBoolean(ref bytes, offset, value.rare);
+            offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.prize);
+            offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.time);
+            offset += global::MessagePack.MessagePackBinary.WriteBoolean(ref bytes, offset, value.broken);
+            offset += global::MessagePack.MessagePackBinary.WriteBoolean(ref bytes, offset, value.skip);
+            offset += global::MessagePack.MessagePackBinary.WriteBoolean(ref bytes, offset, value.seenByPlayer);
+            return offset - startOffset;
+        }
+
+        public global::App.ADVData.Balloon Deserialize(byte[] bytes, int offset, global::MessagePack.IFormatterResolver formatterResolver, out int readSize)
+        {
+            if (global::MessagePack.MessagePackBinary.IsNil(bytes, offset))
+            {
+                readSize = 1;
+                return null;
+            }
+
+            var startOffset = offset;
+            var length = global::MessagePack.MessagePackBinary.ReadArrayHeader(bytes, offset, out readSize);
+            offset += readSize;
+
+            var __rare__ = default(bool);
+            var __prize__ = default(int);
+            var __time__ = default(int);
+            var __broken__ = default(bool);
+            var __skip__ = default(bool);
+            var __seenByPlayer__ = default(bool);
+
+            for (int i = 0; i < length; i++)
+            {
+                switch (i)
+                {
+                    case 0:
+                        __rare__ = global::MessagePack.MessagePackBinary.ReadBoolean(bytes, offset, out readSize);
+                        break;
+                    case 1:
+                        __prize__ = global::MessagePack.MessagePackBinary.ReadInt32(bytes, offset, out readSize);
+                        break;
+                    case 2:
+                        __time__ = global::MessagePack.MessagePackBinary.ReadInt32(bytes, offset, out readSize);
+                        break;
+                    case 3:
+                        __broken__ = global::MessagePack.MessagePackBinary.ReadBoolean(bytes, offset, out readSize);
+                        break;
+                    case 4:
+                        __skip__ = global::MessagePack.MessagePackBinary.ReadBoolean(bytes, offset, out readSize);
+                        break;
+                    case 5:
+                        __seenByPlayer__ = global::MessagePack.MessagePackBinary.ReadBoolean(bytes, offset, out readSize);
+                        break;
+                    default:
+                        readSize = global::MessagePack.MessagePackBinary.ReadNextBlock(bytes, offset);
+                        break;
+                }
+                offset += readSize;
+            }
+
+            readSize = offset - startOffset;
+
+            var ____result = new global::App.ADVData.Balloon();
+            ____result.rare = __rare__;
+            ____result.prize = __prize__;
+            ____result.time = __time__;
+            ____result.broken = __broken__;
+            ____result.skip = __skip__;
+            ____result.seenByPlayer = __seenByPlayer__;
+            return ____result;
+        }
+    }
+
     public sealed class ADVResultFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.ADVResult>
     {
         readonly global::MessagePack.Internal.AutomataDictionary ____keyMapping;
@@ -10,7 +93,7 @@ namespace MessagePack.Formatters.App
 
         public ADVResultFormatter()
         {
-            ____keyMapping = new global::MessagePack.Internal.AutomataDictionary()
+            this.____keyMapping = new global::MessagePack.Internal.AutomataDictionary()
             {
                 { "initialize", 0 },
                 { "applied", 1 },
@@ -31,7 +114,8 @@ namespace MessagePack.Formatters.App
                 { "mapDataIndexInItems", 16 },
                 { "mapData", 17 },
             };
-            ____stringByteKeys = new byte[][]
+
+            this.____stringByteKeys = new byte[][]
             {
                 global::MessagePack.MessagePackBinary.GetEncodedStringBytes("initialize"),
                 global::MessagePack.MessagePackBinary.GetEncodedStringBytes("applied"),
@@ -63,41 +147,41 @@ namespace MessagePack.Formatters.App
 
             var startOffset = offset;
             offset += global::MessagePack.MessagePackBinary.WriteMapHeader(ref bytes, offset, 18);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[0]);
-            offset += formatterResolver.GetFormatterWithVerify<bool>().Serialize(ref bytes, offset, value.initialize, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[1]);
-            offset += formatterResolver.GetFormatterWithVerify<bool>().Serialize(ref bytes, offset, value.applied, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[2]);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[0]);
+            offset += global::MessagePack.MessagePackBinary.WriteBoolean(ref bytes, offset, value.initialize);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[1]);
+            offset += global::MessagePack.MessagePackBinary.WriteBoolean(ref bytes, offset, value.applied);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[2]);
             offset += formatterResolver.GetFormatterWithVerify<global::App.ADVResult.CaveBattleResult>().Serialize(ref bytes, offset, value.caveBattleResult, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[3]);
-            offset += formatterResolver.GetFormatterWithVerify<int>().Serialize(ref bytes, offset, value.gotExp, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[4]);
-            offset += formatterResolver.GetFormatterWithVerify<int>().Serialize(ref bytes, offset, value.HP, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[5]);
-            offset += formatterResolver.GetFormatterWithVerify<int>().Serialize(ref bytes, offset, value.POW, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[6]);
-            offset += formatterResolver.GetFormatterWithVerify<int>().Serialize(ref bytes, offset, value.HIT, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[7]);
-            offset += formatterResolver.GetFormatterWithVerify<int>().Serialize(ref bytes, offset, value.DEF, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[8]);
-            offset += formatterResolver.GetFormatterWithVerify<int>().Serialize(ref bytes, offset, value.AVO, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[9]);
-            offset += formatterResolver.GetFormatterWithVerify<int>().Serialize(ref bytes, offset, value.SPD, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[10]);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[3]);
+            offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.gotExp);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[4]);
+            offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.HP);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[5]);
+            offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.POW);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[6]);
+            offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.HIT);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[7]);
+            offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.DEF);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[8]);
+            offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.AVO);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[9]);
+            offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.SPD);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[10]);
             offset += formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Ability>().Serialize(ref bytes, offset, value.levelupAbility, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[11]);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[11]);
             offset += formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Special>().Serialize(ref bytes, offset, value.levelupSpecial, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[12]);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[12]);
             offset += formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Ability[]>().Serialize(ref bytes, offset, value.learningAbilities, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[13]);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[13]);
             offset += formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Special[]>().Serialize(ref bytes, offset, value.learningSpecials, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[14]);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[14]);
             offset += formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Item[]>().Serialize(ref bytes, offset, value.items, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[15]);
-            offset += formatterResolver.GetFormatterWithVerify<int>().Serialize(ref bytes, offset, value.loseItemIndex, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[16]);
-            offset += formatterResolver.GetFormatterWithVerify<int>().Serialize(ref bytes, offset, value.mapDataIndexInItems, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[17]);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[15]);
+            offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.loseItemIndex);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[16]);
+            offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.mapDataIndexInItems);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[17]);
             offset += formatterResolver.GetFormatterWithVerify<global::App.MapData>().Serialize(ref bytes, offset, value.mapData, formatterResolver);
             return offset - startOffset;
         }
@@ -114,73 +198,92 @@ namespace MessagePack.Formatters.App
             var length = global::MessagePack.MessagePackBinary.ReadMapHeader(bytes, offset, out readSize);
             offset += readSize;
 
-            var ____result = new global::App.ADVResult();
+            var __initialize__ = default(bool);
+            var __applied__ = default(bool);
+            var __caveBattleResult__ = default(global::App.ADVResult.CaveBattleResult);
+            var __gotExp__ = default(int);
+            var __HP__ = default(int);
+            var __POW__ = default(int);
+            var __HIT__ = default(int);
+            var __DEF__ = default(int);
+            var __AVO__ = default(int);
+            var __SPD__ = default(int);
+            var __levelupAbility__ = default(global::App.MasterEnum.Ability);
+            var __levelupSpecial__ = default(global::App.MasterEnum.Special);
+            var __learningAbilities__ = default(global::App.MasterEnum.Ability[]);
+            var __learningSpecials__ = default(global::App.MasterEnum.Special[]);
+            var __items__ = default(global::App.MasterEnum.Item[]);
+            var __loseItemIndex__ = default(int);
+            var __mapDataIndexInItems__ = default(int);
+            var __mapData__ = default(global::App.MapData);
+
             for (int i = 0; i < length; i++)
             {
                 var stringKey = global::MessagePack.MessagePackBinary.ReadStringSegment(bytes, offset, out readSize);
                 offset += readSize;
-
                 int key;
-                if (!____keyMapping.TryGetValueSafe(stringKey, out key))
+                if (!this.____keyMapping.TryGetValueSafe(stringKey, out key))
                 {
-                    key = -1;
+                    readSize = global::MessagePack.MessagePackBinary.ReadNextBlock(bytes, offset);
+                    offset += readSize;
+                    continue;
                 }
 
                 switch (key)
                 {
                     case 0:
-                        ____result.initialize = formatterResolver.GetFormatterWithVerify<bool>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __initialize__ = global::MessagePack.MessagePackBinary.ReadBoolean(bytes, offset, out readSize);
                         break;
                     case 1:
-                        ____result.applied = formatterResolver.GetFormatterWithVerify<bool>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __applied__ = global::MessagePack.MessagePackBinary.ReadBoolean(bytes, offset, out readSize);
                         break;
                     case 2:
-                        ____result.caveBattleResult = formatterResolver.GetFormatterWithVerify<global::App.ADVResult.CaveBattleResult>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __caveBattleResult__ = formatterResolver.GetFormatterWithVerify<global::App.ADVResult.CaveBattleResult>().Deserialize(bytes, offset, formatterResolver, out readSize);
                         break;
                     case 3:
-                        ____result.gotExp = formatterResolver.GetFormatterWithVerify<int>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __gotExp__ = global::MessagePack.MessagePackBinary.ReadInt32(bytes, offset, out readSize);
                         break;
                     case 4:
-                        ____result.HP = formatterResolver.GetFormatterWithVerify<int>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __HP__ = global::MessagePack.MessagePackBinary.ReadInt32(bytes, offset, out readSize);
                         break;
                     case 5:
-                        ____result.POW = formatterResolver.GetFormatterWithVerify<int>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __POW__ = global::MessagePack.MessagePackBinary.ReadInt32(bytes, offset, out readSize);
                         break;
                     case 6:
-                        ____result.HIT = formatterResolver.GetFormatterWithVerify<int>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __HIT__ = global::MessagePack.MessagePackBinary.ReadInt32(bytes, offset, out readSize);
                         break;
                     case 7:
-                        ____result.DEF = formatterResolver.GetFormatterWithVerify<int>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __DEF__ = global::MessagePack.MessagePackBinary.ReadInt32(bytes, offset, out readSize);
                         break;
                     case 8:
-                        ____result.AVO = formatterResolver.GetFormatterWithVerify<int>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __AVO__ = global::MessagePack.MessagePackBinary.ReadInt32(bytes, offset, out readSize);
                         break;
                     case 9:
-                        ____result.SPD = formatterResolver.GetFormatterWithVerify<int>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __SPD__ = global::MessagePack.MessagePackBinary.ReadInt32(bytes, offset, out readSize);
                         break;
                     case 10:
-                        ____result.levelupAbility = formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Ability>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __levelupAbility__ = formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Ability>().Deserialize(bytes, offset, formatterResolver, out readSize);
                         break;
                     case 11:
-                        ____result.levelupSpecial = formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Special>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __levelupSpecial__ = formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Special>().Deserialize(bytes, offset, formatterResolver, out readSize);
                         break;
                     case 12:
-                        ____result.learningAbilities = formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Ability[]>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __learningAbilities__ = formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Ability[]>().Deserialize(bytes, offset, formatterResolver, out readSize);
                         break;
                     case 13:
-                        ____result.learningSpecials = formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Special[]>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __learningSpecials__ = formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Special[]>().Deserialize(bytes, offset, formatterResolver, out readSize);
                         break;
                     case 14:
-                        ____result.items = formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Item[]>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __items__ = formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.Item[]>().Deserialize(bytes, offset, formatterResolver, out readSize);
                         break;
                     case 15:
-                        ____result.loseItemIndex = formatterResolver.GetFormatterWithVerify<int>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __loseItemIndex__ = global::MessagePack.MessagePackBinary.ReadInt32(bytes, offset, out readSize);
                         break;
                     case 16:
-                        ____result.mapDataIndexInItems = formatterResolver.GetFormatterWithVerify<int>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __mapDataIndexInItems__ = global::MessagePack.MessagePackBinary.ReadInt32(bytes, offset, out readSize);
                         break;
                     case 17:
-                        ____result.mapData = formatterResolver.GetFormatterWithVerify<global::App.MapData>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __mapData__ = formatterResolver.GetFormatterWithVerify<global::App.MapData>().Deserialize(bytes, offset, formatterResolver, out readSize);
                         break;
                     default:
                         readSize = global::MessagePack.MessagePackBinary.ReadNextBlock(bytes, offset);
@@ -190,7 +293,29 @@ namespace MessagePack.Formatters.App
             }
 
             readSize = offset - startOffset;
+
+            var ____result = new global::App.ADVResult();
+            ____result.initialize = __initialize__;
+            ____result.applied = __applied__;
+            ____result.caveBattleResult = __caveBattleResult__;
+            ____result.gotExp = __gotExp__;
+            ____result.HP = __HP__;
+            ____result.POW = __POW__;
+            ____result.HIT = __HIT__;
+            ____result.DEF = __DEF__;
+            ____result.AVO = __AVO__;
+            ____result.SPD = __SPD__;
+            ____result.levelupAbility = __levelupAbility__;
+            ____result.levelupSpecial = __levelupSpecial__;
+            ____result.learningAbilities = __learningAbilities__;
+            ____result.learningSpecials = __learningSpecials__;
+            ____result.items = __items__;
+            ____result.loseItemIndex = __loseItemIndex__;
+            ____result.mapDataIndexInItems = __mapDataIndexInItems__;
+            ____result.mapData = __mapData__;
             return ____result;
         }
     }
 }
+
+#pragma warning restore 168, 219, 414

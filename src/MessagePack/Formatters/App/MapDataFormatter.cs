@@ -1,8 +1,9 @@
+// Formatters for MapData, a held treasure map (MessagePack 1.x, resolved through GeneratedResolver).
+
+#pragma warning disable 168, 219, 414
+
 namespace MessagePack.Formatters.App
 {
-    /// <summary>
-    /// Writes MapData as a map keyed by member name: UID, category, level, masterIDs, usableCount, earnReason, shared, newMark.
-    /// </summary>
     public sealed class MapDataFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::App.MapData>
     {
         readonly global::MessagePack.Internal.AutomataDictionary ____keyMapping;
@@ -10,7 +11,7 @@ namespace MessagePack.Formatters.App
 
         public MapDataFormatter()
         {
-            ____keyMapping = new global::MessagePack.Internal.AutomataDictionary()
+            this.____keyMapping = new global::MessagePack.Internal.AutomataDictionary()
             {
                 { "UID", 0 },
                 { "category", 1 },
@@ -21,7 +22,8 @@ namespace MessagePack.Formatters.App
                 { "shared", 6 },
                 { "newMark", 7 },
             };
-            ____stringByteKeys = new byte[][]
+
+            this.____stringByteKeys = new byte[][]
             {
                 global::MessagePack.MessagePackBinary.GetEncodedStringBytes("UID"),
                 global::MessagePack.MessagePackBinary.GetEncodedStringBytes("category"),
@@ -43,22 +45,22 @@ namespace MessagePack.Formatters.App
 
             var startOffset = offset;
             offset += global::MessagePack.MessagePackBinary.WriteMapHeader(ref bytes, offset, 8);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[0]);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[0]);
             offset += formatterResolver.GetFormatterWithVerify<string>().Serialize(ref bytes, offset, value.UID, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[1]);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[1]);
             offset += formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.MapCategory>().Serialize(ref bytes, offset, value.category, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[2]);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[2]);
             offset += formatterResolver.GetFormatterWithVerify<global::App.MapLevel>().Serialize(ref bytes, offset, value.level, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[3]);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[3]);
             offset += formatterResolver.GetFormatterWithVerify<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredShort[]>().Serialize(ref bytes, offset, value.masterIDs, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[4]);
-            offset += formatterResolver.GetFormatterWithVerify<int>().Serialize(ref bytes, offset, value.usableCount, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[5]);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[4]);
+            offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.usableCount);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[5]);
             offset += formatterResolver.GetFormatterWithVerify<global::App.MapEarnReason>().Serialize(ref bytes, offset, value.earnReason, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[6]);
-            offset += formatterResolver.GetFormatterWithVerify<bool>().Serialize(ref bytes, offset, value.shared, formatterResolver);
-            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, ____stringByteKeys[7]);
-            offset += formatterResolver.GetFormatterWithVerify<bool>().Serialize(ref bytes, offset, value.newMark, formatterResolver);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[6]);
+            offset += global::MessagePack.MessagePackBinary.WriteBoolean(ref bytes, offset, value.shared);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[7]);
+            offset += global::MessagePack.MessagePackBinary.WriteBoolean(ref bytes, offset, value.newMark);
             return offset - startOffset;
         }
 
@@ -74,43 +76,52 @@ namespace MessagePack.Formatters.App
             var length = global::MessagePack.MessagePackBinary.ReadMapHeader(bytes, offset, out readSize);
             offset += readSize;
 
-            var ____result = new global::App.MapData();
+            var __UID__ = default(string);
+            var __category__ = default(global::App.MasterEnum.MapCategory);
+            var __level__ = default(global::App.MapLevel);
+            var __masterIDs__ = default(global::CodeStage.AntiCheat.ObscuredTypes.ObscuredShort[]);
+            var __usableCount__ = default(int);
+            var __earnReason__ = default(global::App.MapEarnReason);
+            var __shared__ = default(bool);
+            var __newMark__ = default(bool);
+
             for (int i = 0; i < length; i++)
             {
                 var stringKey = global::MessagePack.MessagePackBinary.ReadStringSegment(bytes, offset, out readSize);
                 offset += readSize;
-
                 int key;
-                if (!____keyMapping.TryGetValueSafe(stringKey, out key))
+                if (!this.____keyMapping.TryGetValueSafe(stringKey, out key))
                 {
-                    key = -1;
+                    readSize = global::MessagePack.MessagePackBinary.ReadNextBlock(bytes, offset);
+                    offset += readSize;
+                    continue;
                 }
 
                 switch (key)
                 {
                     case 0:
-                        ____result.UID = formatterResolver.GetFormatterWithVerify<string>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __UID__ = formatterResolver.GetFormatterWithVerify<string>().Deserialize(bytes, offset, formatterResolver, out readSize);
                         break;
                     case 1:
-                        ____result.category = formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.MapCategory>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __category__ = formatterResolver.GetFormatterWithVerify<global::App.MasterEnum.MapCategory>().Deserialize(bytes, offset, formatterResolver, out readSize);
                         break;
                     case 2:
-                        ____result.level = formatterResolver.GetFormatterWithVerify<global::App.MapLevel>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __level__ = formatterResolver.GetFormatterWithVerify<global::App.MapLevel>().Deserialize(bytes, offset, formatterResolver, out readSize);
                         break;
                     case 3:
-                        ____result.masterIDs = formatterResolver.GetFormatterWithVerify<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredShort[]>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __masterIDs__ = formatterResolver.GetFormatterWithVerify<global::CodeStage.AntiCheat.ObscuredTypes.ObscuredShort[]>().Deserialize(bytes, offset, formatterResolver, out readSize);
                         break;
                     case 4:
-                        ____result.usableCount = formatterResolver.GetFormatterWithVerify<int>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __usableCount__ = global::MessagePack.MessagePackBinary.ReadInt32(bytes, offset, out readSize);
                         break;
                     case 5:
-                        ____result.earnReason = formatterResolver.GetFormatterWithVerify<global::App.MapEarnReason>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __earnReason__ = formatterResolver.GetFormatterWithVerify<global::App.MapEarnReason>().Deserialize(bytes, offset, formatterResolver, out readSize);
                         break;
                     case 6:
-                        ____result.shared = formatterResolver.GetFormatterWithVerify<bool>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __shared__ = global::MessagePack.MessagePackBinary.ReadBoolean(bytes, offset, out readSize);
                         break;
                     case 7:
-                        ____result.newMark = formatterResolver.GetFormatterWithVerify<bool>().Deserialize(bytes, offset, formatterResolver, out readSize);
+                        __newMark__ = global::MessagePack.MessagePackBinary.ReadBoolean(bytes, offset, out readSize);
                         break;
                     default:
                         readSize = global::MessagePack.MessagePackBinary.ReadNextBlock(bytes, offset);
@@ -120,7 +131,19 @@ namespace MessagePack.Formatters.App
             }
 
             readSize = offset - startOffset;
+
+            var ____result = new global::App.MapData();
+            ____result.UID = __UID__;
+            ____result.category = __category__;
+            ____result.level = __level__;
+            ____result.masterIDs = __masterIDs__;
+            ____result.usableCount = __usableCount__;
+            ____result.earnReason = __earnReason__;
+            ____result.shared = __shared__;
+            ____result.newMark = __newMark__;
             return ____result;
         }
     }
 }
+
+#pragma warning restore 168, 219, 414

@@ -22,10 +22,22 @@ namespace UnityEngine.StandIn
 			{
 				if (Active == null)
 				{
-					Active = new SceneData("Untitled", -1) { loaded = true };
+					Active = new SceneData("Untitled", -1) { loaded = true, placeholder = true };
 					Scenes.Add(Active);
 				}
 				return Active;
+			}
+		}
+
+		internal static void Safely(Action action)
+		{
+			try
+			{
+				action();
+			}
+			catch (Exception e)
+			{
+				Debug.LogException(e);
 			}
 		}
 
