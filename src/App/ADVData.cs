@@ -137,7 +137,7 @@ namespace App
             for (int i = 0; i < destinations.Length; i++)
             {
                 var destination = destinations[i];
-                if (destination.advID == ADV.None) continue;
+                if (destination.advID == MasterEnum.ADV.None) continue;
 
                 var master = MasterData.ADV.Select(destination.advID);
                 if (AppConst.IsRareADV(master.location))
@@ -1252,7 +1252,7 @@ namespace App
             {
                 // An adventure ID takes precedence over the copied map when deciding whether the
                 // stop is a cave.
-                if (advID != ADV.None)
+                if (advID != MasterEnum.ADV.None)
                 {
                     var mstADV = MasterData.ADV.Select(advID);
                     return AppConst.IsRareADVDestCave(mstADV.location);

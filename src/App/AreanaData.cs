@@ -164,7 +164,7 @@ namespace App
         {
             foreach(var cah in MasterData.Areana.recoards)
             {
-                if(cah.id == MasterEnum.Areana.AreanaUnknown)
+                if(cah.id == MasterEnum.Areana.None)
                 {
                     continue;
                 }

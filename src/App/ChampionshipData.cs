@@ -198,7 +198,7 @@ namespace App
         {
             foreach (var cah in MasterData.ChampionShip.recoards)
             {
-                if (cah.id == MasterEnum.ChampionShip.ChampionShipUnknown)
+                if (cah.id == MasterEnum.ChampionShip.None)
                 {
                     continue;
                 }

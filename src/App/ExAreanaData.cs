@@ -86,7 +86,7 @@ namespace App
             Debug.Log("ResetFirstRewardItemIndex:" + resetBottomRank);
             foreach(var cah in MasterData.ExAreana.recoards)
             {
-                if(cah.id == MasterEnum.ExAreana.ExAreanaUnknown)
+                if(cah.id == MasterEnum.ExAreana.None)
                 {
                     continue;
                 }

@@ -126,7 +126,7 @@ namespace App.MISC
 						// sets a toggle itself.
 						if (doneOpen)
 						{
-							AudioManager.instance.PlaySE(SoundEffect.Decide);
+							AudioManager.instance.PlaySE(MasterEnum.SoundEffect.Decide);
 						}
 
 						ChangeTab(tabKind);

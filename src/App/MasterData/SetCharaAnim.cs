@@ -7,7 +7,7 @@ namespace App.MasterData
 	/// </summary>
 	public class SetCharaAnim
 	{
-		public SetCharaAnim(global::App.MasterEnum.SetCharaAnim id, int value, string animationName)
+		public SetCharaAnim(global::App.MasterEnum.SetCharaAnim id, int value, global::App.SpriteAnim.AnimationName animationName)
 		{
 			this.id = id;
 			this.value = value;
@@ -16,15 +16,15 @@ namespace App.MasterData
 
 		static readonly SetCharaAnim[] _recoards = new SetCharaAnim[]
 		{
-			new SetCharaAnim(global::App.MasterEnum.SetCharaAnim.Stand, 0, "Stand"),
-			new SetCharaAnim(global::App.MasterEnum.SetCharaAnim.Sit, 1, "Sit"),
-			new SetCharaAnim(global::App.MasterEnum.SetCharaAnim.Sit2, 2, "Sit2"),
+			new SetCharaAnim(global::App.MasterEnum.SetCharaAnim.Stand, 0, global::App.SpriteAnim.AnimationName.Garden_Idle),
+			new SetCharaAnim(global::App.MasterEnum.SetCharaAnim.Sit, 1, global::App.SpriteAnim.AnimationName.Garden_Idle),
+			new SetCharaAnim(global::App.MasterEnum.SetCharaAnim.Sit2, 2, global::App.SpriteAnim.AnimationName.Garden_Idle),
 		};
 		public static SetCharaAnim[] recoards { get { return _recoards; } }
 
 		public global::App.MasterEnum.SetCharaAnim id { get; private set; }
 		public int value { get; private set; }
-		public string animationName { get; private set; }
+		public global::App.SpriteAnim.AnimationName animationName { get; private set; }
 
 		enum RIDX
 		{
@@ -54,7 +54,7 @@ namespace App.MasterData
 		/// <summary>
 		/// The animation name of the pose with this value, or the standing pose's for an unknown value.
 		/// </summary>
-		public static string GetAnimationName(int value)
+		public static global::App.SpriteAnim.AnimationName GetAnimationName(int value)
 		{
 			var rec = Select((global::App.MasterEnum.SetCharaAnim)value);
 			return rec != null ? rec.animationName : _recoards[0].animationName;

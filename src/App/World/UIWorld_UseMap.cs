@@ -54,7 +54,7 @@ namespace App.World
 		/// Indexed by MapCategory value. Only Cave, Special and Ability get panels, so the other
 		/// slots stay null and are skipped.
 		/// </summary>
-		DetailPanel[] _detailPanels = new DetailPanel[(int)App.MasterEnum.MapCategory.MapCategory_Num];
+		DetailPanel[] _detailPanels = new DetailPanel[(int)App.MasterEnum.MapCategory.MaxNum];
 
 		// シェア済みなら True.
 		public static bool _realPostTwitter = false;
@@ -103,9 +103,9 @@ namespace App.World
 			_uiItemNumInPage = _scroll.GetComponentInChildren<UIScrollItemsRoot>(true).transform.childCount;
 
 			// 詳細表示パネル初期化
-			_detailPanels[(int)App.MasterEnum.MapCategory.MapCategory_Cave] = new DetailPanel_Cave(win.Find("BG/Cave"));
-			_detailPanels[(int)App.MasterEnum.MapCategory.MapCategory_Special] = new DetailPanel_Special(win.Find("BG/Special"));
-			_detailPanels[(int)App.MasterEnum.MapCategory.MapCategory_Ability] = new DetailPanel_Ability(win.Find("BG/Ability"));
+			_detailPanels[(int)App.MasterEnum.MapCategory.Cave] = new DetailPanel_Cave(win.Find("BG/Cave"));
+			_detailPanels[(int)App.MasterEnum.MapCategory.Special] = new DetailPanel_Special(win.Find("BG/Special"));
+			_detailPanels[(int)App.MasterEnum.MapCategory.Ability] = new DetailPanel_Ability(win.Find("BG/Ability"));
 			_titleRoot = win.Find("Title").gameObject;
 			_titleText = _titleRoot.GetComponentInChildren<Text>();
 
@@ -332,7 +332,7 @@ namespace App.World
 		private void SetDetailPanel(MapListItem mapItem)
 		{
 			// A null item maps to Invalid, which hides every panel and the title.
-			var cat = (mapItem == null) ? App.MasterEnum.MapCategory.MapCategory_Invalid : (mapItem._data.category);
+			var cat = (mapItem == null) ? App.MasterEnum.MapCategory.None : (mapItem._data.category);
 			for (int i = 0; i < _detailPanels.Length; ++i)
 			{
 				if (_detailPanels[i] == null)
@@ -343,7 +343,7 @@ namespace App.World
 				_detailPanels[i].SetActive(false);
 			}
 
-			if (cat != App.MasterEnum.MapCategory.MapCategory_Invalid)
+			if (cat != App.MasterEnum.MapCategory.None)
 			{
 				_detailPanels[(int)cat].SetActive(true);
 				_detailPanels[(int)cat].Open(mapItem);
