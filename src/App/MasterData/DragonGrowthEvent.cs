@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace App.MasterData
 {
 	/// <summary>
-	/// Growth events of feeding: the good ones raise and the bad ones lower a status (or level, or turns) by min to max; one event per category is drawn.
+	/// Growth events of feeding: the good ones raise and the bad ones lower a status (or level, or turns) by min to max; each event is its own category, drawn at most once a feeding.
 	/// </summary>
 	public class DragonGrowthEvent
 	{
@@ -25,26 +25,26 @@ namespace App.MasterData
 		{
 			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.None, 0, 0, 0, 0, 0, false),
 			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_HpUP, 1, 1, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_PowUP, 2, 1, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_HitUP, 3, 1, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_DefUP, 4, 1, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_AvoUP, 5, 1, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_SpdUP, 6, 1, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_AbiLvUP1, 7, 2, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_AbiLvUP2, 8, 2, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_AbiAllUP1, 9, 2, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_AbiAllUP2, 10, 2, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_SpLvUP1, 11, 3, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_SpLvUP2, 12, 3, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_SpAllUP1, 13, 3, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_SpAllUP2, 14, 3, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_TurnUP, 15, 4, 1, 1, 3, true),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_HpDown, 16, 1, 1, 1, 3, false),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_PowDown, 17, 1, 1, 1, 3, false),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_HitDown, 18, 1, 1, 1, 3, false),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_DefDown, 19, 1, 1, 1, 3, false),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_AvoDown, 20, 1, 1, 1, 3, false),
-			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_SpdDown, 21, 1, 1, 1, 3, false),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_PowUP, 2, 2, 1, 1, 3, true),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_HitUP, 3, 3, 1, 1, 3, true),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_DefUP, 4, 4, 1, 1, 3, true),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_AvoUP, 5, 5, 1, 1, 3, true),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_SpdUP, 6, 6, 1, 1, 3, true),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_AbiLvUP1, 7, 7, 1, 1, 3, true),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_AbiLvUP2, 8, 8, 1, 1, 3, true),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_AbiAllUP1, 9, 9, 1, 1, 3, true),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_AbiAllUP2, 10, 10, 1, 1, 3, true),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_SpLvUP1, 11, 11, 1, 1, 3, true),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_SpLvUP2, 12, 12, 1, 1, 3, true),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_SpAllUP1, 13, 13, 1, 1, 3, true),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_SpAllUP2, 14, 14, 1, 1, 3, true),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_TurnUP, 15, 15, 1, 1, 3, true),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_HpDown, 16, 16, 1, 1, 3, false),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_PowDown, 17, 17, 1, 1, 3, false),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_HitDown, 18, 18, 1, 1, 3, false),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_DefDown, 19, 19, 1, 1, 3, false),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_AvoDown, 20, 20, 1, 1, 3, false),
+			new DragonGrowthEvent(global::App.MasterEnum.DragonGrowthEvent.DragonGrowthEvent_SpdDown, 21, 21, 1, 1, 3, false),
 		};
 		public static DragonGrowthEvent[] recoards { get { return _recoards; } }
 
