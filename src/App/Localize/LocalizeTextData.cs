@@ -20,7 +20,16 @@ public class LocalizeTextData
 	public static string ADV_TapBonus { get { return TextID.ADV_TapBonus.Get(); } }
 	public static string ADV_TimeAdvance { get { return TextID.ADV_TimeAdvance.Get(); } }
 	public static string ADV_Title { get { return TextID.ADV_Title.Get(); } }
+	public static string AchievementUI_CantReceive { get { return TextID.AchievementUI_CantReceive.Get(); } }
+	public static string AchievementUI_GetAllButton { get { return TextID.AchievementUI_GetAllButton.Get(); } }
+	public static string AchievementUI_GetButton { get { return TextID.AchievementUI_GetButton.Get(); } }
+	public static string AchievementUI_GetReward { get { return TextID.AchievementUI_GetReward.Get(); } }
+	public static string AchievementUI_GetRewardAtOnce { get { return TextID.AchievementUI_GetRewardAtOnce.Get(); } }
 	public static string AchievementUI_GoldTitle { get { return TextID.AchievementUI_GoldTitle.Get(); } }
+	public static string AchievementUI_Help { get { return TextID.AchievementUI_Help.Get(); } }
+	public static string AchievementUI_NoAchieved { get { return TextID.AchievementUI_NoAchieved.Get(); } }
+	public static string AchievementUI_Select { get { return TextID.AchievementUI_Select.Get(); } }
+	public static string AchievementUI_Title { get { return TextID.AchievementUI_Title.Get(); } }
 	public static string Areana_AreanaButton { get { return TextID.Areana_AreanaButton.Get(); } }
 	public static string Areana_AutoBattle { get { return TextID.Areana_AutoBattle.Get(); } }
 	public static string Areana_Championship { get { return TextID.Areana_Championship.Get(); } }
@@ -311,6 +320,13 @@ public class LocalizeTextData
 	public static string PrivacyPolicy_AgreeButton { get { return TextID.PrivacyPolicy_AgreeButton.Get(); } }
 	public static string PrivacyPolicy_CheckButton { get { return TextID.PrivacyPolicy_CheckButton.Get(); } }
 	public static string PrivacyPolicy_Message { get { return TextID.PrivacyPolicy_Message.Get(); } }
+	public static string SideBySideUI_Personality { get { return TextID.SideBySideUI_Personality.Get(); } }
+	public static string SideBySideUI_Prize { get { return TextID.SideBySideUI_Prize.Get(); } }
+	public static string SideBySideUI_Race { get { return TextID.SideBySideUI_Race.Get(); } }
+	public static string SideBySideUI_Record { get { return TextID.SideBySideUI_Record.Get(); } }
+	public static string SideBySideUI_Record2 { get { return TextID.SideBySideUI_Record2.Get(); } }
+	public static string SideBySideUI_RecordPvP { get { return TextID.SideBySideUI_RecordPvP.Get(); } }
+	public static string SideBySideUI_Turn { get { return TextID.SideBySideUI_Turn.Get(); } }
 	public static string TurnIndicatorUI_Msg { get { return TextID.TurnIndicatorUI_Msg.Get(); } }
 	public static string World_AddDest { get { return TextID.World_AddDest.Get(); } }
 	public static string World_AutoTapStat { get { return TextID.World_AutoTapStat.Get(); } }
@@ -325,6 +341,12 @@ public class LocalizeTextData
 	public static string World_DPShop_ThankYou { get { return TextID.World_DPShop_ThankYou.Get(); } }
 	public static string World_DPShop_WelcomeDefault { get { return TextID.World_DPShop_WelcomeDefault.Get(); } }
 	public static string World_DPShop_WelcomeNewItem { get { return TextID.World_DPShop_WelcomeNewItem.Get(); } }
+	public static string World_DestDetail_BlvNotEnough { get { return TextID.World_DestDetail_BlvNotEnough.Get(); } }
+	public static string World_DestDetail_Confirm { get { return TextID.World_DestDetail_Confirm.Get(); } }
+	public static string World_DestDetail_CostFree { get { return TextID.World_DestDetail_CostFree.Get(); } }
+	public static string World_DestDetail_GoldNotEnough { get { return TextID.World_DestDetail_GoldNotEnough.Get(); } }
+	public static string World_DestDetail_Time { get { return TextID.World_DestDetail_Time.Get(); } }
+	public static string World_DestDetail_WinTitle { get { return TextID.World_DestDetail_WinTitle.Get(); } }
 	public static string World_DontHaveMap { get { return TextID.World_DontHaveMap.Get(); } }
 	public static string World_MapCostDiscount { get { return TextID.World_MapCostDiscount.Get(); } }
 	public static string World_MenuButton_DPShop { get { return TextID.World_MenuButton_DPShop.Get(); } }
@@ -354,15 +376,22 @@ public class LocalizeTextData
 	public static string World_SeqWin { get { return TextID.World_SeqWin.Get(); } }
 	public static string World_UseMap_CannotShareReason_Limit { get { return TextID.World_UseMap_CannotShareReason_Limit.Get(); } }
 	public static string World_UseMap_CannotShareReason_Shared { get { return TextID.World_UseMap_CannotShareReason_Shared.Get(); } }
+	public static string World_UseMap_CannotUseReason_Ability { get { return TextID.World_UseMap_CannotUseReason_Ability.Get(); } }
+	public static string World_UseMap_CannotUseReason_Money { get { return TextID.World_UseMap_CannotUseReason_Money.Get(); } }
+	public static string World_UseMap_CannotUseReason_Special { get { return TextID.World_UseMap_CannotUseReason_Special.Get(); } }
 	public static string World_UseMap_DoneDrop { get { return TextID.World_UseMap_DoneDrop.Get(); } }
 	public static string World_UseMap_DonePost { get { return TextID.World_UseMap_DonePost.Get(); } }
 	public static string World_UseMap_DropButton { get { return TextID.World_UseMap_DropButton.Get(); } }
 	public static string World_UseMap_DropConfirm { get { return TextID.World_UseMap_DropConfirm.Get(); } }
 	public static string World_UseMap_EncodeError { get { return TextID.World_UseMap_EncodeError.Get(); } }
+	public static string World_UseMap_GetReasonShare { get { return TextID.World_UseMap_GetReasonShare.Get(); } }
 	public static string World_UseMap_Help { get { return TextID.World_UseMap_Help.Get(); } }
+	public static string World_UseMap_MapDetail { get { return TextID.World_UseMap_MapDetail.Get(); } }
+	public static string World_UseMap_MoneyCostFormat { get { return TextID.World_UseMap_MoneyCostFormat.Get(); } }
 	public static string World_UseMap_PostMsg { get { return TextID.World_UseMap_PostMsg.Get(); } }
 	public static string World_UseMap_ShareButton { get { return TextID.World_UseMap_ShareButton.Get(); } }
 	public static string World_UseMap_ShareConfirm { get { return TextID.World_UseMap_ShareConfirm.Get(); } }
+	public static string World_UseMap_Shared { get { return TextID.World_UseMap_Shared.Get(); } }
 	public static string World_UseMap_TWLogout { get { return TextID.World_UseMap_TWLogout.Get(); } }
 	public static string World_UseMap_TWLogoutButton { get { return TextID.World_UseMap_TWLogoutButton.Get(); } }
 	public static string World_UseMap_UseButton { get { return TextID.World_UseMap_UseButton.Get(); } }
