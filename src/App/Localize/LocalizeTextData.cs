@@ -150,6 +150,10 @@ public class LocalizeTextData
 	public static string Event_RodSmith_ConfirmUltimate { get { return TextID.Event_RodSmith_ConfirmUltimate.Get(); } }
 	public static string Event_RodSmith_DropUltimate { get { return TextID.Event_RodSmith_DropUltimate.Get(); } }
 	public static string Event_TreasureLot_Confirm { get { return TextID.Event_TreasureLot_Confirm.Get(); } }
+	public static string Event_TreasureLot_NotEnoughMoney { get { return TextID.Event_TreasureLot_NotEnoughMoney.Get(); } }
+	public static string Event_TreasureLot_OverResult { get { return TextID.Event_TreasureLot_OverResult.Get(); } }
+	public static string Event_TreasureLot_PossessNum { get { return TextID.Event_TreasureLot_PossessNum.Get(); } }
+	public static string Event_TreasureLot_Retry { get { return TextID.Event_TreasureLot_Retry.Get(); } }
 	public static string Event_TreasureLot_SeqWin { get { return TextID.Event_TreasureLot_SeqWin.Get(); } }
 	public static string Garden_AkkaGiveDP_Dialog { get { return TextID.Garden_AkkaGiveDP_Dialog.Get(); } }
 	public static string Garden_AkkaGiveDP_Msg { get { return TextID.Garden_AkkaGiveDP_Msg.Get(); } }
