@@ -51,6 +51,7 @@ public class LocalizeTextData
 	public static string Areana_InAutoBattle { get { return TextID.Areana_InAutoBattle.Get(); } }
 	public static string Areana_NotAutoBattle { get { return TextID.Areana_NotAutoBattle.Get(); } }
 	public static string Areana_PvPButton { get { return TextID.Areana_PvPButton.Get(); } }
+	public static string Areana_PvP_DragonSelect_Help { get { return TextID.Areana_PvP_DragonSelect_Help.Get(); } }
 	public static string Areana_PvP_DragonSelect_Title { get { return TextID.Areana_PvP_DragonSelect_Title.Get(); } }
 	public static string Areana_PvP_ModeSelect_CreateRoomButton { get { return TextID.Areana_PvP_ModeSelect_CreateRoomButton.Get(); } }
 	public static string Areana_PvP_ModeSelect_SearchRoomButton { get { return TextID.Areana_PvP_ModeSelect_SearchRoomButton.Get(); } }
@@ -86,6 +87,11 @@ public class LocalizeTextData
 	public static string Battle_PauseDialog_No { get { return TextID.Battle_PauseDialog_No.Get(); } }
 	public static string Battle_PauseDialog_Yes { get { return TextID.Battle_PauseDialog_Yes.Get(); } }
 	public static string Battle_RefuseRetireInTutorial { get { return TextID.Battle_RefuseRetireInTutorial.Get(); } }
+	public static string BreederGrowUP_LevelMax { get { return TextID.BreederGrowUP_LevelMax.Get(); } }
+	public static string BreederGrowUP_LevelUp { get { return TextID.BreederGrowUP_LevelUp.Get(); } }
+	public static string BreederGrowUP_NeedExp { get { return TextID.BreederGrowUP_NeedExp.Get(); } }
+	public static string BreederGrowUP_NextSP { get { return TextID.BreederGrowUP_NextSP.Get(); } }
+	public static string BreederGrowUP_Title { get { return TextID.BreederGrowUP_Title.Get(); } }
 	public static string Common_Boy { get { return TextID.Common_Boy.Get(); } }
 	public static string Common_Buy { get { return TextID.Common_Buy.Get(); } }
 	public static string Common_Cancel { get { return TextID.Common_Cancel.Get(); } }
@@ -137,6 +143,7 @@ public class LocalizeTextData
 	public static string DataRestore_Success { get { return TextID.DataRestore_Success.Get(); } }
 	public static string DataRestore_UserIDFieldLabel { get { return TextID.DataRestore_UserIDFieldLabel.Get(); } }
 	public static string Event_Battle_CancelConfirm { get { return TextID.Event_Battle_CancelConfirm.Get(); } }
+	public static string Event_Battle_ChoseDragon { get { return TextID.Event_Battle_ChoseDragon.Get(); } }
 	public static string Event_Battle_Confirm { get { return TextID.Event_Battle_Confirm.Get(); } }
 	public static string Event_Battle_ConfirmPayMoney { get { return TextID.Event_Battle_ConfirmPayMoney.Get(); } }
 	public static string Event_Battle_GetDailyPoint { get { return TextID.Event_Battle_GetDailyPoint.Get(); } }
@@ -147,14 +154,25 @@ public class LocalizeTextData
 	public static string Event_GrowthDragon_StatusUP { get { return TextID.Event_GrowthDragon_StatusUP.Get(); } }
 	public static string Event_GrowthDragon_TurnAdd { get { return TextID.Event_GrowthDragon_TurnAdd.Get(); } }
 	public static string Event_RodSmith_Confirm { get { return TextID.Event_RodSmith_Confirm.Get(); } }
+	public static string Event_RodSmith_ConfirmDropRod { get { return TextID.Event_RodSmith_ConfirmDropRod.Get(); } }
 	public static string Event_RodSmith_ConfirmUltimate { get { return TextID.Event_RodSmith_ConfirmUltimate.Get(); } }
+	public static string Event_RodSmith_Drop { get { return TextID.Event_RodSmith_Drop.Get(); } }
 	public static string Event_RodSmith_DropUltimate { get { return TextID.Event_RodSmith_DropUltimate.Get(); } }
+	public static string Event_RodSmith_EquipMark { get { return TextID.Event_RodSmith_EquipMark.Get(); } }
+	public static string Event_RodSmith_NewMark { get { return TextID.Event_RodSmith_NewMark.Get(); } }
+	public static string Event_RodSmith_SelectDropRod { get { return TextID.Event_RodSmith_SelectDropRod.Get(); } }
+	public static string Event_TitleSub { get { return TextID.Event_TitleSub.Get(); } }
 	public static string Event_TreasureLot_Confirm { get { return TextID.Event_TreasureLot_Confirm.Get(); } }
 	public static string Event_TreasureLot_NotEnoughMoney { get { return TextID.Event_TreasureLot_NotEnoughMoney.Get(); } }
 	public static string Event_TreasureLot_OverResult { get { return TextID.Event_TreasureLot_OverResult.Get(); } }
 	public static string Event_TreasureLot_PossessNum { get { return TextID.Event_TreasureLot_PossessNum.Get(); } }
 	public static string Event_TreasureLot_Retry { get { return TextID.Event_TreasureLot_Retry.Get(); } }
 	public static string Event_TreasureLot_SeqWin { get { return TextID.Event_TreasureLot_SeqWin.Get(); } }
+	public static string Footer_ADV { get { return TextID.Footer_ADV.Get(); } }
+	public static string Footer_Areana { get { return TextID.Footer_Areana.Get(); } }
+	public static string Footer_Garden { get { return TextID.Footer_Garden.Get(); } }
+	public static string Footer_LvTitle { get { return TextID.Footer_LvTitle.Get(); } }
+	public static string Footer_MISC { get { return TextID.Footer_MISC.Get(); } }
 	public static string Garden_AkkaGiveDP_Dialog { get { return TextID.Garden_AkkaGiveDP_Dialog.Get(); } }
 	public static string Garden_AkkaGiveDP_Msg { get { return TextID.Garden_AkkaGiveDP_Msg.Get(); } }
 	public static string Garden_AkkaGiveDP_Refuse { get { return TextID.Garden_AkkaGiveDP_Refuse.Get(); } }
@@ -276,6 +294,27 @@ public class LocalizeTextData
 	public static string Garden_UseItemSkillReset { get { return TextID.Garden_UseItemSkillReset.Get(); } }
 	public static string Garden_UseItemSpecialRefuse { get { return TextID.Garden_UseItemSpecialRefuse.Get(); } }
 	public static string Garden_UseItemTurnRefuse { get { return TextID.Garden_UseItemTurnRefuse.Get(); } }
+	public static string ItemGetDialog_GetContractItem { get { return TextID.ItemGetDialog_GetContractItem.Get(); } }
+	public static string ItemGetDialog_GetItem { get { return TextID.ItemGetDialog_GetItem.Get(); } }
+	public static string ItemGetDialog_GetMoney { get { return TextID.ItemGetDialog_GetMoney.Get(); } }
+	public static string ItemGetDialog_GetRod { get { return TextID.ItemGetDialog_GetRod.Get(); } }
+	public static string ItemGetDialog_GetSomeItem { get { return TextID.ItemGetDialog_GetSomeItem.Get(); } }
+	public static string LeanAbility_ConfirmForget { get { return TextID.LeanAbility_ConfirmForget.Get(); } }
+	public static string LeanAbility_ConfirmGiveup { get { return TextID.LeanAbility_ConfirmGiveup.Get(); } }
+	public static string LeanAbility_DoneForget { get { return TextID.LeanAbility_DoneForget.Get(); } }
+	public static string LeanAbility_DoneGiveup { get { return TextID.LeanAbility_DoneGiveup.Get(); } }
+	public static string LeanAbility_DontLean { get { return TextID.LeanAbility_DontLean.Get(); } }
+	public static string LeanAbility_HigherLevel { get { return TextID.LeanAbility_HigherLevel.Get(); } }
+	public static string LeanAbility_Lean { get { return TextID.LeanAbility_Lean.Get(); } }
+	public static string LeanAbility_NeedForget { get { return TextID.LeanAbility_NeedForget.Get(); } }
+	public static string LeanSpecial_ConfirmForget { get { return TextID.LeanSpecial_ConfirmForget.Get(); } }
+	public static string LeanSpecial_ConfirmGiveup { get { return TextID.LeanSpecial_ConfirmGiveup.Get(); } }
+	public static string LeanSpecial_DoneForget { get { return TextID.LeanSpecial_DoneForget.Get(); } }
+	public static string LeanSpecial_DoneGiveup { get { return TextID.LeanSpecial_DoneGiveup.Get(); } }
+	public static string LeanSpecial_DontLean { get { return TextID.LeanSpecial_DontLean.Get(); } }
+	public static string LeanSpecial_HigherLevel { get { return TextID.LeanSpecial_HigherLevel.Get(); } }
+	public static string LeanSpecial_Lean { get { return TextID.LeanSpecial_Lean.Get(); } }
+	public static string LeanSpecial_NeedForget { get { return TextID.LeanSpecial_NeedForget.Get(); } }
 	public static string MISC_Album_Status_WinTitle { get { return TextID.MISC_Album_Status_WinTitle.Get(); } }
 	public static string MISC_Album_Story_DisplayButton { get { return TextID.MISC_Album_Story_DisplayButton.Get(); } }
 	public static string MISC_Album_Story_EpisodeTitle { get { return TextID.MISC_Album_Story_EpisodeTitle.Get(); } }
@@ -331,7 +370,9 @@ public class LocalizeTextData
 	public static string SideBySideUI_Record2 { get { return TextID.SideBySideUI_Record2.Get(); } }
 	public static string SideBySideUI_RecordPvP { get { return TextID.SideBySideUI_RecordPvP.Get(); } }
 	public static string SideBySideUI_Turn { get { return TextID.SideBySideUI_Turn.Get(); } }
+	public static string StatusView_BattleResult { get { return TextID.StatusView_BattleResult.Get(); } }
 	public static string TurnIndicatorUI_Msg { get { return TextID.TurnIndicatorUI_Msg.Get(); } }
+	public static string TutorialUI_Help { get { return TextID.TutorialUI_Help.Get(); } }
 	public static string World_AddDest { get { return TextID.World_AddDest.Get(); } }
 	public static string World_AutoTapStat { get { return TextID.World_AutoTapStat.Get(); } }
 	public static string World_DPShop_DPLabel { get { return TextID.World_DPShop_DPLabel.Get(); } }
