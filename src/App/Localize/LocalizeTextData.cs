@@ -111,6 +111,7 @@ public class LocalizeTextData
 	public static string Common_Next { get { return TextID.Common_Next.Get(); } }
 	public static string Common_No { get { return TextID.Common_No.Get(); } }
 	public static string Common_OK { get { return TextID.Common_OK.Get(); } }
+	public static string Common_Overwrite { get { return TextID.Common_Overwrite.Get(); } }
 	public static string Common_Rank { get { return TextID.Common_Rank.Get(); } }
 	public static string Common_RankA { get { return TextID.Common_RankA.Get(); } }
 	public static string Common_RankAC { get { return TextID.Common_RankAC.Get(); } }
@@ -270,6 +271,13 @@ public class LocalizeTextData
 	public static string Garden_Photo_TakeButton { get { return TextID.Garden_Photo_TakeButton.Get(); } }
 	public static string Garden_PlayerChange_Boy { get { return TextID.Garden_PlayerChange_Boy.Get(); } }
 	public static string Garden_PlayerChange_Girl { get { return TextID.Garden_PlayerChange_Girl.Get(); } }
+	public static string Garden_PvPMember_CancelConfirm { get { return TextID.Garden_PvPMember_CancelConfirm.Get(); } }
+	public static string Garden_PvPMember_Done { get { return TextID.Garden_PvPMember_Done.Get(); } }
+	public static string Garden_PvPMember_LeftTitle { get { return TextID.Garden_PvPMember_LeftTitle.Get(); } }
+	public static string Garden_PvPMember_Open { get { return TextID.Garden_PvPMember_Open.Get(); } }
+	public static string Garden_PvPMember_OverwriteConfirm { get { return TextID.Garden_PvPMember_OverwriteConfirm.Get(); } }
+	public static string Garden_PvPMember_RightTitle { get { return TextID.Garden_PvPMember_RightTitle.Get(); } }
+	public static string Garden_PvPMember_WinTitle { get { return TextID.Garden_PvPMember_WinTitle.Get(); } }
 	public static string Garden_SeqWin { get { return TextID.Garden_SeqWin.Get(); } }
 	public static string Garden_Shop_CannotBuyReason_Gold { get { return TextID.Garden_Shop_CannotBuyReason_Gold.Get(); } }
 	public static string Garden_Shop_CannotBuyReason_Soldout { get { return TextID.Garden_Shop_CannotBuyReason_Soldout.Get(); } }
