@@ -212,9 +212,19 @@ public class LocalizeTextData
 	public static string Garden_Bye_ReceiveAchieve { get { return TextID.Garden_Bye_ReceiveAchieve.Get(); } }
 	public static string Garden_Bye_ReceiveGift { get { return TextID.Garden_Bye_ReceiveGift.Get(); } }
 	public static string Garden_Bye_TakePhoe { get { return TextID.Garden_Bye_TakePhoe.Get(); } }
+	public static string Garden_Contract_Confirm { get { return TextID.Garden_Contract_Confirm.Get(); } }
+	public static string Garden_Contract_InputName { get { return TextID.Garden_Contract_InputName.Get(); } }
 	public static string Garden_Contract_Intro { get { return TextID.Garden_Contract_Intro.Get(); } }
 	public static string Garden_Contract_NameLenOver { get { return TextID.Garden_Contract_NameLenOver.Get(); } }
 	public static string Garden_Contract_NameNGChar { get { return TextID.Garden_Contract_NameNGChar.Get(); } }
+	public static string Garden_Contract_Naming { get { return TextID.Garden_Contract_Naming.Get(); } }
+	public static string Garden_Contract_NamingConfirm { get { return TextID.Garden_Contract_NamingConfirm.Get(); } }
+	public static string Garden_Contract_Report { get { return TextID.Garden_Contract_Report.Get(); } }
+	public static string Garden_Contract_TurnAdded { get { return TextID.Garden_Contract_TurnAdded.Get(); } }
+	public static string Garden_Contract_TurnInit { get { return TextID.Garden_Contract_TurnInit.Get(); } }
+	public static string Garden_Contract_TurnMax { get { return TextID.Garden_Contract_TurnMax.Get(); } }
+	public static string Garden_Contract_Welcome { get { return TextID.Garden_Contract_Welcome.Get(); } }
+	public static string Garden_Contract_WinTitle { get { return TextID.Garden_Contract_WinTitle.Get(); } }
 	public static string Garden_Equip_AccessoryHelp { get { return TextID.Garden_Equip_AccessoryHelp.Get(); } }
 	public static string Garden_Equip_BoyEquiped { get { return TextID.Garden_Equip_BoyEquiped.Get(); } }
 	public static string Garden_Equip_DoneEquip { get { return TextID.Garden_Equip_DoneEquip.Get(); } }
