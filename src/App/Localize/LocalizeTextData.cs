@@ -379,6 +379,30 @@ public class LocalizeTextData
 	public static string MISC_MenuItemTIPS { get { return TextID.MISC_MenuItemTIPS.Get(); } }
 	public static string MISC_PurchaseLogUpdaload1 { get { return TextID.MISC_PurchaseLogUpdaload1.Get(); } }
 	public static string MISC_PurchaseLogUpdaload2 { get { return TextID.MISC_PurchaseLogUpdaload2.Get(); } }
+	public static string MISC_Record_AchievedNum { get { return TextID.MISC_Record_AchievedNum.Get(); } }
+	public static string MISC_Record_AdvNum { get { return TextID.MISC_Record_AdvNum.Get(); } }
+	public static string MISC_Record_AdvTapNum { get { return TextID.MISC_Record_AdvTapNum.Get(); } }
+	public static string MISC_Record_AppearBalloonNum { get { return TextID.MISC_Record_AppearBalloonNum.Get(); } }
+	public static string MISC_Record_AppearRareBalloonNum { get { return TextID.MISC_Record_AppearRareBalloonNum.Get(); } }
+	public static string MISC_Record_BattleNum { get { return TextID.MISC_Record_BattleNum.Get(); } }
+	public static string MISC_Record_BattlePoint { get { return TextID.MISC_Record_BattlePoint.Get(); } }
+	public static string MISC_Record_BattlePointUnit { get { return TextID.MISC_Record_BattlePointUnit.Get(); } }
+	public static string MISC_Record_BredNum { get { return TextID.MISC_Record_BredNum.Get(); } }
+	public static string MISC_Record_BredNumUnit { get { return TextID.MISC_Record_BredNumUnit.Get(); } }
+	public static string MISC_Record_ChampionTurn { get { return TextID.MISC_Record_ChampionTurn.Get(); } }
+	public static string MISC_Record_EarnMoney { get { return TextID.MISC_Record_EarnMoney.Get(); } }
+	public static string MISC_Record_EarnMoneyUnit { get { return TextID.MISC_Record_EarnMoneyUnit.Get(); } }
+	public static string MISC_Record_MapShareNum { get { return TextID.MISC_Record_MapShareNum.Get(); } }
+	public static string MISC_Record_MapUseNum { get { return TextID.MISC_Record_MapUseNum.Get(); } }
+	public static string MISC_Record_MaxGaveDamage { get { return TextID.MISC_Record_MaxGaveDamage.Get(); } }
+	public static string MISC_Record_MemoryBattleMedalText { get { return TextID.MISC_Record_MemoryBattleMedalText.Get(); } }
+	public static string MISC_Record_NumUnit { get { return TextID.MISC_Record_NumUnit.Get(); } }
+	public static string MISC_Record_PvPNum { get { return TextID.MISC_Record_PvPNum.Get(); } }
+	public static string MISC_Record_Tab1 { get { return TextID.MISC_Record_Tab1.Get(); } }
+	public static string MISC_Record_Tab2 { get { return TextID.MISC_Record_Tab2.Get(); } }
+	public static string MISC_Record_Title { get { return TextID.MISC_Record_Title.Get(); } }
+	public static string MISC_Record_TurnUnit { get { return TextID.MISC_Record_TurnUnit.Get(); } }
+	public static string MISC_Record_WinNum { get { return TextID.MISC_Record_WinNum.Get(); } }
 	public static string MISC_SeqWin { get { return TextID.MISC_SeqWin.Get(); } }
 	public static string MedalGetDialog_Text1 { get { return TextID.MedalGetDialog_Text1.Get(); } }
 	public static string MedalGetDialog_Text2 { get { return TextID.MedalGetDialog_Text2.Get(); } }
