@@ -404,6 +404,13 @@ public class LocalizeTextData
 	public static string MISC_Record_TurnUnit { get { return TextID.MISC_Record_TurnUnit.Get(); } }
 	public static string MISC_Record_WinNum { get { return TextID.MISC_Record_WinNum.Get(); } }
 	public static string MISC_SeqWin { get { return TextID.MISC_SeqWin.Get(); } }
+	public static string MISC_Tips_NotOpenedTutorial { get { return TextID.MISC_Tips_NotOpenedTutorial.Get(); } }
+	public static string MISC_Tips_Tab1 { get { return TextID.MISC_Tips_Tab1.Get(); } }
+	public static string MISC_Tips_Tab2 { get { return TextID.MISC_Tips_Tab2.Get(); } }
+	public static string MISC_Tips_Tab3 { get { return TextID.MISC_Tips_Tab3.Get(); } }
+	public static string MISC_Tips_Tab4 { get { return TextID.MISC_Tips_Tab4.Get(); } }
+	public static string MISC_Tips_Tab5 { get { return TextID.MISC_Tips_Tab5.Get(); } }
+	public static string MISC_Tips_Tutorial { get { return TextID.MISC_Tips_Tutorial.Get(); } }
 	public static string MedalGetDialog_Text1 { get { return TextID.MedalGetDialog_Text1.Get(); } }
 	public static string MedalGetDialog_Text2 { get { return TextID.MedalGetDialog_Text2.Get(); } }
 	public static string NotifyUI_GetMap { get { return TextID.NotifyUI_GetMap.Get(); } }
