@@ -24,5 +24,23 @@ namespace App
 				return null;
 			}
 		}
+
+		/// <summary>
+		/// The map data from a string made by Encode (null when it is not one)
+		/// </summary>
+		public static MapData Decode(string text)
+		{
+			try
+			{
+				string base64 = text.Replace('-', '+').Replace('_', '/');
+				base64 = base64.PadRight(base64.Length + (4 - base64.Length % 4) % 4, '=');
+				return MessagePackSerializer.Deserialize<MapData>(Convert.FromBase64String(base64));
+			}
+			catch (Exception e)
+			{
+				UnityEngine.Debug.LogWarning(e);
+				return null;
+			}
+		}
 	}
 }

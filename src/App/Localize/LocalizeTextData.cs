@@ -447,6 +447,14 @@ public class LocalizeTextData
 	public static string World_DestDetail_Time { get { return TextID.World_DestDetail_Time.Get(); } }
 	public static string World_DestDetail_WinTitle { get { return TextID.World_DestDetail_WinTitle.Get(); } }
 	public static string World_DontHaveMap { get { return TextID.World_DontHaveMap.Get(); } }
+	public static string World_GetMap_AlreadyReceived { get { return TextID.World_GetMap_AlreadyReceived.Get(); } }
+	public static string World_GetMap_GetMap { get { return TextID.World_GetMap_GetMap.Get(); } }
+	public static string World_GetMap_Input { get { return TextID.World_GetMap_Input.Get(); } }
+	public static string World_GetMap_LoadButton { get { return TextID.World_GetMap_LoadButton.Get(); } }
+	public static string World_GetMap_MapDetail { get { return TextID.World_GetMap_MapDetail.Get(); } }
+	public static string World_GetMap_TooManyMap { get { return TextID.World_GetMap_TooManyMap.Get(); } }
+	public static string World_GetMap_URLError { get { return TextID.World_GetMap_URLError.Get(); } }
+	public static string World_GetMap_WinTitle { get { return TextID.World_GetMap_WinTitle.Get(); } }
 	public static string World_MapCostDiscount { get { return TextID.World_MapCostDiscount.Get(); } }
 	public static string World_MenuButton_DPShop { get { return TextID.World_MenuButton_DPShop.Get(); } }
 	public static string World_MenuButton_GetMap { get { return TextID.World_MenuButton_GetMap.Get(); } }
