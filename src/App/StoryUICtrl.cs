@@ -6,7 +6,8 @@ using UnityEngine.UI;
 namespace App
 {
 	/// <summary>
-	/// Story UI of the CommonUI scene: the talk window (MessageNextButton goes on), the black bands
+	/// Story UI of the CommonUI scene: the talk (shown in the info message's Story window, kept
+	/// until the story hides it; MessageNextButton goes on), the black bands
 	/// of the cinema scope, the event title, the story pictures and the tutorial pages
 	/// (TutorialCloseButton closes them). A tutorial page is shown once; the shown ones are kept in
 	/// PlayerPrefs.
@@ -16,10 +17,7 @@ namespace App
 		const float BlackBandDuration = 0.3f;
 		const float EventTitleDuration = 2.0f;
 
-		GameObject		_messageWin;
-		Text			_messageText;
-		Text			_speakerText;
-		Image			_speakerFace;
+		GameObject		_messageNextButton;
 
 		GameObject		_blackBand;
 		GameObject		_eventTitle;
@@ -38,7 +36,7 @@ namespace App
 		bool			_pictOpenCompletely;
 		bool			_pictCloseCompletely = true;
 
-		public bool showingMessage { get { return _messageWin.activeSelf; } }
+		public bool showingMessage { get { return _messageNextButton.activeSelf; } }
 		public bool showingTutorial { get { return _tutorialWin.activeSelf; } }
 		public bool blackBandAnimating { get { return _blackBandAnimating; } }
 		public bool isPictOpenCompletely { get { return _pictOpenCompletely; } }
@@ -50,11 +48,9 @@ namespace App
 
 			var canvas = transform.Find("Canvas");
 
-			_messageWin = canvas.Find("Message").gameObject;
-			_messageText = _messageWin.transform.Find("Text").GetComponent<Text>();
-			_speakerText = _messageWin.transform.Find("Speaker").GetComponent<Text>();
-			_speakerFace = _messageWin.transform.Find("Face").GetComponent<Image>();
-			_messageWin.transform.Find("MessageNextButton").GetComponent<UIButton>().onClick.AddListener(OnClickMessage);
+			var messageNextButton = canvas.Find("MessageNextButton").GetComponent<UIButton>();
+			messageNextButton.onClick.AddListener(OnClickMessage);
+			_messageNextButton = messageNextButton.gameObject;
 
 			_blackBand = canvas.Find("BlackBand").gameObject;
 
@@ -72,7 +68,7 @@ namespace App
 			_tutorialWin.transform.Find("Help").GetComponent<Text>().text = LTX.TutorialUI_Help;
 			_tutorialWin.transform.Find("TutorialCloseButton").GetComponent<UIButton>().onClick.AddListener(CloseTutorial);
 
-			_messageWin.SetActive(false);
+			_messageNextButton.SetActive(false);
 			_blackBand.SetActive(false);
 			_eventTitle.SetActive(false);
 			_picture.SetActive(false);
@@ -80,29 +76,17 @@ namespace App
 		}
 
 		/// <summary>
-		/// Shows one line of talk; showingMessage stays true until the player taps it away.
+		/// Shows one line of talk; showingMessage stays true until the player taps it on.
 		/// </summary>
 		public void ShowMessage(string message, MasterEnum.Person speaker)
 		{
-			_messageText.text = message;
-			_speakerFace.enabled = false;
-			_speakerText.text = string.Empty;
-			if (speaker != MasterEnum.Person.None)
-			{
-				var mstPerson = MasterData.Person.Select(speaker);
-				_speakerText.text = (string)mstPerson.name;
-				if (!string.IsNullOrEmpty(mstPerson.speakerIcon))
-				{
-					_speakerFace.enabled = true;
-					_speakerFace.sprite = SpriteManager.GetOrLoadAtlas(SpriteAtlasID.Speaker).GetSprite(mstPerson.speakerIcon);
-				}
-			}
-			_messageWin.SetActive(true);
+			SingletoneMonoBehaviour<InfoMessageUICtrl>.instance.Display(InfoMessageWindowType.Story, message, speaker);
+			_messageNextButton.SetActive(true);
 		}
 
 		void OnClickMessage()
 		{
-			_messageWin.SetActive(false);
+			_messageNextButton.SetActive(false);
 		}
 
 		public void OpenBlackBand()
