@@ -17,6 +17,10 @@ namespace App
 		{
 			[DataMember]
 			public int value;
+
+			// 報酬を受け取った段階 (0は未受け取り)
+			[DataMember]
+			public int receivedLevel;
 		}
 
 		[DataMember]
@@ -56,17 +60,34 @@ namespace App
 		/// </summary>
 		public void SetValue( MasterEnum.AchievementKind kind, int value )
 		{
+			var progress = this.GetOrAddProgress( kind );
+			if ( value > progress.value )
+			{
+				this.newMark = true;
+			}
+			progress.value = value;
+		}
+
+		public int GetReceivedLevel( MasterEnum.AchievementKind kind )
+		{
+			Progress progress;
+			return this.progressByKind.TryGetValue( (int)kind, out progress ) ? progress.receivedLevel : 0;
+		}
+
+		public void SetReceivedLevel( MasterEnum.AchievementKind kind, int level )
+		{
+			this.GetOrAddProgress( kind ).receivedLevel = level;
+		}
+
+		private Progress GetOrAddProgress( MasterEnum.AchievementKind kind )
+		{
 			Progress progress;
 			if ( !this.progressByKind.TryGetValue( (int)kind, out progress ) )
 			{
 				progress = new Progress();
 				this.progressByKind.Add( (int)kind, progress );
 			}
-			if ( value > progress.value )
-			{
-				this.newMark = true;
-			}
-			progress.value = value;
+			return progress;
 		}
 	}
 }

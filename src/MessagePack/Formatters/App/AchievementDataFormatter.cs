@@ -14,11 +14,13 @@ namespace MessagePack.Formatters.App
             this.____keyMapping = new global::MessagePack.Internal.AutomataDictionary()
             {
                 { "value", 0 },
+                { "receivedLevel", 1 },
             };
 
             this.____stringByteKeys = new byte[][]
             {
                 global::MessagePack.MessagePackBinary.GetEncodedStringBytes("value"),
+                global::MessagePack.MessagePackBinary.GetEncodedStringBytes("receivedLevel"),
             };
         }
 
@@ -30,9 +32,11 @@ namespace MessagePack.Formatters.App
             }
 
             var startOffset = offset;
-            offset += global::MessagePack.MessagePackBinary.WriteMapHeader(ref bytes, offset, 1);
+            offset += global::MessagePack.MessagePackBinary.WriteMapHeader(ref bytes, offset, 2);
             offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[0]);
             offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.value);
+            offset += global::MessagePack.MessagePackBinary.WriteRaw(ref bytes, offset, this.____stringByteKeys[1]);
+            offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.receivedLevel);
             return offset - startOffset;
         }
 
@@ -49,6 +53,7 @@ namespace MessagePack.Formatters.App
             offset += readSize;
 
             var __value__ = default(int);
+            var __receivedLevel__ = default(int);
 
             for (int i = 0; i < length; i++)
             {
@@ -67,6 +72,9 @@ namespace MessagePack.Formatters.App
                     case 0:
                         __value__ = global::MessagePack.MessagePackBinary.ReadInt32(bytes, offset, out readSize);
                         break;
+                    case 1:
+                        __receivedLevel__ = global::MessagePack.MessagePackBinary.ReadInt32(bytes, offset, out readSize);
+                        break;
                     default:
                         readSize = global::MessagePack.MessagePackBinary.ReadNextBlock(bytes, offset);
                         break;
@@ -78,6 +86,7 @@ namespace MessagePack.Formatters.App
 
             var ____result = new global::App.AchievementData.Progress();
             ____result.value = __value__;
+            ____result.receivedLevel = __receivedLevel__;
             return ____result;
         }
     }
