@@ -239,7 +239,7 @@ public class DragonModel : HasShadowModel
 				case Mode.Result:
 					// In result mode only the idle and win animations take the per-dragon offset;
 					// the other animations play at zero offset.
-					if( animationName == AnimationName.Idle || animationName == AnimationName.Battle_Win ){
+					if( animationName == AnimationName.Battle_Idle || animationName == AnimationName.Battle_Win ){
 						offsetPos = _param.battleResultOffset;
 					}
 					break;

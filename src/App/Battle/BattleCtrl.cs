@@ -557,7 +557,7 @@ namespace App.Battle
 
 		private void Update()
 		{
-			if (sceneState == SceneState.NONE)
+			if (sceneState == SceneState.WaitStart)
 			{
 				return;
 			}

@@ -216,7 +216,7 @@ public class BreederCtrl : MonoBehaviour
 		rb.gravityScale = VarietyParam.instance.LoserRodThrowGravity;
 
 		var direction = VarietyParam.instance.LoserRodThrowAngle;
-		direction.x *= (_dragonCtrl.side == BattleCtrl.DragonSide.Left) ? 1.0f : -1.0f;
+		direction.x *= (_dragonCtrl.side == Side.Left) ? 1.0f : -1.0f;
 		direction.Normalize();
 		rb.AddForceAtPosition(direction * VarietyParam.instance.LoserRodThrowForce, _rodTransform.position, ForceMode2D.Impulse);
 		rb.angularVelocity = VarietyParam.instance.LoserRodThrowAnglurVelocity;

@@ -617,7 +617,7 @@ namespace App.Battle
 			return damage;
 		}
 
-		public int CalcDamage(bool critical, float attackTypeAdjust, int hitCount, MasterData.Special mstSpecial)
+		public int CalcDamage(bool critical, float attackTypeAdjust, int hitCount, MasterData.Special mstSpecial = null)
 		{
 			if(debugOneBlow)
 			{

@@ -217,7 +217,7 @@ namespace App.Battle
 		/// Needs both dragons non-null; either rod may be null, which hides that side's rod window.
 		/// The result is set to None here, which makes the buttons respond again.
 		/// </summary>
-		public static void OpenYesNo(string leftPlayerName, string rightPlayerName, DragonCtrl leftDragon, DragonCtrl rightDragon, Inventory.Rod leftRod, Inventory.Rod rightRod, Callback yesCallback, Callback noCallback)
+		public static void OpenYesNo(string leftPlayerName, string rightPlayerName, DragonCtrl leftDragon, DragonCtrl rightDragon, Inventory.Rod leftRod, Inventory.Rod rightRod, Callback yesCallback = null, Callback noCallback = null)
 		{
 			instance._leftPlayerNameText.text = string.Format("{0} / {1}", leftPlayerName, leftDragon.dragonData.name);
 			instance._rightPlayerNameText.text = string.Format("{0} / {1}", rightPlayerName, rightDragon.dragonData.name);

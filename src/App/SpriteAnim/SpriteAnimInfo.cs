@@ -4,7 +4,7 @@ namespace App.SpriteAnim
 {
 	/// <summary>
 	/// With no explicit values, members number from 0 by position, so inserting one shifts every
-	/// later value and MaxNum, which is now 18.
+	/// later value and MaxNum, which is now 24.
 	/// </summary>
 	public enum AnimationName {
 		Battle_Idle,
@@ -25,6 +25,12 @@ namespace App.SpriteAnim
 		Garden_Sleep,
 		Garden_Delight,
 		ADV_Fly,
+		Battle_LWin,
+		Battle_RWin,
+		Garden_Motion01,
+		Garden_Motion02,
+		Garden_Motion03,
+		Garden_Motion04,
 		MaxNum,
 	}
 

@@ -243,7 +243,7 @@ namespace App.SpriteAnim
 			Color from = _tintColor;
 			_tintTween = DOTween.To(t =>
 			{
-				_tintColor = Color.LerpUnclamped(from, color, t);
+				_tintColor = Color.Lerp(from, color, t);
 				ApplyColor();
 			}, 0f, 1f, duration).SetEase(ease);
 		}
