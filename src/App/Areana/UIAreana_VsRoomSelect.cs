@@ -3,6 +3,7 @@ namespace App.Areana
 	using System.Collections.Generic;
 	using UnityEngine;
 	using UnityEngine.UI;
+	using App.Localize;
 
 	/// <summary>
 	/// 対戦モード: 部屋を探して入る（子）
@@ -55,13 +56,13 @@ namespace App.Areana
 				int index = i;
 				_roomButtons[i] = new ButtonProxy(_rootTrans.Find("Mover/Rooms/Room" + i), () => OnClickRoom(index));
 			}
-			_rootTrans.Find("Mover/Help").GetComponentInChildren<Text>(true).text = LTX.Areana_PvP_RoomSelect_Help;
+			_rootTrans.Find("Mover/Help").GetComponentInChildren<Text>(true).text = TextID.Areana_PvP_RoomSelect_Help.Get();
 			_rootTrans.Find("Mover/CloseButton").GetComponent<UIButton>().onClick.SetListener(OnClickClose);
 		}
 
 		protected override void OnOpen()
 		{
-			SingletoneMonoBehaviour<HeaderUICtrl>.instance.SetMenuWinText(LTX.Areana_PvP_RoomSelect_WinTitle);
+			SingletoneMonoBehaviour<HeaderUICtrl>.instance.SetMenuWinText(TextID.Areana_PvP_RoomSelect_WinTitle.Get());
 
 			_rooms.Clear();
 			_joining = false;
@@ -117,7 +118,7 @@ namespace App.Areana
 				{
 					var hostData = _rooms[i].hostData;
 					string dragonName = (hostData.dragon != null) ? hostData.dragon.data.name : string.Empty;
-					_roomButtons[i].SetText(string.Format(LTX.Areana_PvP_RoomSelect_RoomInfo, dragonName));
+					_roomButtons[i].SetText(string.Format(TextID.Areana_PvP_RoomSelect_RoomInfo.Get(), dragonName));
 				}
 			}
 		}
@@ -132,7 +133,7 @@ namespace App.Areana
 			Room room = _rooms[index];
 			if (room.hostData.missmatchedVer)
 			{
-				DialogWindow.OpenYes(LTX.Areana_PvP_RoomSelect_VersionMissmatch, LTX.Common_OK);
+				DialogWindow.OpenYes(TextID.Areana_PvP_RoomSelect_VersionMissmatch.Get(), LTX.Common_OK);
 				return;
 			}
 
@@ -142,7 +143,7 @@ namespace App.Areana
 				_joining = false;
 				if (!joined)
 				{
-					DialogWindow.OpenYes(LTX.Areana_PvP_RoomSelect_JoinRoomError, LTX.Common_OK);
+					DialogWindow.OpenYes(TextID.Areana_PvP_RoomSelect_JoinRoomError.Get(), LTX.Common_OK);
 					return;
 				}
 
