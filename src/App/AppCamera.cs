@@ -20,6 +20,11 @@ namespace App
 				{
 					_instance = FindObjectOfType<AppCamera>();
 				}
+				if (_instance == null)
+				{
+					// The main camera is the app's camera when no scene names one.
+					_instance = Camera.main.gameObject.AddComponent<AppCamera>();
+				}
 				return _instance;
 			}
 		}
