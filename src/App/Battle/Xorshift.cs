@@ -9,8 +9,13 @@ namespace App.Battle
 
 		public Xorshift(ulong seed)
 		{
-			// The state must never be zero, or every later draw stays zero.
-			_state = (seed != 0) ? seed : 0x9E3779B97F4A7C15UL;
+			// The seed is spread over all bits (splitmix64) so that small seeds do not start with
+			// small draws; the state must never be zero, or every later draw stays zero.
+			ulong z = seed + 0x9E3779B97F4A7C15UL;
+			z = (z ^ (z >> 30)) * 0xBF58476D1CE4E5B9UL;
+			z = (z ^ (z >> 27)) * 0x94D049BB133111EBUL;
+			z ^= z >> 31;
+			_state = (z != 0) ? z : 0x9E3779B97F4A7C15UL;
 		}
 
 		public ulong NextULong()
