@@ -11,6 +11,7 @@ namespace App.SpriteAnim
 	public class SpriteCtrl : MonoBehaviour
 	{
 		private SpriteRenderer _spriteRenderer;
+		[SerializeField]
 		private SpriteData _data;
 		private SpriteData.Animation _animation;
 		private AnimationName _animationName = AnimationName.MaxNum;
