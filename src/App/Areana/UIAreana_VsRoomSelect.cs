@@ -1,38 +1,46 @@
-using System.Collections;
-using System.Collections.Generic;
-using UnityEngine;
-using UnityEngine.UI;
-
 namespace App.Areana
 {
+	using System.Collections.Generic;
+	using UnityEngine;
+	using UnityEngine.UI;
+	using App.Localize;
+
 	/// <summary>
-	/// VS mode, guest side: lists the rooms found nearby over BLE and joins the one tapped.
+	/// 対戦モード: 部屋を探して入る（子）
 	/// </summary>
 	public class UIAreana_VsRoomSelect : UILayer
 	{
 		public class StartParam
 		{
-			/// <summary>
-			/// The guest's own player data, sent to the room it joins.
-			/// </summary>
-			public BLESystem.PlayerData scanPlayerData;
-		}
+			public BLESystem.PlayerData scanPlayerData = null;
 
+			public void Clear()
+			{
+				scanPlayerData = null;
+			}
+		}
 		public static StartParam startParam = new StartParam();
+
+		private const int RoomMaxNum = 4;
 
 		private class Room
 		{
-			public string _peripheralId;
-			public BLESystem.PlayerData _hostData;
+			public string peripheralId;
+			public BLESystem.PlayerData hostData;
 		}
 
-		private ButtonProxy[] _roomButtons;
+		private ButtonProxy[] _roomButtons = new ButtonProxy[RoomMaxNum];
 		private List<Room> _rooms = new List<Room>();
 		private bool _joining;
+		private bool _keepBLESys;
+
+		//==============================================================
+		// UILayer
+		//==============================================================
 
 		public override bool CanChangeToDefault()
 		{
-			return false;
+			return true;
 		}
 
 		public override bool OnPushBackKey()
@@ -43,32 +51,29 @@ namespace App.Areana
 
 		protected override void OnInitialize(GameObject root)
 		{
-			var roomsRoot = _rootTrans.FindRecursive("Rooms");
-			_roomButtons = new ButtonProxy[roomsRoot.childCount];
-			for (int i = 0; i < _roomButtons.Length; i++)
+			for (int i = 0; i < RoomMaxNum; ++i)
 			{
 				int index = i;
-				_roomButtons[i] = new ButtonProxy(roomsRoot.Find("Room" + i), () => OnClickRoom(index));
+				_roomButtons[i] = new ButtonProxy(_rootTrans.Find("Mover/Rooms/Room" + i), () => OnClickRoom(index));
 			}
-			_rootTrans.FindRecursive("CloseButton").GetComponent<UIButton>().onClick.SetListener(OnClickClose);
+			_rootTrans.Find("Mover/Help").GetComponentInChildren<Text>(true).text = TextID.Areana_PvP_RoomSelect_Help.Get();
+			_rootTrans.Find("Mover/CloseButton").GetComponent<UIButton>().onClick.SetListener(OnClickClose);
 		}
 
 		protected override void OnOpen()
 		{
-			SingletoneMonoBehaviour<HeaderUICtrl>.instance.SetMenuWinText(LTX.Areana_PvP_RoomSelect_WinTitle);
-			SingletoneMonoBehaviour<InfoMessageUICtrl>.instance.Display(InfoMessageWindowType.Default, LTX.Areana_PvP_RoomSelect_Help, InfoMessageSpeeker.Nav04);
+			SingletoneMonoBehaviour<HeaderUICtrl>.instance.SetMenuWinText(TextID.Areana_PvP_RoomSelect_WinTitle.Get());
 
 			_rooms.Clear();
 			_joining = false;
+			_keepBLESys = false;
 			UpdateRoomButtons();
 
-			// Coming back from a room keeps the BLE system of the earlier scan.
 			if (BLEGuestSystem.instance == null)
 			{
 				BLEGuestSystem.CreateInstance();
 			}
 			BLEGuestSystem.instance.StartScan(OnFoundRoom);
-			StartCoroutine(CoWatchError());
 		}
 
 		protected override void OnClose()
@@ -77,58 +82,43 @@ namespace App.Areana
 			{
 				BLEGuestSystem.instance.StopScan();
 			}
-		}
-
-		private IEnumerator CoWatchError()
-		{
-			while (true)
+			// The room screen goes on with the same connection; every other exit drops it.
+			if (!_keepBLESys)
 			{
-				string error = BLESystem.GetError();
-				if (error != null)
-				{
-					Debug.LogWarning("VsRoomSelect: ErrorOccured: " + error);
-					DialogWindow.OpenYes(LTX.Areana_PvP_Room_ErrorBLE, LTX.Common_OK);
-					BLESystem.DestroyInstance();
-					ChangeUI("VsModeSelect");
-					yield break;
-				}
-				yield return null;
+				BLESystem.DestroyInstance();
 			}
 		}
 
 		private void OnFoundRoom(string peripheralId, BLESystem.PlayerData hostData)
 		{
-			var room = _rooms.Find(r => r._peripheralId == peripheralId);
-			if (room == null)
+			for (int i = 0; i < _rooms.Count; ++i)
 			{
-				room = new Room { _peripheralId = peripheralId };
-				_rooms.Add(room);
+				if (_rooms[i].peripheralId == peripheralId)
+				{
+					_rooms[i].hostData = hostData;
+					UpdateRoomButtons();
+					return;
+				}
 			}
-			room._hostData = hostData;
+			if (_rooms.Count >= RoomMaxNum)
+			{
+				return;
+			}
+			_rooms.Add(new Room { peripheralId = peripheralId, hostData = hostData });
 			UpdateRoomButtons();
 		}
 
 		private void UpdateRoomButtons()
 		{
-			for (int i = 0; i < _roomButtons.Length; i++)
+			for (int i = 0; i < RoomMaxNum; ++i)
 			{
-				if (i >= _rooms.Count)
+				bool exists = i < _rooms.Count;
+				_roomButtons[i].SetActive(exists);
+				if (exists)
 				{
-					_roomButtons[i].SetActive(false);
-					continue;
-				}
-				var hostData = _rooms[i]._hostData;
-				_roomButtons[i].SetActive(true);
-				if (hostData.missmatchedVer)
-				{
-					_roomButtons[i].SetText(LTX.Areana_PvP_RoomSelect_VersionMissmatch);
-					_roomButtons[i].SetColor(false);
-				}
-				else
-				{
-					var dragon = hostData.dragon.data;
-					_roomButtons[i].SetText(string.Format(LTX.Areana_PvP_RoomSelect_RoomInfo, dragon.name, dragon.raceData.name));
-					_roomButtons[i].SetColor(true);
+					var hostData = _rooms[i].hostData;
+					string dragonName = (hostData.dragon != null) ? hostData.dragon.data.name : string.Empty;
+					_roomButtons[i].SetText(string.Format(TextID.Areana_PvP_RoomSelect_RoomInfo.Get(), dragonName));
 				}
 			}
 		}
@@ -139,37 +129,36 @@ namespace App.Areana
 			{
 				return;
 			}
-			var room = _rooms[index];
-			if (room._hostData.missmatchedVer)
+
+			Room room = _rooms[index];
+			if (room.hostData.missmatchedVer)
 			{
-				DialogWindow.OpenYes(LTX.Areana_PvP_RoomSelect_VersionMissmatch, LTX.Common_OK);
+				DialogWindow.OpenYes(TextID.Areana_PvP_RoomSelect_VersionMissmatch.Get(), LTX.Common_OK);
 				return;
 			}
 
 			_joining = true;
-			var guestData = startParam.scanPlayerData;
-			BLEGuestSystem.instance.StopScan();
-			BLEGuestSystem.instance.JoinRoom(room._peripheralId, guestData, (joined) =>
+			BLEGuestSystem.instance.JoinRoom(room.peripheralId, startParam.scanPlayerData, (joined) =>
 			{
 				_joining = false;
 				if (!joined)
 				{
-					DialogWindow.OpenYes(LTX.Areana_PvP_RoomSelect_JoinRoomError, LTX.Common_OK);
-					BLEGuestSystem.instance.StartScan(OnFoundRoom);
+					DialogWindow.OpenYes(TextID.Areana_PvP_RoomSelect_JoinRoomError.Get(), LTX.Common_OK);
 					return;
 				}
-				var roomParam = UIAreana_VsRoom.startParam;
-				roomParam.host = false;
-				roomParam.peripheralId = room._peripheralId;
-				roomParam.hostPlayerData = room._hostData;
-				roomParam.guestPlayerData = guestData;
-				ChangeUI("VsRoom");
+
+				UIAreana_VsRoom.startParam.hostPlayerData = room.hostData;
+				UIAreana_VsRoom.startParam.guestPlayerData = startParam.scanPlayerData;
+				UIAreana_VsRoom.startParam.peripheralId = room.peripheralId;
+				UIAreana_VsRoom.startParam.host = false;
+				_keepBLESys = true;
+				ChangeUI("VsRoom", false);
 			});
 		}
 
+		// 「閉じる」
 		private void OnClickClose()
 		{
-			BLESystem.DestroyInstance();
 			ChangeUI("VsModeSelect", false);
 		}
 	}
