@@ -1272,7 +1272,7 @@ namespace App
             /// 短時間化アイテム使用した分の時間を、結果の値に含むか
             /// </param>
             /// <returns></returns>
-            public float CalcRemainSeconds(bool considerFastTimeSpender)
+            public float CalcRemainSeconds(bool considerFastTimeSpender = true)
             {
                 float elapsed = CalcElapsedSeconds();
                 float target  = takeTime * 60F;

@@ -260,7 +260,7 @@ namespace App
 		/// <summary>
 		/// ハッピングイベントキャラ削除
 		/// </summary>
-		public void RemoveHappenEventChara(App.MasterEnum.Event excludeEvent)
+		public void RemoveHappenEventChara(App.MasterEnum.Event excludeEvent = App.MasterEnum.Event.None)
 		{
 			switch (sceneName)
 			{

@@ -793,7 +793,7 @@ namespace App
 		}
 		private static EventSystemSetEnableLayer eventSystemEnableFlags = EventSystemSetEnableLayer.Everyone;
 
-		public static void SetEventSystemEanble(bool enable, EventSystemSetEnableLayer setLayer)
+		public static void SetEventSystemEanble(bool enable, EventSystemSetEnableLayer setLayer = EventSystemSetEnableLayer.Unknown)
 		{
 			if(enable) {
 				eventSystemEnableFlags |= setLayer;

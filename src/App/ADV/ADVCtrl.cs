@@ -192,7 +192,7 @@ namespace App.ADV
 
 			// UI pools are built only on the first start. Later starts reuse them and just hide
 			// them.
-			if(startCause == SceneStartCause.FirstOnce)
+			if(startCause == SceneStartCause.FirstStart)
 			{
 				// 風船UI
 				Transform balloonUI = this.transform.Find("UIRoot/BalloonUI");
@@ -221,14 +221,14 @@ namespace App.ADV
 			_balloonCount = 0;
 			_balloonSpawnedStats = null;
 
-			if(startCause == SceneStartCause.FirstOnce)
+			if(startCause == SceneStartCause.FirstStart)
 			{
 				_tpsMeasure = new TPSMeasure( this.transform.Find("UIRoot/Debug") );
 			}
 			_tpsMeasure.Initialize(_tpsMeasureSpan, _tpsMeasureInterval);
 
 			// フォント演出
-			if(startCause == SceneStartCause.FirstOnce)
+			if(startCause == SceneStartCause.FirstStart)
 			{
 				_moveFonts = new MoveFont[MoveFontReservedNum];
 				Transform fontTop = this.transform.Find("UIRoot/FontUI");

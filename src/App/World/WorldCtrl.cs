@@ -68,7 +68,7 @@ namespace App.World
 			SingletoneMonoBehaviour<HeaderUICtrl>.instance.SetSeqWinText(LTX.World_SeqWin);
 			SingletoneMonoBehaviour<HeaderUICtrl>.instance.RegisterButtonsUI(uiCtrl);
 
-			if (startCause == SceneCtrl.SceneStartCause.FirstTime)
+			if (startCause == SceneCtrl.SceneStartCause.FirstStart)
 			{
 				var myDragonTrans = transform.Find("SpriteRoot/MyDragon");
 				_myDragonModel = new DragonModel(myDragonTrans, DragonModel.Mode.Result);
