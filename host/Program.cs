@@ -1,15 +1,155 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
 
 namespace Host
 {
-	// Does Unity's part for the game's scripts: registers what each prefab and scene holds,
-	// starts the engine stand-in on the Boot scene and reads the user's taps from standard input.
+	/// <summary>
+	/// Does Unity's part for the game's scripts: registers what each prefab and scene holds,
+	/// starts the engine stand-in on the Boot scene and reads the user's taps, one a line:
+	/// tap NAME, type NAME TEXT, wait N (frames), screen.
+	/// </summary>
 	public static class Program
 	{
+		const int FramesAfterInput = 120;
+		const int FramesAtStart = 600;
+
 		public static int Main(string[] args)
 		{
-			Console.WriteLine("Host: the engine stand-in is not joined yet.");
+			Console.OutputEncoding = Encoding.UTF8;
+			Scenes.Register();
+			Player.Start("Boot");
+			Player.Step(FramesAtStart);
+			bool printed = false;
+			string line;
+			while ((line = Console.ReadLine()) != null)
+			{
+				line = line.Trim();
+				if (line.Length == 0 || line.StartsWith("#"))
+				{
+					continue;
+				}
+				printed = Run(line, Console.Out);
+			}
+			if (!printed)
+			{
+				PrintScreen(Console.Out);
+			}
 			return 0;
+		}
+
+		/// <summary>Runs one input line; answers whether it printed the screen.</summary>
+		static bool Run(string line, TextWriter output)
+		{
+			string[] words = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+			switch (words[0])
+			{
+				case "tap":
+					output.WriteLine("> tap " + words[1]);
+					if (!Tap(string.Join(" ", words.Skip(1))))
+					{
+						output.WriteLine("no active object to tap: " + string.Join(" ", words.Skip(1)));
+					}
+					Player.Step(FramesAfterInput);
+					return false;
+				case "type":
+					output.WriteLine("> type " + words[1]);
+					var field = Find(words[1])?.GetComponent<InputField>();
+					if (field == null)
+					{
+						output.WriteLine("no active input field: " + words[1]);
+					}
+					else
+					{
+						field.text = words.Length > 2 ? words[2] : string.Empty;
+						field.onEndEdit.Invoke(field.text);
+					}
+					Player.Step(FramesAfterInput);
+					return false;
+				case "wait":
+					Player.Step(int.Parse(words[1]));
+					return false;
+				case "screen":
+					PrintScreen(output);
+					return true;
+				default:
+					output.WriteLine("unknown command: " + line);
+					return false;
+			}
+		}
+
+		static GameObject Find(string name)
+		{
+			return Player.AllObjects().LastOrDefault(go => go.name == name && go.activeInHierarchy);
+		}
+
+		/// <summary>Taps the active object of that name: its Button, Toggle or pointer handlers.</summary>
+		static bool Tap(string name)
+		{
+			var go = Find(name);
+			if (go == null)
+			{
+				return false;
+			}
+			var data = new PointerEventData(EventSystem.current);
+			foreach (var handler in go.GetComponents<IPointerDownHandler>())
+			{
+				handler.OnPointerDown(data);
+			}
+			foreach (var handler in go.GetComponents<IPointerUpHandler>())
+			{
+				handler.OnPointerUp(data);
+			}
+			foreach (var handler in go.GetComponents<IPointerClickHandler>())
+			{
+				handler.OnPointerClick(data);
+			}
+			var button = go.GetComponent<Button>();
+			if (button != null && button.interactable && button.isActiveAndEnabled && !(button is IPointerClickHandler))
+			{
+				button.onClick.Invoke();
+			}
+			var toggle = go.GetComponent<Toggle>();
+			if (toggle != null && toggle.interactable && !(toggle is IPointerClickHandler))
+			{
+				toggle.isOn = !toggle.isOn;
+			}
+			return true;
+		}
+
+		/// <summary>The renderer's plain stand-in: prints the active objects' texts and buttons.</summary>
+		public static void PrintScreen(TextWriter output)
+		{
+			output.WriteLine("---- screen (frame " + Player.frame + ", scene " + UnityEngine.SceneManagement.SceneManager.GetActiveScene().name + ")");
+			foreach (var go in Player.AllObjects().Where(o => o.activeInHierarchy))
+			{
+				var text = go.GetComponent<Text>();
+				if (text != null && text.enabled && !string.IsNullOrEmpty(text.text))
+				{
+					output.WriteLine("  " + go.name + ": " + text.text.Replace("\n", " / "));
+				}
+				var button = go.GetComponent<Button>();
+				if (button != null)
+				{
+					output.WriteLine("  [" + go.name + (button.interactable ? "" : " (off)") + "]");
+				}
+				var toggle = go.GetComponent<Toggle>();
+				if (toggle != null)
+				{
+					output.WriteLine("  [" + go.name + (toggle.isOn ? " on" : " off") + "]");
+				}
+				var field = go.GetComponent<InputField>();
+				if (field != null)
+				{
+					output.WriteLine("  {" + go.name + ": " + field.text + "}");
+				}
+			}
+			output.WriteLine("----");
 		}
 	}
 }

@@ -1,0 +1,59 @@
+using App;
+using App.ADV;
+using App.Boot;
+using App.MISC;
+using App.Result;
+using UnityEngine.EventSystems;
+using UnityEngine.StandIn;
+
+namespace Host
+{
+	/// <summary>
+	/// What the `_System` prefab and each scene hold: the project classes on their roots. The rest
+	/// of their content is filled in by the engine stand-in as blank objects.
+	/// </summary>
+	public static class Scenes
+	{
+		public static void Register()
+		{
+			Player.RegisterPrefab("Prefab/_System", "_System",
+				typeof(SystemObject), typeof(GameDataManager), typeof(AudioManager), typeof(SceneSystem),
+				typeof(ScreenFadeSystem), typeof(AntiCheatSystem), typeof(AppTicker), typeof(AppCoroutine),
+				typeof(SpriteManager), typeof(StorySystem), typeof(EffectManager), typeof(PostEffectFade),
+				typeof(EventSystem));
+
+			Player.RegisterScene("Boot", new RootSpec("Boot", typeof(BootScene)));
+			Player.RegisterScene("Blank", new RootSpec("Blank", typeof(BlankScene)));
+			Player.RegisterScene("Dummy");
+			Player.RegisterScene(SceneSystem.CommonUISceneName,
+				new RootSpec("HeaderUI", typeof(HeaderUICtrl)),
+				new RootSpec("FooterUI", typeof(FooterUICtrl)),
+				new RootSpec("DialogWindow", typeof(DialogWindow)),
+				new RootSpec("PurchaseDialogWindow", typeof(PurchaseDialogWindow)),
+				new RootSpec("InfoMessageUI", typeof(InfoMessageUICtrl)),
+				new RootSpec("StoryUI", typeof(StoryUICtrl)),
+				new RootSpec("TurnIndicator", typeof(TurnIndicatorCtrl)),
+				new RootSpec("NotificationUI", typeof(NotificationUICtrl)),
+				new RootSpec("MedalGetDialog", typeof(MedalGetDialog)),
+				new RootSpec("ItemGetDialog", typeof(ItemGetDialog)),
+				new RootSpec("GrowUPUI", typeof(GrowUPUIRoot)),
+				new RootSpec("DragonSelect", typeof(UIDragonSelect)),
+				new RootSpec("DropRodSelect", typeof(UIDropRodSelect)),
+				new RootSpec("BreederSkillDialog", typeof(App.Garden.BreederSkillDialog)));
+			Player.RegisterScene(SceneSystem.DebugSceneName, new RootSpec("DebugMenu", typeof(DebugMenu)));
+			Player.RegisterScene("Garden", new RootSpec("Garden", typeof(App.Garden.GardenCtrl)), new RootSpec("GardenDragon", typeof(App.Garden.GardenDragonCtrl)));
+			Player.RegisterScene("World", new RootSpec("World", typeof(App.World.WorldCtrl)));
+			Player.RegisterScene("ADV", new RootSpec("ADV", typeof(ADVCtrl)), new RootSpec("ADVDragon", typeof(ADVDragonCtrl)));
+			Player.RegisterScene("Areana", new RootSpec("Areana", typeof(App.Areana.AreanaCtrl)));
+			Player.RegisterScene("Battle", new RootSpec("Battle", typeof(App.Battle.BattleCtrl)), new RootSpec("PauseDialogWindow", typeof(App.Battle.PauseDialogWindow)));
+			Player.RegisterScene("BattlePrepare", new RootSpec("BattlePrepare", typeof(App.BattlePrepare.BattlePrepareCtrl)));
+			Player.RegisterScene("AutoBattlePrepare", new RootSpec("AutoBattlePrepare", typeof(App.BattlePrepare.BattlePrepareCtrl)));
+			Player.RegisterScene("Result", new RootSpec("Result", typeof(ResultCtrl)));
+			Player.RegisterScene("MISC", new RootSpec("MISC", typeof(MISCCtrl)));
+			Player.RegisterScene("Prologue", new RootSpec("Prologue", typeof(Prologue)));
+			Player.RegisterScene("VersionUpGuide");
+			Player.RegisterScene("SwitchLanguage", new RootSpec("SwitchLanguage", typeof(SwitchLanguage)));
+			Player.RegisterScene("TreasureLot", new RootSpec("TreasureLot", typeof(App.TreasureLot.TreasureLot)));
+		}
+	}
+}
