@@ -87,7 +87,6 @@ namespace UnityEngine
 		public Rect rect { get; set; } = new Rect(0f, 0f, 4f, 4f);
 		public Vector2 pivot { get; set; } = new Vector2(2f, 2f);
 		public float pixelsPerUnit { get; set; } = 100f;
-		public Bounds bounds { get { return new Bounds(Vector3.zero, new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0f)); } }
 
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
 		{

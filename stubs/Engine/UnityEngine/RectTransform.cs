@@ -29,28 +29,6 @@ namespace UnityEngine
 			set { localPosition = value; }
 		}
 
-		public Vector2 offsetMin
-		{
-			get { return anchoredPosition - Vector2.Scale(_sizeDelta, pivot); }
-			set
-			{
-				Vector2 d = value - offsetMin;
-				_sizeDelta -= d;
-				anchoredPosition += Vector2.Scale(d, Vector2.one - pivot);
-			}
-		}
-
-		public Vector2 offsetMax
-		{
-			get { return anchoredPosition + Vector2.Scale(_sizeDelta, Vector2.one - pivot); }
-			set
-			{
-				Vector2 d = value - offsetMax;
-				_sizeDelta += d;
-				anchoredPosition += Vector2.Scale(d, pivot);
-			}
-		}
-
 		public Rect rect
 		{
 			get
@@ -63,40 +41,6 @@ namespace UnityEngine
 				}
 				return new Rect(-pivot.x * size.x, -pivot.y * size.y, size.x, size.y);
 			}
-		}
-
-		public void SetSizeWithCurrentAnchors(Axis axis, float size)
-		{
-			Vector2 s = _sizeDelta;
-			RectTransform p = parent as RectTransform;
-			Vector2 parentSize = p != null ? p.rect.size : Vector2.zero;
-			int i = (int)axis;
-			s[i] = size - parentSize[i] * (anchorMax[i] - anchorMin[i]);
-			_sizeDelta = s;
-		}
-
-		public void GetLocalCorners(Vector3[] fourCornersArray)
-		{
-			Rect r = rect;
-			fourCornersArray[0] = new Vector3(r.xMin, r.yMin);
-			fourCornersArray[1] = new Vector3(r.xMin, r.yMax);
-			fourCornersArray[2] = new Vector3(r.xMax, r.yMax);
-			fourCornersArray[3] = new Vector3(r.xMax, r.yMin);
-		}
-
-		public void GetWorldCorners(Vector3[] fourCornersArray)
-		{
-			GetLocalCorners(fourCornersArray);
-			for (int i = 0; i < 4; i++)
-			{
-				fourCornersArray[i] = TransformPoint(fourCornersArray[i]);
-			}
-		}
-
-		public enum Axis
-		{
-			Horizontal,
-			Vertical
 		}
 	}
 }

@@ -6,10 +6,8 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		public bool enabled { get; set; } = true;
-		public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
 		public int sortingOrder { get; set; }
 		public int sortingLayerID { get; set; }
-		public string sortingLayerName { get; set; } = "Default";
 		internal Material _material;
 
 		public Material material
@@ -19,43 +17,6 @@ namespace UnityEngine
 		}
 
 		public Material sharedMaterial { get { return _material; } set { _material = value; } }
-		public Material[] materials { get { return new[] { material }; } set { _material = value.Length > 0 ? value[0] : null; } }
-		public Material[] sharedMaterials { get { return _material != null ? new[] { _material } : new Material[0]; } set { materials = value; } }
-		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-
-		public void GetPropertyBlock(MaterialPropertyBlock properties)
-		{
-			properties.CopyFrom(_block);
-		}
-
-		public void SetPropertyBlock(MaterialPropertyBlock properties)
-		{
-			_block.CopyFrom(properties);
-		}
-
-		readonly MaterialPropertyBlock _block = new MaterialPropertyBlock();
-	}
-
-	public sealed class MaterialPropertyBlock
-	{
-		readonly Dictionary<int, object> _values = new Dictionary<int, object>();
-
-		public void SetColor(int nameID, Color value) { _values[nameID] = value; }
-		public void SetFloat(int nameID, float value) { _values[nameID] = value; }
-		public void SetTexture(int nameID, Texture value) { _values[nameID] = value; }
-		public void SetVector(int nameID, Vector4 value) { _values[nameID] = value; }
-		public Color GetColor(int nameID) { object v; return _values.TryGetValue(nameID, out v) && v is Color c ? c : Color.white; }
-		public float GetFloat(int nameID) { object v; return _values.TryGetValue(nameID, out v) && v is float f ? f : 0f; }
-		public void Clear() { _values.Clear(); }
-
-		internal void CopyFrom(MaterialPropertyBlock other)
-		{
-			_values.Clear();
-			foreach (KeyValuePair<int, object> p in other._values)
-			{
-				_values[p.Key] = p.Value;
-			}
-		}
 	}
 
 	public class SpriteRenderer : Renderer
@@ -69,15 +30,6 @@ namespace UnityEngine
 		public Color color { get; set; } = Color.white;
 		public bool flipX { get; set; }
 		public bool flipY { get; set; }
-		public Vector2 size { get; set; } = Vector2.one;
-		public SpriteDrawMode drawMode { get; set; }
-	}
-
-	public enum SpriteDrawMode
-	{
-		Simple,
-		Sliced,
-		Tiled
 	}
 
 	public class MeshRenderer : Renderer
@@ -95,16 +47,7 @@ namespace UnityEngine
 		public Vector3[] vertices { get; set; } = new Vector3[0];
 		public Vector2[] uv { get; set; } = new Vector2[0];
 		public int[] triangles { get; set; } = new int[0];
-		public Color[] colors { get; set; } = new Color[0];
 		public Vector3[] normals { get; set; } = new Vector3[0];
-
-		public void RecalculateNormals()
-		{
-		}
-
-		public void RecalculateBounds()
-		{
-		}
 	}
 
 	public class RenderTexture : Texture
@@ -142,18 +85,6 @@ namespace UnityEngine
 				return false;
 			}
 			string s = htmlString.Trim();
-			switch (s.ToLowerInvariant())
-			{
-				case "red": color = Color.red; return true;
-				case "green": color = Color.green; return true;
-				case "blue": color = Color.blue; return true;
-				case "white": color = Color.white; return true;
-				case "black": color = Color.black; return true;
-				case "yellow": color = Color.yellow; return true;
-				case "cyan": color = Color.cyan; return true;
-				case "magenta": color = Color.magenta; return true;
-				case "gray": case "grey": color = Color.gray; return true;
-			}
 			if (!s.StartsWith("#"))
 			{
 				return false;
@@ -183,18 +114,6 @@ namespace UnityEngine
 			}
 			color = new Color32((byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v);
 			return true;
-		}
-
-		public static string ToHtmlStringRGBA(Color color)
-		{
-			Color32 c = color;
-			return c.r.ToString("X2") + c.g.ToString("X2") + c.b.ToString("X2") + c.a.ToString("X2");
-		}
-
-		public static string ToHtmlStringRGB(Color color)
-		{
-			Color32 c = color;
-			return c.r.ToString("X2") + c.g.ToString("X2") + c.b.ToString("X2");
 		}
 	}
 }

@@ -13,8 +13,6 @@ namespace UnityEngine
 		Quaternion _localRotation = Quaternion.identity;
 		Vector3 _localScale = Vector3.one;
 
-		public bool hasChanged { get; set; }
-
 		public Transform parent
 		{
 			get { return _parent; }
@@ -86,11 +84,6 @@ namespace UnityEngine
 			list.Insert(Mathf.Clamp(index, 0, list.Count), this);
 		}
 
-		public void SetAsFirstSibling()
-		{
-			SetSiblingIndex(0);
-		}
-
 		public void SetAsLastSibling()
 		{
 			SetSiblingIndex(int.MaxValue);
@@ -123,31 +116,6 @@ namespace UnityEngine
 			return t;
 		}
 
-		public Transform FindChild(string n)
-		{
-			return Find(n);
-		}
-
-		public bool IsChildOf(Transform p)
-		{
-			for (Transform t = this; t != null; t = t._parent)
-			{
-				if (t == p)
-				{
-					return true;
-				}
-			}
-			return false;
-		}
-
-		public void DetachChildren()
-		{
-			foreach (Transform c in _children.ToArray())
-			{
-				c.SetParent(null);
-			}
-		}
-
 		public IEnumerator GetEnumerator()
 		{
 			return _children.ToArray().GetEnumerator();
@@ -156,19 +124,19 @@ namespace UnityEngine
 		public Vector3 localPosition
 		{
 			get { return _localPosition; }
-			set { _localPosition = value; hasChanged = true; }
+			set { _localPosition = value; }
 		}
 
 		public Quaternion localRotation
 		{
 			get { return _localRotation; }
-			set { _localRotation = value; hasChanged = true; }
+			set { _localRotation = value; }
 		}
 
 		public Vector3 localScale
 		{
 			get { return _localScale; }
-			set { _localScale = value; hasChanged = true; }
+			set { _localScale = value; }
 		}
 
 		public Vector3 localEulerAngles
@@ -200,72 +168,27 @@ namespace UnityEngine
 			get { return _parent == null ? _localScale : Vector3.Scale(_parent.lossyScale, _localScale); }
 		}
 
-		public Vector3 forward
-		{
-			get { return rotation * Vector3.forward; }
-		}
-
-		public Vector3 right
-		{
-			get { return rotation * Vector3.right; }
-		}
-
-		public Vector3 up
-		{
-			get { return rotation * Vector3.up; }
-		}
-
-		public Vector3 TransformPoint(Vector3 p)
+		internal Vector3 TransformPoint(Vector3 p)
 		{
 			Vector3 local = _localPosition + _localRotation * Vector3.Scale(_localScale, p);
 			return _parent == null ? local : _parent.TransformPoint(local);
 		}
 
-		public Vector3 InverseTransformPoint(Vector3 p)
+		internal Vector3 InverseTransformPoint(Vector3 p)
 		{
 			Vector3 inParent = _parent == null ? p : _parent.InverseTransformPoint(p);
 			Vector3 v = Quaternion.Inverse(_localRotation) * (inParent - _localPosition);
 			return new Vector3(Div(v.x, _localScale.x), Div(v.y, _localScale.y), Div(v.z, _localScale.z));
 		}
 
-		public Vector3 TransformDirection(Vector3 d)
+		public void Rotate(float x, float y, float z)
 		{
-			return rotation * d;
+			Rotate(x, y, z, Space.Self);
 		}
 
-		public Vector3 InverseTransformDirection(Vector3 d)
+		public void Rotate(float x, float y, float z, Space relativeTo)
 		{
-			return Quaternion.Inverse(rotation) * d;
-		}
-
-		public void Translate(Vector3 translation)
-		{
-			Translate(translation, Space.Self);
-		}
-
-		public void Translate(Vector3 translation, Space relativeTo)
-		{
-			position += relativeTo == Space.Self ? TransformDirection(translation) : translation;
-		}
-
-		public void Translate(float x, float y, float z)
-		{
-			Translate(new Vector3(x, y, z), Space.Self);
-		}
-
-		public void Translate(float x, float y, float z, Space relativeTo)
-		{
-			Translate(new Vector3(x, y, z), relativeTo);
-		}
-
-		public void Rotate(Vector3 eulers)
-		{
-			Rotate(eulers, Space.Self);
-		}
-
-		public void Rotate(Vector3 eulers, Space relativeTo)
-		{
-			Quaternion q = Quaternion.Euler(eulers);
+			Quaternion q = Quaternion.Euler(x, y, z);
 			if (relativeTo == Space.Self)
 			{
 				localRotation = _localRotation * q;
@@ -276,28 +199,24 @@ namespace UnityEngine
 			}
 		}
 
-		public void Rotate(float x, float y, float z)
+		public void Translate(Vector3 translation)
 		{
-			Rotate(new Vector3(x, y, z), Space.Self);
+			Translate(translation, Space.Self);
 		}
 
-		public void Rotate(float x, float y, float z, Space relativeTo)
+		public void Translate(Vector3 translation, Space relativeTo)
 		{
-			Rotate(new Vector3(x, y, z), relativeTo);
+			position += relativeTo == Space.Self ? rotation * translation : translation;
 		}
 
-		public void LookAt(Transform target)
+		public void Translate(float x, float y, float z)
 		{
-			LookAt(target.position);
+			Translate(new Vector3(x, y, z), Space.Self);
 		}
 
-		public void LookAt(Vector3 worldPosition)
+		public void Translate(float x, float y, float z, Space relativeTo)
 		{
-			Vector3 d = worldPosition - position;
-			if (d.sqrMagnitude > 0f)
-			{
-				rotation = Quaternion.LookRotation(d);
-			}
+			Translate(new Vector3(x, y, z), relativeTo);
 		}
 	}
 
