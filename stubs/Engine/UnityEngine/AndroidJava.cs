@@ -13,11 +13,6 @@ namespace UnityEngine
 		{
 		}
 
-		public T Call<T>(string methodName, params object[] args)
-		{
-			return default(T);
-		}
-
 		public void CallStatic(string methodName, params object[] args)
 		{
 		}

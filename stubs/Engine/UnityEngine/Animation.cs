@@ -11,8 +11,6 @@ namespace UnityEngine
 			get { return false; }
 		}
 
-		public bool playAutomatically { get; set; } = true;
-
 		public bool Play()
 		{
 			return true;
@@ -26,10 +24,6 @@ namespace UnityEngine
 		public bool IsPlaying(string name)
 		{
 			return false;
-		}
-
-		public void Stop()
-		{
 		}
 	}
 
@@ -66,16 +60,6 @@ namespace UnityEngine
 			get { return keys[index]; }
 		}
 
-		public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
-		{
-			return new AnimationCurve(new Keyframe(timeStart, valueStart), new Keyframe(timeEnd, valueEnd));
-		}
-
-		public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-		{
-			return Linear(timeStart, valueStart, timeEnd, valueEnd);
-		}
-
 		public float Evaluate(float time)
 		{
 			if (keys.Length == 0)
@@ -96,14 +80,6 @@ namespace UnityEngine
 				}
 			}
 			return keys[keys.Length - 1].value;
-		}
-
-		public int AddKey(float time, float value)
-		{
-			List<Keyframe> list = new List<Keyframe>(keys) { new Keyframe(time, value) };
-			list.Sort((x, y) => x.time.CompareTo(y.time));
-			keys = list.ToArray();
-			return list.FindIndex(k => k.time == time);
 		}
 	}
 }

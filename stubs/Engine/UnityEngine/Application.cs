@@ -9,7 +9,6 @@ namespace UnityEngine
 		public delegate void LogCallback(string condition, string stackTrace, LogType type);
 
 		public static event LogCallback logMessageReceived;
-		public static event LogCallback logMessageReceivedThreaded;
 
 		public static string persistentDataPath
 		{
@@ -19,16 +18,6 @@ namespace UnityEngine
 		public static string temporaryCachePath
 		{
 			get { return Folder("GAME_CACHE_PATH", Path.Combine(persistentDataPath, "cache")); }
-		}
-
-		public static string dataPath
-		{
-			get { return Directory.GetCurrentDirectory(); }
-		}
-
-		public static string streamingAssetsPath
-		{
-			get { return Path.Combine(dataPath, "StreamingAssets"); }
 		}
 
 		static string Folder(string variable, string fallback)
@@ -42,21 +31,6 @@ namespace UnityEngine
 		public static string version
 		{
 			get { return "1.0.0"; }
-		}
-
-		public static string identifier
-		{
-			get { return "com.example.game"; }
-		}
-
-		public static string productName
-		{
-			get { return "Game"; }
-		}
-
-		public static string unityVersion
-		{
-			get { return "2019.4.0f1"; }
 		}
 
 		public static RuntimePlatform platform
@@ -74,11 +48,6 @@ namespace UnityEngine
 			get { return true; }
 		}
 
-		public static bool isMobilePlatform
-		{
-			get { return false; }
-		}
-
 		public static SystemLanguage systemLanguage
 		{
 			get { return SystemLanguage.English; }
@@ -90,8 +59,6 @@ namespace UnityEngine
 		}
 
 		public static int targetFrameRate { get; set; } = -1;
-
-		public static bool runInBackground { get; set; }
 
 		public static bool isQuitting { get; private set; }
 
@@ -120,7 +87,6 @@ namespace UnityEngine
 			try
 			{
 				logMessageReceived?.Invoke(condition, stackTrace, type);
-				logMessageReceivedThreaded?.Invoke(condition, stackTrace, type);
 			}
 			catch (Exception e)
 			{
@@ -131,7 +97,6 @@ namespace UnityEngine
 		internal static void ResetEvents()
 		{
 			logMessageReceived = null;
-			logMessageReceivedThreaded = null;
 			isQuitting = false;
 		}
 	}

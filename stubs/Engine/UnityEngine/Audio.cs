@@ -4,9 +4,6 @@ namespace UnityEngine
 	public sealed class AudioClip : Object
 	{
 		public float length { get; set; } = 1f;
-		public int samples { get { return (int)(length * frequency); } }
-		public int frequency { get { return 44100; } }
-		public int channels { get { return 2; } }
 	}
 
 	public sealed class AudioSource : Behaviour
@@ -21,8 +18,6 @@ namespace UnityEngine
 		public bool loop { get; set; }
 		public bool mute { get; set; }
 		public bool playOnAwake { get; set; } = true;
-		public int priority { get; set; } = 128;
-		public float spatialBlend { get; set; }
 
 		public float time
 		{
@@ -51,14 +46,6 @@ namespace UnityEngine
 			_playing = true;
 			_paused = false;
 			_startTime = Time.unscaledTime;
-		}
-
-		public void PlayOneShot(AudioClip clip)
-		{
-		}
-
-		public void PlayOneShot(AudioClip clip, float volumeScale)
-		{
 		}
 
 		public void Stop()

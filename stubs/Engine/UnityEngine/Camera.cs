@@ -12,7 +12,7 @@ namespace UnityEngine
 				foreach (Object o in Object.FindObjectsOfType(typeof(Camera)))
 				{
 					Camera c = (Camera)o;
-					if (c.enabled && c.CompareTag("MainCamera"))
+					if (c.enabled && c.gameObject.CompareTag("MainCamera"))
 					{
 						return c;
 					}

@@ -15,11 +15,6 @@ namespace UnityEngine
 			Write(LogType.Log, message, "");
 		}
 
-		public static void Log(object message, Object context)
-		{
-			Log(message);
-		}
-
 		public static void LogFormat(string format, params object[] args)
 		{
 			Log(string.Format(format, args));
@@ -28,11 +23,6 @@ namespace UnityEngine
 		public static void LogWarning(object message)
 		{
 			Write(LogType.Warning, message, "");
-		}
-
-		public static void LogWarning(object message, Object context)
-		{
-			LogWarning(message);
 		}
 
 		public static void LogWarningFormat(string format, params object[] args)
@@ -45,11 +35,6 @@ namespace UnityEngine
 			Write(LogType.Error, message, "");
 		}
 
-		public static void LogError(object message, Object context)
-		{
-			LogError(message);
-		}
-
 		public static void LogErrorFormat(string format, params object[] args)
 		{
 			LogError(string.Format(format, args));
@@ -58,44 +43,6 @@ namespace UnityEngine
 		public static void LogException(Exception exception)
 		{
 			Write(LogType.Exception, exception.GetType().FullName + ": " + exception.Message, exception.StackTrace ?? "");
-		}
-
-		public static void LogException(Exception exception, Object context)
-		{
-			LogException(exception);
-		}
-
-		public static void LogAssertion(object message)
-		{
-			Write(LogType.Assert, message, "");
-		}
-
-		public static void Assert(bool condition)
-		{
-			if (!condition)
-			{
-				LogAssertion("Assertion failed");
-			}
-		}
-
-		public static void Assert(bool condition, object message)
-		{
-			if (!condition)
-			{
-				LogAssertion(message);
-			}
-		}
-
-		public static void DrawLine(Vector3 start, Vector3 end)
-		{
-		}
-
-		public static void DrawLine(Vector3 start, Vector3 end, Color color)
-		{
-		}
-
-		public static void Break()
-		{
 		}
 
 		static void Write(LogType type, object message, string stackTrace)

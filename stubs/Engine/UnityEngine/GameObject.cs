@@ -55,8 +55,6 @@ namespace UnityEngine
 
 		public int layer { get; set; }
 
-		public bool isStatic { get; set; }
-
 		public string tag
 		{
 			get { return _tag; }
@@ -177,24 +175,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in _components)
-			{
-				if (c.GetType().Name == type && !c._destroyed)
-				{
-					return c;
-				}
-			}
-			return null;
-		}
-
-		public bool TryGetComponent<T>(out T component)
-		{
-			component = GetComponent<T>();
-			return component != null;
-		}
-
 		public T[] GetComponents<T>()
 		{
 			List<T> list = new List<T>();
@@ -212,19 +192,6 @@ namespace UnityEngine
 					results.Add((T)(object)c);
 				}
 			}
-		}
-
-		public Component[] GetComponents(Type type)
-		{
-			List<Component> list = new List<Component>();
-			foreach (Component c in _components)
-			{
-				if (type.IsInstanceOfType(c) && !c._destroyed)
-				{
-					list.Add(c);
-				}
-			}
-			return list.ToArray();
 		}
 
 		public T GetComponentInChildren<T>()
@@ -275,11 +242,6 @@ namespace UnityEngine
 			{
 				results.Add((T)(object)c);
 			}
-		}
-
-		public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
-		{
-			return new List<Component>(Walk(type, includeInactive)).ToArray();
 		}
 
 		IEnumerable<Component> Walk(Type type, bool includeInactive)
@@ -345,27 +307,14 @@ namespace UnityEngine
 			return list.ToArray();
 		}
 
-		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+		public void SendMessage(string methodName, object value)
 		{
-			bool found = false;
 			foreach (Component c in _components.ToArray())
 			{
-				if (c is MonoBehaviour mb && Messages.CallNamed(mb, methodName, value))
+				if (c is MonoBehaviour mb)
 				{
-					found = true;
+					Messages.CallNamed(mb, methodName, value);
 				}
-			}
-			if (!found && options == SendMessageOptions.RequireReceiver)
-			{
-				Debug.LogError("SendMessage " + methodName + " has no receiver!");
-			}
-		}
-
-		public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			foreach (Component c in Walk(typeof(MonoBehaviour), false))
-			{
-				Messages.CallNamed((MonoBehaviour)c, methodName, parameter);
 			}
 		}
 
@@ -376,26 +325,14 @@ namespace UnityEngine
 
 		public static GameObject FindWithTag(string tag)
 		{
-			return FindGameObjectWithTag(tag);
-		}
-
-		public static GameObject FindGameObjectWithTag(string tag)
-		{
-			GameObject[] all = FindGameObjectsWithTag(tag);
-			return all.Length > 0 ? all[0] : null;
-		}
-
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			List<GameObject> list = new List<GameObject>();
 			foreach (GameObject go in Runtime.LiveObjects())
 			{
 				if (go.activeInHierarchy && go._tag == tag)
 				{
-					list.Add(go);
+					return go;
 				}
 			}
-			return list.ToArray();
+			return null;
 		}
 	}
 }

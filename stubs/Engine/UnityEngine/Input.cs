@@ -20,8 +20,6 @@ namespace UnityEngine
 			get { return _touches.ToArray(); }
 		}
 
-		public static Vector3 mousePosition { get; set; }
-
 		public static Touch GetTouch(int index)
 		{
 			return _touches[index];
@@ -32,22 +30,7 @@ namespace UnityEngine
 			return false;
 		}
 
-		public static bool GetMouseButtonDown(int button)
-		{
-			return false;
-		}
-
-		public static bool GetMouseButtonUp(int button)
-		{
-			return false;
-		}
-
 		public static bool GetKeyDown(KeyCode key)
-		{
-			return false;
-		}
-
-		public static bool GetKey(KeyCode key)
 		{
 			return false;
 		}
@@ -57,9 +40,7 @@ namespace UnityEngine
 	{
 		public int fingerId { get; set; }
 		public Vector2 position { get; set; }
-		public Vector2 deltaPosition { get; set; }
 		public TouchPhase phase { get; set; }
-		public int tapCount { get; set; }
 	}
 
 	public enum TouchPhase
@@ -83,27 +64,6 @@ namespace UnityEngine
 	{
 		public static int width { get; set; } = 1280;
 		public static int height { get; set; } = 720;
-		public static float dpi { get; set; } = 96f;
-		public static bool fullScreen { get; set; }
-		public static int sleepTimeout { get; set; }
-		public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
-		public static Rect safeArea { get { return new Rect(0f, 0f, width, height); } }
-
-		public static void SetResolution(int w, int h, bool fullscreen)
-		{
-			width = w;
-			height = h;
-			fullScreen = fullscreen;
-		}
-	}
-
-	public enum ScreenOrientation
-	{
-		Portrait = 1,
-		PortraitUpsideDown = 2,
-		LandscapeLeft = 3,
-		LandscapeRight = 4,
-		AutoRotation = 5
 	}
 
 	public static class SystemInfo
@@ -116,26 +76,6 @@ namespace UnityEngine
 		public static OperatingSystemFamily operatingSystemFamily
 		{
 			get { return OperatingSystemFamily.Linux; }
-		}
-
-		public static string deviceUniqueIdentifier
-		{
-			get { return "0000000000000000"; }
-		}
-
-		public static string deviceModel
-		{
-			get { return "PC"; }
-		}
-
-		public static string deviceName
-		{
-			get { return Environment.MachineName; }
-		}
-
-		public static int systemMemorySize
-		{
-			get { return 4096; }
 		}
 	}
 

@@ -60,29 +60,14 @@ namespace UnityEngine
 			Invokes.Add(this, methodName, time, repeatRate);
 		}
 
-		public void CancelInvoke()
-		{
-			Invokes.Cancel(this, null);
-		}
-
 		public void CancelInvoke(string methodName)
 		{
 			Invokes.Cancel(this, methodName);
 		}
 
-		public bool IsInvoking()
-		{
-			return Invokes.IsInvoking(this, null);
-		}
-
 		public bool IsInvoking(string methodName)
 		{
 			return Invokes.IsInvoking(this, methodName);
-		}
-
-		public static void print(object message)
-		{
-			Debug.Log(message);
 		}
 	}
 }

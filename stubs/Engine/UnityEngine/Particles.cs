@@ -37,17 +37,12 @@ namespace UnityEngine
 			}
 		}
 
-		public bool isStopped
+		public void Play(bool withChildren)
 		{
-			get { return !isPlaying; }
+			Play();
 		}
 
 		public void Play()
-		{
-			Play(true);
-		}
-
-		public void Play(bool withChildren)
 		{
 			_playing = true;
 			_startTime = Now;
@@ -58,26 +53,12 @@ namespace UnityEngine
 			Stop(true, ParticleSystemStopBehavior.StopEmitting);
 		}
 
-		public void Stop(bool withChildren)
-		{
-			Stop(withChildren, ParticleSystemStopBehavior.StopEmitting);
-		}
-
 		public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior)
 		{
 			_playing = false;
 		}
 
-		public void Clear()
-		{
-		}
-
 		public bool IsAlive()
-		{
-			return isPlaying;
-		}
-
-		public bool IsAlive(bool withChildren)
 		{
 			return isPlaying;
 		}

@@ -85,13 +85,6 @@ namespace UnityEngine
 			return Values.TryGetValue(key, out s) && int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? v : defaultValue;
 		}
 
-		public static float GetFloat(string key, float defaultValue = 0f)
-		{
-			string s;
-			float v;
-			return Values.TryGetValue(key, out s) && float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? v : defaultValue;
-		}
-
 		public static string GetString(string key, string defaultValue = "")
 		{
 			string s;
@@ -101,12 +94,6 @@ namespace UnityEngine
 		public static void SetInt(string key, int value)
 		{
 			Values[key] = value.ToString(CultureInfo.InvariantCulture);
-			Save();
-		}
-
-		public static void SetFloat(string key, float value)
-		{
-			Values[key] = value.ToString("R", CultureInfo.InvariantCulture);
 			Save();
 		}
 

@@ -24,15 +24,5 @@ namespace UnityEngine
 		{
 			return minInclusive + (float)_random.NextDouble() * (maxInclusive - minInclusive);
 		}
-
-		public static Vector2 insideUnitCircle
-		{
-			get
-			{
-				float a = Range(0f, Mathf.PI * 2f);
-				float r = Mathf.Sqrt(value);
-				return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r);
-			}
-		}
 	}
 }

@@ -3,27 +3,15 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class WWW : CustomYieldInstruction, System.IDisposable
+	public class WWW : CustomYieldInstruction
 	{
-		public WWW(string url)
-		{
-			this.url = url;
-		}
-
-		public WWW(string url, WWWForm form) : this(url)
+		public WWW(string url, WWWForm form)
 		{
 		}
 
-		public string url { get; }
-		public bool isDone { get { return true; } }
 		public string error { get { return "Cannot connect to destination host"; } }
 		public string text { get { return ""; } }
-		public byte[] bytes { get { return new byte[0]; } }
 		public override bool keepWaiting { get { return false; } }
-
-		public void Dispose()
-		{
-		}
 	}
 
 	public class WWWForm
@@ -33,11 +21,6 @@ namespace UnityEngine
 		public void AddField(string fieldName, string value)
 		{
 			_fields[fieldName] = value;
-		}
-
-		public void AddField(string fieldName, int i)
-		{
-			_fields[fieldName] = i.ToString();
 		}
 
 		public void AddBinaryData(string fieldName, byte[] contents, string fileName = null, string mimeType = null)

@@ -22,11 +22,6 @@ namespace UnityEngine.Events
 			_listeners.Clear();
 		}
 
-		public int GetPersistentEventCount()
-		{
-			return 0;
-		}
-
 		internal void AddDelegate(Delegate call)
 		{
 			if (call != null)

@@ -25,31 +25,6 @@ namespace UnityEngine.SceneManagement
 			get { return _data != null ? _data.name : null; }
 		}
 
-		public string path
-		{
-			get { return _data != null ? "Assets/Scenes/" + _data.name + ".unity" : ""; }
-		}
-
-		public int buildIndex
-		{
-			get { return _data != null ? _data.buildIndex : -1; }
-		}
-
-		public int handle
-		{
-			get { return _data != null ? _data.handle : 0; }
-		}
-
-		public bool isLoaded
-		{
-			get { return _data != null && _data.loaded; }
-		}
-
-		public int rootCount
-		{
-			get { return _data != null ? _data.roots.Count : 0; }
-		}
-
 		public bool IsValid()
 		{
 			return _data != null;
@@ -58,20 +33,14 @@ namespace UnityEngine.SceneManagement
 		public GameObject[] GetRootGameObjects()
 		{
 			List<GameObject> list = new List<GameObject>();
-			GetRootGameObjects(list);
-			return list.ToArray();
-		}
-
-		public void GetRootGameObjects(List<GameObject> rootGameObjects)
-		{
-			rootGameObjects.Clear();
 			if (_data != null)
 			{
 				foreach (Transform t in _data.roots)
 				{
-					rootGameObjects.Add(t._gameObject);
+					list.Add(t._gameObject);
 				}
 			}
+			return list.ToArray();
 		}
 
 		public static bool operator ==(Scene a, Scene b)
@@ -91,7 +60,7 @@ namespace UnityEngine.SceneManagement
 
 		public override int GetHashCode()
 		{
-			return handle;
+			return _data != null ? _data.handle : 0;
 		}
 	}
 
@@ -104,11 +73,6 @@ namespace UnityEngine.SceneManagement
 		public static int sceneCount
 		{
 			get { return Runtime.Scenes.Count; }
-		}
-
-		public static int sceneCountInBuildSettings
-		{
-			get { return SceneLoader.Registered.Count; }
 		}
 
 		public static Scene GetActiveScene()
@@ -131,53 +95,9 @@ namespace UnityEngine.SceneManagement
 			return new Scene(Runtime.Scenes[index]);
 		}
 
-		public static Scene GetSceneByName(string name)
-		{
-			foreach (SceneData s in Runtime.Scenes)
-			{
-				if (s.name == name)
-				{
-					return new Scene(s);
-				}
-			}
-			return new Scene(null);
-		}
-
-		public static Scene GetSceneByBuildIndex(int buildIndex)
-		{
-			foreach (SceneData s in Runtime.Scenes)
-			{
-				if (s.buildIndex == buildIndex)
-				{
-					return new Scene(s);
-				}
-			}
-			return new Scene(null);
-		}
-
-		public static void LoadScene(string sceneName)
-		{
-			LoadScene(sceneName, LoadSceneMode.Single);
-		}
-
 		public static void LoadScene(string sceneName, LoadSceneMode mode)
 		{
 			SceneLoader.Queue(sceneName, mode, null);
-		}
-
-		public static void LoadScene(int sceneBuildIndex)
-		{
-			LoadScene(SceneLoader.NameOf(sceneBuildIndex), LoadSceneMode.Single);
-		}
-
-		public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode)
-		{
-			LoadScene(SceneLoader.NameOf(sceneBuildIndex), mode);
-		}
-
-		public static AsyncOperation LoadSceneAsync(string sceneName)
-		{
-			return LoadSceneAsync(sceneName, LoadSceneMode.Single);
 		}
 
 		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
@@ -185,21 +105,6 @@ namespace UnityEngine.SceneManagement
 			AsyncOperation op = new AsyncOperation();
 			SceneLoader.Queue(sceneName, mode, op);
 			return op;
-		}
-
-		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode = LoadSceneMode.Single)
-		{
-			return LoadSceneAsync(SceneLoader.NameOf(sceneBuildIndex), mode);
-		}
-
-		public static AsyncOperation UnloadSceneAsync(string sceneName)
-		{
-			return UnloadSceneAsync(GetSceneByName(sceneName));
-		}
-
-		public static AsyncOperation UnloadSceneAsync(int sceneBuildIndex)
-		{
-			return UnloadSceneAsync(GetSceneByBuildIndex(sceneBuildIndex));
 		}
 
 		public static AsyncOperation UnloadSceneAsync(Scene scene)
