@@ -40,7 +40,7 @@ public class UIADV_Destination : UILayer
 	{
 		var win = _rootTrans.FindRecursive( "Win" );
 
-		_detailPanels[ (int)MasterEnum.MapCategory.Status]		= new DetailPanel_Status( win.Find( "BG/Status" ) );
+		_detailPanels[ (int)MasterEnum.MapCategory.None]		= new DetailPanel_Status( win.Find( "BG/Status" ) );
 		_detailPanels[ (int)MasterEnum.MapCategory.Cave]		= new DetailPanel_Cave( win.Find( "BG/Cave" ) );
 		_detailPanels[ (int)MasterEnum.MapCategory.Special]	= new DetailPanel_Special( win.Find( "BG/Special" ) );
 		_detailPanels[ (int)MasterEnum.MapCategory.Ability]	= new DetailPanel_Ability( win.Find( "BG/Ability" ) );

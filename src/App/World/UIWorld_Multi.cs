@@ -103,7 +103,7 @@ namespace App.World {
 			// while inactive.
 			_uiItemNumInPage = _scroll.GetComponentInChildren<UIScrollItemsRoot>(true).transform.childCount;
 
-			_detailPanels[(int)MasterEnum.MapCategory.Status] = new App.World.MapList.DetailPanel_Status(winTrans.Find("BG/Status"));
+			_detailPanels[(int)MasterEnum.MapCategory.None] = new App.World.MapList.DetailPanel_Status(winTrans.Find("BG/Status"));
 			_detailPanels[(int)MasterEnum.MapCategory.Cave] = new App.World.MapList.DetailPanel_Cave(winTrans.Find("BG/Cave"));
 			_detailPanels[(int)MasterEnum.MapCategory.Special] = new App.World.MapList.DetailPanel_Special(winTrans.Find("BG/Special"));
 			_detailPanels[(int)MasterEnum.MapCategory.Ability] = new App.World.MapList.DetailPanel_Ability(winTrans.Find("BG/Ability"));
