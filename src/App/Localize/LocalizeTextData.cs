@@ -58,6 +58,11 @@ public class LocalizeTextData
 	public static string Areana_PvP_ModeSelect_TipsButton { get { return TextID.Areana_PvP_ModeSelect_TipsButton.Get(); } }
 	public static string Areana_PvP_ModeSelect_TipsText { get { return TextID.Areana_PvP_ModeSelect_TipsText.Get(); } }
 	public static string Areana_PvP_ModeSelect_WinTitle { get { return TextID.Areana_PvP_ModeSelect_WinTitle.Get(); } }
+	public static string Areana_PvP_RoomSelect_Help { get { return TextID.Areana_PvP_RoomSelect_Help.Get(); } }
+	public static string Areana_PvP_RoomSelect_JoinRoomError { get { return TextID.Areana_PvP_RoomSelect_JoinRoomError.Get(); } }
+	public static string Areana_PvP_RoomSelect_RoomInfo { get { return TextID.Areana_PvP_RoomSelect_RoomInfo.Get(); } }
+	public static string Areana_PvP_RoomSelect_VersionMissmatch { get { return TextID.Areana_PvP_RoomSelect_VersionMissmatch.Get(); } }
+	public static string Areana_PvP_RoomSelect_WinTitle { get { return TextID.Areana_PvP_RoomSelect_WinTitle.Get(); } }
 	public static string Areana_PvP_Room_Construction { get { return TextID.Areana_PvP_Room_Construction.Get(); } }
 	public static string Areana_PvP_Room_ErrorBLE { get { return TextID.Areana_PvP_Room_ErrorBLE.Get(); } }
 	public static string Areana_PvP_Room_ErrorStartBattle { get { return TextID.Areana_PvP_Room_ErrorStartBattle.Get(); } }
@@ -106,6 +111,7 @@ public class LocalizeTextData
 	public static string Common_Next { get { return TextID.Common_Next.Get(); } }
 	public static string Common_No { get { return TextID.Common_No.Get(); } }
 	public static string Common_OK { get { return TextID.Common_OK.Get(); } }
+	public static string Common_Overwrite { get { return TextID.Common_Overwrite.Get(); } }
 	public static string Common_Rank { get { return TextID.Common_Rank.Get(); } }
 	public static string Common_RankA { get { return TextID.Common_RankA.Get(); } }
 	public static string Common_RankAC { get { return TextID.Common_RankAC.Get(); } }
@@ -163,6 +169,10 @@ public class LocalizeTextData
 	public static string Event_RodSmith_SelectDropRod { get { return TextID.Event_RodSmith_SelectDropRod.Get(); } }
 	public static string Event_TitleSub { get { return TextID.Event_TitleSub.Get(); } }
 	public static string Event_TreasureLot_Confirm { get { return TextID.Event_TreasureLot_Confirm.Get(); } }
+	public static string Event_TreasureLot_NotEnoughMoney { get { return TextID.Event_TreasureLot_NotEnoughMoney.Get(); } }
+	public static string Event_TreasureLot_OverResult { get { return TextID.Event_TreasureLot_OverResult.Get(); } }
+	public static string Event_TreasureLot_PossessNum { get { return TextID.Event_TreasureLot_PossessNum.Get(); } }
+	public static string Event_TreasureLot_Retry { get { return TextID.Event_TreasureLot_Retry.Get(); } }
 	public static string Event_TreasureLot_SeqWin { get { return TextID.Event_TreasureLot_SeqWin.Get(); } }
 	public static string Footer_ADV { get { return TextID.Footer_ADV.Get(); } }
 	public static string Footer_Areana { get { return TextID.Footer_Areana.Get(); } }
@@ -202,9 +212,19 @@ public class LocalizeTextData
 	public static string Garden_Bye_ReceiveAchieve { get { return TextID.Garden_Bye_ReceiveAchieve.Get(); } }
 	public static string Garden_Bye_ReceiveGift { get { return TextID.Garden_Bye_ReceiveGift.Get(); } }
 	public static string Garden_Bye_TakePhoe { get { return TextID.Garden_Bye_TakePhoe.Get(); } }
+	public static string Garden_Contract_Confirm { get { return TextID.Garden_Contract_Confirm.Get(); } }
+	public static string Garden_Contract_InputName { get { return TextID.Garden_Contract_InputName.Get(); } }
 	public static string Garden_Contract_Intro { get { return TextID.Garden_Contract_Intro.Get(); } }
 	public static string Garden_Contract_NameLenOver { get { return TextID.Garden_Contract_NameLenOver.Get(); } }
 	public static string Garden_Contract_NameNGChar { get { return TextID.Garden_Contract_NameNGChar.Get(); } }
+	public static string Garden_Contract_Naming { get { return TextID.Garden_Contract_Naming.Get(); } }
+	public static string Garden_Contract_NamingConfirm { get { return TextID.Garden_Contract_NamingConfirm.Get(); } }
+	public static string Garden_Contract_Report { get { return TextID.Garden_Contract_Report.Get(); } }
+	public static string Garden_Contract_TurnAdded { get { return TextID.Garden_Contract_TurnAdded.Get(); } }
+	public static string Garden_Contract_TurnInit { get { return TextID.Garden_Contract_TurnInit.Get(); } }
+	public static string Garden_Contract_TurnMax { get { return TextID.Garden_Contract_TurnMax.Get(); } }
+	public static string Garden_Contract_Welcome { get { return TextID.Garden_Contract_Welcome.Get(); } }
+	public static string Garden_Contract_WinTitle { get { return TextID.Garden_Contract_WinTitle.Get(); } }
 	public static string Garden_Equip_AccessoryHelp { get { return TextID.Garden_Equip_AccessoryHelp.Get(); } }
 	public static string Garden_Equip_BoyEquiped { get { return TextID.Garden_Equip_BoyEquiped.Get(); } }
 	public static string Garden_Equip_DoneEquip { get { return TextID.Garden_Equip_DoneEquip.Get(); } }
@@ -261,6 +281,13 @@ public class LocalizeTextData
 	public static string Garden_Photo_TakeButton { get { return TextID.Garden_Photo_TakeButton.Get(); } }
 	public static string Garden_PlayerChange_Boy { get { return TextID.Garden_PlayerChange_Boy.Get(); } }
 	public static string Garden_PlayerChange_Girl { get { return TextID.Garden_PlayerChange_Girl.Get(); } }
+	public static string Garden_PvPMember_CancelConfirm { get { return TextID.Garden_PvPMember_CancelConfirm.Get(); } }
+	public static string Garden_PvPMember_Done { get { return TextID.Garden_PvPMember_Done.Get(); } }
+	public static string Garden_PvPMember_LeftTitle { get { return TextID.Garden_PvPMember_LeftTitle.Get(); } }
+	public static string Garden_PvPMember_Open { get { return TextID.Garden_PvPMember_Open.Get(); } }
+	public static string Garden_PvPMember_OverwriteConfirm { get { return TextID.Garden_PvPMember_OverwriteConfirm.Get(); } }
+	public static string Garden_PvPMember_RightTitle { get { return TextID.Garden_PvPMember_RightTitle.Get(); } }
+	public static string Garden_PvPMember_WinTitle { get { return TextID.Garden_PvPMember_WinTitle.Get(); } }
 	public static string Garden_SeqWin { get { return TextID.Garden_SeqWin.Get(); } }
 	public static string Garden_Shop_CannotBuyReason_Gold { get { return TextID.Garden_Shop_CannotBuyReason_Gold.Get(); } }
 	public static string Garden_Shop_CannotBuyReason_Soldout { get { return TextID.Garden_Shop_CannotBuyReason_Soldout.Get(); } }
@@ -352,7 +379,38 @@ public class LocalizeTextData
 	public static string MISC_MenuItemTIPS { get { return TextID.MISC_MenuItemTIPS.Get(); } }
 	public static string MISC_PurchaseLogUpdaload1 { get { return TextID.MISC_PurchaseLogUpdaload1.Get(); } }
 	public static string MISC_PurchaseLogUpdaload2 { get { return TextID.MISC_PurchaseLogUpdaload2.Get(); } }
+	public static string MISC_Record_AchievedNum { get { return TextID.MISC_Record_AchievedNum.Get(); } }
+	public static string MISC_Record_AdvNum { get { return TextID.MISC_Record_AdvNum.Get(); } }
+	public static string MISC_Record_AdvTapNum { get { return TextID.MISC_Record_AdvTapNum.Get(); } }
+	public static string MISC_Record_AppearBalloonNum { get { return TextID.MISC_Record_AppearBalloonNum.Get(); } }
+	public static string MISC_Record_AppearRareBalloonNum { get { return TextID.MISC_Record_AppearRareBalloonNum.Get(); } }
+	public static string MISC_Record_BattleNum { get { return TextID.MISC_Record_BattleNum.Get(); } }
+	public static string MISC_Record_BattlePoint { get { return TextID.MISC_Record_BattlePoint.Get(); } }
+	public static string MISC_Record_BattlePointUnit { get { return TextID.MISC_Record_BattlePointUnit.Get(); } }
+	public static string MISC_Record_BredNum { get { return TextID.MISC_Record_BredNum.Get(); } }
+	public static string MISC_Record_BredNumUnit { get { return TextID.MISC_Record_BredNumUnit.Get(); } }
+	public static string MISC_Record_ChampionTurn { get { return TextID.MISC_Record_ChampionTurn.Get(); } }
+	public static string MISC_Record_EarnMoney { get { return TextID.MISC_Record_EarnMoney.Get(); } }
+	public static string MISC_Record_EarnMoneyUnit { get { return TextID.MISC_Record_EarnMoneyUnit.Get(); } }
+	public static string MISC_Record_MapShareNum { get { return TextID.MISC_Record_MapShareNum.Get(); } }
+	public static string MISC_Record_MapUseNum { get { return TextID.MISC_Record_MapUseNum.Get(); } }
+	public static string MISC_Record_MaxGaveDamage { get { return TextID.MISC_Record_MaxGaveDamage.Get(); } }
+	public static string MISC_Record_MemoryBattleMedalText { get { return TextID.MISC_Record_MemoryBattleMedalText.Get(); } }
+	public static string MISC_Record_NumUnit { get { return TextID.MISC_Record_NumUnit.Get(); } }
+	public static string MISC_Record_PvPNum { get { return TextID.MISC_Record_PvPNum.Get(); } }
+	public static string MISC_Record_Tab1 { get { return TextID.MISC_Record_Tab1.Get(); } }
+	public static string MISC_Record_Tab2 { get { return TextID.MISC_Record_Tab2.Get(); } }
+	public static string MISC_Record_Title { get { return TextID.MISC_Record_Title.Get(); } }
+	public static string MISC_Record_TurnUnit { get { return TextID.MISC_Record_TurnUnit.Get(); } }
+	public static string MISC_Record_WinNum { get { return TextID.MISC_Record_WinNum.Get(); } }
 	public static string MISC_SeqWin { get { return TextID.MISC_SeqWin.Get(); } }
+	public static string MISC_Tips_NotOpenedTutorial { get { return TextID.MISC_Tips_NotOpenedTutorial.Get(); } }
+	public static string MISC_Tips_Tab1 { get { return TextID.MISC_Tips_Tab1.Get(); } }
+	public static string MISC_Tips_Tab2 { get { return TextID.MISC_Tips_Tab2.Get(); } }
+	public static string MISC_Tips_Tab3 { get { return TextID.MISC_Tips_Tab3.Get(); } }
+	public static string MISC_Tips_Tab4 { get { return TextID.MISC_Tips_Tab4.Get(); } }
+	public static string MISC_Tips_Tab5 { get { return TextID.MISC_Tips_Tab5.Get(); } }
+	public static string MISC_Tips_Tutorial { get { return TextID.MISC_Tips_Tutorial.Get(); } }
 	public static string MedalGetDialog_Text1 { get { return TextID.MedalGetDialog_Text1.Get(); } }
 	public static string MedalGetDialog_Text2 { get { return TextID.MedalGetDialog_Text2.Get(); } }
 	public static string NotifyUI_GetMap { get { return TextID.NotifyUI_GetMap.Get(); } }
@@ -382,7 +440,21 @@ public class LocalizeTextData
 	public static string World_DPShop_ThankYou { get { return TextID.World_DPShop_ThankYou.Get(); } }
 	public static string World_DPShop_WelcomeDefault { get { return TextID.World_DPShop_WelcomeDefault.Get(); } }
 	public static string World_DPShop_WelcomeNewItem { get { return TextID.World_DPShop_WelcomeNewItem.Get(); } }
+	public static string World_DestDetail_BlvNotEnough { get { return TextID.World_DestDetail_BlvNotEnough.Get(); } }
+	public static string World_DestDetail_Confirm { get { return TextID.World_DestDetail_Confirm.Get(); } }
+	public static string World_DestDetail_CostFree { get { return TextID.World_DestDetail_CostFree.Get(); } }
+	public static string World_DestDetail_GoldNotEnough { get { return TextID.World_DestDetail_GoldNotEnough.Get(); } }
+	public static string World_DestDetail_Time { get { return TextID.World_DestDetail_Time.Get(); } }
+	public static string World_DestDetail_WinTitle { get { return TextID.World_DestDetail_WinTitle.Get(); } }
 	public static string World_DontHaveMap { get { return TextID.World_DontHaveMap.Get(); } }
+	public static string World_GetMap_AlreadyReceived { get { return TextID.World_GetMap_AlreadyReceived.Get(); } }
+	public static string World_GetMap_GetMap { get { return TextID.World_GetMap_GetMap.Get(); } }
+	public static string World_GetMap_Input { get { return TextID.World_GetMap_Input.Get(); } }
+	public static string World_GetMap_LoadButton { get { return TextID.World_GetMap_LoadButton.Get(); } }
+	public static string World_GetMap_MapDetail { get { return TextID.World_GetMap_MapDetail.Get(); } }
+	public static string World_GetMap_TooManyMap { get { return TextID.World_GetMap_TooManyMap.Get(); } }
+	public static string World_GetMap_URLError { get { return TextID.World_GetMap_URLError.Get(); } }
+	public static string World_GetMap_WinTitle { get { return TextID.World_GetMap_WinTitle.Get(); } }
 	public static string World_MapCostDiscount { get { return TextID.World_MapCostDiscount.Get(); } }
 	public static string World_MenuButton_DPShop { get { return TextID.World_MenuButton_DPShop.Get(); } }
 	public static string World_MenuButton_GetMap { get { return TextID.World_MenuButton_GetMap.Get(); } }

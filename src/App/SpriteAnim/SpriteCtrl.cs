@@ -11,6 +11,7 @@ namespace App.SpriteAnim
 	public class SpriteCtrl : MonoBehaviour
 	{
 		private SpriteRenderer _spriteRenderer;
+		[SerializeField]
 		private SpriteData _data;
 		private SpriteData.Animation _animation;
 		private AnimationName _animationName = AnimationName.MaxNum;
@@ -243,7 +244,7 @@ namespace App.SpriteAnim
 			Color from = _tintColor;
 			_tintTween = DOTween.To(t =>
 			{
-				_tintColor = Color.LerpUnclamped(from, color, t);
+				_tintColor = Color.Lerp(from, color, t);
 				ApplyColor();
 			}, 0f, 1f, duration).SetEase(ease);
 		}

@@ -46,6 +46,10 @@ namespace DG.Tweening
 
 		internal abstract void Startup();
 
+		internal virtual void Rewind()
+		{
+		}
+
 		// Sets the value at a time within one loop.
 		internal abstract void Apply(float loopTime, int loop);
 
@@ -94,6 +98,19 @@ namespace DG.Tweening
 			}
 		}
 
+		// Instance methods, so a call through ShortcutExtensions without the namespace imported finds them.
+		public Tween SetLoops(int loops)
+		{
+			return SetLoops(loops, loopType);
+		}
+
+		public Tween SetLoops(int loops, LoopType loopType)
+		{
+			this.loops = loops == 0 ? 1 : loops;
+			this.loopType = loopType;
+			return this;
+		}
+
 		public void Kill(bool complete = false)
 		{
 			if (!active || owner != null)
@@ -114,6 +131,7 @@ namespace DG.Tweening
 			{
 				return;
 			}
+			Rewind();
 			if (_started)
 			{
 				Goto(0f);
