@@ -701,7 +701,7 @@ namespace App.Battle
 				{
 					// One BGM is picked for a battle of several rounds and another for a single
 					// round.
-					MasterEnum.BGM bgm = _roundOfFinal > 0 ? MasterEnum.BGM.NormalBattleLoopLeft1 : MasterEnum.BGM.NormalBattleLoopLeft2;
+					MasterEnum.BGM bgm = _roundOfFinal > 0 ? MasterEnum.BGM.Battle : MasterEnum.BGM.BattleClimax;
 					AudioManager.instance.PlayBGM(bgm);
 
 					ScreenFadeSystem.instance.IN();
