@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace App.MasterData
 {
 	/// <summary>
-	/// Dragon races: base status, growth rates, the status rates that decide a favored status, and the first abilities and specials. seqNumber counts the races from 1 (treasure items follow it).
+	/// Dragon races: base status, growth rates, the status rates that decide a favored status, and the first abilities and specials. seqNumber counts the races from 1 as their treasure items do (Item_0401 on).
 	/// </summary>
 	public class DragonRace
 	{
