@@ -33,7 +33,7 @@ namespace App
 		public void Register(string layerName, UILayer layer, Transform parent = null)
 		{
 			_layers[layerName] = layer;
-			if (layer.initialized)
+			if (layer.registered)
 			{
 				layer.Rebind(this);
 				return;
@@ -119,7 +119,7 @@ namespace App
 		{
 			foreach (var layer in _layers.Values)
 			{
-				if (layer.initialized)
+				if (layer.registered)
 				{
 					layer.StopManagedTasks();
 				}

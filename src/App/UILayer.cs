@@ -13,6 +13,7 @@ namespace App
 		private UICtrl _uiCtrl;
 		private string _layerName;
 		protected Transform _rootTrans;
+		private bool _rootInitialized;
 		private List<Coroutine> _managedTasks = new List<Coroutine>();
 
 		public string layerName { get { return _layerName; } }
@@ -45,14 +46,16 @@ namespace App
 		protected abstract void OnOpen();
 		protected virtual void OnClose() { }
 
-		internal bool initialized { get { return _rootTrans != null; } }
+		internal bool registered { get { return _rootTrans != null; } }
 
+		/// <summary>
+		/// Binds the layer to its root, hidden until opened; OnInitialize runs on the first opening.
+		/// </summary>
 		internal void Initialize(UICtrl uiCtrl, string layerName, Transform rootTrans)
 		{
 			_uiCtrl = uiCtrl;
 			_layerName = layerName;
 			_rootTrans = rootTrans;
-			OnInitialize(rootTrans.gameObject);
 			rootTrans.gameObject.SetActive(false);
 		}
 
@@ -67,6 +70,11 @@ namespace App
 		internal void Open()
 		{
 			_rootTrans.gameObject.SetActive(true);
+			if (!_rootInitialized)
+			{
+				OnInitialize(_rootTrans.gameObject);
+				_rootInitialized = true;
+			}
 			foreach (var animator in _rootTrans.GetComponentsInChildren<UIAnimator>())
 			{
 				if (!animator.manualControl)
