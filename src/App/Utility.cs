@@ -99,7 +99,7 @@ namespace App
 			return result;
 		}
 
-		public static T SafeGetArrayElem<T>(System.Collections.Generic.IList<T> array, int index)
+		public static T SafeGetArrayElem<T>(this System.Collections.Generic.IList<T> array, int index)
 		{
 			// Clamps the index into 0..Count-1, so -1 (a failed lottery) picks the first element
 			// and a too-large index picks the last. An empty list still throws, because the clamp
