@@ -59,7 +59,7 @@ namespace Host
 					return false;
 				case "type":
 					output.WriteLine("> type " + words[1]);
-					var field = Find(words[1])?.GetComponent<InputField>();
+					var field = Find(words[1])?.GetComponents<InputField>().FirstOrDefault();
 					if (field == null)
 					{
 						output.WriteLine("no active input field: " + words[1]);
@@ -88,7 +88,7 @@ namespace Host
 			return Player.AllObjects().LastOrDefault(go => go.name == name && go.activeInHierarchy);
 		}
 
-		/// <summary>Taps the active object of that name: its Button, Toggle or pointer handlers.</summary>
+		/// <summary>Taps the active object of that name: its click handlers (Button, Toggle, the project's own).</summary>
 		static bool Tap(string name)
 		{
 			var go = Find(name);
@@ -97,27 +97,9 @@ namespace Host
 				return false;
 			}
 			var data = new PointerEventData(EventSystem.current);
-			foreach (var handler in go.GetComponents<IPointerDownHandler>())
-			{
-				handler.OnPointerDown(data);
-			}
-			foreach (var handler in go.GetComponents<IPointerUpHandler>())
-			{
-				handler.OnPointerUp(data);
-			}
 			foreach (var handler in go.GetComponents<IPointerClickHandler>())
 			{
 				handler.OnPointerClick(data);
-			}
-			var button = go.GetComponent<Button>();
-			if (button != null && button.interactable && button.isActiveAndEnabled && !(button is IPointerClickHandler))
-			{
-				button.onClick.Invoke();
-			}
-			var toggle = go.GetComponent<Toggle>();
-			if (toggle != null && toggle.interactable && !(toggle is IPointerClickHandler))
-			{
-				toggle.isOn = !toggle.isOn;
 			}
 			return true;
 		}
@@ -128,22 +110,22 @@ namespace Host
 			output.WriteLine("---- screen (frame " + Player.frame + ", scene " + UnityEngine.SceneManagement.SceneManager.GetActiveScene().name + ")");
 			foreach (var go in Player.AllObjects().Where(o => o.activeInHierarchy))
 			{
-				var text = go.GetComponent<Text>();
+				var text = go.GetComponents<Text>().FirstOrDefault();
 				if (text != null && text.enabled && !string.IsNullOrEmpty(text.text))
 				{
 					output.WriteLine("  " + go.name + ": " + text.text.Replace("\n", " / "));
 				}
-				var button = go.GetComponent<Button>();
+				var button = go.GetComponents<Button>().FirstOrDefault();
 				if (button != null)
 				{
 					output.WriteLine("  [" + go.name + (button.interactable ? "" : " (off)") + "]");
 				}
-				var toggle = go.GetComponent<Toggle>();
+				var toggle = go.GetComponents<Toggle>().FirstOrDefault();
 				if (toggle != null)
 				{
 					output.WriteLine("  [" + go.name + (toggle.isOn ? " on" : " off") + "]");
 				}
-				var field = go.GetComponent<InputField>();
+				var field = go.GetComponents<InputField>().FirstOrDefault();
 				if (field != null)
 				{
 					output.WriteLine("  {" + go.name + ": " + field.text + "}");

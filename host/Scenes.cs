@@ -22,7 +22,7 @@ namespace Host
 				typeof(SpriteManager), typeof(StorySystem), typeof(EffectManager), typeof(PostEffectFade),
 				typeof(EventSystem));
 
-			Player.RegisterScene("Boot", new RootSpec("Boot", typeof(BootScene)));
+			Player.RegisterScene("Boot", new RootSpec("Boot", typeof(BootScene)) { Children = LangTabs("UIRoot/Default/LangSelect") });
 			Player.RegisterScene("Blank", new RootSpec("Blank", typeof(BlankScene)));
 			Player.RegisterScene("Dummy");
 			Player.RegisterScene(SceneSystem.CommonUISceneName,
@@ -52,8 +52,20 @@ namespace Host
 			Player.RegisterScene("MISC", new RootSpec("MISC", typeof(MISCCtrl)));
 			Player.RegisterScene("Prologue", new RootSpec("Prologue", typeof(Prologue)));
 			Player.RegisterScene("VersionUpGuide");
-			Player.RegisterScene("SwitchLanguage", new RootSpec("SwitchLanguage", typeof(SwitchLanguage)));
+			Player.RegisterScene("SwitchLanguage", new RootSpec("SwitchLanguage", typeof(SwitchLanguage)) { Children = LangTabs("UIRoot/Default/LangSelect") });
 			Player.RegisterScene("TreasureLot", new RootSpec("TreasureLot", typeof(App.TreasureLot.TreasureLot)));
+		}
+
+		/// <summary>The language tabs, one for each language, that UILangSelectModule counts.</summary>
+		static string[] LangTabs(string module)
+		{
+			var names = System.Enum.GetNames(typeof(Language));
+			var paths = new string[names.Length];
+			for (int i = 0; i < names.Length; ++i)
+			{
+				paths[i] = module + "/Panel/Tabs/Tab" + i;
+			}
+			return paths;
 		}
 	}
 }

@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Resources (engine): registered prefabs as templates, ScriptableObjects as new instances, other assets as blank placeholders.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine.StandIn;
 
 namespace UnityEngine
@@ -37,11 +38,33 @@ namespace UnityEngine
 				asset = Blank.Placeholder(type, LastPart(path));
 				if (asset is ScriptableObject)
 				{
+					ReadAssetData(asset, path);
 					Blank.FillAsset(asset);
 				}
 				_loaded[key] = asset;
 			}
 			return asset;
+		}
+
+		// An asset's serialized fields may ship as data: Resources/<path>.json beside the program, one member a field.
+		static void ReadAssetData(Object asset, string path)
+		{
+			string file = System.IO.Path.Combine(AppContext.BaseDirectory, "Resources", path + ".json");
+			if (!System.IO.File.Exists(file))
+			{
+				return;
+			}
+			using (var doc = System.Text.Json.JsonDocument.Parse(System.IO.File.ReadAllText(file)))
+			{
+				foreach (var member in doc.RootElement.EnumerateObject())
+				{
+					var field = Blank.SerializedFields(asset.GetType()).FirstOrDefault(f => f.Name == member.Name);
+					if (field != null)
+					{
+						field.SetValue(asset, System.Text.Json.JsonSerializer.Deserialize(member.Value.GetRawText(), field.FieldType));
+					}
+				}
+			}
 		}
 
 		static GameObject Template(string path, Type type)

@@ -18,6 +18,9 @@ namespace UnityEngine.StandIn
 		public string Name { get; }
 
 		public Type[] Components { get; }
+
+		/// <summary>Paths of plain children under the root ("a/b/c"), for scene content the code counts rather than finds.</summary>
+		public string[] Children { get; set; } = new string[0];
 	}
 
 	public static class Player
