@@ -12,7 +12,7 @@ namespace Host
 	/// <summary>
 	/// Does Unity's part for the game's scripts: registers what each prefab and scene holds,
 	/// starts the engine stand-in on the Boot scene and reads the user's taps, one a line:
-	/// tap NAME, type NAME TEXT, wait N (frames), screen.
+	/// tap NAME, type NAME TEXT, touch [X Y] (the screen), wait N (frames), screen.
 	/// </summary>
 	public static class Program
 	{
@@ -69,6 +69,13 @@ namespace Host
 						field.text = words.Length > 2 ? words[2] : string.Empty;
 						field.onEndEdit.Invoke(field.text);
 					}
+					Player.Step(FramesAfterInput);
+					return false;
+				case "touch":
+					output.WriteLine("> touch");
+					var point = words.Length > 2 ? new Vector2(float.Parse(words[1]), float.Parse(words[2])) : new Vector2(Screen.width / 2f, Screen.height / 2f);
+					Lean.Touch.LeanTouch.SimulateTap(point);
+					Player.Touch(point);
 					Player.Step(FramesAfterInput);
 					return false;
 				case "wait":

@@ -1,3 +1,4 @@
+using System.Reflection;
 using App;
 using App.ADV;
 using App.Boot;
@@ -50,10 +51,30 @@ namespace Host
 			Player.RegisterScene("AutoBattlePrepare", new RootSpec("AutoBattlePrepare", typeof(App.BattlePrepare.BattlePrepareCtrl)));
 			Player.RegisterScene("Result", new RootSpec("Result", typeof(ResultCtrl)));
 			Player.RegisterScene("MISC", new RootSpec("MISC", typeof(MISCCtrl)));
-			Player.RegisterScene("Prologue", new RootSpec("Prologue", typeof(Prologue)));
+			Player.RegisterScene("Prologue", new RootSpec("Prologue", typeof(Prologue))
+			{
+				Setup = go => Set(go.GetComponent<Prologue>(), "_localizedLogoSprites", Blanks<UnityEngine.Sprite>(System.Enum.GetNames(typeof(Language)).Length)),
+			});
 			Player.RegisterScene("VersionUpGuide");
 			Player.RegisterScene("SwitchLanguage", new RootSpec("SwitchLanguage", typeof(SwitchLanguage)) { Children = LangTabs("UIRoot/Default/LangSelect") });
 			Player.RegisterScene("TreasureLot", new RootSpec("TreasureLot", typeof(App.TreasureLot.TreasureLot)));
+		}
+
+		/// <summary>A serialized field's value as the scene file holds it.</summary>
+		static void Set(object component, string field, object value)
+		{
+			component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(component, value);
+		}
+
+		/// <summary>Blank placeholders of missing art.</summary>
+		static T[] Blanks<T>(int count) where T : UnityEngine.Object
+		{
+			var items = new T[count];
+			for (int i = 0; i < count; ++i)
+			{
+				items[i] = UnityEngine.Resources.Load<T>("Blank/" + typeof(T).Name + i);
+			}
+			return items;
 		}
 
 		/// <summary>The language tabs, one for each language, that UILangSelectModule counts.</summary>

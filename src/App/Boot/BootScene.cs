@@ -37,6 +37,8 @@ namespace App
 
 			IEnumerator CoUpdate()
 			{
+				yield return SingletoneMonoBehaviour<SceneSystem>.instance.CoLoadCommonScenes();
+
 				if (SystemFlagData.GetFlag(SystemFlag.SystemFlag_GameInit))
 				{
 					SingletoneMonoBehaviour<SceneSystem>.instance.ChangeScene(SceneName.Garden);

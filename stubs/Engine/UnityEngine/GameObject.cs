@@ -220,6 +220,11 @@ namespace UnityEngine
 			{
 				return AddComponent(type);
 			}
+			// A registered root's content looked up by type answers with a blank child holding it.
+			if (_wired && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
+			{
+				return StandIn.Blank.Child(_transform, type.Name)._gameObject.AddComponent(type);
+			}
 			return null;
 		}
 

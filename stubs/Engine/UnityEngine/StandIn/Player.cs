@@ -21,6 +21,9 @@ namespace UnityEngine.StandIn
 
 		/// <summary>Paths of plain children under the root ("a/b/c"), for scene content the code counts rather than finds.</summary>
 		public string[] Children { get; set; } = new string[0];
+
+		/// <summary>Sets what else the scene holds on the built root (serialized values of its components), before Awake.</summary>
+		public Action<GameObject> Setup { get; set; }
 	}
 
 	public static class Player
@@ -51,6 +54,14 @@ namespace UnityEngine.StandIn
 				Runtime.Step();
 				frame++;
 			}
+		}
+
+		/// <summary>A finger on the screen at that point for one frame.</summary>
+		public static void Touch(Vector2 position)
+		{
+			Input._touches.Add(new Touch { fingerId = 0, position = position, phase = TouchPhase.Began });
+			Step();
+			Input._touches.Clear();
 		}
 
 		public static bool RunUntil(Func<bool> condition, int maxFrames)

@@ -145,6 +145,10 @@ namespace UnityEngine.StandIn
 				{
 					GameObject root = BuildRoot(spec.Name, spec.Components);
 					AddChildren(root, spec.Children);
+					if (spec.Setup != null)
+					{
+						spec.Setup(root);
+					}
 					roots.Add(root);
 				}
 			}
