@@ -10,6 +10,11 @@ namespace App.Garden
 	/// </summary>
 	internal class UIGarden_ContractMain : UILayer
 	{
+		/// <summary>
+		/// Cases offered at once, "Case0" to "Case2".
+		/// </summary>
+		private const int CaseNum = 3;
+
 		private class CaseRow
 		{
 			public ButtonProxy _button;
@@ -36,7 +41,7 @@ namespace App.Garden
 		protected override void OnInitialize(GameObject root)
 		{
 			var casesRoot = _rootTrans.FindRecursive("Cases");
-			_rows = new CaseRow[casesRoot.childCount];
+			_rows = new CaseRow[CaseNum];
 			for (int i = 0; i < _rows.Length; i++)
 			{
 				var trans = casesRoot.Find("Case" + i);

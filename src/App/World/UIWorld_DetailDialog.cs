@@ -23,7 +23,8 @@ namespace App.World
 		}
 
 		private Text _nameText;
-		private CourseButton[] _courseButtons;
+		private Transform _coursesRoot;
+		private List<CourseButton> _courseButtons = new List<CourseButton>();
 
 		public override bool CanChangeToDefault()
 		{
@@ -41,16 +42,7 @@ namespace App.World
 			var win = _rootTrans.FindRecursive("Win");
 			_nameText = win.Find("Name").GetComponent<Text>();
 
-			var coursesRoot = win.Find("Courses");
-			_courseButtons = new CourseButton[coursesRoot.childCount];
-			for (int i = 0; i < _courseButtons.Length; i++)
-			{
-				var trans = coursesRoot.Find("Course" + i);
-				var courseButton = new CourseButton();
-				courseButton._button = new ButtonProxy(trans, () => OnClickCourse(courseButton));
-				courseButton._newMark = trans.Find("NewMark").gameObject;
-				_courseButtons[i] = courseButton;
-			}
+			_coursesRoot = win.Find("Courses");
 
 			_rootTrans.FindRecursive("CloseButton").GetComponent<UIButton>().onClick.SetListener(OnClickClose);
 		}
@@ -70,8 +62,18 @@ namespace App.World
 			}
 			courses.Sort((a, b) => a.level - b.level);
 
+			// One button per course, "Course0" and on; buttons of a location with more courses stay hidden.
+			while (_courseButtons.Count < courses.Count)
+			{
+				var trans = _coursesRoot.Find("Course" + _courseButtons.Count);
+				var newButton = new CourseButton();
+				newButton._button = new ButtonProxy(trans, () => OnClickCourse(newButton));
+				newButton._newMark = trans.Find("NewMark").gameObject;
+				_courseButtons.Add(newButton);
+			}
+
 			var openData = GameData.current.advOpenData;
-			for (int i = 0; i < _courseButtons.Length; i++)
+			for (int i = 0; i < _courseButtons.Count; i++)
 			{
 				var courseButton = _courseButtons[i];
 				if (i >= courses.Count)
