@@ -5,7 +5,8 @@ using UnityEngine.UI;
 namespace App
 {
 	/// <summary>
-	/// Picker of the CommonUI scene for one of the dragons kept as PvP members. The player pages
+	/// Picker of the CommonUI scene for one of the dragons kept as PvP members (for PvP, the dragon
+	/// being raised comes first). The player pages
 	/// with DragonSelectPrevButton / DragonSelectNextButton and answers with DragonSelectDecideButton
 	/// or DragonSelectCancelButton; result stays None until then.
 	/// </summary>
@@ -64,6 +65,10 @@ namespace App
 		{
 			_result = Result.None;
 			_candidates.Clear();
+			if (mode == Mode.PvP && GameData.current.currentDragon != null)
+			{
+				_candidates.Add(new PvPMember.DragonInfo { data = GameData.current.currentDragon, battleResult = GameData.current.currentDragonPvPBattleResult });
+			}
 			var pvpMember = GameData.current.pvpMemberData;
 			foreach (MasterEnum.DragonRace race in System.Enum.GetValues(typeof(MasterEnum.DragonRace)))
 			{
