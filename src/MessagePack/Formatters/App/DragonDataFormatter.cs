@@ -177,7 +177,7 @@ namespace MessagePack.Formatters.App
             }
 
             var startOffset = offset;
-            offset += global::MessagePack.MessagePackBinary.WriteFixedArrayHeaderUnsafe(ref bytes, offset, 20);
+            offset += global::MessagePack.MessagePackBinary.WriteArrayHeader(ref bytes, offset, 20);
             offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.ID);
             offset += global::MessagePack.MessagePackBinary.WriteInt32(ref bytes, offset, value.rank);
             offset += formatterResolver.GetFormatterWithVerify<string>().Serialize(ref bytes, offset, value.name, formatterResolver);
