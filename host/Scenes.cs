@@ -4,6 +4,7 @@ using App.ADV;
 using App.Boot;
 using App.MISC;
 using App.Result;
+using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.StandIn;
 
@@ -13,7 +14,7 @@ namespace Host
 	/// What the `_System` prefab and each scene hold: the project classes on their roots. The rest
 	/// of their content is filled in by the engine stand-in as blank objects.
 	/// </summary>
-	public static class Scenes
+	public static partial class Scenes
 	{
 		public static void Register()
 		{
@@ -27,7 +28,7 @@ namespace Host
 			Player.RegisterScene("Blank", new RootSpec("Blank", typeof(BlankScene)));
 			Player.RegisterScene("Dummy");
 			Player.RegisterScene(SceneSystem.CommonUISceneName,
-				new RootSpec("HeaderUI", typeof(HeaderUICtrl)),
+				new RootSpec("HeaderUI", typeof(HeaderUICtrl)) { Setup = go => SetupCommonUI(go) },
 				new RootSpec("FooterUI", typeof(FooterUICtrl)),
 				new RootSpec("DialogWindow", typeof(DialogWindow)),
 				new RootSpec("PurchaseDialogWindow", typeof(PurchaseDialogWindow)),
@@ -42,32 +43,56 @@ namespace Host
 				new RootSpec("DropRodSelect", typeof(UIDropRodSelect)),
 				new RootSpec("BreederSkillDialog", typeof(App.Garden.BreederSkillDialog)));
 			Player.RegisterScene(SceneSystem.DebugSceneName, new RootSpec("DebugMenu", typeof(DebugMenu)));
-			Player.RegisterScene("Garden", new RootSpec("Garden", typeof(App.Garden.GardenCtrl)), new RootSpec("GardenDragon", typeof(App.Garden.GardenDragonCtrl)));
-			Player.RegisterScene("World", new RootSpec("World", typeof(App.World.WorldCtrl)));
-			Player.RegisterScene("ADV", new RootSpec("ADV", typeof(ADVCtrl)), new RootSpec("ADVDragon", typeof(ADVDragonCtrl)));
-			Player.RegisterScene("Areana", new RootSpec("Areana", typeof(App.Areana.AreanaCtrl)));
-			Player.RegisterScene("Battle", new RootSpec("Battle", typeof(App.Battle.BattleCtrl)), new RootSpec("PauseDialogWindow", typeof(App.Battle.PauseDialogWindow)));
-			Player.RegisterScene("BattlePrepare", new RootSpec("BattlePrepare", typeof(App.BattlePrepare.BattlePrepareCtrl)));
-			Player.RegisterScene("AutoBattlePrepare", new RootSpec("AutoBattlePrepare", typeof(App.BattlePrepare.BattlePrepareCtrl)));
-			Player.RegisterScene("Result", new RootSpec("Result", typeof(ResultCtrl)));
-			Player.RegisterScene("MISC", new RootSpec("MISC", typeof(MISCCtrl)));
+			Player.RegisterScene("Garden", new RootSpec("Garden", typeof(App.Garden.GardenCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupGarden(go) }, new RootSpec("GardenDragon", typeof(App.Garden.GardenDragonCtrl)));
+			Player.RegisterScene("World", new RootSpec("World", typeof(App.World.WorldCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupWorld(go) });
+			Player.RegisterScene("ADV", new RootSpec("ADV", typeof(ADVCtrl)) { Setup = go => SetupADV(go) }, new RootSpec("ADVDragon", typeof(ADVDragonCtrl)));
+			Player.RegisterScene("Areana", new RootSpec("Areana", typeof(App.Areana.AreanaCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupAreana(go) });
+			Player.RegisterScene("Battle", new RootSpec("Battle", typeof(App.Battle.BattleCtrl)) { Setup = go => SetupBattle(go) }, new RootSpec("PauseDialogWindow", typeof(App.Battle.PauseDialogWindow)));
+			Player.RegisterScene("BattlePrepare", new RootSpec("BattlePrepare", typeof(App.BattlePrepare.BattlePrepareCtrl)) { Setup = go => SetupBattlePrepare(go) });
+			Player.RegisterScene("AutoBattlePrepare", new RootSpec("AutoBattlePrepare", typeof(App.BattlePrepare.BattlePrepareCtrl)) { Setup = go => SetupAutoBattlePrepare(go) });
+			Player.RegisterScene("Result", new RootSpec("Result", typeof(ResultCtrl)) { Setup = go => SetupResult(go) });
+			Player.RegisterScene("MISC", new RootSpec("MISC", typeof(MISCCtrl)) { Setup = go => SetupMISC(go) });
 			Player.RegisterScene("Prologue", new RootSpec("Prologue", typeof(Prologue))
 			{
 				Setup = go => Set(go.GetComponent<Prologue>(), "_localizedLogoSprites", Blanks<UnityEngine.Sprite>(System.Enum.GetNames(typeof(Language)).Length)),
 			});
 			Player.RegisterScene("VersionUpGuide");
 			Player.RegisterScene("SwitchLanguage", new RootSpec("SwitchLanguage", typeof(SwitchLanguage)) { Children = LangTabs("UIRoot/Default/LangSelect") });
-			Player.RegisterScene("TreasureLot", new RootSpec("TreasureLot", typeof(App.TreasureLot.TreasureLot)));
+			Player.RegisterScene("TreasureLot", new RootSpec("TreasureLot", typeof(App.TreasureLot.TreasureLot)) { Setup = go => SetupTreasureLot(go) });
+		}
+
+		// What each area's scenes hold beyond their root classes (host/Scenes.AREA.cs).
+		static partial void SetupCommonUI(GameObject root);
+		static partial void SetupGarden(GameObject root);
+		static partial void SetupWorld(GameObject root);
+		static partial void SetupADV(GameObject root);
+		static partial void SetupAreana(GameObject root);
+		static partial void SetupBattle(GameObject root);
+		static partial void SetupBattlePrepare(GameObject root);
+		static partial void SetupAutoBattlePrepare(GameObject root);
+		static partial void SetupResult(GameObject root);
+		static partial void SetupMISC(GameObject root);
+		static partial void SetupTreasureLot(GameObject root);
+
+		/// <summary>The characters' stand points P1..P9 that SceneCtrl.InitializeCharaStandPoints counts.</summary>
+		static string[] StandPoints(string parent)
+		{
+			var paths = new string[9];
+			for (int i = 0; i < paths.Length; ++i)
+			{
+				paths[i] = parent + "/P" + (i + 1);
+			}
+			return paths;
 		}
 
 		/// <summary>A serialized field's value as the scene file holds it.</summary>
-		static void Set(object component, string field, object value)
+		internal static void Set(object component, string field, object value)
 		{
 			component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(component, value);
 		}
 
 		/// <summary>Blank placeholders of missing art.</summary>
-		static T[] Blanks<T>(int count) where T : UnityEngine.Object
+		internal static T[] Blanks<T>(int count) where T : UnityEngine.Object
 		{
 			var items = new T[count];
 			for (int i = 0; i < count; ++i)
