@@ -103,6 +103,11 @@ namespace Host
 			{
 				return false;
 			}
+			if (EventSystem.current == null)
+			{
+				Console.WriteLine("the screen takes no input now (the event system is off)");
+				return true;
+			}
 			var data = new PointerEventData(EventSystem.current);
 			foreach (var handler in go.GetComponents<IPointerClickHandler>())
 			{

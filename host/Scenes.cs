@@ -24,7 +24,7 @@ namespace Host
 				typeof(SpriteManager), typeof(StorySystem), typeof(EffectManager), typeof(PostEffectFade),
 				typeof(EventSystem));
 
-			Player.RegisterScene("Boot", new RootSpec("Boot", typeof(BootScene)) { Children = LangTabs("UIRoot/Default/LangSelect") });
+			Player.RegisterScene("Boot", new RootSpec("Boot", typeof(BootScene)) { Children = LangTabs("UIRoot/Default/LangSelect"), Setup = go => GroupLangTabs(go, "UIRoot/Default/LangSelect") });
 			Player.RegisterScene("Blank", new RootSpec("Blank", typeof(BlankScene)));
 			Player.RegisterScene("Dummy");
 			Player.RegisterScene(SceneSystem.CommonUISceneName,
@@ -57,7 +57,7 @@ namespace Host
 				Setup = go => Set(go.GetComponent<Prologue>(), "_localizedLogoSprites", Blanks<UnityEngine.Sprite>(System.Enum.GetNames(typeof(Language)).Length)),
 			});
 			Player.RegisterScene("VersionUpGuide");
-			Player.RegisterScene("SwitchLanguage", new RootSpec("SwitchLanguage", typeof(SwitchLanguage)) { Children = LangTabs("UIRoot/Default/LangSelect") });
+			Player.RegisterScene("SwitchLanguage", new RootSpec("SwitchLanguage", typeof(SwitchLanguage)) { Children = LangTabs("UIRoot/Default/LangSelect"), Setup = go => GroupLangTabs(go, "UIRoot/Default/LangSelect") });
 			Player.RegisterScene("TreasureLot", new RootSpec("TreasureLot", typeof(App.TreasureLot.TreasureLot)) { Setup = go => SetupTreasureLot(go) });
 		}
 
@@ -100,6 +100,17 @@ namespace Host
 				items[i] = UnityEngine.Resources.Load<T>("Blank/" + typeof(T).Name + i);
 			}
 			return items;
+		}
+
+		/// <summary>The language tabs are one toggle group.</summary>
+		static void GroupLangTabs(GameObject root, string module)
+		{
+			var tabs = root.transform.Find(module + "/Panel/Tabs");
+			var group = tabs.gameObject.AddComponent<UnityEngine.UI.ToggleGroup>();
+			for (int i = 0; i < tabs.childCount; ++i)
+			{
+				tabs.GetChild(i).GetComponent<UnityEngine.UI.Toggle>().group = group;
+			}
 		}
 
 		/// <summary>The language tabs, one for each language, that UILangSelectModule counts.</summary>

@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.AudioSource and UnityEngine.AudioClip (engine): playback state only, no sound; a clip lasts its length in frame time.
+// Stand-in for UnityEngine.AudioSource and UnityEngine.AudioClip (engine): playback state only; the speaker is a line "(sound) CLIP" on the console
+// for each unmuted play; a clip lasts its length in frame time.
 namespace UnityEngine
 {
 	public sealed class AudioClip : Object
@@ -43,6 +44,10 @@ namespace UnityEngine
 
 		public void Play()
 		{
+			if (!mute && clip != null)
+			{
+				System.Console.WriteLine("(sound) " + clip.name);
+			}
 			_playing = true;
 			_paused = false;
 			_startTime = Time.unscaledTime;
