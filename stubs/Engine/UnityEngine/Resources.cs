@@ -46,6 +46,8 @@ namespace UnityEngine
 			return asset;
 		}
 
+		static readonly System.Text.Json.JsonSerializerOptions _dataOptions = new System.Text.Json.JsonSerializerOptions { IncludeFields = true };
+
 		// An asset's serialized fields may ship as data: Resources/<path>.json beside the program, one member a field.
 		static void ReadAssetData(Object asset, string path)
 		{
@@ -61,7 +63,7 @@ namespace UnityEngine
 					var field = Blank.SerializedFields(asset.GetType()).FirstOrDefault(f => f.Name == member.Name);
 					if (field != null)
 					{
-						field.SetValue(asset, System.Text.Json.JsonSerializer.Deserialize(member.Value.GetRawText(), field.FieldType));
+						field.SetValue(asset, System.Text.Json.JsonSerializer.Deserialize(member.Value.GetRawText(), field.FieldType, _dataOptions));
 					}
 				}
 			}
