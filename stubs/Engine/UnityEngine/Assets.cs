@@ -74,7 +74,6 @@ namespace UnityEngine
 	{
 		public Texture2D texture { get; set; } = new Texture2D(4, 4);
 		public Rect rect { get; set; } = new Rect(0f, 0f, 4f, 4f);
-		public Vector2 pivot { get; set; } = new Vector2(2f, 2f);
 		public float pixelsPerUnit { get; set; } = 100f;
 	}
 
@@ -129,9 +128,6 @@ namespace UnityEngine
 
 	public enum TextureFormat
 	{
-		Alpha8 = 1,
-		RGB24 = 3,
-		RGBA32 = 4,
-		ARGB32 = 5
+		RGB24 = 3
 	}
 }

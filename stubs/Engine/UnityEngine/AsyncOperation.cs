@@ -13,25 +13,6 @@ namespace UnityEngine
 
 		public bool allowSceneActivation { get; set; } = true;
 
-		public event Action<AsyncOperation> completed
-		{
-			add
-			{
-				if (isDone)
-				{
-					value(this);
-				}
-				else
-				{
-					_completed += value;
-				}
-			}
-			remove
-			{
-				_completed -= value;
-			}
-		}
-
 		internal void Complete()
 		{
 			progress = 1f;

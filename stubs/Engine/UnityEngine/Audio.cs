@@ -17,13 +17,6 @@ namespace UnityEngine
 		public float pitch { get; set; } = 1f;
 		public bool loop { get; set; }
 		public bool mute { get; set; }
-		public bool playOnAwake { get; set; } = true;
-
-		public float time
-		{
-			get { return _playing ? Time.unscaledTime - _startTime : 0f; }
-			set { _startTime = Time.unscaledTime - value; }
-		}
 
 		public bool isPlaying
 		{

@@ -44,12 +44,6 @@ namespace UnityEngine
 		static readonly List<string> _layers = new List<string> { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
 		int _mask;
 
-		public int value
-		{
-			get { return _mask; }
-			set { _mask = value; }
-		}
-
 		public static implicit operator int(LayerMask mask)
 		{
 			return mask._mask;
@@ -88,14 +82,12 @@ namespace UnityEngine
 	{
 		public float alpha { get; set; } = 1f;
 		public bool interactable { get; set; } = true;
-		public bool blocksRaycasts { get; set; } = true;
 		public bool ignoreParentGroups { get; set; }
 	}
 
 	public sealed class CanvasRenderer : Component
 	{
 		float _alpha = 1f;
-		Color _color = Color.white;
 
 		public void SetAlpha(float alpha)
 		{

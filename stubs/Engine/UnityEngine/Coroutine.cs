@@ -13,8 +13,6 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour _owner;
 		internal readonly Stack<IEnumerator> _stack = new Stack<IEnumerator>();
-		internal IEnumerator _root;
-		internal string _methodName;
 		internal object _wait;
 		internal float _resumeTime;
 		internal int _waitFrame;

@@ -19,10 +19,6 @@ namespace UnityEngine
 		internal bool _asset;
 		string _tag = "Untagged";
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string name) : this(name, null)
 		{
 		}
@@ -64,15 +60,6 @@ namespace UnityEngine
 		public bool CompareTag(string tag)
 		{
 			return _tag == tag;
-		}
-
-		public Scene scene
-		{
-			get
-			{
-				GameObject root = _transform.root.gameObject;
-				return new Scene(root._scene);
-			}
 		}
 
 		public bool activeSelf
@@ -124,12 +111,9 @@ namespace UnityEngine
 			}
 			foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
 			{
-				foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
+				if (!req.m_Type0.IsAbstract && GetComponent(req.m_Type0) == null)
 				{
-					if (t != null && !t.IsAbstract && GetComponent(t) == null)
-					{
-						AddComponent(t);
-					}
+					AddComponent(req.m_Type0);
 				}
 			}
 			Component c;
@@ -203,11 +187,6 @@ namespace UnityEngine
 		{
 			object c = GetComponentInChildren(typeof(T), includeInactive);
 			return c == null ? default(T) : (T)c;
-		}
-
-		public Component GetComponentInChildren(Type type)
-		{
-			return GetComponentInChildren(type, false);
 		}
 
 		public Component GetComponentInChildren(Type type, bool includeInactive)
@@ -285,26 +264,6 @@ namespace UnityEngine
 				}
 			}
 			return null;
-		}
-
-		public T[] GetComponentsInParent<T>(bool includeInactive = false)
-		{
-			List<T> list = new List<T>();
-			for (Transform t = _transform; t != null; t = t.parent)
-			{
-				if (!includeInactive && !t._gameObject.activeInHierarchy && !t._gameObject._asset)
-				{
-					continue;
-				}
-				foreach (Component c in t._gameObject._components)
-				{
-					if (c is T && !c._destroyed)
-					{
-						list.Add((T)(object)c);
-					}
-				}
-			}
-			return list.ToArray();
 		}
 
 		public void SendMessage(string methodName, object value)

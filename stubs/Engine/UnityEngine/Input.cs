@@ -46,18 +46,13 @@ namespace UnityEngine
 	public enum TouchPhase
 	{
 		Began,
-		Moved,
-		Stationary,
 		Ended,
 		Canceled
 	}
 
 	public enum KeyCode
 	{
-		None = 0,
-		Escape = 27,
-		Space = 32,
-		Return = 13
+		Escape = 27
 	}
 
 	public static class Screen
@@ -81,9 +76,6 @@ namespace UnityEngine
 
 	public enum OperatingSystemFamily
 	{
-		Other,
-		MacOSX,
-		Windows,
 		Linux
 	}
 }

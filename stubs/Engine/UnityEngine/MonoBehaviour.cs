@@ -16,23 +16,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
-			return Coroutines.Start(this, routine, null);
-		}
-
-		public Coroutine StartCoroutine(string methodName)
-		{
-			return StartCoroutine(methodName, null);
-		}
-
-		public Coroutine StartCoroutine(string methodName, object value)
-		{
-			IEnumerator routine = Messages.CallForEnumerator(this, methodName, value);
-			return routine != null ? Coroutines.Start(this, routine, methodName) : null;
-		}
-
-		public void StopCoroutine(IEnumerator routine)
-		{
-			Coroutines.Stop(this, routine);
+			return Coroutines.Start(this, routine);
 		}
 
 		public void StopCoroutine(Coroutine routine)
@@ -40,34 +24,9 @@ namespace UnityEngine
 			Coroutines.Stop(this, routine);
 		}
 
-		public void StopCoroutine(string methodName)
-		{
-			Coroutines.Stop(this, methodName);
-		}
-
 		public void StopAllCoroutines()
 		{
 			Coroutines.StopAll(this);
-		}
-
-		public void Invoke(string methodName, float time)
-		{
-			Invokes.Add(this, methodName, time, -1f);
-		}
-
-		public void InvokeRepeating(string methodName, float time, float repeatRate)
-		{
-			Invokes.Add(this, methodName, time, repeatRate);
-		}
-
-		public void CancelInvoke(string methodName)
-		{
-			Invokes.Cancel(this, methodName);
-		}
-
-		public bool IsInvoking(string methodName)
-		{
-			return Invokes.IsInvoking(this, methodName);
 		}
 	}
 }

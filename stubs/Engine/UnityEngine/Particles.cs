@@ -6,8 +6,6 @@ namespace UnityEngine
 		bool _playing;
 		float _startTime;
 		internal bool _unscaled;
-		internal bool _loop;
-		internal float _duration = 1f;
 
 		public MainModule main
 		{
@@ -29,7 +27,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				if (_playing && !_loop && Now - _startTime >= _duration)
+				if (_playing && Now - _startTime >= 1f)
 				{
 					_playing = false;
 				}
@@ -77,24 +75,11 @@ namespace UnityEngine
 				get { return _system._unscaled; }
 				set { _system._unscaled = value; }
 			}
-
-			public bool loop
-			{
-				get { return _system._loop; }
-				set { _system._loop = value; }
-			}
-
-			public float duration
-			{
-				get { return _system._duration; }
-				set { _system._duration = value; }
-			}
 		}
 	}
 
 	public enum ParticleSystemStopBehavior
 	{
-		StopEmittingAndClear,
 		StopEmitting
 	}
 

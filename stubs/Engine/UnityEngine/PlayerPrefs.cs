@@ -72,12 +72,6 @@ namespace UnityEngine
 			Save();
 		}
 
-		public static void DeleteAll()
-		{
-			Values.Clear();
-			Save();
-		}
-
 		public static int GetInt(string key, int defaultValue = 0)
 		{
 			string s;

@@ -15,16 +15,6 @@ namespace UnityEngine
 		{
 			return defaultValue;
 		}
-
-		public static int GetInt(string key, int defaultValue = 0)
-		{
-			return defaultValue;
-		}
-
-		public static bool GetBool(string key, bool defaultValue = false)
-		{
-			return defaultValue;
-		}
 	}
 
 	public static class Graphics

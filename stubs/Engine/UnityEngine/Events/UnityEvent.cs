@@ -66,11 +66,6 @@ namespace UnityEngine.Events
 			AddDelegate(call);
 		}
 
-		public void RemoveListener(UnityAction<T0> call)
-		{
-			RemoveDelegate(call);
-		}
-
 		public void Invoke(T0 arg0)
 		{
 			foreach (Delegate d in _listeners.ToArray())
@@ -80,47 +75,4 @@ namespace UnityEngine.Events
 		}
 	}
 
-	[Serializable]
-	public class UnityEvent<T0, T1> : UnityEventBase
-	{
-		public void AddListener(UnityAction<T0, T1> call)
-		{
-			AddDelegate(call);
-		}
-
-		public void RemoveListener(UnityAction<T0, T1> call)
-		{
-			RemoveDelegate(call);
-		}
-
-		public void Invoke(T0 arg0, T1 arg1)
-		{
-			foreach (Delegate d in _listeners.ToArray())
-			{
-				((UnityAction<T0, T1>)d)(arg0, arg1);
-			}
-		}
-	}
-
-	[Serializable]
-	public class UnityEvent<T0, T1, T2> : UnityEventBase
-	{
-		public void AddListener(UnityAction<T0, T1, T2> call)
-		{
-			AddDelegate(call);
-		}
-
-		public void RemoveListener(UnityAction<T0, T1, T2> call)
-		{
-			RemoveDelegate(call);
-		}
-
-		public void Invoke(T0 arg0, T1 arg1, T2 arg2)
-		{
-			foreach (Delegate d in _listeners.ToArray())
-			{
-				((UnityAction<T0, T1, T2>)d)(arg0, arg1, arg2);
-			}
-		}
-	}
 }

@@ -25,11 +25,6 @@ namespace UnityEngine.SceneManagement
 			get { return _data != null ? _data.name : null; }
 		}
 
-		public bool IsValid()
-		{
-			return _data != null;
-		}
-
 		public GameObject[] GetRootGameObjects()
 		{
 			List<GameObject> list = new List<GameObject>();
@@ -41,26 +36,6 @@ namespace UnityEngine.SceneManagement
 				}
 			}
 			return list.ToArray();
-		}
-
-		public static bool operator ==(Scene a, Scene b)
-		{
-			return a._data == b._data;
-		}
-
-		public static bool operator !=(Scene a, Scene b)
-		{
-			return a._data != b._data;
-		}
-
-		public override bool Equals(object other)
-		{
-			return other is Scene s && s._data == _data;
-		}
-
-		public override int GetHashCode()
-		{
-			return _data != null ? _data.handle : 0;
 		}
 	}
 
@@ -75,29 +50,9 @@ namespace UnityEngine.SceneManagement
 			get { return Runtime.Scenes.Count; }
 		}
 
-		public static Scene GetActiveScene()
-		{
-			return new Scene(Runtime.ActiveScene);
-		}
-
-		public static bool SetActiveScene(Scene scene)
-		{
-			if (scene._data == null || !scene._data.loaded)
-			{
-				return false;
-			}
-			SceneLoader.SetActive(scene._data);
-			return true;
-		}
-
 		public static Scene GetSceneAt(int index)
 		{
 			return new Scene(Runtime.Scenes[index]);
-		}
-
-		public static void LoadScene(string sceneName, LoadSceneMode mode)
-		{
-			SceneLoader.Queue(sceneName, mode, null);
 		}
 
 		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)

@@ -9,7 +9,7 @@ namespace UnityEngine.StandIn
 	{
 		static readonly List<Coroutine> _all = new List<Coroutine>();
 
-		internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine, string methodName)
+		internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine)
 		{
 			if (routine == null)
 			{
@@ -20,7 +20,7 @@ namespace UnityEngine.StandIn
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
 				return null;
 			}
-			Coroutine c = new Coroutine { _owner = owner, _root = routine, _methodName = methodName };
+			Coroutine c = new Coroutine { _owner = owner };
 			c._stack.Push(routine);
 			_all.Add(c);
 			Advance(c);
@@ -126,33 +126,11 @@ namespace UnityEngine.StandIn
 			_all.Remove(c);
 		}
 
-		internal static void Stop(MonoBehaviour owner, IEnumerator routine)
-		{
-			foreach (Coroutine c in _all.ToArray())
-			{
-				if (c._owner == owner && c._root == routine)
-				{
-					Finish(c);
-				}
-			}
-		}
-
 		internal static void Stop(MonoBehaviour owner, Coroutine routine)
 		{
 			if (routine != null)
 			{
 				Finish(routine);
-			}
-		}
-
-		internal static void Stop(MonoBehaviour owner, string methodName)
-		{
-			foreach (Coroutine c in _all.ToArray())
-			{
-				if (c._owner == owner && c._methodName == methodName)
-				{
-					Finish(c);
-				}
 			}
 		}
 
@@ -170,67 +148,6 @@ namespace UnityEngine.StandIn
 		internal static void Clear()
 		{
 			_all.Clear();
-		}
-	}
-
-	internal static class Invokes
-	{
-		sealed class Timer
-		{
-			internal MonoBehaviour owner;
-			internal string method;
-			internal float time;
-			internal float repeat;
-		}
-
-		static readonly List<Timer> _timers = new List<Timer>();
-
-		internal static void Add(MonoBehaviour owner, string method, float time, float repeat)
-		{
-			_timers.Add(new Timer { owner = owner, method = method, time = Time.time + time, repeat = repeat });
-		}
-
-		internal static void Cancel(MonoBehaviour owner, string method)
-		{
-			_timers.RemoveAll(t => (object)t.owner == owner && (method == null || t.method == method));
-		}
-
-		internal static bool IsInvoking(MonoBehaviour owner, string method)
-		{
-			return _timers.Exists(t => (object)t.owner == owner && (method == null || t.method == method));
-		}
-
-		internal static void Run()
-		{
-			foreach (Timer t in _timers.ToArray())
-			{
-				if (t.time > Time.time || !_timers.Contains(t))
-				{
-					continue;
-				}
-				if (t.owner == null)
-				{
-					_timers.Remove(t);
-					continue;
-				}
-				if (t.repeat > 0f)
-				{
-					t.time += t.repeat;
-				}
-				else
-				{
-					_timers.Remove(t);
-				}
-				if (t.owner.isActiveAndEnabled)
-				{
-					Messages.CallNamed(t.owner, t.method, null);
-				}
-			}
-		}
-
-		internal static void Clear()
-		{
-			_timers.Clear();
 		}
 	}
 }

@@ -5,10 +5,8 @@ namespace UnityEngine.StandIn
 {
 	internal sealed class SceneData
 	{
-		static int _nextHandle;
 		internal readonly string name;
 		internal readonly int buildIndex;
-		internal readonly int handle = ++_nextHandle;
 		internal readonly List<Transform> roots = new List<Transform>();
 		internal bool loaded;
 		internal bool placeholder;

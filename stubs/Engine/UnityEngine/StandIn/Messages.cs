@@ -84,21 +84,5 @@ namespace UnityEngine.StandIn
 			}
 			return false;
 		}
-
-		internal static IEnumerator CallForEnumerator(MonoBehaviour target, string name, object value)
-		{
-			MethodInfo m = Find(target.GetType(), name, true);
-			if (m != null)
-			{
-				return Invoke(m, target, new[] { value }) as IEnumerator;
-			}
-			m = Find(target.GetType(), name, false);
-			if (m != null)
-			{
-				return Invoke(m, target, null) as IEnumerator;
-			}
-			Debug.LogError("Coroutine '" + name + "' couldn't be started!");
-			return null;
-		}
 	}
 }

@@ -210,7 +210,6 @@ namespace UnityEngine.StandIn
 			if (c is MonoBehaviour mb)
 			{
 				Coroutines.StopAll(mb);
-				Invokes.Cancel(mb, null);
 				if (mb._awoken)
 				{
 					Messages.Call(mb, "OnDestroy");
@@ -338,7 +337,7 @@ namespace UnityEngine.StandIn
 						object r = Messages.Call(mb, "Start");
 						if (r is System.Collections.IEnumerator e && !mb._destroyed)
 						{
-							Coroutines.Start(mb, e, null);
+							Coroutines.Start(mb, e);
 						}
 					}
 				}
@@ -387,7 +386,6 @@ namespace UnityEngine.StandIn
 			Time.Advance();
 			RunStarts();
 			CallAll("Update");
-			Invokes.Run();
 			Coroutines.Run(false);
 			CallAll("LateUpdate");
 			Coroutines.Run(true);
@@ -413,7 +411,6 @@ namespace UnityEngine.StandIn
 			_pendingDestroy.Clear();
 			_delayedDestroy.Clear();
 			Coroutines.Clear();
-			Invokes.Clear();
 			SceneLoader.Reset();
 			Resources.Reset();
 			Time.Reset();

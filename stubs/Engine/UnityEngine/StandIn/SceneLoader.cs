@@ -31,10 +31,6 @@ namespace UnityEngine.StandIn
 			}
 		}
 
-		internal static string NameOf(int buildIndex)
-		{
-			return buildIndex >= 0 && buildIndex < Registered.Count ? Registered[buildIndex].Key : "#" + buildIndex;
-		}
 
 		internal static GameObject BuildRoot(string name, Type[] components)
 		{
