@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Animation, AnimationCurve, Keyframe and Animator (engine): clips end at once, curves are evaluated.
+// Stand-in for UnityEngine.Animation, AnimationCurve and Keyframe (engine): clips end at once, curves are evaluated.
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's art assets (engine): Sprite, Texture, Texture2D, Material, Shader, Font, TextAsset, AudioClip, Mesh - blank placeholders holding the state set on them.
+// Stand-in for UnityEngine's art assets (engine): Sprite, Texture, Texture2D, Material, Shader, TextAsset - blank placeholders.
 namespace UnityEngine
 {
 	public class Texture : Object

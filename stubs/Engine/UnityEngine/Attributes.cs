@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's script attributes (engine): SerializeField, Range, Header, Tooltip, RequireComponent, RuntimeInitializeOnLoadMethod and the like.
+// Stand-in for UnityEngine's script attributes (engine): SerializeField, Range, Header, RequireComponent, ExecuteInEditMode, CreateAssetMenu, RuntimeInitializeOnLoadMethod.
 using System;
 
 namespace UnityEngine

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Camera, LayerMask, Canvas, CanvasGroup, CanvasRenderer (engine): state holders; Camera.main is made on first use when the scenes have none.
+// Stand-in for UnityEngine.Camera, LayerMask, Canvas, CanvasGroup and CanvasRenderer (engine): state holders; Camera.main is made on first use when the scenes have none.
 using System.Collections.Generic;
 
 namespace UnityEngine

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's yield instructions (engine): Coroutine, YieldInstruction, CustomYieldInstruction, WaitForSeconds, WaitForSecondsRealtime, WaitForEndOfFrame, WaitForFixedUpdate, WaitUntil, WaitWhile.
+// Stand-in for UnityEngine's yield instructions (engine): Coroutine, YieldInstruction, CustomYieldInstruction, WaitForSeconds, WaitForSecondsRealtime, WaitForEndOfFrame, WaitUntil, WaitWhile.
 using System;
 using System.Collections;
 using System.Collections.Generic;

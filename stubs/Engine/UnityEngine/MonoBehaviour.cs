@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.MonoBehaviour (engine): messages are called by the stand-in's runtime; coroutines and Invoke.
+// Stand-in for UnityEngine.MonoBehaviour (engine): messages are called by the stand-in's runtime; coroutines.
 using System;
 using System.Collections;
 using UnityEngine.StandIn;

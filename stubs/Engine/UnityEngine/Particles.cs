@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.ParticleSystem and ParticleSystemRenderer (engine): play state that ends after the main module's duration unless it loops.
+// Stand-in for UnityEngine.ParticleSystem and ParticleSystemRenderer (engine): play state that ends a second after it starts.
 namespace UnityEngine
 {
 	public sealed class ParticleSystem : Component

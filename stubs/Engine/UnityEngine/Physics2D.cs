@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's 2D physics components (engine): Rigidbody2D, Collider2D, PolygonCollider2D - state holders, no simulation.
+// Stand-in for UnityEngine's 2D physics components (engine): Rigidbody2D, PolygonCollider2D - state holders, no simulation.
 namespace UnityEngine
 {
 	public sealed class Rigidbody2D : Component
@@ -17,11 +17,7 @@ namespace UnityEngine
 		Impulse
 	}
 
-	public class Collider2D : Behaviour
-	{
-	}
-
-	public sealed class PolygonCollider2D : Collider2D
+	public sealed class PolygonCollider2D : Behaviour
 	{
 		Vector2[][] _paths = { new Vector2[0] };
 

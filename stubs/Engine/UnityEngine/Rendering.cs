@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's rendering components (engine): Renderer, SpriteRenderer, MeshRenderer, MeshFilter, Mesh, RenderTexture, SortingLayer - plain state holders, nothing is drawn.
+// Stand-in for UnityEngine's rendering components (engine): Renderer, SpriteRenderer, MeshRenderer, MeshFilter, Mesh, RenderTexture, SortingLayer, ColorUtility - plain state holders, nothing is drawn.
 using System.Collections.Generic;
 
 namespace UnityEngine

@@ -1,4 +1,4 @@
-// The engine stand-in's runtime: coroutines (yield null, WaitForSeconds, end of frame, nested routines, Coroutine, AsyncOperation) and Invoke timers.
+// The engine stand-in's runtime: coroutines (yield null, WaitForSeconds, end of frame, nested routines, Coroutine, AsyncOperation).
 using System;
 using System.Collections;
 using System.Collections.Generic;

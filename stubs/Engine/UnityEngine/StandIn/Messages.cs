@@ -1,4 +1,4 @@
-// The engine stand-in's runtime: finds and calls a script's messages (Awake, Start, Update...) and named methods by reflection.
+// The engine stand-in's runtime: finds and calls a script's messages (Awake, Start, Update...) and methods named in SendMessage by reflection.
 using System;
 using System.Collections;
 using System.Collections.Generic;
