@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Input, Touch, TouchPhase, Screen and SystemInfo (engine): no device; the host taps through the UI stand-ins.
+// Stand-in for UnityEngine.Input, Touch, TouchPhase, Screen and SystemInfo (engine): no device; a screen tap from the host is a touch that begins in one frame and ends in the next.
 using System;
 using System.Collections.Generic;
 
@@ -6,18 +6,36 @@ namespace UnityEngine
 {
 	public static class Input
 	{
-		internal static readonly List<Touch> _touches = new List<Touch>();
+		static readonly Queue<Touch[]> _coming = new Queue<Touch[]>();
+		static Touch[] _touches = new Touch[0];
+
+		internal static void Tap(Vector2 position)
+		{
+			_coming.Enqueue(new[] { new Touch { position = position, phase = TouchPhase.Began } });
+			_coming.Enqueue(new[] { new Touch { position = position, phase = TouchPhase.Ended } });
+		}
+
+		internal static void NextFrame()
+		{
+			_touches = _coming.Count > 0 ? _coming.Dequeue() : new Touch[0];
+		}
+
+		internal static void Reset()
+		{
+			_coming.Clear();
+			_touches = new Touch[0];
+		}
 
 		public static bool multiTouchEnabled { get; set; } = true;
 
 		public static int touchCount
 		{
-			get { return _touches.Count; }
+			get { return _touches.Length; }
 		}
 
 		public static Touch[] touches
 		{
-			get { return _touches.ToArray(); }
+			get { return (Touch[])_touches.Clone(); }
 		}
 
 		public static Touch GetTouch(int index)

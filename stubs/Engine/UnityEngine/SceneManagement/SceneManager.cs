@@ -50,6 +50,11 @@ namespace UnityEngine.SceneManagement
 			get { return Runtime.Scenes.Count; }
 		}
 
+		public static Scene GetActiveScene()
+		{
+			return new Scene(Runtime.ActiveScene);
+		}
+
 		public static Scene GetSceneAt(int index)
 		{
 			return new Scene(Runtime.Scenes[index]);

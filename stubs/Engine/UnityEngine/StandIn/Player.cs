@@ -56,12 +56,10 @@ namespace UnityEngine.StandIn
 			}
 		}
 
-		/// <summary>A finger on the screen at that point for one frame.</summary>
+		/// <summary>A finger taps the screen at that point: the touch begins in the next frame and ends in the one after.</summary>
 		public static void Touch(Vector2 position)
 		{
-			Input._touches.Add(new Touch { fingerId = 0, position = position, phase = TouchPhase.Began });
-			Step();
-			Input._touches.Clear();
+			Input.Tap(position);
 		}
 
 		public static bool RunUntil(Func<bool> condition, int maxFrames)

@@ -384,6 +384,7 @@ namespace UnityEngine.StandIn
 		internal static void Step()
 		{
 			Time.Advance();
+			Input.NextFrame();
 			RunStarts();
 			CallAll("Update");
 			Coroutines.Run(false);
@@ -414,6 +415,7 @@ namespace UnityEngine.StandIn
 			SceneLoader.Reset();
 			Resources.Reset();
 			Time.Reset();
+			Input.Reset();
 			Random.InitState(0);
 			PlayerPrefs.Reload();
 			Application.ResetEvents();
