@@ -202,7 +202,7 @@ namespace UnityEngine
 			// A registered root's content looked up by type answers with a blank child holding it.
 			if (_wired && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
 			{
-				return StandIn.Blank.Child(_transform, type.Name)._gameObject.AddComponent(type);
+				return _transform.Find(type.Name)._gameObject.GetComponent(type);
 			}
 			return null;
 		}
