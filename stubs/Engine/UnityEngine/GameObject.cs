@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
 
 namespace UnityEngine
@@ -16,7 +15,6 @@ namespace UnityEngine
 		internal bool _wasActive;
 		internal bool _blank;
 		internal bool _wired;
-		internal bool _asset;
 		string _tag = "Untagged";
 
 		public GameObject(string name) : this(name, null)

@@ -86,7 +86,6 @@ namespace UnityEngine
 				go = SceneLoader.BuildRoot(LastPart(path), typeof(Component).IsAssignableFrom(type) ? new[] { type } : Type.EmptyTypes);
 				go._blank = true;
 			}
-			go._asset = true;
 			_loaded[key] = go;
 			return go;
 		}
