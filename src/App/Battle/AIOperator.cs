@@ -136,51 +136,45 @@ namespace App.Battle
 		}
 
 		/// <summary>
-		/// 条件なしは成立
+		/// 条件なしは成立。next でつながった条件はどれか一つを満たせば成立。
 		/// </summary>
 		private bool CheckConds(MasterData.AICond cond)
 		{
-			return cond == null || CheckCond(cond);
+			if (cond == null)
+			{
+				return true;
+			}
+			for (var c = cond; c != null; c = c.next)
+			{
+				if (CheckCond(c))
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		private bool CheckCond(MasterData.AICond cond)
 		{
-			DragonCtrl subject = (cond.subject == MasterEnum.AICondSubject.Enemy) ? _owner.enemy : _owner;
-			bool result;
-			switch (cond.key)
+			switch (cond.type)
 			{
-			case MasterEnum.AICondKey.HP:
-				result = Compare(subject.status.HPRate * 100f, cond.intParam, cond.condOp);
-				break;
-			case MasterEnum.AICondKey.HPAbs:
-				result = Compare(subject.status.HP, cond.intParam, cond.condOp);
-				break;
-			case MasterEnum.AICondKey.SE:
-				result = subject.status.IsEnabledEffect(MasterData.StatusEffect.Select(cond.SEParam).kind);
-				break;
-			case MasterEnum.AICondKey.SEK:
-				result = subject.status.IsEnabledEffect(cond.SEKParam);
-				break;
-			case MasterEnum.AICondKey.SPReady:
-				result = Compare(subject.specialCtrl.GetCastableCount(), cond.intParam, cond.condOp);
-				break;
+			case MasterEnum.AICondType.HP_RATIO:
+				return Compare(_owner.status.HPRate * 100f, cond.op, cond.value);
 			default:
-				result = true;
-				break;
+				return true;
 			}
-			return cond.reverse ? !result : result;
 		}
 
-		private static bool Compare(float value, int param, MasterEnum.AICondOp op)
+		private static bool Compare(float lhs, string op, float rhs)
 		{
 			switch (op)
 			{
-			case MasterEnum.AICondOp.LT:	return value < param;
-			case MasterEnum.AICondOp.LTEQ:	return value <= param;
-			case MasterEnum.AICondOp.EQ:	return value == param;
-			case MasterEnum.AICondOp.GTEQ:	return value >= param;
-			case MasterEnum.AICondOp.GT:	return value > param;
-			default:						return true;
+			case "<":	return lhs < rhs;
+			case "<=":	return lhs <= rhs;
+			case "==":	return lhs == rhs;
+			case ">=":	return lhs >= rhs;
+			case ">":	return lhs > rhs;
+			default:	return true;
 			}
 		}
 	}
