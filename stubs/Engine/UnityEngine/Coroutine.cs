@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's yield instructions (engine): Coroutine, YieldInstruction, CustomYieldInstruction, WaitForSeconds, WaitForSecondsRealtime, WaitForEndOfFrame, WaitForFixedUpdate, WaitUntil, WaitWhile.
+// Stand-in for UnityEngine's yield instructions (engine): Coroutine, YieldInstruction, CustomYieldInstruction, WaitForSeconds, WaitForSecondsRealtime, WaitForEndOfFrame, WaitUntil, WaitWhile.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,8 +13,6 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour _owner;
 		internal readonly Stack<IEnumerator> _stack = new Stack<IEnumerator>();
-		internal IEnumerator _root;
-		internal string _methodName;
 		internal object _wait;
 		internal float _resumeTime;
 		internal int _waitFrame;

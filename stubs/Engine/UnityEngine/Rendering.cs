@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's rendering components (engine): Renderer, SpriteRenderer, MeshRenderer, MeshFilter, Mesh, RenderTexture, SortingLayer - plain state holders, nothing is drawn.
+// Stand-in for UnityEngine's rendering components (engine): Renderer, SpriteRenderer, MeshRenderer, MeshFilter, Mesh, RenderTexture, SortingLayer, ColorUtility - plain state holders, nothing is drawn.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -51,11 +51,6 @@ namespace UnityEngine
 
 	public class RenderTexture : Texture
 	{
-		public RenderTexture(int width, int height, int depth)
-		{
-			this.width = width;
-			this.height = height;
-		}
 	}
 
 	public static class SortingLayer

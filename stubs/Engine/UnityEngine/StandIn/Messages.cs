@@ -1,4 +1,4 @@
-// The engine stand-in's runtime: finds and calls a script's messages (Awake, Start, Update...) and named methods by reflection.
+// The engine stand-in's runtime: finds and calls a script's messages (Awake, Start, Update...) and methods named in SendMessage by reflection.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -83,22 +83,6 @@ namespace UnityEngine.StandIn
 				return true;
 			}
 			return false;
-		}
-
-		internal static IEnumerator CallForEnumerator(MonoBehaviour target, string name, object value)
-		{
-			MethodInfo m = Find(target.GetType(), name, true);
-			if (m != null)
-			{
-				return Invoke(m, target, new[] { value }) as IEnumerator;
-			}
-			m = Find(target.GetType(), name, false);
-			if (m != null)
-			{
-				return Invoke(m, target, null) as IEnumerator;
-			}
-			Debug.LogError("Coroutine '" + name + "' couldn't be started!");
-			return null;
 		}
 	}
 }
