@@ -686,7 +686,7 @@ namespace App
         {
             var rest = amount - this.__money;
 
-            this.__money = Math.Max( 0, this.__money + amount );
+            this.__money = Math.Max( 0, this.__money - amount );
 
             if ( rest > 0L )
             {

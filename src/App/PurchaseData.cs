@@ -68,9 +68,8 @@ public class PurchaseData
     public void ConsumeMoney(long amount)
     {
         ObscuredLong old = __money;
-        // Despite the name, the amount is added, so callers pass a negative value to spend. The
-        // result is clamped at 0, for example 100 + (-150) gives 0.
-        __money = Math.Max(0L, __money + amount);
+        // The result is clamped at 0, for example 100 - 150 gives 0.
+        __money = Math.Max(0L, __money - amount);
         if(old != __money) modifiedMoney = true;
     }
 
