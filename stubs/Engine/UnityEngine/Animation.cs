@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Animation, AnimationCurve, Keyframe and Animator (engine): clips end at once, curves are evaluated.
+// Stand-in for UnityEngine.Animation, AnimationCurve and Keyframe (engine): clips end at once, curves are evaluated.
 using System;
 using System.Collections.Generic;
 
@@ -30,12 +30,6 @@ namespace UnityEngine
 	[Serializable]
 	public struct Keyframe
 	{
-		public Keyframe(float time, float value)
-		{
-			this.time = time;
-			this.value = value;
-		}
-
 		public float time { get; set; }
 		public float value { get; set; }
 	}
