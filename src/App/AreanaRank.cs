@@ -2,6 +2,7 @@ namespace App
 {
 	/// <summary>
 	/// Arena ranks from lowest to highest; the value indexes AppConst.AreanaRankTitle and is the rank of the Areana table.
+	/// The arena has the ranks up to SS (Num of them); the championship ranks AC and GC come after.
 	/// </summary>
 	public enum AreanaRank
 	{
@@ -11,8 +12,8 @@ namespace App
 		A,
 		S,
 		SS,
-		AC,
-		GC,
 		Num,
+		AC = Num,
+		GC,
 	}
 }

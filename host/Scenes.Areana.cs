@@ -1,0 +1,35 @@
+using App;
+using App.Areana;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+	public static partial class Scenes
+	{
+		/// <summary>What the Areana scene holds that its screens count or index: the opponents' pages.</summary>
+		static partial void SetupAreana(GameObject root)
+		{
+			var ui = root.transform.Find("UIRoot");
+			EnemyPages(ui.Find("EnemySelect/win"), 3);
+			EnemyPages(ui.Find("ExEnemySelect/win"), 3);
+		}
+
+		/// <summary>
+		/// A ScrollRect holding an InfiniteScroll whose page template (_itemBase) holds the opponents'
+		/// slots Item0..Item(n-1).
+		/// </summary>
+		static void EnemyPages(Transform win, int itemNum)
+		{
+			win.Find("ScrollView").gameObject.AddComponent<ScrollRect>();
+			var scroll = win.Find("ScrollView/Content").gameObject.AddComponent<InfiniteScroll>();
+			var page = win.Find("ScrollView/Content/Page");
+			page.gameObject.AddComponent<UIEnemyItemsRoot>();
+			for (int i = 0; i < itemNum; ++i)
+			{
+				page.Find("Item" + i);
+			}
+			Set(scroll, "_itemBase", page.gameObject);
+		}
+	}
+}
