@@ -49,7 +49,7 @@ namespace Host
 			Player.RegisterScene("Areana", new RootSpec("Areana", typeof(App.Areana.AreanaCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupAreana(go) });
 			Player.RegisterScene("Battle", new RootSpec("Battle", typeof(App.Battle.BattleCtrl)) { Setup = go => SetupBattle(go) }, new RootSpec("PauseDialogWindow", typeof(App.Battle.PauseDialogWindow)));
 			Player.RegisterScene("BattlePrepare", new RootSpec("BattlePrepare", typeof(App.BattlePrepare.BattlePrepareCtrl)) { Setup = go => SetupBattlePrepare(go) });
-			Player.RegisterScene("AutoBattlePrepare", new RootSpec("AutoBattlePrepare", typeof(App.BattlePrepare.BattlePrepareCtrl)) { Setup = go => SetupAutoBattlePrepare(go) });
+			Player.RegisterScene("AutoBattlePrepare", new RootSpec("AutoBattlePrepare", typeof(App.AutoBattlePrepare.AutoBattlePrepareCtrl)) { Setup = go => SetupAutoBattlePrepare(go) });
 			Player.RegisterScene("Result", new RootSpec("Result", typeof(ResultCtrl)) { Setup = go => SetupResult(go) });
 			Player.RegisterScene("MISC", new RootSpec("MISC", typeof(MISCCtrl)) { Setup = go => SetupMISC(go) });
 			Player.RegisterScene("Prologue", new RootSpec("Prologue", typeof(Prologue))
