@@ -29,7 +29,7 @@ namespace Host
 			Player.RegisterScene("Dummy");
 			Player.RegisterScene(SceneSystem.CommonUISceneName,
 				new RootSpec("HeaderUI", typeof(HeaderUICtrl)) { Setup = go => SetupCommonUI(go) },
-				new RootSpec("FooterUI", typeof(FooterUICtrl)),
+				new RootSpec("Footer", typeof(FooterUICtrl)),
 				new RootSpec("DialogWindow", typeof(DialogWindow)),
 				new RootSpec("PurchaseDialogWindow", typeof(PurchaseDialogWindow)),
 				new RootSpec("InfoMessageUI", typeof(InfoMessageUICtrl)),
