@@ -137,15 +137,23 @@ namespace UnityEngine.StandIn
 			List<GameObject> roots = new List<GameObject>();
 			if (index >= 0)
 			{
-				foreach (RootSpec spec in Registered[index].Value)
+				Runtime.Building++;
+				try
 				{
-					GameObject root = BuildRoot(spec.Name, spec.Components);
-					AddChildren(root, spec.Children);
-					if (spec.Setup != null)
+					foreach (RootSpec spec in Registered[index].Value)
 					{
-						spec.Setup(root);
+						GameObject root = BuildRoot(spec.Name, spec.Components);
+						AddChildren(root, spec.Children);
+						if (spec.Setup != null)
+						{
+							spec.Setup(root);
+						}
+						roots.Add(root);
 					}
-					roots.Add(root);
+				}
+				finally
+				{
+					Runtime.Building--;
 				}
 			}
 			scene.loaded = true;
