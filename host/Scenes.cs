@@ -24,7 +24,7 @@ namespace Host
 				typeof(SpriteManager), typeof(StorySystem), typeof(EffectManager), typeof(PostEffectFade),
 				typeof(EventSystem));
 
-			Player.RegisterScene("Boot", new RootSpec("Boot", typeof(BootScene)) { Children = LangTabs("UIRoot/Default/LangSelect") });
+			Player.RegisterScene("Boot", new RootSpec("Boot", typeof(BootScene)) { Children = LangTabs("UIRoot/Default/LangSelect"), Setup = go => GroupLangTabs(go, "UIRoot/Default/LangSelect") });
 			Player.RegisterScene("Blank", new RootSpec("Blank", typeof(BlankScene)));
 			Player.RegisterScene("Dummy");
 			Player.RegisterScene(SceneSystem.CommonUISceneName,
@@ -49,7 +49,7 @@ namespace Host
 			Player.RegisterScene("Areana", new RootSpec("Areana", typeof(App.Areana.AreanaCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupAreana(go) });
 			Player.RegisterScene("Battle", new RootSpec("Battle", typeof(App.Battle.BattleCtrl)) { Setup = go => SetupBattle(go) }, new RootSpec("PauseDialogWindow", typeof(App.Battle.PauseDialogWindow)));
 			Player.RegisterScene("BattlePrepare", new RootSpec("BattlePrepare", typeof(App.BattlePrepare.BattlePrepareCtrl)) { Setup = go => SetupBattlePrepare(go) });
-			Player.RegisterScene("AutoBattlePrepare", new RootSpec("AutoBattlePrepare", typeof(App.BattlePrepare.BattlePrepareCtrl)) { Setup = go => SetupAutoBattlePrepare(go) });
+			Player.RegisterScene("AutoBattlePrepare", new RootSpec("AutoBattlePrepare", typeof(App.AutoBattlePrepare.AutoBattlePrepareCtrl)) { Setup = go => SetupAutoBattlePrepare(go) });
 			Player.RegisterScene("Result", new RootSpec("Result", typeof(ResultCtrl)) { Setup = go => SetupResult(go) });
 			Player.RegisterScene("MISC", new RootSpec("MISC", typeof(MISCCtrl)) { Setup = go => SetupMISC(go) });
 			Player.RegisterScene("Prologue", new RootSpec("Prologue", typeof(Prologue))
@@ -57,7 +57,7 @@ namespace Host
 				Setup = go => Set(go.GetComponent<Prologue>(), "_localizedLogoSprites", Blanks<UnityEngine.Sprite>(System.Enum.GetNames(typeof(Language)).Length)),
 			});
 			Player.RegisterScene("VersionUpGuide");
-			Player.RegisterScene("SwitchLanguage", new RootSpec("SwitchLanguage", typeof(SwitchLanguage)) { Children = LangTabs("UIRoot/Default/LangSelect") });
+			Player.RegisterScene("SwitchLanguage", new RootSpec("SwitchLanguage", typeof(SwitchLanguage)) { Children = LangTabs("UIRoot/Default/LangSelect"), Setup = go => GroupLangTabs(go, "UIRoot/Default/LangSelect") });
 			Player.RegisterScene("TreasureLot", new RootSpec("TreasureLot", typeof(App.TreasureLot.TreasureLot)) { Setup = go => SetupTreasureLot(go) });
 		}
 
@@ -100,6 +100,17 @@ namespace Host
 				items[i] = UnityEngine.Resources.Load<T>("Blank/" + typeof(T).Name + i);
 			}
 			return items;
+		}
+
+		/// <summary>The language tabs are one toggle group.</summary>
+		static void GroupLangTabs(GameObject root, string module)
+		{
+			var tabs = root.transform.Find(module + "/Panel/Tabs");
+			var group = tabs.gameObject.AddComponent<UnityEngine.UI.ToggleGroup>();
+			for (int i = 0; i < tabs.childCount; ++i)
+			{
+				tabs.GetChild(i).GetComponent<UnityEngine.UI.Toggle>().group = group;
+			}
 		}
 
 		/// <summary>The language tabs, one for each language, that UILangSelectModule counts.</summary>
