@@ -375,6 +375,9 @@ public class LocalizeTextData
 	public static string MISC_DataBackup_RetryButton { get { return TextID.MISC_DataBackup_RetryButton.Get(); } }
 	public static string MISC_DataBackup_UserIDLabel { get { return TextID.MISC_DataBackup_UserIDLabel.Get(); } }
 	public static string MISC_MenuItemAlbum { get { return TextID.MISC_MenuItemAlbum.Get(); } }
+	public static string MISC_MenuItemCredit { get { return TextID.MISC_MenuItemCredit.Get(); } }
+	public static string MISC_MenuItemDataTrans { get { return TextID.MISC_MenuItemDataTrans.Get(); } }
+	public static string MISC_MenuItemLanguage { get { return TextID.MISC_MenuItemLanguage.Get(); } }
 	public static string MISC_MenuItemRecord { get { return TextID.MISC_MenuItemRecord.Get(); } }
 	public static string MISC_MenuItemTIPS { get { return TextID.MISC_MenuItemTIPS.Get(); } }
 	public static string MISC_PurchaseLogUpdaload1 { get { return TextID.MISC_PurchaseLogUpdaload1.Get(); } }

@@ -158,8 +158,12 @@ namespace App.MISC
                     _isEnableExclam = () => GameData.current.albumData.newPerson,
                     _enable = true
                 },
-                // Data transfer button will be here.
-                new SubPageData(),
+                new SubPageData
+                {
+                    _label = LTX.MISC_MenuItemDataTrans,
+                    _onClick = OnClickDataTrans,
+                    _enable = true
+                },
                 new SubPageData
                 {
                     _label = LTX.MISC_MenuItemTIPS,
@@ -167,8 +171,12 @@ namespace App.MISC
                     _onClick = OnClickTips,
                     _enable = true
                 },
-                // Switch language button will be here.
-                new SubPageData(),
+                new SubPageData
+                {
+                    _label = LTX.MISC_MenuItemLanguage,
+                    _onClick = OnClickLanguage,
+                    _enable = true
+                },
                 new SubPageData
                 {
                     _label = "BGM",
@@ -176,7 +184,12 @@ namespace App.MISC
                     _onDisplay = UpdateBGMUI,
                     _enable = true
                 },
-                new SubPageData(),
+                new SubPageData
+                {
+                    _label = LTX.MISC_MenuItemCredit,
+                    _onClick = OnClickCredit,
+                    _enable = true
+                },
                 new SubPageData(),
                 new SubPageData
                 {
