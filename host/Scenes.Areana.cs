@@ -7,12 +7,13 @@ namespace Host
 {
 	public static partial class Scenes
 	{
-		/// <summary>What the Areana scene holds that its screens count or index: the opponents' pages.</summary>
+		/// <summary>What the Areana scene holds that its screens count or index: the opponents' pages (and the VS room's busy circle, an Image).</summary>
 		static partial void SetupAreana(GameObject root)
 		{
 			var ui = root.transform.Find("UIRoot");
 			EnemyPages(ui.Find("EnemySelect/win"), 3);
 			EnemyPages(ui.Find("ExEnemySelect/win"), 3);
+			ui.Find("VsRoom/Mover/Win/Wait/Circle").gameObject.AddComponent<Image>();
 		}
 
 		/// <summary>

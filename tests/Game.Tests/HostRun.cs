@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 
@@ -8,6 +9,9 @@ namespace Game.Tests
 	public sealed class HostRun : IDisposable
 	{
 		public string dataPath { get; } = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+
+		/// <summary>More environment for each run (e.g. a bucket or air folder shared with another copy).</summary>
+		public IDictionary<string, string> environment { get; } = new Dictionary<string, string>();
 
 		public string Run(string script)
 		{
@@ -22,6 +26,10 @@ namespace Game.Tests
 			};
 			info.Environment["GAME_DATA_PATH"] = dataPath;
 			info.Environment["GAME_CACHE_PATH"] = Path.Combine(dataPath, "cache");
+			foreach (var pair in environment)
+			{
+				info.Environment[pair.Key] = pair.Value;
+			}
 			using (var process = Process.Start(info))
 			{
 				var error = process.StandardError.ReadToEndAsync();

@@ -47,9 +47,10 @@ namespace UnityEngine.StandIn
 			RunInitializers(RuntimeInitializeLoadType.AfterSceneLoad);
 		}
 
+		/// <summary>Runs that many frames; none once Application.Quit has ended the program.</summary>
 		public static void Step(int frames = 1)
 		{
-			for (int i = 0; i < frames; i++)
+			for (int i = 0; i < frames && !Application.isQuitting; i++)
 			{
 				Runtime.Step();
 				frame++;
