@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -8,9 +10,14 @@ namespace Game.Tests
 	public class ServicesTests
 	{
 		const string FirstStart = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n";
-		const string Contract = "tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Pochi\ntap DecideButton\ntap YesButton\ntap YesButton\ntap TutorialCloseButton\nwait 300\n";
-		const string UploadWithPassword = "tap FooterMISCButton\ntap Button2\ntap ConfirmButton\ntap DecideButton\ntype PasswdField pass1234\ntap YesButton\nwait 120\nscreen\n";
+		const string UploadWithPassword = "tap FooterMISCButton\ntap Button2\ntap ConfirmButton\ntap DecideButton\ntype PasswdField pass1234\ntap YesButton\nwait 120\nscreen\ntap CopyButton\n";
 		const string OfferRestore = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap YesButton\n";
+
+		/// <summary>The contract of the first dragon, under that name.</summary>
+		static string Contract(string name)
+		{
+			return "tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField " + name + "\ntap DecideButton\ntap YesButton\ntap YesButton\ntap TutorialCloseButton\nwait 300\n";
+		}
 
 		/// <summary>A folder shared by two copies of the program, removed at the end.</summary>
 		sealed class SharedFolder : IDisposable
@@ -36,10 +43,11 @@ namespace Game.Tests
 				first.environment["GAME_S3_PATH"] = bucket.path;
 				second.environment["GAME_S3_PATH"] = bucket.path;
 
-				string upload = first.Run(FirstStart + Contract + UploadWithPassword);
+				string upload = first.Run(FirstStart + Contract("Pochi") + UploadWithPassword);
 				string userID = Regex.Match(upload, @"UserIDLabel: MISC_DataBackup_UserIDLabel\s+Code: (\w+)").Groups[1].Value;
 				Assert.Matches("^[0-9A-F]{8}$", userID);
 				Assert.Contains("object a/" + userID + "-pass1234 posted", upload);
+				Assert.Contains("Set Text At AndroidBoard: UserID:" + userID, upload);
 
 				string again = first.Run("tap FooterMISCButton\ntap Button2\nscreen\n");
 				Assert.Contains("MISC_DataBackup_AlreadyBackedUp " + userID + " pass1234", again);
@@ -58,6 +66,33 @@ namespace Game.Tests
 				Assert.Contains("ChangeScene None ==> Garden", restored);
 				Assert.Contains("Name: Pochi", restored);
 				Assert.False(File.Exists(Path.Combine(bucket.path, "com.examplestudio.dragonlife.gamedata", "a", userID + "-pass1234")));
+			}
+		}
+
+		[Fact]
+		public void ThePurchaseFileIsSavedEncryptedAndUploadedAtTheCreditsTenthTapAndTheNextStartReadsItBack()
+		{
+			using (var bucket = new SharedFolder())
+			using (var run = new HostRun())
+			{
+				run.environment["GAME_S3_PATH"] = bucket.path;
+				string taps = string.Concat(Enumerable.Repeat("tap Button\n", 9));
+				string output = run.Run(FirstStart + Contract("Pochi") + "tap FooterMISCButton\ntap Button6\n" + taps + "screen\ntap Button\nscreen\ntap YesButton\nwait 60\nscreen\n");
+				Assert.Contains("PurchaseData.Initialize", output);
+				string[] screens = Regex.Split(output, "(?=---- screen)");
+				Assert.DoesNotContain("MISC_PurchaseLogUpdaload1", screens[1]);
+				Assert.Contains("MISC_PurchaseLogUpdaload1", screens[2]);
+				Assert.Contains("Common_MoneyFormat 5000", screens[3]);
+
+				string uuid = Regex.Match(output, @"object p/(\S+) posted").Groups[1].Value;
+				Assert.NotEmpty(uuid);
+				byte[] uploaded = File.ReadAllBytes(Path.Combine(bucket.path, "com.examplestudio.dragonlife.gamedata", "p", uuid));
+				Assert.Equal(File.ReadAllBytes(Path.Combine(run.dataPath, "Tarion.sd")), uploaded);
+				Assert.DoesNotContain("purchaseLog", Encoding.UTF8.GetString(uploaded));
+
+				string next = run.Run(string.Empty);
+				Assert.Contains("PurchaseData.OnLoad", next);
+				Assert.DoesNotContain("PurchaseData.Initialize", next);
 			}
 		}
 	}
