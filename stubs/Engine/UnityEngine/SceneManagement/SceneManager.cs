@@ -1,5 +1,4 @@
 // Stand-in for UnityEngine.SceneManagement (engine): Scene, SceneManager, LoadSceneMode; scenes come from the host's registration.
-using System;
 using System.Collections.Generic;
 using UnityEngine.StandIn;
 
@@ -41,9 +40,6 @@ namespace UnityEngine.SceneManagement
 
 	public static class SceneManager
 	{
-		public static event UnityEngine.Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
-		public static event UnityEngine.Events.UnityAction<Scene> sceneUnloaded;
-		public static event UnityEngine.Events.UnityAction<Scene, Scene> activeSceneChanged;
 
 		public static int sceneCount
 		{
@@ -76,28 +72,6 @@ namespace UnityEngine.SceneManagement
 			AsyncOperation op = new AsyncOperation();
 			SceneLoader.QueueUnload(scene._data, op);
 			return op;
-		}
-
-		internal static void RaiseLoaded(SceneData s, LoadSceneMode mode)
-		{
-			Runtime.Safely(() => sceneLoaded?.Invoke(new Scene(s), mode));
-		}
-
-		internal static void RaiseUnloaded(SceneData s)
-		{
-			Runtime.Safely(() => sceneUnloaded?.Invoke(new Scene(s)));
-		}
-
-		internal static void RaiseActiveChanged(SceneData from, SceneData to)
-		{
-			Runtime.Safely(() => activeSceneChanged?.Invoke(new Scene(from), new Scene(to)));
-		}
-
-		internal static void ClearEvents()
-		{
-			sceneLoaded = null;
-			sceneUnloaded = null;
-			activeSceneChanged = null;
 		}
 	}
 }

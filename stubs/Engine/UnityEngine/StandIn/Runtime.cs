@@ -29,18 +29,6 @@ namespace UnityEngine.StandIn
 			}
 		}
 
-		internal static void Safely(Action action)
-		{
-			try
-			{
-				action();
-			}
-			catch (Exception e)
-			{
-				Debug.LogException(e);
-			}
-		}
-
 		internal static void OnCreated(GameObject go)
 		{
 			if (Building > 0)

@@ -90,21 +90,16 @@ namespace UnityEngine.StandIn
 		{
 			foreach (Request r in _pending.ToArray())
 			{
+				_pending.Remove(r);
 				if (r.unload != null)
 				{
-					_pending.Remove(r);
 					Unload(r.unload);
-					r.op.Complete();
-					continue;
 				}
-				if (r.op != null && !r.op.allowSceneActivation)
+				else
 				{
-					r.op.progress = 0.9f;
-					continue;
+					LoadNow(r.name, r.mode);
 				}
-				_pending.Remove(r);
-				LoadNow(r.name, r.mode);
-				r.op?.Complete();
+				r.op.Complete();
 			}
 		}
 
@@ -165,22 +160,11 @@ namespace UnityEngine.StandIn
 			}
 			if (mode == LoadSceneMode.Single || Runtime.Active == null || !Runtime.Active.loaded)
 			{
-				SetActive(scene);
+				Runtime.Active = scene;
 			}
 			foreach (GameObject go in roots)
 			{
 				Runtime.Refresh(go);
-			}
-			SceneManager.RaiseLoaded(scene, mode);
-		}
-
-		internal static void SetActive(SceneData scene)
-		{
-			SceneData old = Runtime.Active;
-			Runtime.Active = scene;
-			if (old != scene)
-			{
-				SceneManager.RaiseActiveChanged(old, scene);
 			}
 		}
 
@@ -196,16 +180,11 @@ namespace UnityEngine.StandIn
 			{
 				Runtime.Active = Runtime.Scenes.Count > 0 ? Runtime.Scenes[Runtime.Scenes.Count - 1] : null;
 			}
-			if (!scene.placeholder)
-			{
-				SceneManager.RaiseUnloaded(scene);
-			}
 		}
 
 		internal static void Reset()
 		{
 			_pending.Clear();
-			SceneManager.ClearEvents();
 		}
 	}
 }
