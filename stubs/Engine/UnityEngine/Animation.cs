@@ -1,6 +1,5 @@
 // Stand-in for UnityEngine.Animation, AnimationCurve and Keyframe (engine): clips end at once, curves are evaluated.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {

@@ -1,5 +1,4 @@
 // Stand-in for UnityEngine.MonoBehaviour (engine): messages are called by the stand-in's runtime; coroutines.
-using System;
 using System.Collections;
 using UnityEngine.StandIn;
 

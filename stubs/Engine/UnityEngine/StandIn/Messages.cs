@@ -1,6 +1,5 @@
 // The engine stand-in's runtime: finds and calls a script's messages (Awake, Start, Update...) and methods named in SendMessage by reflection.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 

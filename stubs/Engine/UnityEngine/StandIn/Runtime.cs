@@ -1,7 +1,6 @@
 // The engine stand-in's runtime: live objects, activation messages, destroying, the frame loop.
 using System;
 using System.Collections.Generic;
-using UnityEngine.SceneManagement;
 
 namespace UnityEngine.StandIn
 {
