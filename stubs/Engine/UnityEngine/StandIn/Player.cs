@@ -92,8 +92,8 @@ namespace UnityEngine.StandIn
 			List<MethodInfo> methods = new List<MethodInfo>();
 			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies().OrderBy(x => x.GetName().Name, StringComparer.Ordinal))
 			{
-				string n = a.GetName().Name;
-				if (n.StartsWith("System", StringComparison.Ordinal) || n.StartsWith("Microsoft", StringComparison.Ordinal) || n == "mscorlib" || n == "netstandard")
+				string engine = typeof(Player).Assembly.GetName().Name;
+				if (!a.GetReferencedAssemblies().Any(r => r.Name == engine))
 				{
 					continue;
 				}
