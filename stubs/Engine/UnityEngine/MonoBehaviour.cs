@@ -9,7 +9,6 @@ namespace UnityEngine
 		internal bool _awoken;
 		internal bool _started;
 		internal bool _onEnabled;
-		internal int _order;
 
 		public bool useGUILayout { get; set; }
 

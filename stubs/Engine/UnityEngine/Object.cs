@@ -64,7 +64,7 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj)
 		{
-			Runtime.Destroy(obj, 0f);
+			Runtime.Destroy(obj);
 		}
 
 		public static void DontDestroyOnLoad(Object target)

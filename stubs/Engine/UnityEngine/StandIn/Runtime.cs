@@ -12,8 +12,6 @@ namespace UnityEngine.StandIn
 		internal static int Building;
 		internal static readonly List<MonoBehaviour> Behaviours = new List<MonoBehaviour>();
 		static readonly List<Object> _pendingDestroy = new List<Object>();
-		static readonly List<KeyValuePair<Object, float>> _delayedDestroy = new List<KeyValuePair<Object, float>>();
-		static int _order;
 
 		internal static SceneData ActiveScene
 		{
@@ -90,7 +88,6 @@ namespace UnityEngine.StandIn
 				if (!mb._awoken)
 				{
 					mb._awoken = true;
-					mb._order = ++_order;
 					Behaviours.Add(mb);
 					Messages.Call(mb, "Awake");
 					if (mb._destroyed || !mb._gameObject.activeInHierarchy)
@@ -120,17 +117,9 @@ namespace UnityEngine.StandIn
 			}
 		}
 
-		internal static void Destroy(Object obj, float t)
+		internal static void Destroy(Object obj)
 		{
-			if (obj == null)
-			{
-				return;
-			}
-			if (t > 0f)
-			{
-				_delayedDestroy.Add(new KeyValuePair<Object, float>(obj, Time.time + t));
-			}
-			else if (!_pendingDestroy.Contains(obj))
+			if (obj != null && !_pendingDestroy.Contains(obj))
 			{
 				_pendingDestroy.Add(obj);
 			}
@@ -281,25 +270,6 @@ namespace UnityEngine.StandIn
 
 		internal static GameObject FindGameObject(string name)
 		{
-			if (name.Contains("/"))
-			{
-				string[] parts = name.TrimStart('/').Split(new[] { '/' }, 2);
-				foreach (SceneData s in LoadedScenes())
-				{
-					foreach (Transform root in s.roots)
-					{
-						if (root.name == parts[0] && root._gameObject.activeInHierarchy)
-						{
-							Transform t = parts.Length > 1 ? root.Find(parts[1]) : root;
-							if (t != null && t._gameObject.activeInHierarchy)
-							{
-								return t._gameObject;
-							}
-						}
-					}
-				}
-				return null;
-			}
 			foreach (GameObject go in LiveObjects())
 			{
 				if (go.name == name && go.activeInHierarchy)
@@ -348,14 +318,6 @@ namespace UnityEngine.StandIn
 
 		internal static void ProcessDestroys()
 		{
-			for (int i = 0; i < _delayedDestroy.Count; i++)
-			{
-				if (_delayedDestroy[i].Value <= Time.time)
-				{
-					Destroy(_delayedDestroy[i].Key, 0f);
-					_delayedDestroy.RemoveAt(i--);
-				}
-			}
 			while (_pendingDestroy.Count > 0)
 			{
 				Object[] batch = _pendingDestroy.ToArray();
@@ -397,7 +359,6 @@ namespace UnityEngine.StandIn
 			Building = 0;
 			Behaviours.Clear();
 			_pendingDestroy.Clear();
-			_delayedDestroy.Clear();
 			Coroutines.Clear();
 			SceneLoader.Reset();
 			Resources.Reset();
