@@ -92,7 +92,21 @@ namespace Host
 
 		static GameObject Find(string name)
 		{
-			return Player.AllObjects().LastOrDefault(go => go.name == name && go.activeInHierarchy);
+			return Player.AllObjects().LastOrDefault(go => go.activeInHierarchy && Named(go.transform, name));
+		}
+
+		/// <summary>Whether the object has that name, or a path ending so ("Parent/Name").</summary>
+		static bool Named(Transform t, string path)
+		{
+			string[] parts = path.Split('/');
+			for (int i = parts.Length - 1; i >= 0; i--, t = t.parent)
+			{
+				if (t == null || t.name != parts[i])
+				{
+					return false;
+				}
+			}
+			return true;
 		}
 
 		/// <summary>Taps the active object of that name: its click handlers (Button, Toggle, the project's own).</summary>
