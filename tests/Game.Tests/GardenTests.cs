@@ -93,5 +93,126 @@ namespace Game.Tests
 				Assert.Equal(pow + 10, Status(status, "POW"));
 			}
 		}
+	
+		[Fact]
+		public void AnAbilityItemAndASpecialItemAreLearnedAndAnAbilityKnownAlreadyIsRefused()
+		{
+			using (var run = new HostRun())
+			{
+				StartWithPuff(run);
+				string start = run.Run("tap st_button\nscreen\n");
+				// The shop sells Special_0011 to Special_0041 in order; the one the dragon's race knows is left out.
+				string special = start.Contains("Special0: Special_0011 ") ? "Item1" : "Item0";
+				string output = run.Run("tap shop_button\ntap Tab2\ntap Item0\ntap BuyButton\ntap Figures/Item0/UpButton\ntap YesButton\n"
+					+ "tap Tab3\ntap " + special + "\ntap BuyButton\ntap YesButton\ntap CloseButton\n"
+					+ "tap item_button\ntap Tab1\ntap Item0\ntap BuyButton\ntap YesButton\nwait 120\nscreen\ntap GrowUPNextButton\n"
+					+ "tap Item0\ntap BuyButton\ntap YesButton\nwait 120\nscreen\ntap GrowUPNextButton\nscreen\n"
+					+ "tap Tab2\ntap Item0\ntap BuyButton\ntap YesButton\nwait 120\nscreen\ntap GrowUPNextButton\nscreen\n");
+				string[] screens = Screens(output);
+				Assert.Contains("Message: LeanAbility_Lean", screens[1]);
+				Assert.Contains("Garden_UseItemAbilityRefuse", screens[2]);
+				Assert.Contains("Num: x1", screens[3]);
+				Assert.Contains("Message: LeanSpecial_Lean", screens[4]);
+				Assert.DoesNotContain("[Item0]", screens[5]);
+
+				string status = run.Run("tap st_button\nscreen\n");
+				Assert.Contains("Ability0: Ability_0421 Lv1", status);
+				Assert.Contains("Special1: Special_00" + (special == "Item0" ? "1" : "2") + "1 Lv1", status);
+			}
+		}
+	
+		[Fact]
+		public void TheShopTakesThePriceAndAddsTheItemsAndRefusesASoldRodAndTooLittleMoney()
+		{
+			using (var run = new HostRun())
+			{
+				StartWithPuff(run);
+				// Rod_0002 (200), then 11 of Item_0011 (100 each), then as many of Item_0013 (300 each) as the money buys: 12.
+				string output = run.Run("tap shop_button\ntap Item0\ntap BuyButton\ntap YesButton\ntap Win/Button\ntap NoButton\n"
+					+ "tap Item0\ntap BuyButton\nscreen\n"
+					+ "tap Tab1\ntap Item0\ntap BuyButton\ntap Figures/Item1/UpButton\ntap YesButton\nscreen\n"
+					+ "tap Item2\ntap BuyButton\ntap Figures/Item1/UpButton\ntap Figures/Item1/UpButton\ntap YesButton\n"
+					+ "tap Item2\ntap BuyButton\nscreen\n");
+				Assert.Contains("Buy Amount:1, Money:200", output);
+				Assert.Contains("Buy Amount:11, Money:1100", output);
+				Assert.Contains("Buy Amount:12, Money:3600", output);
+				string[] screens = Screens(output);
+				Assert.Contains("Garden_Shop_CannotBuyReason_Soldout", screens[1]);
+				Assert.Contains("Common_MoneyFormat 3700", screens[2]);
+				Assert.Contains("Common_MoneyFormat 100", screens[3]);
+				Assert.Contains("Garden_Shop_CannotBuyReason_Gold", screens[3]);
+				Assert.DoesNotContain("Buy Amount:", output.Substring(output.LastIndexOf("Money:3600")));
+
+				string inventory = run.Run("tap item_button\nscreen\n");
+				Assert.Contains("Common_MoneyFormat 100", inventory);
+				Assert.Contains("Num: x11", inventory);
+				Assert.Contains("Num: x12", inventory);
+			}
+		}
+
+		[Fact]
+		public void RodsAndAccessoriesAreEquippedAndTheEquippedRodIsNotEquippedAgain()
+		{
+			using (var run = new HostRun())
+			{
+				StartWithPuff(run);
+				// Rod_0002 from the shop, the accessory Item_0601 through the debug menu's item add.
+				string output = run.Run("tap shop_button\ntap Item0\ntap BuyButton\ntap YesButton\ntap Win/Button\ntap NoButton\ntap CloseButton\n"
+					+ "tap OpenButton\ntap ItemAddButton\ntype ID 601\ntap ItemAddMenu/Panel/Button\ntap ItemAddMenu/Button\ntap OpenButton\n"
+					+ "tap equ_button\ntap Item0/Button\ntap EquipButton\nscreen\ntap Item1/Button\ntap EquipButton\nscreen\n"
+					+ "tap Tab1\ntap Item0/Button\ntap BoyButton\nscreen\ntap GirlButton\nscreen\ntap GirlButton\nscreen\ntap BoyButton\ntap CloseButton\n");
+				string[] screens = Screens(output);
+				Assert.Contains("Garden_Equip_NowEquiped", screens[1]);
+				Assert.Contains("Garden_Equip_DoneEquip Rod_0002", screens[2]);
+				Assert.Contains("Garden_Equip_Equip Common_Boy Item_0601", screens[3]);
+				Assert.Contains("Garden_Equip_Equip Common_Girl Item_0601", screens[4]);
+				Assert.Contains("Garden_Equip_TakeOff", screens[5]);
+				Assert.Contains("equiped:Boy:Accessory_0001, None, None | Girl:None, None, None", output);
+				Assert.Contains("SetupBreederAccessory", output);
+
+				string next = run.Run("tap equ_button\ntap Item1/Button\ntap EquipButton\nscreen\ntap Tab1\ntap Item0/Button\ntap BoyButton\nscreen\n");
+				Assert.Contains("Garden_Equip_NowEquiped", Screens(next)[1]);
+				Assert.Contains("Garden_Equip_TakeOff", Screens(next)[2]);
+			}
+		}
+
+		[Fact]
+		public void APhotoOfTheDragonIsTakenAndShared()
+		{
+			using (var run = new HostRun())
+			{
+				StartWithPuff(run);
+				string output = run.Run("tap photo_button\nscreen\ntap ShutterButton\nscreen\ntap YesButton\ntap NoButton\ntap CloseButton\nscreen\n");
+				string[] screens = Screens(output);
+				Assert.Contains("[ShutterButton]", screens[1]);
+				Assert.Contains("Text: Puff", screens[1]);
+				Assert.Contains("Garden_Photo_ShareMsg", screens[2]);
+				Assert.Contains("Date: ", screens[2]);
+				Assert.Contains("NativeShare: ", output);
+				Assert.True(System.IO.File.Exists(System.IO.Path.Combine(run.dataPath, "cache", "photo.png")));
+				Assert.Contains("[photo_button]", screens[3]);
+			}
+		}
+
+		[Fact]
+		public void TheBreedersSkillsWaitForSkillPointsAndFarewellWaitsForTheTutorialsEnd()
+		{
+			using (var run = new HostRun())
+			{
+				StartWithPuff(run);
+				string output = run.Run("tap breeder_button\ntap Item0\ntap DecideButton\nscreen\ntap Item12\nscreen\ntap CloseButton\n"
+					+ "tap bye_button\nscreen\ntap YesButton\nscreen\n");
+				string[] screens = Screens(output);
+				Assert.Contains("SkillPoint: Garden_BreederWin_SkillPoint 0", screens[1]);
+				Assert.Contains("Garden_BreederWin_NextSkillPoint 1", screens[1]);
+				Assert.Contains("[DecideButton (off)]", screens[1]);
+				Assert.DoesNotContain("Garden_BreederSkillDialog", screens[1]);
+				Assert.Contains("Lv.MAX", screens[2]);
+				Assert.DoesNotContain("DecideButton", screens[2]);
+				Assert.Contains("Text: Garden_ByeRefuse2", screens[3]);
+				Assert.Contains("[bye_button]", screens[4]);
+				Assert.Contains("Common_RemainTurn 20", screens[4]);
+			}
+		}
 	}
 }
