@@ -10,6 +10,10 @@ namespace Host
 		/// <summary>What the Garden scene holds that its screens count or index.</summary>
 		static partial void SetupGarden(GameObject root)
 		{
+			for (int i = 1; i <= 9; ++i)
+			{
+				root.transform.Find("SpriteRoot/Objects/Items/P" + i);
+			}
 			var ui = root.transform.Find("UIRoot");
 			Tabs(ui.Find("Inventory/Mover/Tabs"), 4);
 			PagedScroll<UIInventoryItemsRoot>(ui.Find("Inventory/Mover/Win"), 12);

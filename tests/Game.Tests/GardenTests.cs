@@ -214,5 +214,31 @@ namespace Game.Tests
 				Assert.Contains("Common_RemainTurn 20", screens[4]);
 			}
 		}
+	
+		[Fact]
+		public void TheInventoryPagesItsTabsAndSetsAContractItemButNotOneSetAlready()
+		{
+			using (var run = new HostRun())
+			{
+				StartWithPuff(run);
+				// The harp Item_0701 comes set at the start; Item_0702 (through the debug menu's item add) takes its place.
+				string output = run.Run("tap OpenButton\ntap ItemAddButton\ntype ID 702\ntap ItemAddMenu/Panel/Button\ntap ItemAddMenu/Button\ntap OpenButton\n"
+					+ "tap item_button\nscreen\ntap Tab3\ntap Item0\ntap BuyButton\nscreen\ntap Item1\ntap BuyButton\nscreen\ntap CloseButton\n"
+					+ "tap shop_button\nscreen\ntap RightArrow\nscreen\n");
+				string[] screens = Screens(output);
+				Assert.Contains("[Tab0 on]", screens[1]);
+				Assert.DoesNotContain("[Item0]", screens[1]);
+				Assert.Contains("Garden_Item_CannotUseReason_AlreadySet", screens[2]);
+				Assert.Contains("Garden_Item_ReportSet", screens[3]);
+				Assert.Contains("PageIndex: 1/5", screens[4]);
+				Assert.DoesNotContain("[LeftArrow]", screens[4]);
+				Assert.Contains("PageIndex: 2/5", screens[5]);
+				Assert.Contains("[LeftArrow]", screens[5]);
+
+				string next = run.Run("tap item_button\ntap Tab3\ntap Item1\ntap BuyButton\nscreen\ntap Item0\ntap BuyButton\nscreen\n");
+				Assert.Contains("Garden_Item_CannotUseReason_AlreadySet", Screens(next)[1]);
+				Assert.Contains("Garden_Item_ReportSet", Screens(next)[2]);
+			}
+		}
 	}
 }
