@@ -11,7 +11,15 @@ namespace Game.Tests
 		/// <summary>Starts the program for the first time and contracts the first dragon, Puff.</summary>
 		static void StartWithPuff(HostRun run)
 		{
-			Assert.Contains("Save:", run.Run(FirstStart + Contract));
+			Assert.Contains("Save:", Play(run, FirstStart + Contract));
+		}
+
+		/// <summary>Runs the tap script on the saved data; the scripts may throw nothing on the way.</summary>
+		static string Play(HostRun run, string script)
+		{
+			string output = run.Run(script);
+			Assert.DoesNotContain("[Exception]", output);
+			return output;
 		}
 
 		/// <summary>The printed screens of a run's output, in order.</summary>
@@ -31,7 +39,7 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
-				string output = run.Run(FirstStart + "tap NextButton\nscreen\ntap Case1\ntap DecideButton\ntap YesButton\n"
+				string output = Play(run, FirstStart + "tap NextButton\nscreen\ntap Case1\ntap DecideButton\ntap YesButton\n"
 					+ "tap DecideButton\nscreen\ntap YesButton\ntype InputField PuffPuffPuffPuffPuff\ntap DecideButton\nscreen\ntap YesButton\n"
 					+ "type InputField Puff\ntap DecideButton\ntap YesButton\ntap YesButton\nscreen\n");
 				string[] screens = Screens(output);
@@ -42,7 +50,7 @@ namespace Game.Tests
 				Assert.Contains("[st_button]", screens[4]);
 				Assert.Contains("Common_RemainTurn 20", screens[4]);
 
-				string next = run.Run("tap st_button\nscreen\n");
+				string next = Play(run, "tap st_button\nscreen\n");
 				Assert.Contains("Dargon under contract", next);
 				Assert.Contains("Name: Puff", next);
 			}
@@ -54,7 +62,7 @@ namespace Game.Tests
 			using (var run = new HostRun())
 			{
 				StartWithPuff(run);
-				string output = run.Run("touch\ntap st_button\nscreen\ntap CloseButton\nscreen\n");
+				string output = Play(run, "touch\ntap st_button\nscreen\ntap CloseButton\nscreen\n");
 				Assert.Contains("AddTouchRect:GardenDragon/TouchRect", output);
 				Assert.Contains("> touch\n(sound) Decide", output.Replace("\r", ""));
 				string[] screens = Screens(output);
@@ -73,7 +81,7 @@ namespace Game.Tests
 			{
 				StartWithPuff(run);
 				// Two of Item_0011 (HP), one Item_0021 (POW), one Item_0013 (a king food: none a day at rank 1).
-				string output = run.Run("tap st_button\nscreen\ntap CloseButton\n"
+				string output = Play(run, "tap st_button\nscreen\ntap CloseButton\n"
 					+ "tap shop_button\ntap Tab1\ntap Item0\ntap BuyButton\ntap Figures/Item0/UpButton\ntap YesButton\n"
 					+ "tap Item3\ntap BuyButton\ntap YesButton\ntap Item2\ntap BuyButton\ntap YesButton\ntap CloseButton\n"
 					+ "tap item_button\ntap Item0\ntap BuyButton\ntap YesButton\nwait 120\nscreen\ntap GrowUPNextButton\n"
@@ -88,7 +96,7 @@ namespace Game.Tests
 				Assert.DoesNotContain("Num: x2", screens[3]);
 				Assert.DoesNotContain("Item2]", screens[4]);
 
-				string status = run.Run("tap st_button\nscreen\n");
+				string status = Play(run, "tap st_button\nscreen\n");
 				Assert.Equal(hp + 10, Status(status, "HP"));
 				Assert.Equal(pow + 10, Status(status, "POW"));
 			}
@@ -100,10 +108,10 @@ namespace Game.Tests
 			using (var run = new HostRun())
 			{
 				StartWithPuff(run);
-				string start = run.Run("tap st_button\nscreen\n");
+				string start = Play(run, "tap st_button\nscreen\n");
 				// The shop sells Special_0011 to Special_0041 in order; the one the dragon's race knows is left out.
 				string special = start.Contains("Special0: Special_0011 ") ? "Item1" : "Item0";
-				string output = run.Run("tap shop_button\ntap Tab2\ntap Item0\ntap BuyButton\ntap Figures/Item0/UpButton\ntap YesButton\n"
+				string output = Play(run, "tap shop_button\ntap Tab2\ntap Item0\ntap BuyButton\ntap Figures/Item0/UpButton\ntap YesButton\n"
 					+ "tap Tab3\ntap " + special + "\ntap BuyButton\ntap YesButton\ntap CloseButton\n"
 					+ "tap item_button\ntap Tab1\ntap Item0\ntap BuyButton\ntap YesButton\nwait 120\nscreen\ntap GrowUPNextButton\n"
 					+ "tap Item0\ntap BuyButton\ntap YesButton\nwait 120\nscreen\ntap GrowUPNextButton\nscreen\n"
@@ -115,7 +123,7 @@ namespace Game.Tests
 				Assert.Contains("Message: LeanSpecial_Lean", screens[4]);
 				Assert.DoesNotContain("[Item0]", screens[5]);
 
-				string status = run.Run("tap st_button\nscreen\n");
+				string status = Play(run, "tap st_button\nscreen\n");
 				Assert.Contains("Ability0: Ability_0421 Lv1", status);
 				Assert.Contains("Special1: Special_00" + (special == "Item0" ? "1" : "2") + "1 Lv1", status);
 			}
@@ -128,7 +136,7 @@ namespace Game.Tests
 			{
 				StartWithPuff(run);
 				// Rod_0002 (200), then 11 of Item_0011 (100 each), then as many of Item_0013 (300 each) as the money buys: 12.
-				string output = run.Run("tap shop_button\ntap Item0\ntap BuyButton\ntap YesButton\ntap Win/Button\ntap NoButton\n"
+				string output = Play(run, "tap shop_button\ntap Item0\ntap BuyButton\ntap YesButton\ntap Win/Button\ntap NoButton\n"
 					+ "tap Item0\ntap BuyButton\nscreen\n"
 					+ "tap Tab1\ntap Item0\ntap BuyButton\ntap Figures/Item1/UpButton\ntap YesButton\nscreen\n"
 					+ "tap Item2\ntap BuyButton\ntap Figures/Item1/UpButton\ntap Figures/Item1/UpButton\ntap YesButton\n"
@@ -143,7 +151,7 @@ namespace Game.Tests
 				Assert.Contains("Garden_Shop_CannotBuyReason_Gold", screens[3]);
 				Assert.DoesNotContain("Buy Amount:", output.Substring(output.LastIndexOf("Money:3600")));
 
-				string inventory = run.Run("tap item_button\nscreen\n");
+				string inventory = Play(run, "tap item_button\nscreen\n");
 				Assert.Contains("Common_MoneyFormat 100", inventory);
 				Assert.Contains("Num: x11", inventory);
 				Assert.Contains("Num: x12", inventory);
@@ -157,7 +165,7 @@ namespace Game.Tests
 			{
 				StartWithPuff(run);
 				// Rod_0002 from the shop, the accessory Item_0601 through the debug menu's item add.
-				string output = run.Run("tap shop_button\ntap Item0\ntap BuyButton\ntap YesButton\ntap Win/Button\ntap NoButton\ntap CloseButton\n"
+				string output = Play(run, "tap shop_button\ntap Item0\ntap BuyButton\ntap YesButton\ntap Win/Button\ntap NoButton\ntap CloseButton\n"
 					+ "tap OpenButton\ntap ItemAddButton\ntype ID 601\ntap ItemAddMenu/Panel/Button\ntap ItemAddMenu/Button\ntap OpenButton\n"
 					+ "tap equ_button\ntap Item0/Button\ntap EquipButton\nscreen\ntap Item1/Button\ntap EquipButton\nscreen\n"
 					+ "tap Tab1\ntap Item0/Button\ntap BoyButton\nscreen\ntap GirlButton\nscreen\ntap GirlButton\nscreen\ntap BoyButton\ntap CloseButton\n");
@@ -170,7 +178,7 @@ namespace Game.Tests
 				Assert.Contains("equiped:Boy:Accessory_0001, None, None | Girl:None, None, None", output);
 				Assert.Contains("SetupBreederAccessory", output);
 
-				string next = run.Run("tap equ_button\ntap Item1/Button\ntap EquipButton\nscreen\ntap Tab1\ntap Item0/Button\ntap BoyButton\nscreen\n");
+				string next = Play(run, "tap equ_button\ntap Item1/Button\ntap EquipButton\nscreen\ntap Tab1\ntap Item0/Button\ntap BoyButton\nscreen\n");
 				Assert.Contains("Garden_Equip_NowEquiped", Screens(next)[1]);
 				Assert.Contains("Garden_Equip_TakeOff", Screens(next)[2]);
 			}
@@ -182,7 +190,7 @@ namespace Game.Tests
 			using (var run = new HostRun())
 			{
 				StartWithPuff(run);
-				string output = run.Run("tap photo_button\nscreen\ntap ShutterButton\nscreen\ntap YesButton\ntap NoButton\ntap CloseButton\nscreen\n");
+				string output = Play(run, "tap photo_button\nscreen\ntap ShutterButton\nscreen\ntap YesButton\ntap NoButton\ntap CloseButton\nscreen\n");
 				string[] screens = Screens(output);
 				Assert.Contains("[ShutterButton]", screens[1]);
 				Assert.Contains("Text: Puff", screens[1]);
@@ -200,7 +208,7 @@ namespace Game.Tests
 			using (var run = new HostRun())
 			{
 				StartWithPuff(run);
-				string output = run.Run("tap breeder_button\ntap Item0\ntap DecideButton\nscreen\ntap Item12\nscreen\ntap CloseButton\n"
+				string output = Play(run, "tap breeder_button\ntap Item0\ntap DecideButton\nscreen\ntap Item12\nscreen\ntap CloseButton\n"
 					+ "tap bye_button\nscreen\ntap YesButton\nscreen\n");
 				string[] screens = Screens(output);
 				Assert.Contains("SkillPoint: Garden_BreederWin_SkillPoint 0", screens[1]);
@@ -222,7 +230,7 @@ namespace Game.Tests
 			{
 				StartWithPuff(run);
 				// The harp Item_0701 comes set at the start; Item_0702 (through the debug menu's item add) takes its place.
-				string output = run.Run("tap OpenButton\ntap ItemAddButton\ntype ID 702\ntap ItemAddMenu/Panel/Button\ntap ItemAddMenu/Button\ntap OpenButton\n"
+				string output = Play(run, "tap OpenButton\ntap ItemAddButton\ntype ID 702\ntap ItemAddMenu/Panel/Button\ntap ItemAddMenu/Button\ntap OpenButton\n"
 					+ "tap item_button\nscreen\ntap Tab3\ntap Item0\ntap BuyButton\nscreen\ntap Item1\ntap BuyButton\nscreen\ntap CloseButton\n"
 					+ "tap shop_button\nscreen\ntap RightArrow\nscreen\n");
 				string[] screens = Screens(output);
@@ -235,7 +243,7 @@ namespace Game.Tests
 				Assert.Contains("PageIndex: 2/5", screens[5]);
 				Assert.Contains("[LeftArrow]", screens[5]);
 
-				string next = run.Run("tap item_button\ntap Tab3\ntap Item1\ntap BuyButton\nscreen\ntap Item0\ntap BuyButton\nscreen\n");
+				string next = Play(run, "tap item_button\ntap Tab3\ntap Item1\ntap BuyButton\nscreen\ntap Item0\ntap BuyButton\nscreen\n");
 				Assert.Contains("Garden_Item_CannotUseReason_AlreadySet", Screens(next)[1]);
 				Assert.Contains("Garden_Item_ReportSet", Screens(next)[2]);
 			}
