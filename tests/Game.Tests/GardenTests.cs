@@ -80,13 +80,16 @@ namespace Game.Tests
 			using (var run = new HostRun())
 			{
 				StartWithPuff(run);
-				// Two of Item_0011 (HP), one Item_0021 (POW), one Item_0013 (a king food: none a day at rank 1).
+				// Two of Item_0011 (HP), one Item_0021 (POW), one Item_0013 (a king food: none a day at rank 1) and,
+				// on the shop's second page, one Item_0071 (a turn more).
 				string output = Play(run, "tap st_button\nscreen\ntap CloseButton\n"
 					+ "tap shop_button\ntap Tab1\ntap Item0\ntap BuyButton\ntap Figures/Item0/UpButton\ntap YesButton\n"
-					+ "tap Item3\ntap BuyButton\ntap YesButton\ntap Item2\ntap BuyButton\ntap YesButton\ntap CloseButton\n"
+					+ "tap Item3\ntap BuyButton\ntap YesButton\ntap Item2\ntap BuyButton\ntap YesButton\n"
+					+ "tap RightArrow\ntap Item6\ntap BuyButton\ntap YesButton\ntap CloseButton\n"
 					+ "tap item_button\ntap Item0\ntap BuyButton\ntap YesButton\nwait 120\nscreen\ntap GrowUPNextButton\n"
 					+ "tap Item1\ntap BuyButton\nscreen\n"
-					+ "tap Item2\ntap BuyButton\ntap YesButton\nwait 120\ntap GrowUPNextButton\nscreen\n");
+					+ "tap Item2\ntap BuyButton\ntap YesButton\nwait 120\ntap GrowUPNextButton\nscreen\n"
+					+ "tap Item2\ntap BuyButton\ntap YesButton\nwait 360\nscreen\n");
 				string[] screens = Screens(output);
 				int hp = Status(screens[1], "HP");
 				int pow = Status(screens[1], "POW");
@@ -94,14 +97,17 @@ namespace Game.Tests
 				Assert.Contains("Garden_Inventory_FoodLimitCantUse", screens[3]);
 				Assert.Contains("Num: x1\n", screens[3].Replace("\r", ""));
 				Assert.DoesNotContain("Num: x2", screens[3]);
-				Assert.DoesNotContain("Item2]", screens[4]);
+				Assert.DoesNotContain("Item3]", screens[4]);
+				Assert.Contains("Common_RemainTurn 20", screens[4]);
+				Assert.Contains("Common_RemainTurn 21", screens[5]);
+				Assert.DoesNotContain("Item2]", screens[5]);
 
 				string status = Play(run, "tap st_button\nscreen\n");
 				Assert.Equal(hp + 10, Status(status, "HP"));
 				Assert.Equal(pow + 10, Status(status, "POW"));
 			}
 		}
-	
+
 		[Fact]
 		public void AnAbilityItemAndASpecialItemAreLearnedAndAnAbilityKnownAlreadyIsRefused()
 		{
@@ -128,7 +134,7 @@ namespace Game.Tests
 				Assert.Contains("Special1: Special_00" + (special == "Item0" ? "1" : "2") + "1 Lv1", status);
 			}
 		}
-	
+
 		[Fact]
 		public void TheShopTakesThePriceAndAddsTheItemsAndRefusesASoldRodAndTooLittleMoney()
 		{
@@ -222,7 +228,7 @@ namespace Game.Tests
 				Assert.Contains("Common_RemainTurn 20", screens[4]);
 			}
 		}
-	
+
 		[Fact]
 		public void TheInventoryPagesItsTabsAndSetsAContractItemButNotOneSetAlready()
 		{
