@@ -49,6 +49,7 @@ namespace Game.Tests
 				Assert.Contains("Text: Garden_Contract_NameLenOver 8 16", screens[3]);
 				Assert.Contains("[st_button]", screens[4]);
 				Assert.Contains("Common_RemainTurn 20", screens[4]);
+				Assert.DoesNotContain("Garden_Contract_InputName", screens[4]);
 
 				string next = Play(run, "tap st_button\nscreen\n");
 				Assert.Contains("Dargon under contract", next);

@@ -87,6 +87,7 @@ namespace App.Garden
 			dragonModel.SetVisibility(true);
 			yield return DialogWindow.CoOpenYes(string.Format(LTX.Garden_Contract_Welcome, name));
 
+			SingletoneMonoBehaviour<InfoMessageUICtrl>.instance.Hide();
 			SingletoneMonoBehaviour<FooterUICtrl>.instance.SetInteractable(FooterMenu._All);
 			startParam.dragon = null;
 			ChangeUI(GardenCtrl.UILayer_Default, false);
