@@ -10,6 +10,7 @@ namespace Host
 		/// <summary>What the Garden scene holds that its screens count or index.</summary>
 		static partial void SetupGarden(GameObject root)
 		{
+			// The contract items' stand points P1..P9, by their positions.
 			for (int i = 1; i <= 9; ++i)
 			{
 				root.transform.Find("SpriteRoot/Objects/Items/P" + i);
