@@ -10,6 +10,11 @@ namespace Host
 		/// <summary>What the Garden scene holds that its screens count or index.</summary>
 		static partial void SetupGarden(GameObject root)
 		{
+			// The contract items' stand points P1..P9, by their positions.
+			for (int i = 1; i <= 9; ++i)
+			{
+				root.transform.Find("SpriteRoot/Objects/Items/P" + i);
+			}
 			var ui = root.transform.Find("UIRoot");
 			Tabs(ui.Find("Inventory/Mover/Tabs"), 4);
 			PagedScroll<UIInventoryItemsRoot>(ui.Find("Inventory/Mover/Win"), 12);
