@@ -702,7 +702,15 @@ namespace App.Result
                     {
                         Areana.AreanaCtrl.startParam.Clear();
                     }
-                    SceneSystem.instance.ChangeScene(nextSceneName, fadeAdvertising);
+                    // The turn used up here is shown by the turn indicator, which also saves the
+                    // result; a queued episode (and PvP, saved above) goes without it.
+                    SceneSystem.instance.ChangeScene(new SceneSystem.ChangeSceneParam
+                    {
+                        nextScene = nextSceneName,
+                        withoutFadeout = !fadeAdvertising,
+                        withTurnIndicator = fadeAdvertising,
+                        indicateTurnNum = 1,
+                    });
                     // The step moves past 5, so any later call matches no case and cannot start a
                     // second scene change.
                     _uiStep++;
