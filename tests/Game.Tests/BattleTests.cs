@@ -28,21 +28,27 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
-				// The tutorial battle: the dragon fights on its own (no special tapped) and loses.
-				string lost = run.Run(ToArena + FightRankD + "wait 7200\n" + ThroughResult + "screen\n");
+				// The tutorial battle: the dragon fights on its own (no special tapped) and loses; a
+				// pause stops the clock, and retiring is refused in the tutorial.
+				string pause = "wait 300\ntap Button_Pause\nscreen\nwait 300\nscreen\ntap NoButton\nscreen\ntap YesButton\n";
+				string lost = run.Run(ToArena + FightRankD + pause + "wait 7200\n" + ThroughResult + "screen\n");
 				Assert.Contains("ChangeScene Areana ==> Battle", lost);
 				Assert.Contains("_won:False", lost);
 				Assert.Contains("ChangeScene Result ==> Areana", lost);
 				Assert.DoesNotContain("[Exception]", lost);
+				var times = Regex.Matches(lost, @"^  Time: (\d+)$", RegexOptions.Multiline);
+				Assert.Equal(times[0].Groups[1].Value, times[1].Groups[1].Value);
+				Assert.Contains("Battle_RefuseRetireInTutorial", lost);
 				// The first turn goes to the faster dragon (the shorter wait), the player on a tie: the
 				// opponent's SPD is 50, the player's is the first value of the result's SPD row.
 				int playerSPD = int.Parse(Regex.Match(lost, @"Common_StatusSPD\s+Value: (\d+) >").Groups[1].Value);
 				string first = Regex.Match(lost, @"^(Left|Right): \[Begin Beat\]", RegexOptions.Multiline).Groups[1].Value;
 				Assert.Equal(playerSPD < 50 ? "Right" : "Left", first);
 
-				// The next start, with the debug menu's one-blow: the battle is won, the first-clear reward
-				// paid and the next rank opened, and all of it is saved.
-				string won = run.Run("tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\n" + FightRankD + "wait 3000\n" + ThroughResult + "tap AreanaButton\nscreen\n");
+				// The next start, in auto battle and with the debug menu's one-blow: the battle is won,
+				// the first-clear reward paid and the next rank opened.
+				string won = run.Run("tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\ntap FooterAreanaButton\nwait 300\ntap AutoBattleButton\nscreen\n" + FightRankD + "wait 3000\n" + ThroughResult + "tap AreanaButton\nscreen\n");
+				Assert.Contains("[AutoBattleButton on]", won);
 				Assert.Contains("[CheckBattleEnd] Enemy Dead", won);
 				Assert.Contains("_won:True", won);
 				Assert.Contains("[ResultCtrl] D Rank All Clear", won);
@@ -50,9 +56,12 @@ namespace Game.Tests
 				Assert.Contains("BattleResult_FoodLimitDialog_Ranup Common_RankC", won);
 				Assert.Contains("[RankButton1]", won);
 
-				string saved = run.Run("tap FooterAreanaButton\nwait 300\ntap AreanaButton\nscreen\n");
+				// Saved: rank C is open on the next start; retiring from its battle loses it.
+				string saved = run.Run("tap FooterAreanaButton\nwait 300\ntap AreanaButton\nscreen\ntap RankButton1\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\ntap Button_Pause\ntap NoButton\ntap YesButton\nwait 600\n");
 				Assert.Contains("[RankButton1]", saved);
 				Assert.DoesNotContain("[RankButton2]", saved);
+				Assert.Contains("[CheckBattleEnd] Player Retired", saved);
+				Assert.Contains("_won:False", saved);
 			}
 		}
 	}
