@@ -131,6 +131,10 @@ namespace App.World
 					dest.startTime = GameClock.Now;
 					dest.status = ADVData.DestStatus.Going;
 					GameData.current.advData.StartADV(new[] { dest });
+					if (GameData.current.storyProgress == StoryProgress.SelectAdvCourse)
+					{
+						GameData.current.storyProgress = StoryProgress.PlayAdv;
+					}
 					if (mstADV.cost > 0)
 					{
 						GameData.current.ConsumeMoney(mstADV.cost);

@@ -56,10 +56,12 @@ namespace UnityEngine.StandIn
 			}
 		}
 
-		/// <summary>A finger on the screen at that point for one frame.</summary>
+		/// <summary>A finger on the screen at that point: down for one frame, up the next.</summary>
 		public static void Touch(Vector2 position)
 		{
 			Input._touches.Add(new Touch { fingerId = 0, position = position, phase = TouchPhase.Began });
+			Step();
+			Input._touches[0] = new Touch { fingerId = 0, position = position, phase = TouchPhase.Ended };
 			Step();
 			Input._touches.Clear();
 		}

@@ -1,0 +1,41 @@
+using App.ADV;
+using App.SpriteAnim;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+
+namespace Host
+{
+	public static partial class Scenes
+	{
+		/// <summary>
+		/// What the ADV scene holds: its camera (one unit a pixel), the scrolling background, the
+		/// time font template, a balloon spawn point (x 0, y 300: a balloon falls to about y -100, the screen's 640 260) and the balloon prefab.
+		/// </summary>
+		static partial void SetupADV(GameObject root)
+		{
+			var ctrl = root.GetComponent<ADVCtrl>();
+			var camera = root.transform.Find("Main Camera").gameObject;
+			camera.tag = "MainCamera";
+			camera.AddComponent<Camera>().orthographicSize = Screen.height / 2f;
+
+			root.transform.Find("SpriteRoot/BG").gameObject.AddComponent<ADVScrollCtrl>();
+			root.transform.Find("UIRoot/FontUI/Font").gameObject.AddComponent<Text>();
+
+			var spawnPoints = root.transform.Find("SpriteRoot/BalloonSpawnPoints");
+			spawnPoints.Find("P0").position = new Vector3(0f, 300f, 0f);
+			Set(ctrl, "_balloonSpawnPointsRoot", spawnPoints);
+
+			var destinations = root.transform.Find("UIRoot/Destination/Win/Items");
+			for (int i = 0; i < 6; ++i)
+			{
+				destinations.Find("Item" + i);
+			}
+
+			Player.RegisterPrefab("ADV/Balloon", "Balloon", typeof(ADVBalloonCtrl));
+			var balloon = Resources.Load<GameObject>("ADV/Balloon");
+			balloon.transform.Find("Sprite").gameObject.AddComponent<SpriteCtrl>();
+			Set(ctrl, "_pfBalloon", balloon);
+		}
+	}
+}
