@@ -183,7 +183,7 @@ namespace App.World
       _mapGetButton.SetActive(false);
       _mapGetButtonNewMark.SetActive(_mapGetButton.IsActive() && MapHistoryData.current.ExistsNew());
       _mapShareButton.SetActive(false);
-      _multiADVButton.SetActive(false);
+      _multiADVButton.SetActive(!isTutorialMode && GameData.current.breederData.IsSkillLearned(MasterEnum.BSkillKind.BSkillKind_MultiADV));
       _dpShopButton.SetActive(GameData.current.eventData.IsDailyBattleEventOpened());
       _dpShopNewMark.SetActive(_dpShopButton.IsActive() && GameData.current.dpShopOpenData.existsAnyNewProduct);
       // 情報バー
