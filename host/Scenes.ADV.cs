@@ -9,12 +9,16 @@ namespace Host
 	public static partial class Scenes
 	{
 		/// <summary>
-		/// What the ADV scene holds: its camera (one unit a pixel), the scrolling background, the
+		/// What the ADV scene holds: its flying dragon, its camera (one unit a pixel), the scrolling background, the
 		/// time font template, a balloon spawn point (x 0, y 300: a balloon falls to about y -100, the screen's 640 260) and the balloon prefab.
 		/// </summary>
 		static partial void SetupADV(GameObject root)
 		{
 			var ctrl = root.GetComponent<ADVCtrl>();
+			// The dragon is under the root, so it stays with the scene that SceneSystem keeps for the next trip.
+			var dragon = root.transform.Find("ADVDragon").gameObject.AddComponent<ADVDragonCtrl>();
+			Set(dragon, "_rideLocator", dragon.transform.Find("RideLocator"));
+			Set(dragon, "_wingLocator", dragon.transform.Find("WingLocator"));
 			var camera = root.transform.Find("Main Camera").gameObject;
 			camera.tag = "MainCamera";
 			camera.AddComponent<Camera>().orthographicSize = Screen.height / 2f;

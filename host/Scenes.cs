@@ -45,7 +45,7 @@ namespace Host
 			Player.RegisterScene(SceneSystem.DebugSceneName, new RootSpec("DebugMenu", typeof(DebugMenu)));
 			Player.RegisterScene("Garden", new RootSpec("Garden", typeof(App.Garden.GardenCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupGarden(go) }, new RootSpec("GardenDragon", typeof(App.Garden.GardenDragonCtrl)));
 			Player.RegisterScene("World", new RootSpec("World", typeof(App.World.WorldCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupWorld(go) });
-			Player.RegisterScene("ADV", new RootSpec("ADV", typeof(ADVCtrl)) { Setup = go => SetupADV(go) }, new RootSpec("ADVDragon", typeof(ADVDragonCtrl)));
+			Player.RegisterScene("ADV", new RootSpec("ADV", typeof(ADVCtrl)) { Setup = go => SetupADV(go) });
 			Player.RegisterScene("Areana", new RootSpec("Areana", typeof(App.Areana.AreanaCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupAreana(go) });
 			Player.RegisterScene("Battle", new RootSpec("Battle", typeof(App.Battle.BattleCtrl)) { Setup = go => SetupBattle(go) }, new RootSpec("PauseDialogWindow", typeof(App.Battle.PauseDialogWindow)));
 			Player.RegisterScene("BattlePrepare", new RootSpec("BattlePrepare", typeof(App.BattlePrepare.BattlePrepareCtrl)) { Setup = go => SetupBattlePrepare(go) });
