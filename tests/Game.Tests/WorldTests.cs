@@ -1,0 +1,92 @@
+using Xunit;
+
+namespace Game.Tests
+{
+	public class WorldTests
+	{
+		// The first start into the Garden, the contract of the first dragon and the Garden's tutorial.
+		const string Contracted =
+			"tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n" +
+			"tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Rex\ntap DecideButton\ntap YesButton\ntap YesButton\nwait 300\n" +
+			"tap TutorialCloseButton\nwait 300\n";
+
+		// The tutorial's course on the first island, its time bought off, and its result (its items hold a map).
+		const string TutorialAdventure =
+			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
+			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\n" +
+			"tap TutorialCloseButton\n";
+
+		[Fact]
+		public void TheTutorialCourseBringsAMapAndUsingItStartsAnAdventureThatTeachesItsAbilities()
+		{
+			using (var run = new HostRun())
+			{
+				string first = run.Run(Contracted + TutorialAdventure + "screen\n");
+				Assert.Contains("ChangeScene World ==> ADV", first);
+				Assert.Contains("Click ADV Advance by money:300", first);
+				Assert.Contains("mapData:(Map UID:", first);
+				Assert.Contains("PlayEpisode: Episode_Adventure2", first);
+				Assert.Contains("[Use]", first);
+
+				string second = run.Run("tap FooterAdventureButton\nwait 300\ntap Use\ntap Button\ntap UseButton\ntap YesButton\nwait 300\nscreen\n" +
+					"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\nscreen\n");
+				Assert.Contains("RemainTime: 30:00", second);
+				Assert.Contains("Determine Adventure Result (Map)", second);
+				Assert.Contains("Message: LeanAbility_Lean", second);
+			}
+		}
+
+		[Fact]
+		public void TheAdventureCountsTapsDropsABalloonAndListsItsDestination()
+		{
+			using (var run = new HostRun())
+			{
+				// The balloon falls from the scene's spawn point (x 0) to about the screen's 640 260.
+				string output = run.Run(Contracted +
+					"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
+					"touch 100 600\ntouch 100 600\nscreen\nwait 600\ntouch 640 260\ntap YesButton\nwait 300\nscreen\n" +
+					"tap StatusButton\nscreen\ntap CloseButton\ntap CancelButton\nscreen\n");
+				Assert.Contains("StartScene: ADV", output);
+				Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(output, @"\(sound\) ADVTap").Count);
+				Assert.DoesNotContain("RemainTime: 3:00", output);
+				Assert.Contains("(sound) BalloonAppear", output);
+				Assert.Contains("Tap Balloon! 0", output);
+				Assert.Contains("VideoShow: qiqiu", output);
+				Assert.Contains("(sound) ADVBalloonBurst", output);
+				Assert.Contains("ADV_DestWin_CourseHelp Adventure_0701 3", output);
+				// The tutorial's trip can't be called off.
+				Assert.Contains("ADV_CancelInTutorial", output);
+			}
+		}
+
+		[Fact]
+		public void AMultiExpeditionGoesThroughEachStopAndShowsTheirResultsInTurn()
+		{
+			using (var run = new HostRun())
+			{
+				string output = run.Run(Contracted + TutorialAdventure +
+					"tap Multi\ntap Item0\ntap SelectButton\ntap Item2\ntap SelectButton\ntap Tab1\ntap Item0\ntap SelectButton\ntap DecideButton\nscreen\ntap YesButton\nwait 300\n" +
+					"tap StatusButton\nscreen\ntap CloseButton\n" +
+					"tap AdvanceButton\ntap YesButton\nwait 600\ntap AdvanceButton\ntap YesButton\nwait 600\ntap AdvanceButton\ntap YesButton\nwait 600\n" +
+					"tap Button\nwait 600\nscreen\n");
+				Assert.Contains("World_Multi_Confirm Common_MoneyFormat 200 36", output);
+				Assert.Contains("ChangeScene ADV ==> Blank", output);
+				Assert.Contains("SyncToProperTime: 0, 1800, 1800", output);
+				Assert.Contains("Title: Adventure_0101 1/3", output);
+				Assert.DoesNotContain("[Exception]", output);
+			}
+		}
+
+		[Fact]
+		public void ADiscardedMapIsGoneAndTheMapListIsRefusedWithoutMaps()
+		{
+			using (var run = new HostRun())
+			{
+				string output = run.Run(Contracted + TutorialAdventure +
+					"tap Use\ntap Button\ntap DiscardButton\ntap YesButton\nscreen\ntap YesButton\ntap CloseButton\ntap Use\nscreen\n");
+				Assert.Contains("World_UseMap_DoneDrop", output);
+				Assert.Contains("World_DontHaveMap", output);
+			}
+		}
+	}
+}
