@@ -1,0 +1,134 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class MiscTests
+	{
+		const string FirstStart = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n";
+		const string ContractOnly = "tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Rex\ntap DecideButton\ntap YesButton\ntap YesButton\n";
+		const string Contract = ContractOnly + "tap TutorialCloseButton\nwait 300\n";
+		const string ToMisc = "tap FooterMISCButton\nwait 200\n";
+
+		/// <summary>The output from the last line that starts with the given text.</summary>
+		static string After(string output, string line)
+		{
+			int at = output.LastIndexOf(line);
+			Assert.True(at >= 0, "missing: " + line);
+			return output.Substring(at);
+		}
+
+		[Fact]
+		public void CreditsShowTheCreditAndRightsTabsAndCloseBackToTheMenu()
+		{
+			using (var run = new HostRun())
+			{
+				string output = run.Run(FirstStart + Contract + ToMisc + "tap Button6\nscreen\ntap Tab0\ntap Tab1\nscreen\ntap CloseButton\nscreen\n");
+				string credit = After(output, "> tap Button6");
+				Assert.Contains("title: MISC_Credit_Title", credit);
+				Assert.Contains("Text: MISC_Credit_Content", credit);
+				Assert.Contains("Version: VER ", credit);
+				Assert.Contains("[Tab0 on]", credit);
+
+				// Tapping the tab already shown changes nothing: no sound, no reopening.
+				string again = After(output, "> tap Tab0");
+				Assert.DoesNotContain("(sound)", again.Substring(0, again.IndexOf("> tap Tab1")));
+
+				string rights = After(output, "> tap Tab1");
+				Assert.Contains("[Tab1 on]", rights);
+				Assert.DoesNotContain("MISC_Credit_Content", rights.Substring(0, rights.IndexOf("> tap CloseButton")));
+
+				string menu = After(output, "> tap CloseButton");
+				Assert.Contains("Button6: MISC_MenuItemCredit", menu);
+				Assert.Contains("Button4: MISC_MenuItemLanguage", menu);
+			}
+		}
+
+		[Fact]
+		public void SwitchingLanguageChangesTextsAndMasterDataNamesAndIsKept()
+		{
+			using (var run = new HostRun())
+			{
+				string output = run.Run(FirstStart + Contract + ToMisc + "tap Button4\nwait 200\nscreen\ntap Tab0\ntap NextButton\nwait 300\ntap st_button\nscreen\n");
+				string select = After(output, "> tap Button4");
+				Assert.Contains("ChangeScene MISC ==> SwitchLanguage", select);
+				Assert.Contains("[Tab1 on]", select);
+				Assert.Contains("NextButton: Enter", select);
+
+				string japanese = After(output, "> tap NextButton");
+				Assert.Contains("LocalizedText load from: Text/LocalizeText_JP", japanese);
+				Assert.Contains("ChangeScene SwitchLanguage ==> Garden", japanese);
+				Assert.Contains("title: JP:Garden_StatusWinTitle", japanese);
+				Assert.Matches(new Regex(@"Race: JP:Race_\d+"), japanese);
+
+				string next = run.Run("tap st_button\nscreen\n");
+				Assert.Contains("LocalizedText load from: Text/LocalizeText_JP", next);
+				Assert.Matches(new Regex(@"Race: JP:Race_\d+"), next);
+
+				// Back to English; deciding on the language already in use writes nothing.
+				string english = run.Run(ToMisc + "tap Button4\nwait 200\ntap Tab1\ntap NextButton\nwait 300\ntap st_button\nscreen\n" + ToMisc + "tap Button4\nwait 200\ntap NextButton\nwait 300\n");
+				string back = After(english, "> tap st_button");
+				Assert.Contains("title: Garden_StatusWinTitle", back);
+				Assert.Matches(new Regex(@"Race: Race_\d+"), back);
+				string same = After(english, "> tap Button4");
+				Assert.Contains("SwitchLanguage to EN", same);
+				Assert.DoesNotContain("Kiccho.sd", same);
+			}
+		}
+
+		[Fact]
+		public void MutingBgmAndSeSilencesTheSpeakerAndIsKeptWithTheSaveData()
+		{
+			using (var run = new HostRun())
+			{
+				string first = run.Run(FirstStart + Contract + ToMisc + "tap Button8\ntap Button6\ntap CloseButton\ntap Button5\nscreen\ntap FooterAdventureButton\nwait 300\n");
+				Assert.Contains("(sound) ADV", first);
+				Assert.Contains("(sound) Decide", first.Substring(0, first.IndexOf("> tap Button8")));
+				string muted = After(first, "> tap Button6");
+				Assert.DoesNotContain("(sound)", muted);
+				Assert.Contains("Button5: BGM / off", muted);
+				Assert.Contains("Button8: SE / off", muted);
+
+				string second = run.Run(ToMisc + "screen\n");
+				Assert.DoesNotContain("(sound)", second);
+				Assert.Contains("Button5: BGM / off", second);
+				Assert.Contains("Button8: SE / off", second);
+
+				// Sound on again: the taps are heard.
+				string third = run.Run(ToMisc + "tap Button8\ntap Button6\n");
+				Assert.Contains("(sound) Decide", After(third, "> tap Button6"));
+			}
+		}
+
+		[Fact]
+		public void TheGardenTutorialShowsOnceAfterTheContractAndItsCloseStartsTheNextEpisode()
+		{
+			using (var run = new HostRun())
+			{
+				string output = run.Run(FirstStart + ContractOnly + "screen\ntap TutorialCloseButton\nscreen\n");
+				string shown = After(output, "> tap YesButton");
+				Assert.Contains("[TutorialCloseButton]", shown);
+				Assert.Contains("L1: ", shown);
+				string closed = After(output, "> tap TutorialCloseButton");
+				Assert.Contains("PlayEpisode: Episode_Contract2", closed);
+				Assert.DoesNotContain("[TutorialCloseButton]", closed);
+
+				string next = run.Run("screen\n");
+				Assert.Contains("CanPlayEpisode: Episode(Episode_Contract2) has already played", next);
+				Assert.DoesNotContain("[TutorialCloseButton]", next);
+			}
+		}
+
+		[Fact]
+		public void TheAlbumAndRecordsAreRefusedDuringTheTutorial()
+		{
+			using (var run = new HostRun())
+			{
+				string output = run.Run(FirstStart + Contract + ToMisc + "tap Button1\nscreen\ntap YesButton\ntap Button0\nscreen\n");
+				Assert.Contains("Text: MISC_ClickInTutorial", After(output, "> tap Button1"));
+				Assert.DoesNotContain("MISC_Album_Top_Title", output);
+				Assert.Contains("Text: MISC_ClickInTutorial", After(output, "> tap Button0"));
+			}
+		}
+	}
+}
