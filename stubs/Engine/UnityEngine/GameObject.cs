@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
 
 namespace UnityEngine
@@ -16,7 +15,6 @@ namespace UnityEngine
 		internal bool _wasActive;
 		internal bool _blank;
 		internal bool _wired;
-		internal bool _asset;
 		string _tag = "Untagged";
 
 		public GameObject(string name) : this(name, null)
@@ -202,7 +200,7 @@ namespace UnityEngine
 			// A registered root's content looked up by type answers with a blank child holding it.
 			if (_wired && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
 			{
-				return StandIn.Blank.Child(_transform, type.Name)._gameObject.AddComponent(type);
+				return _transform.Find(type.Name)._gameObject.GetComponent(type);
 			}
 			return null;
 		}
