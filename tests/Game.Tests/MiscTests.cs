@@ -120,6 +120,26 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TheStoryEpisodesPlayInOrderWhereTheGameStartsThemAndOnlyOnce()
+		{
+			using (var run = new HostRun())
+			{
+				string output = run.Run(FirstStart + Contract + "tap FooterAdventureButton\nwait 300\n");
+				int prologue = output.IndexOf("PlayEpisode: Episode_Prologue");
+				int contract1 = output.IndexOf("PlayEpisode: Episode_Contract1");
+				int contract2 = output.IndexOf("PlayEpisode: Episode_Contract2");
+				int adventure1 = output.IndexOf("PlayEpisode: Episode_Adventure1");
+				Assert.True(prologue >= 0 && prologue < contract1 && contract1 < contract2 && contract2 < adventure1, output);
+				Assert.True(output.IndexOf("ChangeScene Garden ==> World") < adventure1);
+
+				string next = run.Run("tap FooterAdventureButton\nwait 300\n");
+				Assert.Contains("CanPlayEpisode: Episode(Episode_Contract2) has already played", next);
+				Assert.Contains("CanPlayEpisode: Episode(Episode_Adventure1) has already played", next);
+				Assert.DoesNotContain("PlayEpisode: Episode_", next.Replace("CanPlayEpisode: Episode", ""));
+			}
+		}
+
+		[Fact]
 		public void TheAlbumAndRecordsAreRefusedDuringTheTutorial()
 		{
 			using (var run = new HostRun())
