@@ -1,5 +1,4 @@
 // Stand-in for UnityEngine.MonoBehaviour (engine): messages are called by the stand-in's runtime; coroutines.
-using System;
 using System.Collections;
 using UnityEngine.StandIn;
 
@@ -10,7 +9,6 @@ namespace UnityEngine
 		internal bool _awoken;
 		internal bool _started;
 		internal bool _onEnabled;
-		internal int _order;
 
 		public bool useGUILayout { get; set; }
 
