@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Game.Tests
@@ -10,6 +11,14 @@ namespace Game.Tests
 	public class ServicesTests
 	{
 		const string FirstStart = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n";
+		// The rest of the tutorial after the contract: the first adventure, then the first arena battle, won at one blow (debug menu), and its result.
+		const string Tutorial =
+			"tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\n" +
+			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
+			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\ntap TutorialCloseButton\n" +
+			"tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 3000\n" +
+			"tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\n";
+		const string ToVsMode = "tap FooterAreanaButton\nwait 300\ntap PvPButton\nwait 120\ntap TutorialCloseButton\nwait 120\ntap DragonSelectDecideButton\n";
 		const string UploadWithPassword = "tap FooterMISCButton\ntap Button2\ntap ConfirmButton\ntap DecideButton\ntype PasswdField pass1234\ntap YesButton\nwait 120\nscreen\ntap CopyButton\n";
 		const string OfferRestore = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap YesButton\n";
 
@@ -66,6 +75,44 @@ namespace Game.Tests
 				Assert.Contains("ChangeScene None ==> Garden", restored);
 				Assert.Contains("Name: Pochi", restored);
 				Assert.False(File.Exists(Path.Combine(bucket.path, "com.examplestudio.dragonlife.gamedata", "a", userID + "-pass1234")));
+			}
+		}
+
+		[Fact]
+		public void TwoCopiesFindEachOtherOverTheAirExchangeTheirDragonsAndFightTheSameBattle()
+		{
+			using (var air = new SharedFolder())
+			using (var host = new HostRun())
+			using (var guest = new HostRun())
+			{
+				host.environment["GAME_BLE_PATH"] = air.path;
+				guest.environment["GAME_BLE_PATH"] = air.path;
+				var setups = new[] { Task.Run(() => host.Run(FirstStart + Contract("Pochi") + Tutorial)), Task.Run(() => guest.Run(FirstStart + Contract("Taro") + Tutorial)) };
+				Assert.All(setups, setup => Assert.Contains("PlayEpisode: Episode_Areana2", setup.Result));
+
+				// While the radio is on, frames take their real time: the guest joins within the host's wait.
+				var hosting = Task.Run(() => host.Run(ToVsMode + "tap CreateRoomButton\ntap NextButton\nwait 480\nscreen\ntap NextButton\nwait 3600\n"));
+				var joining = Task.Run(() => guest.Run(ToVsMode + "tap SearchRoomButton\ntap NextButton\nwait 180\nscreen\ntap Room0\nscreen\nwait 3600\n"));
+				Assert.True(Task.WaitAll(new Task[] { hosting, joining }, TimeSpan.FromMinutes(2)));
+				string hostOutput = hosting.Result;
+				string guestOutput = joining.Result;
+
+				Assert.Contains("Text: Areana_PvP_Room_JoinGuest", hostOutput);
+				Assert.Matches(@"Name: Pochi[^-]*Name: Taro", hostOutput);
+				Assert.Contains("[Room0]", guestOutput);
+				Assert.Matches(@"Text: Areana_PvP_Room_GuestWaitBattle[^-]*Name: Pochi[^-]*Name: Taro", guestOutput);
+				Assert.Contains("VsRoom: GotoBattle sequence got finish with: True", hostOutput);
+
+				// Both fight the same battle from the host's seed, each on its own side.
+				string seed = Regex.Match(hostOutput, @"BattleRandom seed: (\d+)").Groups[1].Value;
+				Assert.NotEmpty(seed);
+				Assert.Contains("BattleRandom seed: " + seed, guestOutput);
+				string end = Regex.Match(hostOutput, @"\[CheckBattleEnd\].*").Value;
+				Assert.NotEmpty(end);
+				Assert.Contains(end, guestOutput);
+				bool hostWon = hostOutput.Contains("_won:True, _fromPvP:True");
+				Assert.Equal(!hostWon, guestOutput.Contains("_won:True, _fromPvP:True"));
+				Assert.Contains("StartScene: Result", guestOutput);
 			}
 		}
 
