@@ -15,6 +15,8 @@ namespace Host
 			{
 				root.transform.Find("SpriteRoot/Objects/Items/P" + i);
 			}
+			// The time treasure box stands to the right of the dragon (at the centre): a touch at about the screen's 1000 360.
+			root.transform.Find("SpriteRoot/Objects/TimeTreasureBox").position = new Vector3(5f, 0f, 0f);
 			var ui = root.transform.Find("UIRoot");
 			Tabs(ui.Find("Inventory/Mover/Tabs"), 4);
 			PagedScroll<UIInventoryItemsRoot>(ui.Find("Inventory/Mover/Win"), 12);

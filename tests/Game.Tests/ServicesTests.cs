@@ -11,13 +11,16 @@ namespace Game.Tests
 	public class ServicesTests
 	{
 		const string FirstStart = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n";
-		// The rest of the tutorial after the contract: the first adventure, then the first arena battle, won at one blow (debug menu), and its result.
-		const string Tutorial =
+		// The rest of the tutorial after the contract: the first adventure (its start, then its end), then the first arena
+		// battle, won at one blow (debug menu), and its result.
+		const string TutorialAdventure =
 			"tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\n" +
-			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
+			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n";
+		const string TutorialRest =
 			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\ntap TutorialCloseButton\n" +
 			"tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 3000\n" +
 			"tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\n";
+		const string Tutorial = TutorialAdventure + TutorialRest;
 		const string ToVsMode = "tap FooterAreanaButton\nwait 300\ntap PvPButton\nwait 120\ntap TutorialCloseButton\nwait 120\ntap DragonSelectDecideButton\n";
 		const string UploadWithPassword = "tap FooterMISCButton\ntap Button2\ntap ConfirmButton\ntap DecideButton\ntype PasswdField pass1234\ntap YesButton\nwait 120\nscreen\ntap CopyButton\n";
 		const string OfferRestore = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap YesButton\n";
@@ -26,6 +29,12 @@ namespace Game.Tests
 		static string Contract(string name)
 		{
 			return "tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField " + name + "\ntap DecideButton\ntap YesButton\ntap YesButton\ntap TutorialCloseButton\nwait 300\n";
+		}
+
+		/// <summary>The money a printed screen shows.</summary>
+		static int Money(string screen)
+		{
+			return int.Parse(Regex.Match(screen, @"Common_MoneyFormat (\d+)").Groups[1].Value);
 		}
 
 		/// <summary>A folder shared by two copies of the program, removed at the end.</summary>
@@ -140,6 +149,39 @@ namespace Game.Tests
 				string next = run.Run(string.Empty);
 				Assert.Contains("PurchaseData.OnLoad", next);
 				Assert.DoesNotContain("PurchaseData.Initialize", next);
+			}
+		}
+
+		[Fact]
+		public void RewardedVideosPlayOnTheAdStandInBeforeTheRewardsOfABalloonTheHeaderAndTheGardensBoxAndTheHeaderRefusesASecondWithinFiveMinutes()
+		{
+			using (var run = new HostRun())
+			{
+				// A rare balloon (the adventure's first) falls after two taps and lands at about the screen's 640 260.
+				string balloon = "touch 100 600\ntouch 100 600\nwait 600\ntouch 640 260\nscreen\ntap YesButton\nwait 300\nscreen\n";
+				string header = "screen\ntap purchase_button\ntap YesButton\nwait 60\nscreen\ntap purchase_button\nscreen\n";
+				string output = run.Run(FirstStart + Contract("Pochi") + TutorialAdventure + balloon + TutorialRest + header);
+				string[] screens = Regex.Split(output, "(?=---- screen)");
+				int[] rewards = { 10000, 20000, 50000, 100000 };
+
+				Assert.Contains("Text: 是否观看广告获取金币", screens[1]);
+				string ad = screens[1].Substring(screens[1].IndexOf("VideoShow: qiqiu"));
+				Assert.Matches(@"ApplovinAdModule: Show\s+#### onAppLovinEventReceived: REWARDAPPROVEDINFO", ad);
+				Assert.Contains(Money(screens[2]) - Money(screens[1]), rewards);
+				Assert.Contains("(sound) ADVBalloonBurst", ad);
+
+				Assert.Contains("VideoShow: jinbi", screens[3]);
+				Assert.Contains(Money(screens[4]) - Money(screens[3]), rewards);
+				Assert.Contains("Text: 观看视频广告请不要频繁点击", screens[5]);
+				Assert.Equal(Money(screens[4]), Money(screens[5]));
+
+
+				// The next start's Garden shows the time treasure box, which opens after its video, with the box's gold.
+				string[] garden = Regex.Split(run.Run("screen\ntouch 1000 360\ntap YesButton\nwait 600\nscreen\n"), "(?=---- screen)");
+				Assert.Equal(Money(screens[4]), Money(garden[1]));
+				Assert.Matches(@"VideoShow: baoxiang[^-]*ApplovinAdModule: Show", garden[1]);
+				Assert.Equal(Money(garden[1]) + 10000, Money(garden[2]));
+				Assert.Contains("Text: Garden_TimeTreasureBox_Open3", garden[2]);
 			}
 		}
 	}
