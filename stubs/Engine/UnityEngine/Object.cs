@@ -74,17 +74,17 @@ namespace UnityEngine
 
 		public static T Instantiate<T>(T original) where T : Object
 		{
-			return (T)Cloner.Instantiate(original, null, false, null, null);
+			return (T)Cloner.Instantiate(original, null, false);
 		}
 
 		public static T Instantiate<T>(T original, Transform parent) where T : Object
 		{
-			return (T)Cloner.Instantiate(original, parent, false, null, null);
+			return (T)Cloner.Instantiate(original, parent, false);
 		}
 
 		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
 		{
-			return (T)Cloner.Instantiate(original, parent, worldPositionStays, null, null);
+			return (T)Cloner.Instantiate(original, parent, worldPositionStays);
 		}
 
 		public static T FindObjectOfType<T>() where T : Object

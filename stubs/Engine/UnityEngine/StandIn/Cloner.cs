@@ -10,7 +10,7 @@ namespace UnityEngine.StandIn
 	{
 		const int MaxDepth = 12;
 
-		internal static Object Instantiate(Object original, Transform parent, bool worldPositionStays, Vector3? position, Quaternion? rotation)
+		internal static Object Instantiate(Object original, Transform parent, bool worldPositionStays)
 		{
 			if (original == null)
 			{
@@ -49,7 +49,7 @@ namespace UnityEngine.StandIn
 			if (parent != null)
 			{
 				Hierarchy.Reparent(t, parent);
-				if (worldPositionStays && position == null)
+				if (worldPositionStays)
 				{
 					t.position = worldPos;
 					t.rotation = worldRot;
@@ -60,11 +60,6 @@ namespace UnityEngine.StandIn
 				SceneData scene = Runtime.ActiveScene;
 				clone._scene = scene;
 				scene.roots.Add(t);
-			}
-			if (position != null)
-			{
-				t.position = position.Value;
-				t.rotation = rotation.Value;
 			}
 			Runtime.Refresh(clone);
 			return original is GameObject ? clone : (Object)map[original];
