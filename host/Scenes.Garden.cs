@@ -10,6 +10,9 @@ namespace Host
 		/// <summary>What the Garden scene holds that its screens count or index.</summary>
 		static partial void SetupGarden(GameObject root)
 		{
+			// The dragon is under the root, so it stays with the scene that SceneSystem keeps for the next visit.
+			var dragon = root.transform.Find("GardenDragon").gameObject.AddComponent<GardenDragonCtrl>();
+			Set(dragon, "_flyawayTarget", root.transform.Find("SpriteRoot/FlyawayTarget"));
 			// The contract items' stand points P1..P9, by their positions.
 			for (int i = 1; i <= 9; ++i)
 			{

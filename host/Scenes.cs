@@ -43,7 +43,7 @@ namespace Host
 				new RootSpec("DropRodSelect", typeof(UIDropRodSelect)),
 				new RootSpec("BreederSkillDialog", typeof(App.Garden.BreederSkillDialog)));
 			Player.RegisterScene(SceneSystem.DebugSceneName, new RootSpec("DebugMenu", typeof(DebugMenu)));
-			Player.RegisterScene("Garden", new RootSpec("Garden", typeof(App.Garden.GardenCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupGarden(go) }, new RootSpec("GardenDragon", typeof(App.Garden.GardenDragonCtrl)));
+			Player.RegisterScene("Garden", new RootSpec("Garden", typeof(App.Garden.GardenCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupGarden(go) });
 			Player.RegisterScene("World", new RootSpec("World", typeof(App.World.WorldCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupWorld(go) });
 			Player.RegisterScene("ADV", new RootSpec("ADV", typeof(ADVCtrl)) { Setup = go => SetupADV(go) });
 			Player.RegisterScene("Areana", new RootSpec("Areana", typeof(App.Areana.AreanaCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupAreana(go) });
