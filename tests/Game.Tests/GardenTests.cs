@@ -255,5 +255,57 @@ namespace Game.Tests
 				Assert.Contains("Garden_Item_ReportSet", Screens(next)[2]);
 			}
 		}
+	
+		[Fact]
+		public void AGrownDragonsFarewellLeavesGiftsAndItsAlbumEntryAndTheBreedersSkillPointsBuySkills()
+		{
+			using (var run = new HostRun())
+			{
+				// The tutorial's adventure and battle, then 18 won battles until the contract's 20 turns are over.
+				var script = new System.Text.StringBuilder(FirstStart + Contract
+					+ "wait 300\ntap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n"
+					+ "tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\n"
+					+ "tap GrowUPNextButton\nwait 600\ntap TutorialCloseButton\n"
+					+ "tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\n"
+					+ "wait 300\ntap TutorialCloseButton\nwait 7200\ntap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\n"
+					+ "wait 300\ntouch\ntap Button\nwait 600\n"
+					+ "tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\ntap FooterAreanaButton\nwait 300\ntap AutoBattleButton\n");
+				for (int i = 0; i < 18; i++)
+				{
+					script.Append("tap FooterAreanaButton\nwait 300\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 3000\n"
+						+ "tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\n");
+				}
+				string grown = Play(run, script + "screen\n");
+				Assert.Contains("Common_RemainTurn 0", Screens(grown)[1]);
+				Assert.Contains("Garden_Bye_ContractOver Puff", Screens(grown)[1]);
+
+				// The farewell, with its photo, on the next start; then the next contract.
+				string output = Play(run, "screen\ntap Mover/Button\nwait 120\ntap YesButton\nwait 120\ntap TutorialCloseButton\nwait 120\n"
+					+ "tap ButtonYesNo/YesButton\nwait 120\ntap ShutterButton\ntap NoButton\ntap CloseButton\nwait 900\nscreen\n"
+					+ "tap Mover/Button\nwait 120\nscreen\ntap Mover/Button\nwait 300\nscreen\ntap GrowUPNextButton\nwait 120\nscreen\n"
+					+ "tap Mover/Button\nwait 120\nscreen\ntap Mover/Button\nwait 600\nscreen\n"
+					+ "tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Rex\ntap DecideButton\ntap YesButton\ntap YesButton\nwait 300\n"
+					+ "tap breeder_button\ntap Item0\ntap DecideButton\nscreen\ntap Mover/YesButton\nscreen\ntap Item1\ntap DecideButton\ntap Mover/NoButton\nscreen\n"
+					+ "tap CloseButton\ntap FooterMISCButton\nwait 300\ntap Button1\nwait 120\nscreen\n");
+				string[] screens = Screens(output);
+				Assert.Contains("Garden_Bye_ContractOver Puff", screens[1]);
+				Assert.Contains("ScreenShotPath: ", output);
+				Assert.Contains("Garden_Bye_ReceiveGift Puff", screens[2]);
+				Assert.Contains("title: Garden_Bye_GiftWinTitle", screens[3]);
+				Assert.Contains("[Item0]", screens[3]);
+				Assert.Contains("Message: BreederGrowUP_LevelUp", screens[4]);
+				Assert.Contains("Garden_Bye_AlbumAttention", screens[5]);
+				Assert.Contains("Garden_Bye_PvPRegistered", screens[6]);
+				Assert.Contains("Garden_Contract_Intro", screens[7]);
+				int sp = int.Parse(Regex.Match(screens[8], @"SkillPoint: Garden_BreederWin_SkillPoint (\d+)").Groups[1].Value);
+				Assert.True(sp >= 2);
+				Assert.Contains("Garden_BreederSkillDialog_LvupConfirm Bskill_0101 2", screens[8]);
+				Assert.Contains("SkillPoint: Garden_BreederWin_SkillPoint " + (sp - 1), screens[9]);
+				Assert.Contains("Bskill_0102", screens[9]);
+				Assert.Contains("SkillPoint: Garden_BreederWin_SkillPoint " + (sp - 1), screens[10]);
+				Assert.Contains("title: MISC_Album_Top_Title", screens[11]);
+				Assert.Contains("Name: Puff", screens[11]);
+			}
+		}
 	}
 }
