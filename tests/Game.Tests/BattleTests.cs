@@ -11,8 +11,17 @@ namespace Game.Tests
 		/// </summary>
 		const string ToArena =
 			"tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n" +
-			"tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Rex\ntap DecideButton\ntap YesButton\ntap YesButton\ntap TutorialCloseButton\nwait 300\n" +
-			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 11000\n";
+			"tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Rex\ntap DecideButton\ntap YesButton\ntap YesButton\nwait 300\n" +
+			"tap TutorialCloseButton\nwait 300\n" +
+			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
+			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\n" +
+			"tap TutorialCloseButton\n";
+
+		/// <summary>The debug menu's switch of that name, on.</summary>
+		static string DebugSwitch(string toggle)
+		{
+			return "tap OpenButton\ntap " + toggle + "\ntap OpenButton\n";
+		}
 
 		/// <summary>The arena's first opponent (rank D), from the footer to the battle.</summary>
 		const string FightRankD = "tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\n";
@@ -28,13 +37,16 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
-				// The tutorial battle: the dragon fights on its own (no special tapped) and loses; a
-				// pause stops the clock, and retiring is refused in the tutorial.
-				string pause = "wait 300\ntap Button_Pause\nscreen\nwait 300\nscreen\ntap NoButton\nscreen\ntap YesButton\n";
-				string lost = run.Run(ToArena + FightRankD + pause + "wait 7200\n" + ThroughResult + "screen\n");
+				// The tutorial battle, lost to the debug menu's enemy one-blow; a pause stops the clock,
+				// and retiring is refused in the tutorial.
+				string pause = "wait 120\ntap Button_Pause\nscreen\nwait 300\nscreen\ntap NoButton\nscreen\ntap YesButton\n";
+				string lost = run.Run(ToArena + DebugSwitch("BattleEnemyOneBlow") + FightRankD + pause + "wait 3000\n" + ThroughResult + "screen\n");
+				Assert.Contains("PlayEpisode: Episode_Areana1", lost);
+				Assert.Contains("[CheckBattleEnd] Player Dead", lost);
 				Assert.Contains("ChangeScene Areana ==> Battle", lost);
 				Assert.Contains("_won:False", lost);
 				Assert.Contains("ChangeScene Result ==> Areana", lost);
+				Assert.Contains("PlayEpisode: Episode_Areana2", lost);
 				Assert.DoesNotContain("[Exception]", lost);
 				var times = Regex.Matches(lost, @"^  Time: (\d+)$", RegexOptions.Multiline);
 				Assert.Equal(times[0].Groups[1].Value, times[1].Groups[1].Value);
@@ -45,9 +57,9 @@ namespace Game.Tests
 				string first = Regex.Match(lost, @"^(Left|Right): \[Begin Beat\]", RegexOptions.Multiline).Groups[1].Value;
 				Assert.Equal(playerSPD < 50 ? "Right" : "Left", first);
 
-				// The next start, in auto battle and with the debug menu's one-blow: the battle is won,
-				// the first-clear reward paid and the next rank opened.
-				string won = run.Run("tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\ntap FooterAreanaButton\nwait 300\ntap AutoBattleButton\nscreen\n" + FightRankD + "wait 3000\n" + ThroughResult + "tap AreanaButton\nscreen\n");
+				// The next start, in auto battle and with the debug menu's player one-blow: the battle is
+				// won, the first-clear reward paid and the next rank opened.
+				string won = run.Run(DebugSwitch("BattlePlayerOneBlow") + "tap FooterAreanaButton\nwait 300\ntap AutoBattleButton\nscreen\n" + FightRankD + "wait 3000\n" + ThroughResult + "tap AreanaButton\nscreen\n");
 				Assert.Contains("[AutoBattleButton on]", won);
 				Assert.Contains("[CheckBattleEnd] Enemy Dead", won);
 				Assert.Contains("_won:True", won);
@@ -56,8 +68,9 @@ namespace Game.Tests
 				Assert.Contains("BattleResult_FoodLimitDialog_Ranup Common_RankC", won);
 				Assert.Contains("[RankButton1]", won);
 
-				// Saved: rank C is open on the next start; retiring from its battle loses it.
-				string saved = run.Run("tap FooterAreanaButton\nwait 300\ntap AreanaButton\nscreen\ntap RankButton1\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\ntap Button_Pause\ntap NoButton\ntap YesButton\nwait 600\n");
+				// Saved: rank C is open on the next start; retiring from its battle (out of the tutorial
+				// now) loses it.
+				string saved = run.Run("tap FooterAreanaButton\nwait 300\ntap AreanaButton\nscreen\ntap RankButton1\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 120\ntap Button_Pause\ntap NoButton\ntap YesButton\nwait 600\n");
 				Assert.Contains("[RankButton1]", saved);
 				Assert.DoesNotContain("[RankButton2]", saved);
 				Assert.Contains("[CheckBattleEnd] Player Retired", saved);
