@@ -7,9 +7,18 @@ namespace Host
 {
 	public static partial class Scenes
 	{
-		/// <summary>What the Areana scene holds that its screens count or index: the opponents' pages (and the VS room's busy circle, an Image).</summary>
+		/// <summary>
+		/// What the Areana scene holds that its screens count or index: the stand points past P9 that
+		/// the events' characters take (up to P24), the opponents' pages (and the VS room's busy
+		/// circle, an Image).
+		/// </summary>
 		static partial void SetupAreana(GameObject root)
 		{
+			var chara = root.transform.Find("SpriteRoot/Objects/Chara");
+			for (int i = 10; i <= 24; ++i)
+			{
+				chara.Find("P" + i);
+			}
 			var ui = root.transform.Find("UIRoot");
 			EnemyPages(ui.Find("EnemySelect/win"), 3);
 			EnemyPages(ui.Find("ExEnemySelect/win"), 3);
