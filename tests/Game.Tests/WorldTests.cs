@@ -88,5 +88,48 @@ namespace Game.Tests
 				Assert.Contains("World_DontHaveMap", output);
 			}
 		}
+
+		[Fact]
+		public void TheDebugMenuMakesACaveMapWhoseEncounterIsFoughtAndItsResultTakenBack()
+		{
+			using (var run = new HostRun())
+			{
+				string output = run.Run(Contracted + TutorialAdventure +
+					"tap OpenButton\ntap MapMakeButton\ntap MapMakeMenu/Panel/Button\n" +
+					"tap Cave\ntype MasterID0 1001\ntype MasterID1 1002\ntype MasterID2 1001\ntype MasterID3 1001\ntap MapMakeMenu/Panel/Button\ntap MapMakeMenu/Button\ntap OpenButton\n" +
+					"tap Use\ntap Page0/Item0/Button\ntap UseButton\ntap YesButton\nwait 300\ntap AdvanceButton\ntap YesButton\nwait 600\n" +
+					"tap Button\nwait 1200\nscreen\ntap NextButton\nwait 24000\nscreen\n");
+				// No category chosen: refused, nothing made.
+				Assert.Contains("[Error] 地図カテゴリが選択されていません", output);
+				Assert.Contains("mapDataCopy:(Map UID:", output);
+				Assert.Contains(", Cave, Lv:Level1, usable:3)", output);
+				Assert.Contains("Text: World_Result_EncountAtCave", output);
+				Assert.Contains("ChangeScene World ==> Battle", output);
+				Assert.Contains("ChangeScene Battle ==> World", output);
+				Assert.Matches("battleResult:(Win|Lose)", output);
+				Assert.Contains("SKIP Initialize result", output);
+				Assert.DoesNotContain("[Exception]", output);
+			}
+		}
+
+		[Fact]
+		public void DebugAddedAutoTapItemsTapForAHeldFingerUntilTheirExpiryAndDoNotStack()
+		{
+			using (var run = new HostRun())
+			{
+				string output = run.Run(Contracted + TutorialAdventure +
+					"tap OpenButton\ntap ItemAddButton\ntype Item0/ID 30\ntype Item1/ID 31\ntype Item1/Num 2\ntap ItemAddMenu/Panel/Button\ntap ItemAddMenu/Button\ntap OpenButton\n" +
+					"tap DestIcon_01\ntap Course0\ntap YesButton\nwait 300\ntap ItemButton\nscreen\ntap Item3\ntap YesButton\ntap Item4\nscreen\n" +
+					"touch 100 600\ntouch 100 600\ntouch 100 600\ntouch 100 600\ntouch 100 600\ntouch 100 600\ntouch 100 600\n");
+				Assert.Contains("[Item3]\n  Text: x1\n  [Item4]\n  Text: x2", output);
+				Assert.Contains("Use AutoTap1. ExpireDate set to", output);
+				Assert.Contains("World_AutoTapStat 0 59 5", output);
+				// A second auto-tap item is not taken while one runs.
+				Assert.Contains("[Item3]\n  Text: x0\n  [Item4]\n  Text: x2", output);
+				Assert.DoesNotContain("ItemAutoTap2", output);
+				// Seven touches keep a finger down for 14 frames: one tap at five a second.
+				Assert.Single(System.Text.RegularExpressions.Regex.Matches(output, @"\(sound\) ADVTap"));
+			}
+		}
 	}
 }
