@@ -78,14 +78,18 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void ADiscardedMapIsGoneAndTheMapListIsRefusedWithoutMaps()
+		public void ADiscardedMapIsGoneAndTheMapListAndALockedCourseAreRefused()
 		{
 			using (var run = new HostRun())
 			{
 				string output = run.Run(Contracted + TutorialAdventure +
-					"tap Use\ntap Button\ntap DiscardButton\ntap YesButton\nscreen\ntap YesButton\ntap CloseButton\ntap Use\nscreen\n");
+					"tap Use\ntap Button\ntap DiscardButton\ntap YesButton\nscreen\ntap YesButton\ntap CloseButton\ntap Use\nscreen\ntap YesButton\n" +
+					"tap DestIcon_01\ntap Course2\nscreen\n");
 				Assert.Contains("World_UseMap_DoneDrop", output);
 				Assert.Contains("World_DontHaveMap", output);
+				// The island's third course waits for a higher breeder level.
+				Assert.Contains("World_DestDetail_BlvNotEnough", output);
+				Assert.Single(System.Text.RegularExpressions.Regex.Matches(output, "ChangeScene World ==> ADV"));
 			}
 		}
 
