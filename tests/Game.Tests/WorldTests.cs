@@ -65,10 +65,15 @@ namespace Game.Tests
 			using (var run = new HostRun())
 			{
 				string output = run.Run(Contracted + TutorialAdventure +
-					"tap Multi\ntap Item0\ntap SelectButton\ntap Item2\ntap SelectButton\ntap Tab1\ntap Item0\ntap SelectButton\ntap DecideButton\nscreen\ntap YesButton\nwait 300\n" +
+					"tap Multi\ntap Item0\ntap SelectButton\ntap Item2\ntap SelectButton\ntap Tab1\ntap Item0\n" +
+					"tap SelectButton\ntap SelectButton\ntap SelectButton\ntap SelectButton\nscreen\ntap CancelButton\ntap CancelButton\n" +
+					"tap DecideButton\nscreen\ntap YesButton\nwait 300\n" +
 					"tap StatusButton\nscreen\ntap CloseButton\n" +
 					"tap AdvanceButton\ntap YesButton\nwait 600\ntap AdvanceButton\ntap YesButton\nwait 600\ntap AdvanceButton\ntap YesButton\nwait 600\n" +
 					"tap Button\nwait 600\nscreen\n");
+				// The map is good for three trips: a fourth pick of it is not taken.
+				Assert.Contains("World_Multi_SelectStatus1 5 96", output);
+				Assert.Contains("Number: 3 4 5\n", output);
 				Assert.Contains("World_Multi_Confirm Common_MoneyFormat 200 36", output);
 				Assert.Contains("ChangeScene ADV ==> Blank", output);
 				Assert.Contains("SyncToProperTime: 0, 1800, 1800", output);
