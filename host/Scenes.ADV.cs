@@ -9,8 +9,10 @@ namespace Host
 	public static partial class Scenes
 	{
 		/// <summary>
-		/// What the ADV scene holds: its flying dragon, its camera (one unit a pixel), the scrolling background, the
-		/// time font template, a balloon spawn point (x 0, y 300: a balloon falls to about y -100, the screen's 640 260) and the balloon prefab.
+		/// What the ADV scene holds: its flying dragon, its camera (one unit a pixel), the scrolling
+		/// background, the time font template, the destination rows (a trip has up to six stops), a
+		/// balloon spawn point (x 0, y 300: a balloon falls to about y -100, the screen's 640 260)
+		/// and the balloon prefab.
 		/// </summary>
 		static partial void SetupADV(GameObject root)
 		{
@@ -30,11 +32,7 @@ namespace Host
 			spawnPoints.Find("P0").position = new Vector3(0f, 300f, 0f);
 			Set(ctrl, "_balloonSpawnPointsRoot", spawnPoints);
 
-			var destinations = root.transform.Find("UIRoot/Destination/Win/Items");
-			for (int i = 0; i < 6; ++i)
-			{
-				destinations.Find("Item" + i);
-			}
+			Items(root.transform.Find("UIRoot/Destination/Win/Items"), 6);
 
 			Player.RegisterPrefab("ADV/Balloon", "Balloon", typeof(ADVBalloonCtrl));
 			var balloon = Resources.Load<GameObject>("ADV/Balloon");
