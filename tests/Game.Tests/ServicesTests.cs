@@ -22,7 +22,7 @@ namespace Game.Tests
 			"tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\n";
 		const string Tutorial = TutorialAdventure + TutorialRest;
 		const string ToVsMode = "tap FooterAreanaButton\nwait 300\ntap PvPButton\nwait 120\ntap TutorialCloseButton\nwait 120\ntap DragonSelectDecideButton\n";
-		const string UploadWithPassword = "tap FooterMISCButton\ntap Button2\ntap ConfirmButton\ntap DecideButton\ntype PasswdField pass1234\ntap YesButton\nwait 120\nscreen\ntap CopyButton\n";
+		const string UploadWithPassword = "tap FooterMISCButton\ntap Button2\ntap ConfirmButton\ntap DecideButton\ntype PasswdField pass1234\ntap YesButton\nwait 120\nscreen\ntap CopyButton\ntap CloseButton\nscreen\n";
 		const string OfferRestore = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap YesButton\n";
 
 		/// <summary>The contract of the first dragon, under that name.</summary>
@@ -66,6 +66,8 @@ namespace Game.Tests
 				Assert.Matches("^[0-9A-F]{8}$", userID);
 				Assert.Contains("object a/" + userID + "-pass1234 posted", upload);
 				Assert.Contains("Set Text At AndroidBoard: UserID:" + userID, upload);
+				Assert.Contains("(java) jp.ne.donuts.uniclipboard.Clipboard.setText", upload);
+				Assert.Contains("[Button2]", Regex.Split(upload, "(?=---- screen)").Last());
 
 				string again = first.Run("tap FooterMISCButton\ntap Button2\nscreen\n");
 				Assert.Contains("MISC_DataBackup_AlreadyBackedUp " + userID + " pass1234", again);

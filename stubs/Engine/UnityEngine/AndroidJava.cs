@@ -1,24 +1,31 @@
-// Stand-in for UnityEngine.AndroidJavaObject, AndroidJavaClass and GUIUtility (engine): there is no Java side, calls do nothing; no immediate-mode GUI is drawn.
+// Stand-in for UnityEngine.AndroidJavaObject, AndroidJavaClass and GUIUtility (engine): there is no Java side, calls only print
+// "(java) CLASS.METHOD" and answer nothing; no immediate-mode GUI is drawn.
 using System;
 
 namespace UnityEngine
 {
 	public class AndroidJavaObject : IDisposable
 	{
+		readonly string _className;
+
 		public AndroidJavaObject(string className, params object[] args)
 		{
+			_className = className;
 		}
 
 		public void Call(string methodName, params object[] args)
 		{
+			Console.WriteLine("(java) " + _className + "." + methodName);
 		}
 
 		public void CallStatic(string methodName, params object[] args)
 		{
+			Console.WriteLine("(java) " + _className + "." + methodName);
 		}
 
 		public T CallStatic<T>(string methodName, params object[] args)
 		{
+			Console.WriteLine("(java) " + _className + "." + methodName);
 			return default(T);
 		}
 
