@@ -128,6 +128,23 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void ARoomThatNobodyJoinsKeepsItsFightButtonOffAndClosingItTakesItOffTheAir()
+		{
+			using (var air = new SharedFolder())
+			using (var run = new HostRun())
+			{
+				run.environment["GAME_BLE_PATH"] = air.path;
+				run.Run(FirstStart + Contract("Pochi") + Tutorial);
+				string[] screens = Regex.Split(run.Run(ToVsMode + "tap CreateRoomButton\ntap NextButton\nwait 60\nscreen\ntap CloseButton\nscreen\n"), "(?=---- screen)");
+				Assert.Contains("VsRoom: readyToAcceptJoin", screens[0]);
+				Assert.Contains("LeftTitle: Areana_PvP_Room_Me", screens[1]);
+				Assert.Contains("[NextButton (off)]", screens[1]);
+				Assert.Contains("[CreateRoomButton]", screens[2]);
+				Assert.Empty(Directory.GetFileSystemEntries(air.path));
+			}
+		}
+
+		[Fact]
 		public void ThePurchaseFileIsSavedEncryptedAndUploadedAtTheCreditsTenthTapAndTheNextStartReadsItBack()
 		{
 			using (var bucket = new SharedFolder())
