@@ -7,12 +7,21 @@ namespace Host
 {
 	public static partial class Scenes
 	{
-		/// <summary>What the Garden scene holds that its screens count or index.</summary>
+		/// <summary>
+		/// What the Garden scene holds that its screens count or index: its dragon, the stand points of
+		/// the events' characters and of the contract items, the pages, tabs and slots of its screens.
+		/// </summary>
 		static partial void SetupGarden(GameObject root)
 		{
 			// The dragon is under the root, so it stays with the scene that SceneSystem keeps for the next visit.
 			var dragon = root.transform.Find("GardenDragon").gameObject.AddComponent<GardenDragonCtrl>();
 			Set(dragon, "_flyawayTarget", root.transform.Find("SpriteRoot/FlyawayTarget"));
+			// The stand points past P9 that the events' characters take (up to P21).
+			var chara = root.transform.Find("SpriteRoot/Objects/Chara");
+			for (int i = 10; i <= 21; ++i)
+			{
+				chara.Find("P" + i);
+			}
 			// The contract items' stand points P1..P9, by their positions.
 			for (int i = 1; i <= 9; ++i)
 			{
