@@ -12,6 +12,8 @@ namespace Host
 		{
 			var ui = root.transform.Find("UIRoot");
 			Tabs(ui.Find("Credit/Mover/Tabs"), 2);
+			Tabs(ui.Find("Record/Tabs"), 2);
+			Tabs(ui.Find("Tips/Tabs"), 5);
 			Tabs(ui.Find("AlbumTop/Mover/Tabs"), 3);
 			PagedScroll<UIAlbumDragonItemsRoot>(ui.Find("AlbumTop/Mover/WinDragon"), 6);
 			PagedScroll<UIAlbumPersonItemsRoot>(ui.Find("AlbumTop/Mover/WinPerson"), 12);

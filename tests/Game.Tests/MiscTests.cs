@@ -10,6 +10,17 @@ namespace Game.Tests
 		const string Contract = ContractOnly + "tap TutorialCloseButton\nwait 300\n";
 		const string ToMisc = "tap FooterMISCButton\nwait 200\n";
 
+		/// <summary>
+		/// The tutorial to its end: the first adventure, the first arena battle (lost) and its result,
+		/// after which the header's buttons and the album are open.
+		/// </summary>
+		const string ThroughTutorial = FirstStart + Contract +
+			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
+			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\ntap TutorialCloseButton\n" +
+			FightRankD + "wait 7200\n" + ThroughResult;
+		const string FightRankD = "tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\n";
+		const string ThroughResult = "tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\n";
+
 		/// <summary>The output from the last line that starts with the given text.</summary>
 		static string After(string output, string line)
 		{
@@ -136,6 +147,68 @@ namespace Game.Tests
 				Assert.Contains("CanPlayEpisode: Episode(Episode_Contract2) has already played", next);
 				Assert.Contains("CanPlayEpisode: Episode(Episode_Adventure1) has already played", next);
 				Assert.DoesNotContain("PlayEpisode: Episode_", next.Replace("CanPlayEpisode: Episode", ""));
+			}
+		}
+
+		[Fact]
+		public void AfterTheTutorialAchievementsPayTheirGoldAndTheAlbumReplaysTheStoryEpisodes()
+		{
+			using (var run = new HostRun())
+			{
+				string tutorial = run.Run(ThroughTutorial);
+				Assert.Contains("PlayEpisode: Episode_Areana2", tutorial);
+				Assert.DoesNotContain("[Exception]", tutorial);
+
+				string output = run.Run("tap achievement_button\nwait 60\nscreen\ntap Item2\ntap GetButton\nscreen\ntap YesButton\ntap Item0\ntap GetButton\nscreen\ntap YesButton\n" +
+					"tap GetAllButton\nscreen\ntap YesButton\ntap GetAllButton\nscreen\ntap YesButton\ntap CloseButton\nwait 200\n" +
+					ToMisc + "tap Button1\ntap Tab2\nscreen\ntap Item0\ntap DecideButton\nscreen\ntap Item0\ntap DecideButton\nscreen\ntap CloseButton\ntap Item1\ntap DecideButton\nscreen\ntap CloseButton\ntap CloseButton\nscreen\n");
+				string achievements = output.Substring(0, output.IndexOf("> tap FooterMISCButton")).Replace("\r", "");
+				string list = After(achievements, "> tap achievement_button");
+				Assert.Contains("title: AchievementUI_Title", list);
+				Assert.Contains("PageIndex: 1/3", list);
+
+				// One achieved level received: its gold is paid and saved.
+				int money = int.Parse(Regex.Match(list, @"Text: Common_MoneyFormat (\d+)").Groups[1].Value);
+				string one = After(achievements, "> tap Item2");
+				Assert.Contains("Text: AchievementUI_GetReward Common_MoneyFormat 100", one);
+				Assert.Contains("Text: Common_MoneyFormat " + (money + 100), one);
+				// A level not reached is refused.
+				Assert.Contains("Text: AchievementUI_CantReceive\n  [YesButton]", After(achievements, "> tap Item0"));
+				// The rest at once, and then nothing is left to receive.
+				string all = achievements.Substring(achievements.IndexOf("> tap GetAllButton"));
+				Assert.Contains("Text: AchievementUI_GetRewardAtOnce Common_MoneyFormat ", all);
+				Assert.Contains("Text: AchievementUI_NoAchieved\n  [YesButton]", After(achievements, "> tap GetAllButton"));
+
+				// The album's stories: the main story's read episodes, replayed one by one.
+				string events = After(output, "> tap Tab2");
+				Assert.Contains("[Tab2 on]", events);
+				Assert.Contains("Text: " + "\u9f99\u4e4b\u7f81\u7eca", events);
+				string episodes = output.Substring(output.IndexOf("> tap Tab2"));
+				Assert.Contains("Text: MISC_Album_Story_EpisodeTitle 6", episodes);
+				Assert.Contains("title: MISC_Album_Story_EpisodeTitle 1", After(output, "> tap Item0"));
+				Assert.Contains("title: MISC_Album_Story_EpisodeTitle 2", After(output, "> tap Item1"));
+				Assert.Contains("title: MISC_Album_Top_Title", After(output, "> tap CloseButton"));
+			}
+		}
+
+		[Fact]
+		public void AMedalWonInTheArenaIsShownAndListedInTheRecords()
+		{
+			using (var run = new HostRun())
+			{
+				run.Run(ThroughTutorial);
+				string output = run.Run("tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\ntap FooterAreanaButton\nwait 300\ntap AutoBattleButton\n" + FightRankD + "wait 3000\n" +
+					"tap YesButton\nscreen\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\n" +
+					ToMisc + "tap Button0\nscreen\ntap Tab1\nscreen\n");
+				string dialog = After(output, "(sound) JingleMedalGet");
+				var medal = Regex.Match(dialog, @"Text1: MedalGetDialog_Text1 (.+)");
+				Assert.True(medal.Success, dialog);
+				string name = medal.Groups[1].Value.Trim();
+				Assert.DoesNotContain(name, After(output, "> tap Button0").Substring(0, After(output, "> tap Button0").IndexOf("> tap Tab1")));
+				string medals = After(output, "> tap Tab1");
+				Assert.Contains("[Tab1 on]", medals);
+				Assert.Contains("<color=yellow>" + name + "</color>", medals);
+				Assert.Contains("???", medals);
 			}
 		}
 
