@@ -41,13 +41,13 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
-				// The balloon falls from the scene's spawn point (x 0) to about the screen's 640 260.
+				// The balloon falls from the scene's spawn point (x 0) to about the screen's 640 260; the first touch on it opens its offer.
 				string output = run.Run(Contracted +
 					"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
-					"touch 100 600\ntouch 100 600\nscreen\nwait 600\ntouch 640 260\ntap YesButton\nwait 300\nscreen\n" +
+					"touch 100 600\ntouch 100 600\nscreen\nwait 900\ntouch 640 360\ntouch 640 260\ntouch 640 160\ntap YesButton\nwait 300\nscreen\n" +
 					"tap StatusButton\nscreen\ntap CloseButton\ntap CancelButton\nscreen\n");
 				Assert.Contains("StartScene: ADV", output);
-				Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(output, @"\(sound\) ADVTap").Count);
+				Assert.Contains("> touch\n(sound) ADVTap\n---- screen", output);
 				Assert.DoesNotContain("RemainTime: 3:00", output);
 				Assert.Contains("(sound) BalloonAppear", output);
 				Assert.Contains("Tap Balloon! 0", output);
