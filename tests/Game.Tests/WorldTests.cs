@@ -99,17 +99,20 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheDebugMenuMakesACaveMapWhoseEncounterIsFoughtAndItsResultTakenBack()
+		public void TheDebugMenuMakesMapsAndACaveMapsEncounterIsFoughtAndItsResultTakenBack()
 		{
 			using (var run = new HostRun())
 			{
 				string output = run.Run(Contracted + TutorialAdventure +
 					"tap OpenButton\ntap MapMakeButton\ntap MapMakeMenu/Panel/Button\n" +
-					"tap Cave\ntype MasterID0 1001\ntype MasterID1 1002\ntype MasterID2 1001\ntype MasterID3 1001\ntap MapMakeMenu/Panel/Button\ntap MapMakeMenu/Button\ntap OpenButton\n" +
-					"tap Use\ntap Page0/Item0/Button\ntap UseButton\ntap YesButton\nwait 300\ntap AdvanceButton\ntap YesButton\nwait 600\n" +
+					"tap Cave\ntype MasterID0 1001\ntype MasterID1 1002\ntype MasterID2 1001\ntype MasterID3 1001\ntap MapMakeMenu/Panel/Button\n" +
+					"tap Cave\ntap Special\ntype MasterID0 1001\ntype MasterID1 1002\ntype MasterID2 1003\ntap MapMakeMenu/Panel/Button\ntap MapMakeMenu/Button\ntap OpenButton\n" +
+					"tap Use\ntap Page0/Item0/Button\nscreen\ntap Page0/Item1/Button\ntap UseButton\ntap YesButton\nwait 300\ntap AdvanceButton\ntap YesButton\nwait 600\n" +
 					"tap Button\nwait 1200\nscreen\ntap NextButton\nwait 24000\nscreen\n");
 				// No category chosen: refused, nothing made.
 				Assert.Contains("[Error] 地図カテゴリが選択されていません", output);
+				// The newest map first: the special map, then the cave map, then the tutorial's.
+				Assert.Contains("Text: Special_0021\n  Text: Special_0031\n  Text: Special_0041", output);
 				Assert.Contains("mapDataCopy:(Map UID:", output);
 				Assert.Contains(", Cave, Lv:Level1, usable:3)", output);
 				Assert.Contains("Text: World_Result_EncountAtCave", output);
