@@ -43,7 +43,7 @@ namespace Host
 				new RootSpec("DropRodSelect", typeof(UIDropRodSelect)),
 				new RootSpec("BreederSkillDialog", typeof(App.Garden.BreederSkillDialog)));
 			Player.RegisterScene(SceneSystem.DebugSceneName, new RootSpec("DebugMenu", typeof(DebugMenu)));
-			Player.RegisterScene("Garden", new RootSpec("Garden", typeof(App.Garden.GardenCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => { GardenDragon(go); SetupGarden(go); } });
+			Player.RegisterScene("Garden", new RootSpec("Garden", typeof(App.Garden.GardenCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupGarden(go) }, new RootSpec("GardenDragon", typeof(App.Garden.GardenDragonCtrl)));
 			Player.RegisterScene("World", new RootSpec("World", typeof(App.World.WorldCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupWorld(go) });
 			Player.RegisterScene("ADV", new RootSpec("ADV", typeof(ADVCtrl)) { Setup = go => SetupADV(go) });
 			Player.RegisterScene("Areana", new RootSpec("Areana", typeof(App.Areana.AreanaCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupAreana(go) });
@@ -73,13 +73,6 @@ namespace Host
 		static partial void SetupResult(GameObject root);
 		static partial void SetupMISC(GameObject root);
 		static partial void SetupTreasureLot(GameObject root);
-
-		/// <summary>The Garden's dragon is under the root, so it stays with the scene that SceneSystem keeps.</summary>
-		static void GardenDragon(GameObject root)
-		{
-			var dragon = root.transform.Find("GardenDragon").gameObject.AddComponent<App.Garden.GardenDragonCtrl>();
-			Set(dragon, "_flyawayTarget", dragon.transform.Find("FlyawayTarget"));
-		}
 
 		/// <summary>The characters' stand points P1..P9 that SceneCtrl.InitializeCharaStandPoints counts.</summary>
 		static string[] StandPoints(string parent)

@@ -64,7 +64,7 @@ namespace Game.Tests
 			{
 				StartWithPuff(run);
 				string output = Play(run, "touch\ntap st_button\nscreen\ntap CloseButton\nscreen\n");
-				Assert.Contains("AddTouchRect:Garden/GardenDragon", output);
+				Assert.Contains("AddTouchRect:GardenDragon/TouchRect", output);
 				Assert.Contains("> touch\n(sound) Decide", output.Replace("\r", ""));
 				string[] screens = Screens(output);
 				Assert.Contains("Name: Puff", screens[1]);
