@@ -1,3 +1,4 @@
+using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -188,6 +189,46 @@ namespace Game.Tests
 				Assert.Contains("title: MISC_Album_Story_EpisodeTitle 1", After(output, "> tap Item0"));
 				Assert.Contains("title: MISC_Album_Story_EpisodeTitle 2", After(output, "> tap Item1"));
 				Assert.Contains("title: MISC_Album_Top_Title", After(output, "> tap CloseButton"));
+			}
+		}
+
+		[Fact]
+		public void TheAlbumShowsTheDragonThatLeftWithItsStatusAndKeepsItAsAFavourite()
+		{
+			using (var run = new HostRun())
+			{
+				// The tutorial, then won battles until the contract's 20 turns are over, the farewell and the next contract.
+				var script = new StringBuilder(ThroughTutorial + "tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\ntap FooterAreanaButton\nwait 300\ntap AutoBattleButton\n");
+				for (int i = 0; i < 18; i++)
+				{
+					script.Append("tap FooterAreanaButton\nwait 300\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 3000\n" + ThroughResult);
+				}
+				run.Run(script.ToString());
+				string output = run.Run("tap Mover/Button\nwait 120\ntap YesButton\nwait 120\ntap TutorialCloseButton\nwait 120\n"
+					+ "tap ButtonYesNo/YesButton\nwait 120\ntap ShutterButton\ntap NoButton\ntap CloseButton\nwait 900\n"
+					+ "tap Mover/Button\nwait 120\ntap Mover/Button\nwait 300\ntap GrowUPNextButton\nwait 120\ntap Mover/Button\nwait 120\ntap Mover/Button\nwait 600\n"
+					+ ContractOnly.Replace("Rex", "Max") + "wait 300\n"
+					+ ToMisc + "tap Button1\nwait 120\ntap DecideButton\nscreen\ntap Item0\ntap FavoButton\ntap DecideButton\nscreen\ntap status_button\nscreen\ntap CloseButton\ntap back_button\nscreen\n");
+				string top = After(output, "> tap Button1");
+				Assert.Contains("title: MISC_Album_Top_Title", top);
+				Assert.Contains("Name: Rex", top);
+				Assert.Contains("Number: No.1", top);
+				Assert.DoesNotContain("Name: Max", top);
+				// Nothing chosen yet: deciding opens nothing.
+				Assert.DoesNotContain("MISC_Album_View_Title", top.Substring(0, top.IndexOf("> tap Item0")));
+
+				Assert.Contains("[status_button]", After(output, "> tap DecideButton"));
+				string status = After(output, "> tap status_button");
+				Assert.Contains("title: MISC_Album_Status_WinTitle", status);
+				Assert.Contains("Name: Rex", status);
+				Assert.Matches(new Regex(@"BattleResult: StatusView_BattleResult 1\d/1\d"), status);
+				Assert.Contains("[UnfavoButton]", status);
+				Assert.Contains("FavoNum: 1/10", status);
+				Assert.Contains("Name: Rex", After(output, "> tap back_button"));
+
+				string next = run.Run(ToMisc + "tap Button1\nwait 120\ntap Item0\nscreen\n");
+				Assert.Contains("[UnfavoButton]", After(next, "> tap Item0"));
+				Assert.Contains("FavoNum: 1/10", After(next, "> tap Item0"));
 			}
 		}
 
