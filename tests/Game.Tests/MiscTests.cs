@@ -113,7 +113,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheGardenTutorialShowsOnceAfterTheContractAndItsCloseStartsTheNextEpisode()
+		public void TutorialPagesShowOnceWhereTheGameStartsThemAndTheGardensCloseStartsTheNextEpisode()
 		{
 			using (var run = new HostRun())
 			{
@@ -125,9 +125,19 @@ namespace Game.Tests
 				Assert.Contains("PlayEpisode: Episode_Contract2", closed);
 				Assert.DoesNotContain("[TutorialCloseButton]", closed);
 
-				string next = run.Run("screen\n");
+				string garden = Regex.Match(shown, @"Title: (.+)").Groups[1].Value;
+				Assert.NotEqual("", garden);
+
+				// The next start shows it no more; the first adventure shows its own page.
+				string next = run.Run("screen\ntap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\nscreen\ntap TutorialCloseButton\nscreen\n");
 				Assert.Contains("CanPlayEpisode: Episode(Episode_Contract2) has already played", next);
-				Assert.DoesNotContain("[TutorialCloseButton]", next);
+				Assert.DoesNotContain("[TutorialCloseButton]", next.Substring(0, next.IndexOf("> tap FooterAdventureButton")));
+				string adventure = After(next, "> tap YesButton");
+				Assert.Contains("[TutorialCloseButton]", adventure);
+				string page = Regex.Match(adventure, @"Title: (.+)").Groups[1].Value;
+				Assert.NotEqual("", page);
+				Assert.NotEqual(garden, page);
+				Assert.DoesNotContain("[TutorialCloseButton]", After(next, "> tap TutorialCloseButton"));
 			}
 		}
 
