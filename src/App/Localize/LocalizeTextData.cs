@@ -58,11 +58,6 @@ public class LocalizeTextData
 	public static string Areana_PvP_ModeSelect_TipsButton { get { return TextID.Areana_PvP_ModeSelect_TipsButton.Get(); } }
 	public static string Areana_PvP_ModeSelect_TipsText { get { return TextID.Areana_PvP_ModeSelect_TipsText.Get(); } }
 	public static string Areana_PvP_ModeSelect_WinTitle { get { return TextID.Areana_PvP_ModeSelect_WinTitle.Get(); } }
-	public static string Areana_PvP_RoomSelect_Help { get { return TextID.Areana_PvP_RoomSelect_Help.Get(); } }
-	public static string Areana_PvP_RoomSelect_JoinRoomError { get { return TextID.Areana_PvP_RoomSelect_JoinRoomError.Get(); } }
-	public static string Areana_PvP_RoomSelect_RoomInfo { get { return TextID.Areana_PvP_RoomSelect_RoomInfo.Get(); } }
-	public static string Areana_PvP_RoomSelect_VersionMissmatch { get { return TextID.Areana_PvP_RoomSelect_VersionMissmatch.Get(); } }
-	public static string Areana_PvP_RoomSelect_WinTitle { get { return TextID.Areana_PvP_RoomSelect_WinTitle.Get(); } }
 	public static string Areana_PvP_Room_Construction { get { return TextID.Areana_PvP_Room_Construction.Get(); } }
 	public static string Areana_PvP_Room_ErrorBLE { get { return TextID.Areana_PvP_Room_ErrorBLE.Get(); } }
 	public static string Areana_PvP_Room_ErrorStartBattle { get { return TextID.Areana_PvP_Room_ErrorStartBattle.Get(); } }
