@@ -9,10 +9,10 @@ namespace Host
 	public static partial class Scenes
 	{
 		/// <summary>
-		/// What the ADV scene holds: its flying dragon, its camera (one unit a pixel), the scrolling
-		/// background, the time font template, the destination rows (a trip has up to six stops), a
-		/// balloon spawn point (x 0, y 300: a balloon falls to about y -100, the screen's 640 260)
-		/// and the balloon prefab.
+		/// What the ADV scene holds: its flying dragon, its camera (one unit a pixel), the background
+		/// scrolling a screen's width each way, the time font template, the destination rows (a trip
+		/// has up to six stops), a balloon spawn point (x 0, y 300: a balloon falls to about y -100,
+		/// the screen's 640 260) and the balloon prefab.
 		/// </summary>
 		static partial void SetupADV(GameObject root)
 		{
@@ -26,6 +26,8 @@ namespace Host
 			camera.AddComponent<Camera>().orthographicSize = Screen.height / 2f;
 
 			root.transform.Find("SpriteRoot/BG").gameObject.AddComponent<ADVScrollCtrl>();
+			root.transform.Find("_scrollLeftSide").position = new Vector3(-Screen.width, 0f, 0f);
+			root.transform.Find("_scrollRightSide").position = new Vector3(Screen.width, 0f, 0f);
 			root.transform.Find("UIRoot/FontUI/Font").gameObject.AddComponent<Text>();
 
 			var spawnPoints = root.transform.Find("SpriteRoot/BalloonSpawnPoints");
