@@ -1,3 +1,4 @@
+using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -9,6 +10,17 @@ namespace Game.Tests
 		const string ContractOnly = "tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Rex\ntap DecideButton\ntap YesButton\ntap YesButton\n";
 		const string Contract = ContractOnly + "tap TutorialCloseButton\nwait 300\n";
 		const string ToMisc = "tap FooterMISCButton\nwait 200\n";
+
+		/// <summary>
+		/// The tutorial to its end: the first adventure, the first arena battle (lost) and its result,
+		/// after which the header's buttons and the album are open.
+		/// </summary>
+		const string ThroughTutorial = FirstStart + Contract +
+			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
+			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\ntap TutorialCloseButton\n" +
+			FightRankD + "wait 7200\n" + ThroughResult;
+		const string FightRankD = "tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\n";
+		const string ThroughResult = "tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\n";
 
 		/// <summary>The output from the last line that starts with the given text.</summary>
 		static string After(string output, string line)
@@ -101,7 +113,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheGardenTutorialShowsOnceAfterTheContractAndItsCloseStartsTheNextEpisode()
+		public void TutorialPagesShowOnceWhereTheGameStartsThemAndTheGardensCloseStartsTheNextEpisode()
 		{
 			using (var run = new HostRun())
 			{
@@ -113,9 +125,19 @@ namespace Game.Tests
 				Assert.Contains("PlayEpisode: Episode_Contract2", closed);
 				Assert.DoesNotContain("[TutorialCloseButton]", closed);
 
-				string next = run.Run("screen\n");
+				string garden = Regex.Match(shown, @"Title: (.+)").Groups[1].Value;
+				Assert.NotEqual("", garden);
+
+				// The next start shows it no more; the first adventure shows its own page.
+				string next = run.Run("screen\ntap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\nscreen\ntap TutorialCloseButton\nscreen\n");
 				Assert.Contains("CanPlayEpisode: Episode(Episode_Contract2) has already played", next);
-				Assert.DoesNotContain("[TutorialCloseButton]", next);
+				Assert.DoesNotContain("[TutorialCloseButton]", next.Substring(0, next.IndexOf("> tap FooterAdventureButton")));
+				string adventure = After(next, "> tap YesButton");
+				Assert.Contains("[TutorialCloseButton]", adventure);
+				string page = Regex.Match(adventure, @"Title: (.+)").Groups[1].Value;
+				Assert.NotEqual("", page);
+				Assert.NotEqual(garden, page);
+				Assert.DoesNotContain("[TutorialCloseButton]", After(next, "> tap TutorialCloseButton"));
 			}
 		}
 
@@ -136,6 +158,108 @@ namespace Game.Tests
 				Assert.Contains("CanPlayEpisode: Episode(Episode_Contract2) has already played", next);
 				Assert.Contains("CanPlayEpisode: Episode(Episode_Adventure1) has already played", next);
 				Assert.DoesNotContain("PlayEpisode: Episode_", next.Replace("CanPlayEpisode: Episode", ""));
+			}
+		}
+
+		[Fact]
+		public void AfterTheTutorialAchievementsPayTheirGoldAndTheAlbumReplaysTheStoryEpisodes()
+		{
+			using (var run = new HostRun())
+			{
+				string tutorial = run.Run(ThroughTutorial);
+				Assert.Contains("PlayEpisode: Episode_Areana2", tutorial);
+				Assert.DoesNotContain("[Exception]", tutorial);
+
+				string output = run.Run("tap achievement_button\nwait 60\nscreen\ntap Item2\ntap GetButton\nscreen\ntap YesButton\ntap Item0\ntap GetButton\nscreen\ntap YesButton\n" +
+					"tap GetAllButton\nscreen\ntap YesButton\ntap GetAllButton\nscreen\ntap YesButton\ntap CloseButton\nwait 200\n" +
+					ToMisc + "tap Button1\ntap Tab2\nscreen\ntap Item0\ntap DecideButton\nscreen\ntap Item0\ntap DecideButton\nscreen\ntap CloseButton\ntap Item1\ntap DecideButton\nscreen\ntap CloseButton\ntap CloseButton\nscreen\n");
+				string achievements = output.Substring(0, output.IndexOf("> tap FooterMISCButton")).Replace("\r", "");
+				string list = After(achievements, "> tap achievement_button");
+				Assert.Contains("title: AchievementUI_Title", list);
+				Assert.Contains("PageIndex: 1/3", list);
+
+				// One achieved level received: its gold is paid and saved.
+				int money = int.Parse(Regex.Match(list, @"Text: Common_MoneyFormat (\d+)").Groups[1].Value);
+				string one = After(achievements, "> tap Item2");
+				Assert.Contains("Text: AchievementUI_GetReward Common_MoneyFormat 100", one);
+				Assert.Contains("Text: Common_MoneyFormat " + (money + 100), one);
+				// A level not reached is refused.
+				Assert.Contains("Text: AchievementUI_CantReceive\n  [YesButton]", After(achievements, "> tap Item0"));
+				// The rest at once, and then nothing is left to receive.
+				string all = achievements.Substring(achievements.IndexOf("> tap GetAllButton"));
+				Assert.Contains("Text: AchievementUI_GetRewardAtOnce Common_MoneyFormat ", all);
+				Assert.Contains("Text: AchievementUI_NoAchieved\n  [YesButton]", After(achievements, "> tap GetAllButton"));
+
+				// The album's stories: the main story's read episodes, replayed one by one.
+				string events = After(output, "> tap Tab2");
+				Assert.Contains("[Tab2 on]", events);
+				Assert.Contains("Text: " + "\u9f99\u4e4b\u7f81\u7eca", events);
+				string episodes = output.Substring(output.IndexOf("> tap Tab2"));
+				Assert.Contains("Text: MISC_Album_Story_EpisodeTitle 6", episodes);
+				Assert.Contains("title: MISC_Album_Story_EpisodeTitle 1", After(output, "> tap Item0"));
+				Assert.Contains("title: MISC_Album_Story_EpisodeTitle 2", After(output, "> tap Item1"));
+				Assert.Contains("title: MISC_Album_Top_Title", After(output, "> tap CloseButton"));
+			}
+		}
+
+		[Fact]
+		public void TheAlbumShowsTheDragonThatLeftWithItsStatusAndKeepsItAsAFavourite()
+		{
+			using (var run = new HostRun())
+			{
+				// The tutorial, then won battles until the contract's 20 turns are over, the farewell and the next contract.
+				var script = new StringBuilder(ThroughTutorial + "tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\ntap FooterAreanaButton\nwait 300\ntap AutoBattleButton\n");
+				for (int i = 0; i < 18; i++)
+				{
+					script.Append("tap FooterAreanaButton\nwait 300\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 3000\n" + ThroughResult);
+				}
+				run.Run(script.ToString());
+				string output = run.Run("tap Mover/Button\nwait 120\ntap YesButton\nwait 120\ntap TutorialCloseButton\nwait 120\n"
+					+ "tap ButtonYesNo/YesButton\nwait 120\ntap ShutterButton\ntap NoButton\ntap CloseButton\nwait 900\n"
+					+ "tap Mover/Button\nwait 120\ntap Mover/Button\nwait 300\ntap GrowUPNextButton\nwait 120\ntap Mover/Button\nwait 120\ntap Mover/Button\nwait 600\n"
+					+ ContractOnly.Replace("Rex", "Max") + "wait 300\n"
+					+ ToMisc + "tap Button1\nwait 120\ntap DecideButton\nscreen\ntap Item0\ntap FavoButton\ntap DecideButton\nscreen\ntap status_button\nscreen\ntap CloseButton\ntap back_button\nscreen\n");
+				string top = After(output, "> tap Button1");
+				Assert.Contains("title: MISC_Album_Top_Title", top);
+				Assert.Contains("Name: Rex", top);
+				Assert.Contains("Number: No.1", top);
+				Assert.DoesNotContain("Name: Max", top);
+				// Nothing chosen yet: deciding opens nothing.
+				Assert.DoesNotContain("MISC_Album_View_Title", top.Substring(0, top.IndexOf("> tap Item0")));
+
+				Assert.Contains("[status_button]", After(output, "> tap DecideButton"));
+				string status = After(output, "> tap status_button");
+				Assert.Contains("title: MISC_Album_Status_WinTitle", status);
+				Assert.Contains("Name: Rex", status);
+				Assert.Matches(new Regex(@"BattleResult: StatusView_BattleResult 1\d/1\d"), status);
+				Assert.Contains("[UnfavoButton]", status);
+				Assert.Contains("FavoNum: 1/10", status);
+				Assert.Contains("Name: Rex", After(output, "> tap back_button"));
+
+				string next = run.Run(ToMisc + "tap Button1\nwait 120\ntap Item0\nscreen\n");
+				Assert.Contains("[UnfavoButton]", After(next, "> tap Item0"));
+				Assert.Contains("FavoNum: 1/10", After(next, "> tap Item0"));
+			}
+		}
+
+		[Fact]
+		public void AMedalWonInTheArenaIsShownAndListedInTheRecords()
+		{
+			using (var run = new HostRun())
+			{
+				run.Run(ThroughTutorial);
+				string output = run.Run("tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\ntap FooterAreanaButton\nwait 300\ntap AutoBattleButton\n" + FightRankD + "wait 3000\n" +
+					"tap YesButton\nscreen\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\n" +
+					ToMisc + "tap Button0\nscreen\ntap Tab1\nscreen\n");
+				string dialog = After(output, "(sound) JingleMedalGet");
+				var medal = Regex.Match(dialog, @"Text1: MedalGetDialog_Text1 (.+)");
+				Assert.True(medal.Success, dialog);
+				string name = medal.Groups[1].Value.Trim();
+				Assert.DoesNotContain(name, After(output, "> tap Button0").Substring(0, After(output, "> tap Button0").IndexOf("> tap Tab1")));
+				string medals = After(output, "> tap Tab1");
+				Assert.Contains("[Tab1 on]", medals);
+				Assert.Contains("<color=yellow>" + name + "</color>", medals);
+				Assert.Contains("???", medals);
 			}
 		}
 
