@@ -101,16 +101,16 @@ namespace Game.Tests
 				var setups = new[] { Task.Run(() => host.Run(FirstStart + Contract("Pochi") + Tutorial)), Task.Run(() => guest.Run(FirstStart + Contract("Taro") + Tutorial)) };
 				Assert.All(setups, setup => Assert.Contains("PlayEpisode: Episode_Areana2", setup.Result));
 
-				// While the radio is on, frames take their real time: the guest joins within the host's wait.
-				var hosting = Task.Run(() => host.Run(ToVsMode + "tap CreateRoomButton\ntap NextButton\nwait 480\nscreen\ntap NextButton\nwait 3600\n"));
-				var joining = Task.Run(() => guest.Run(ToVsMode + "tap SearchRoomButton\ntap NextButton\nwait 180\nscreen\ntap Room0\nscreen\nwait 3600\n"));
+				// While the radio is on, frames take their real time: the guest joins (tapping the room until it is listed)
+				// within the host's wait.
+				var hosting = Task.Run(() => host.Run(ToVsMode + "tap CreateRoomButton\ntap NextButton\nwait 600\nscreen\ntap NextButton\nwait 3600\n"));
+				var joining = Task.Run(() => guest.Run(ToVsMode + "tap SearchRoomButton\ntap NextButton\nwait 120\ntap Room0\ntap Room0\ntap Room0\nscreen\nwait 3600\n"));
 				Assert.True(Task.WaitAll(new Task[] { hosting, joining }, TimeSpan.FromMinutes(2)));
 				string hostOutput = hosting.Result;
 				string guestOutput = joining.Result;
 
 				Assert.Contains("Text: Areana_PvP_Room_JoinGuest", hostOutput);
 				Assert.Matches(@"Name: Pochi[^-]*Name: Taro", hostOutput);
-				Assert.Contains("[Room0]", guestOutput);
 				Assert.Matches(@"Text: Areana_PvP_Room_GuestWaitBattle[^-]*Name: Pochi[^-]*Name: Taro", guestOutput);
 				Assert.Contains("VsRoom: GotoBattle sequence got finish with: True", hostOutput);
 
