@@ -11,6 +11,7 @@ namespace Game.Tests
 	public class ServicesTests
 	{
 		const string FirstStart = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n";
+
 		// The rest of the tutorial after the contract: the first adventure (its start, then its end), then the first arena
 		// battle, won at one blow (debug menu), and its result.
 		const string TutorialAdventure =
@@ -29,6 +30,12 @@ namespace Game.Tests
 		static string Contract(string name)
 		{
 			return "tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField " + name + "\ntap DecideButton\ntap YesButton\ntap YesButton\ntap TutorialCloseButton\nwait 300\n";
+		}
+
+		/// <summary>The printed screens of a run's output, in order (the first holds what came before them).</summary>
+		static string[] Screens(string output)
+		{
+			return Regex.Split(output, "(?=---- screen)");
 		}
 
 		/// <summary>The money a printed screen shows.</summary>
@@ -67,7 +74,7 @@ namespace Game.Tests
 				Assert.Contains("object a/" + userID + "-pass1234 posted", upload);
 				Assert.Contains("Set Text At AndroidBoard: UserID:" + userID, upload);
 				Assert.Contains("(java) jp.ne.donuts.uniclipboard.Clipboard.setText", upload);
-				Assert.Contains("[Button2]", Regex.Split(upload, "(?=---- screen)").Last());
+				Assert.Contains("[Button2]", Screens(upload).Last());
 
 				string again = first.Run("tap FooterMISCButton\ntap Button2\nscreen\n");
 				Assert.Contains("MISC_DataBackup_AlreadyBackedUp " + userID + " pass1234", again);
@@ -135,7 +142,7 @@ namespace Game.Tests
 			{
 				run.environment["GAME_BLE_PATH"] = air.path;
 				run.Run(FirstStart + Contract("Pochi") + Tutorial);
-				string[] screens = Regex.Split(run.Run(ToVsMode + "tap CreateRoomButton\ntap NextButton\nwait 60\nscreen\ntap CloseButton\nscreen\n"), "(?=---- screen)");
+				string[] screens = Screens(run.Run(ToVsMode + "tap CreateRoomButton\ntap NextButton\nwait 60\nscreen\ntap CloseButton\nscreen\n"));
 				Assert.Contains("VsRoom: readyToAcceptJoin", screens[0]);
 				Assert.Contains("LeftTitle: Areana_PvP_Room_Me", screens[1]);
 				Assert.Contains("[NextButton (off)]", screens[1]);
@@ -154,7 +161,7 @@ namespace Game.Tests
 				string taps = string.Concat(Enumerable.Repeat("tap Button\n", 9));
 				string output = run.Run(FirstStart + Contract("Pochi") + "tap FooterMISCButton\ntap Button6\n" + taps + "screen\ntap Button\nscreen\ntap YesButton\nwait 60\nscreen\n");
 				Assert.Contains("PurchaseData.Initialize", output);
-				string[] screens = Regex.Split(output, "(?=---- screen)");
+				string[] screens = Screens(output);
 				Assert.DoesNotContain("MISC_PurchaseLogUpdaload1", screens[1]);
 				Assert.Contains("MISC_PurchaseLogUpdaload1", screens[2]);
 				Assert.Contains("Common_MoneyFormat 5000", screens[3]);
@@ -180,7 +187,7 @@ namespace Game.Tests
 				string balloon = "touch 100 600\ntouch 100 600\nwait 600\ntouch 640 260\nscreen\ntap YesButton\nwait 300\nscreen\n";
 				string header = "screen\ntap purchase_button\ntap YesButton\nwait 60\nscreen\ntap purchase_button\nscreen\n";
 				string output = run.Run(FirstStart + Contract("Pochi") + TutorialAdventure + balloon + TutorialRest + header);
-				string[] screens = Regex.Split(output, "(?=---- screen)");
+				string[] screens = Screens(output);
 				int[] rewards = { 10000, 20000, 50000, 100000 };
 
 				Assert.Contains("Text: 是否观看广告获取金币", screens[1]);
@@ -196,7 +203,7 @@ namespace Game.Tests
 
 
 				// The next start's Garden shows the time treasure box, which opens after its video, with the box's gold.
-				string[] garden = Regex.Split(run.Run("screen\ntouch 1000 360\ntap YesButton\nwait 600\nscreen\n"), "(?=---- screen)");
+				string[] garden = Screens(run.Run("screen\ntouch 1000 360\ntap YesButton\nwait 600\nscreen\n"));
 				Assert.Equal(Money(screens[4]), Money(garden[1]));
 				Assert.Matches(@"VideoShow: baoxiang[^-]*ApplovinAdModule: Show", garden[1]);
 				Assert.Equal(Money(garden[1]) + 10000, Money(garden[2]));
