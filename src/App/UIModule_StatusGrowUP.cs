@@ -15,8 +15,6 @@ namespace App
 		Text[]		_growTexts = new Text[6];
 		UIButton	_nextButton;
 
-		public UIButton nextButton { get { return _nextButton; } }
-
 		public void Initialize(Transform root)
 		{
 			_root = root.gameObject;

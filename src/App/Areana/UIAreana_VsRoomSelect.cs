@@ -13,11 +13,6 @@ namespace App.Areana
 		public class StartParam
 		{
 			public BLESystem.PlayerData scanPlayerData = null;
-
-			public void Clear()
-			{
-				scanPlayerData = null;
-			}
 		}
 		public static StartParam startParam = new StartParam();
 

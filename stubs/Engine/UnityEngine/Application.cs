@@ -93,12 +93,6 @@ namespace UnityEngine
 				Console.Error.WriteLine(e);
 			}
 		}
-
-		internal static void ResetEvents()
-		{
-			logMessageReceived = null;
-			isQuitting = false;
-		}
 	}
 
 	public enum RuntimePlatform

@@ -87,11 +87,8 @@ namespace UnityEngine
 
 	public sealed class CanvasRenderer : Component
 	{
-		float _alpha = 1f;
-
 		public void SetAlpha(float alpha)
 		{
-			_alpha = alpha;
 		}
 	}
 }

@@ -20,12 +20,6 @@ namespace UnityEngine
 			_touches = _coming.Count > 0 ? _coming.Dequeue() : new Touch[0];
 		}
 
-		internal static void Reset()
-		{
-			_coming.Clear();
-			_touches = new Touch[0];
-		}
-
 		public static bool multiTouchEnabled { get; set; } = true;
 
 		public static int touchCount

@@ -106,10 +106,5 @@ namespace UnityEngine
 			}
 			File.WriteAllText(FilePath, sb.ToString(), Encoding.UTF8);
 		}
-
-		internal static void Reload()
-		{
-			_values = null;
-		}
 	}
 }

@@ -114,10 +114,5 @@ namespace UnityEngine
 		public static void UnloadAsset(Object assetToUnload)
 		{
 		}
-
-		internal static void Reset()
-		{
-			_loaded.Clear();
-		}
 	}
 }

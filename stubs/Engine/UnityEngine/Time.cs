@@ -22,16 +22,5 @@ namespace UnityEngine
 			unscaledTime += Step;
 			realtimeSinceStartup += Step;
 		}
-
-		internal static void Reset()
-		{
-			time = 0f;
-			deltaTime = 0f;
-			unscaledTime = 0f;
-			unscaledDeltaTime = 0f;
-			realtimeSinceStartup = 0f;
-			frameCount = 0;
-			timeScale = 1f;
-		}
 	}
 }

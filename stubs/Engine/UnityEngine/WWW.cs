@@ -1,6 +1,4 @@
 // Stand-in for UnityEngine.WWW and WWWForm (engine): there is no network, so every request ends at once with an error.
-using System.Collections.Generic;
-
 namespace UnityEngine
 {
 	public class WWW : CustomYieldInstruction
@@ -16,11 +14,8 @@ namespace UnityEngine
 
 	public class WWWForm
 	{
-		readonly Dictionary<string, string> _fields = new Dictionary<string, string>();
-
 		public void AddField(string fieldName, string value)
 		{
-			_fields[fieldName] = value;
 		}
 
 		public void AddBinaryData(string fieldName, byte[] contents, string fileName = null, string mimeType = null)

@@ -92,11 +92,6 @@ namespace DG.Tweening
 			return Add(_lastAppendTime, tween, null);
 		}
 
-		public Sequence Insert(float atPosition, Tween tween)
-		{
-			return Add(atPosition, tween, null);
-		}
-
 		public Sequence AppendInterval(float interval)
 		{
 			_lastAppendTime = _duration;

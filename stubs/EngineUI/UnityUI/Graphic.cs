@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.UI.Graphic and MaskableGraphic (Unity UI): a drawable UI element's colour and material.
+// Stand-in for UnityEngine.UI.Graphic and MaskableGraphic (Unity UI): a drawable UI element's colour.
 using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
@@ -12,8 +12,6 @@ namespace UnityEngine.UI
 			get { return _color; }
 			set { _color = value; }
 		}
-
-		public virtual Material material { get; set; }
 
 		public RectTransform rectTransform
 		{

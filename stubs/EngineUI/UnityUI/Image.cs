@@ -6,9 +6,6 @@ namespace UnityEngine.UI
 		public enum FillMethod
 		{
 			Horizontal,
-			Vertical,
-			Radial90,
-			Radial180,
 			Radial360
 		}
 

@@ -7,16 +7,7 @@ namespace UnityEngine.UI
 	{
 		public enum ContentType
 		{
-			Standard,
-			Autocorrected,
-			IntegerNumber,
-			DecimalNumber,
-			Alphanumeric,
-			Name,
-			EmailAddress,
-			Password,
-			Pin,
-			Custom
+			IntegerNumber
 		}
 
 		public class OnChangeEvent : UnityEvent<string>

@@ -1,8 +1,7 @@
-// Stand-in for UnityEngine.UI.RawImage (Unity UI): a texture drawn as is.
+// Stand-in for UnityEngine.UI.RawImage (Unity UI): an image of a whole texture; nothing is drawn.
 namespace UnityEngine.UI
 {
 	public class RawImage : MaskableGraphic
 	{
-		public Texture texture { get; set; }
 	}
 }

@@ -5,7 +5,6 @@ namespace Amazon
 	{
 		public enum HttpClientOption
 		{
-			UnityWWW,
 			UnityWebRequest,
 		}
 

@@ -7,14 +7,11 @@ namespace Amazon
 	public enum LoggingOptions
 	{
 		None = 0,
-		UnityLogger = 1,
 	}
 
 	public enum ResponseLoggingOption
 	{
 		Never,
-		OnError,
-		Always,
 	}
 
 	public class LoggingConfig

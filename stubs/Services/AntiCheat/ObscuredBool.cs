@@ -21,11 +21,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 			__fakeValueActive = false;
 		}
 
-		public static ObscuredBool Create(bool value)
-		{
-			return new ObscuredBool(value);
-		}
-
 		public bool GetDecrypted()
 		{
 			return __hiddenValue != 0;

@@ -46,11 +46,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 			return new ObscuredInt((int)(value.GetDecrypted() + 1));
 		}
 
-		public static ObscuredInt operator --(ObscuredInt value)
-		{
-			return new ObscuredInt((int)(value.GetDecrypted() - 1));
-		}
-
 		public bool Equals(ObscuredInt other)
 		{
 			return GetDecrypted().Equals(other.GetDecrypted());
@@ -74,11 +69,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		public override string ToString()
 		{
 			return GetDecrypted().ToString();
-		}
-
-		public string ToString(string format)
-		{
-			return GetDecrypted().ToString(format);
 		}
 	}
 }

@@ -41,16 +41,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 			return value.GetDecrypted();
 		}
 
-		public static ObscuredLong operator ++(ObscuredLong value)
-		{
-			return new ObscuredLong((long)(value.GetDecrypted() + 1));
-		}
-
-		public static ObscuredLong operator --(ObscuredLong value)
-		{
-			return new ObscuredLong((long)(value.GetDecrypted() - 1));
-		}
-
 		public bool Equals(ObscuredLong other)
 		{
 			return GetDecrypted().Equals(other.GetDecrypted());
@@ -74,11 +64,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		public override string ToString()
 		{
 			return GetDecrypted().ToString();
-		}
-
-		public string ToString(string format)
-		{
-			return GetDecrypted().ToString(format);
 		}
 	}
 }

@@ -21,11 +21,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 			__fakeValueActive = false;
 		}
 
-		public static ObscuredSByte Create(sbyte value)
-		{
-			return new ObscuredSByte(value);
-		}
-
 		public sbyte GetDecrypted()
 		{
 			return __hiddenValue;
@@ -34,21 +29,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		public static implicit operator ObscuredSByte(sbyte value)
 		{
 			return new ObscuredSByte(value);
-		}
-
-		public static implicit operator sbyte(ObscuredSByte value)
-		{
-			return value.GetDecrypted();
-		}
-
-		public static ObscuredSByte operator ++(ObscuredSByte value)
-		{
-			return new ObscuredSByte((sbyte)(value.GetDecrypted() + 1));
-		}
-
-		public static ObscuredSByte operator --(ObscuredSByte value)
-		{
-			return new ObscuredSByte((sbyte)(value.GetDecrypted() - 1));
 		}
 
 		public bool Equals(ObscuredSByte other)
@@ -74,11 +54,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		public override string ToString()
 		{
 			return GetDecrypted().ToString();
-		}
-
-		public string ToString(string format)
-		{
-			return GetDecrypted().ToString(format);
 		}
 	}
 }

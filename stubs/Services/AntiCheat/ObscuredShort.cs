@@ -21,11 +21,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 			__fakeValueActive = false;
 		}
 
-		public static ObscuredShort Create(short value)
-		{
-			return new ObscuredShort(value);
-		}
-
 		public short GetDecrypted()
 		{
 			return __hiddenValue;
@@ -39,16 +34,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		public static implicit operator short(ObscuredShort value)
 		{
 			return value.GetDecrypted();
-		}
-
-		public static ObscuredShort operator ++(ObscuredShort value)
-		{
-			return new ObscuredShort((short)(value.GetDecrypted() + 1));
-		}
-
-		public static ObscuredShort operator --(ObscuredShort value)
-		{
-			return new ObscuredShort((short)(value.GetDecrypted() - 1));
 		}
 
 		public bool Equals(ObscuredShort other)
@@ -74,11 +59,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		public override string ToString()
 		{
 			return GetDecrypted().ToString();
-		}
-
-		public string ToString(string format)
-		{
-			return GetDecrypted().ToString(format);
 		}
 	}
 }

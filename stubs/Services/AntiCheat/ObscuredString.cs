@@ -24,11 +24,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 			__fakeValue = value;
 		}
 
-		public static ObscuredString Create(string value)
-		{
-			return new ObscuredString(value);
-		}
-
 		public string GetDecrypted()
 		{
 			return __hiddenValue == null ? null : Encoding.UTF8.GetString(__hiddenValue);

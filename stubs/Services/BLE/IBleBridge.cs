@@ -14,8 +14,6 @@ namespace startechplus.ble
 
 		void StartAdvertising(string serviceUUID, string localName, Action onStarted);
 
-		void StopAdvertising();
-
 		void SetCharacteristicValue(string characteristicUUID, byte[] data);
 
 		void ListenPeripheralEvents(Action<string> onCentralConnected, Action<string> onCentralDisconnected, Action<string, string, byte[]> onCharacteristicWritten);

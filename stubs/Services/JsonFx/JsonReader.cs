@@ -1,13 +1,7 @@
-// Stand-in for JsonFx.Json.JsonReader (JsonFx): reads through LitJson.
-using LitJson;
-
+// Stand-in for the JsonFx.Json namespace (JsonFx): the scripts import it but call none of its types.
 namespace JsonFx.Json
 {
-	public class JsonReader
+	internal static class JsonReader
 	{
-		public static T Deserialize<T>(string value)
-		{
-			return JsonMapper.ToObject<T>(value);
-		}
 	}
 }

@@ -6,7 +6,6 @@ namespace GameDevWare.Serialization
 	[Flags]
 	public enum SerializationOptions
 	{
-		None = 0,
 		SuppressTypeInformation = 1,
 	}
 }

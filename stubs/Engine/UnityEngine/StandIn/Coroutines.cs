@@ -144,10 +144,5 @@ namespace UnityEngine.StandIn
 				}
 			}
 		}
-
-		internal static void Clear()
-		{
-			_all.Clear();
-		}
 	}
 }

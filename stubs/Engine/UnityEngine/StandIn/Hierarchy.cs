@@ -6,15 +6,13 @@ namespace UnityEngine.StandIn
 	internal sealed class SceneData
 	{
 		internal readonly string name;
-		internal readonly int buildIndex;
 		internal readonly List<Transform> roots = new List<Transform>();
 		internal bool loaded;
 		internal bool placeholder;
 
-		internal SceneData(string name, int buildIndex)
+		internal SceneData(string name)
 		{
 			this.name = name;
-			this.buildIndex = buildIndex;
 		}
 	}
 

@@ -63,29 +63,10 @@ namespace UnityEngine.StandIn
 			Input.Tap(position);
 		}
 
-		public static bool RunUntil(Func<bool> condition, int maxFrames)
-		{
-			for (int i = 0; i < maxFrames; i++)
-			{
-				if (condition())
-				{
-					return true;
-				}
-				Step();
-			}
-			return condition();
-		}
-
 		// Inspect with GetComponents<T>(): GetComponent<T>() on a blank object adds a missing T.
 		public static IEnumerable<GameObject> AllObjects()
 		{
 			return Runtime.LiveObjects();
-		}
-
-		public static void Reset()
-		{
-			Runtime.Reset();
-			frame = 0;
 		}
 
 		static void RunInitializers(RuntimeInitializeLoadType when)

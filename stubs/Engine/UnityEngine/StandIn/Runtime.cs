@@ -8,7 +8,7 @@ namespace UnityEngine.StandIn
 	{
 		internal static readonly List<SceneData> Scenes = new List<SceneData>();
 		internal static SceneData Active;
-		internal static SceneData DontDestroy = new SceneData("DontDestroyOnLoad", -1) { loaded = true };
+		internal static SceneData DontDestroy = new SceneData("DontDestroyOnLoad") { loaded = true };
 		internal static int Building;
 		internal static readonly List<MonoBehaviour> Behaviours = new List<MonoBehaviour>();
 		static readonly List<Object> _pendingDestroy = new List<Object>();
@@ -19,7 +19,7 @@ namespace UnityEngine.StandIn
 			{
 				if (Active == null)
 				{
-					Active = new SceneData("Untitled", -1) { loaded = true, placeholder = true };
+					Active = new SceneData("Untitled") { loaded = true, placeholder = true };
 					Scenes.Add(Active);
 				}
 				return Active;
@@ -341,32 +341,6 @@ namespace UnityEngine.StandIn
 			Coroutines.Run(true);
 			ProcessDestroys();
 			SceneLoader.ProcessPending();
-		}
-
-		internal static void Reset()
-		{
-			foreach (GameObject go in LiveObjects())
-			{
-				go._destroyed = true;
-				foreach (Component c in go._components)
-				{
-					c._destroyed = true;
-				}
-			}
-			Scenes.Clear();
-			Active = null;
-			DontDestroy = new SceneData("DontDestroyOnLoad", -1) { loaded = true };
-			Building = 0;
-			Behaviours.Clear();
-			_pendingDestroy.Clear();
-			Coroutines.Clear();
-			SceneLoader.Reset();
-			Resources.Reset();
-			Time.Reset();
-			Input.Reset();
-			Random.InitState(0);
-			PlayerPrefs.Reload();
-			Application.ResetEvents();
 		}
 	}
 }

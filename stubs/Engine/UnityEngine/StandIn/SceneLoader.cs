@@ -110,7 +110,7 @@ namespace UnityEngine.StandIn
 			{
 				Debug.LogWarning("Scene '" + name + "' is not registered; an empty scene stands in.");
 			}
-			SceneData scene = new SceneData(name, index);
+			SceneData scene = new SceneData(name);
 			List<Transform> carried = new List<Transform>();
 			if (mode == LoadSceneMode.Single)
 			{
@@ -180,11 +180,6 @@ namespace UnityEngine.StandIn
 			{
 				Runtime.Active = Runtime.Scenes.Count > 0 ? Runtime.Scenes[Runtime.Scenes.Count - 1] : null;
 			}
-		}
-
-		internal static void Reset()
-		{
-			_pending.Clear();
 		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for Amazon.CognitoIdentity.CognitoAWSCredentials (AWS SDK for Unity): keeps the pool and region; no sign-in.
+// Stand-in for Amazon.CognitoIdentity.CognitoAWSCredentials (AWS SDK for Unity): no sign-in.
 using Amazon.Runtime;
 
 namespace Amazon.CognitoIdentity
@@ -7,12 +7,6 @@ namespace Amazon.CognitoIdentity
 	{
 		public CognitoAWSCredentials(string identityPoolId, RegionEndpoint region)
 		{
-			IdentityPoolId = identityPoolId;
-			Region = region;
 		}
-
-		public string IdentityPoolId { get; private set; }
-
-		public RegionEndpoint Region { get; private set; }
 	}
 }

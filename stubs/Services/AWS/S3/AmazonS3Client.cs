@@ -43,8 +43,6 @@ namespace Amazon.S3
 		{
 			Answer(request, callback, () => new GetObjectResponse
 			{
-				BucketName = request.BucketName,
-				Key = request.Key,
 				ResponseStream = new MemoryStream(ReadObject(request.BucketName, request.Key), false),
 				HttpStatusCode = HttpStatusCode.OK,
 			});
@@ -88,7 +86,7 @@ namespace Amazon.S3
 			}
 			catch (Exception e)
 			{
-				exception = new AmazonServiceException(e.Message, "InternalError", HttpStatusCode.InternalServerError, e);
+				exception = new AmazonServiceException(e.Message, e);
 			}
 			callback(new AmazonServiceResult<TRequest, TResponse>(request, response, exception));
 		}
@@ -103,7 +101,7 @@ namespace Amazon.S3
 			var path = ObjectPath(bucketName, key);
 			if (!File.Exists(path))
 			{
-				throw new AmazonS3Exception("The specified key does not exist.", "NoSuchKey", HttpStatusCode.NotFound, null);
+				throw new AmazonS3Exception("The specified key does not exist.");
 			}
 			return File.ReadAllBytes(path);
 		}

@@ -3,13 +3,10 @@ namespace Amazon.S3
 {
 	public class S3CannedACL
 	{
-		public static readonly S3CannedACL Private = new S3CannedACL("private");
+		public static readonly S3CannedACL Private = new S3CannedACL();
 
-		private S3CannedACL(string value)
+		private S3CannedACL()
 		{
-			Value = value;
 		}
-
-		public string Value { get; private set; }
 	}
 }

@@ -6,10 +6,6 @@ namespace Amazon.S3.Model
 {
 	public class GetObjectResponse : AmazonWebServiceResponse
 	{
-		public string BucketName { get; set; }
-
-		public string Key { get; set; }
-
 		public Stream ResponseStream { get; set; }
 	}
 }
