@@ -149,13 +149,13 @@ public class DragonModel : HasShadowModel
 	/// </summary>
 	public void ChangeRace(MasterEnum.DragonRace race, int treasureNum)
 	{
-		// The treasure count is stored before the NONE check, so it is updated even when the race
+		// The treasure count is stored before the None check, so it is updated even when the race
 		// is left unchanged.
 		_treasureNum = treasureNum;
 
 		if (race == MasterEnum.DragonRace.None)
 		{
-			// With NONE, the previous race, parameters and sprite stay as they were.
+			// With None, the previous race, parameters and sprite stay as they were.
 			return;
 		}
 

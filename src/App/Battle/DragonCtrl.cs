@@ -215,7 +215,7 @@ namespace App.Battle
 			for(int t = 0; t < (int)StatusElement.Length; ++t)
 			{
 				// An element gets its treasure status effect only when its favored level is at
-				// least 2 and the table entry is not Null.
+				// least 2 and the table entry is not None.
 				if(raceData.GetFavoredLevel((StatusElement)t) >= 2 && treasureEffect.statusEffects[t] != MasterEnum.StatusEffect.None)
 				{
 					status.AddStatusEffect(treasureEffect.statusEffects[t]);

@@ -269,7 +269,7 @@ public class DragonStatus
 
 	/// <summary>ステータス効果を付与</summary>
 	public void AddStatusEffect(Mst.StatusEffect statusEffect) {
-		// Order matters: Null, the stun-veil block and ability resistance are all checked before
+		// Order matters: None, the Healthy block and ability resistance are all checked before
 		// the clear commands, so they can cancel a clear too.
 		if (statusEffect == Mst.StatusEffect.None)
 			return;

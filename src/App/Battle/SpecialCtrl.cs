@@ -320,7 +320,7 @@ namespace App.Battle
                 _iconImage = _root.Find("icon").GetComponent<Image>();
                 _sealImage = _root.Find("batsu").GetComponent<Image>();
                 _usableNumText = _root.Find("usableNum").GetComponent<Text>();
-                // A NULL id means the slot is empty. Every member below treats a null _special as
+                // A None id means the slot is empty. Every member below treats a null _special as
                 // "no skill": it is not usable, its rate is 0, and it ignores resets.
                 _special = (specialID == MasterEnum.Special.None) ? null : MasterData.Special.Select(specialID);
                 _skillButton = _button.GetComponent<SkillButton>();

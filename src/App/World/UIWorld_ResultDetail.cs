@@ -336,7 +336,7 @@ namespace App.World
                     BattleCtrl.StartParam startParam = BattleCtrl.startParam;
                     startParam.SetPlayerByGameData();
 
-                    // Zero rounds are left null in the array. The last non-empty round decides the
+                    // None rounds are left null in the array. The last non-empty round decides the
                     // silhouette and the race and treasure count saved for the return.
                     for (int i = 0; i < rounds.Length; i++) {
                         var roundEnemy = rounds[i];
@@ -351,7 +351,7 @@ namespace App.World
                         lastEnemyDragonData = startParam._enemyDragonDataArray[i];
 				    }
 
-				    // If every round is Zero, no battle starts and the flow moves on to rewards
+				    // If every round is None, no battle starts and the flow moves on to rewards
 				    // with caveBattleResult still None.
 				    if (lastEnemyDragonData != null)
 				    {

@@ -331,7 +331,7 @@ namespace App.World
 
 		private void SetDetailPanel(MapListItem mapItem)
 		{
-			// A null item maps to Invalid, which hides every panel and the title.
+			// A null item maps to None, which hides every panel and the title.
 			var cat = (mapItem == null) ? App.MasterEnum.MapCategory.None : (mapItem._data.category);
 			for (int i = 0; i < _detailPanels.Length; ++i)
 			{
