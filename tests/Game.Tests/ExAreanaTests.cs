@@ -1,0 +1,177 @@
+using System;
+using System.Text;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class ExAreanaTests : IClassFixture<ExAreanaTests.Champion>
+	{
+		/// <summary>
+		/// The first start, the contract, the tutorial adventure and the first arena battle (rank D)
+		/// won at one blow in auto battle.
+		/// </summary>
+		static readonly string ToFirstWin =
+			"tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n" +
+			"tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Rex\ntap DecideButton\ntap YesButton\ntap YesButton\nwait 300\n" +
+			"tap TutorialCloseButton\nwait 300\n" +
+			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
+			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\n" +
+			"tap TutorialCloseButton\n" + OneBlow +
+			"tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AutoBattleButton\n" + Battle("AreanaButton\ntap RankButton0", 0);
+
+		/// <summary>The debug menu's player one-blow switch, on (it is not saved).</summary>
+		const string OneBlow = "tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\n";
+
+		/// <summary>Ten Item_0071 (a turn each) through the debug menu's item add, used at once in the Garden.</summary>
+		const string TenTurnsMore =
+			"tap FooterGardenButton\nwait 300\ntap OpenButton\ntap ItemAddButton\ntype Item0/ID 19\ntype Item0/Num 10\ntap ItemAddMenu/Panel/Button\ntap ItemAddMenu/Button\ntap OpenButton\n" +
+			"tap item_button\ntap Item1\ntap BuyButton\ntap Figures/Item1/UpButton\ntap YesButton\nwait 300\ntap CloseButton\n";
+
+		/// <summary>
+		/// From the arena's menu (opened by the button given) to the opponent (its place in the list:
+		/// three a page), the battle and through the result's screens back to the arena.
+		/// </summary>
+		static string Fight(string open, int item)
+		{
+			return "tap FooterAreanaButton\nwait 300\n" + Battle(open, item);
+		}
+
+		/// <summary>Fight, from the arena's menu.</summary>
+		static string Battle(string open, int item)
+		{
+			var s = new StringBuilder("tap " + open + "\n");
+			for (int i = 0; i < item / 3; ++i)
+			{
+				s.Append("tap RightArrow\n");
+			}
+			s.Append("tap Page1/Item" + item % 3 + "\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 6000\n");
+			s.Append("screen\ntap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\nscreen\ntap Button\ntap Button\ntap Button\nwait 600\n");
+			return s.ToString();
+		}
+
+		/// <summary>
+		/// One run from the first start: every normal arena rank won (C to SS: 2, 3, 3, 6 and 1
+		/// opponents) opens the championship, whose three wins open the Ex arena.
+		/// </summary>
+		public sealed class Champion : IDisposable
+		{
+			public HostRun run { get; } = new HostRun();
+			public string output { get; }
+			public TimeSpan time { get; }
+
+			public Champion()
+			{
+				var s = new StringBuilder(ToFirstWin + TenTurnsMore);
+				int[] opponents = { 0, 2, 3, 3, 6, 1 };
+				for (int rank = 1; rank < opponents.Length; ++rank)
+				{
+					for (int i = 0; i < opponents[rank]; ++i)
+					{
+						s.Append(Fight("AreanaButton\ntap RankButton" + rank, i));
+					}
+				}
+				s.Append("screen\ntap YesButton\nwait 120\nscreen\ntap ChampionshipButton\nscreen\ntap CloseButton\n");
+				s.Append(Fight("ChampionshipButton", 0));
+				s.Append("tap FooterAreanaButton\nwait 300\ntap ChampionshipButton\nscreen\ntap CloseButton\n");
+				s.Append(Fight("ChampionshipButton", 1));
+				s.Append(Fight("ChampionshipButton", 2));
+				s.Append("screen\ntap YesButton\nwait 120\nscreen\n");
+				var start = DateTime.Now;
+				output = run.Run(s.ToString());
+				time = DateTime.Now - start;
+			}
+
+			public void Dispose()
+			{
+				run.Dispose();
+			}
+		}
+
+		readonly Champion _champion;
+
+		public ExAreanaTests(Champion champion)
+		{
+			_champion = champion;
+		}
+
+		static string[] Screens(string output)
+		{
+			return Regex.Split(output, "(?=---- screen)");
+		}
+
+		[Fact]
+		public void ClearingEveryArenaRankOpensTheChampionshipWhoseWinsArePaidSavedAndOpenTheExArena()
+		{
+			string output = _champion.output;
+			Assert.DoesNotContain("[Exception]", output);
+			foreach (var rank in new[] { "D", "C", "B", "A", "S", "SS" })
+			{
+				Assert.Contains("[ResultCtrl] " + rank + " Rank All Clear", output);
+			}
+			Assert.Equal(19, Regex.Matches(output, @"ResultCtrl.OnStartScene: .*_won:True").Count);
+
+			string[] screens = Screens(output);
+			string unlock = Array.Find(screens, x => x.Contains("Areana_UnlockChampionship"));
+			Assert.NotNull(unlock);
+			string menu = screens[Array.IndexOf(screens, unlock) + 1];
+			Assert.Contains("[ChampionshipButton]", menu);
+			Assert.DoesNotContain("[ExAreanaButton]", menu);
+			string[] lists = Array.FindAll(screens, x => x.Contains("Areana_EnemySelect_Progress"));
+			Assert.Contains("Areana_EnemySelect_Progress 0 3", lists[0]);
+			Assert.Contains("RewardLabel: Areana_EnemySelect_EnemyFirstReward\n  Text: Common_MoneyFormat 5000\n  Text: Item_0013\n  [Item1]", lists[0]);
+			// The first win is paid and kept: the opponent offers its repeat reward now.
+			Assert.Contains("BattleResult_FirstRewardDialog Common_MoneyFormat 5000 Item_0013", output);
+			Assert.Contains("Areana_EnemySelect_Progress 1 3", lists[1]);
+			Assert.Contains("RewardLabel: Areana_EnemySelect_EnemyReward\n  Text: Common_MoneyFormat 1000\n  Text: Item_0081\n  [Item1]", lists[1]);
+
+			// The third win completes the championship: a medal, and the Ex arena opens at rank D.
+			Assert.Contains("ExAreanaData.Initialize\nResetFirstRewardItemIndex:D\n============== Determine Result Finish", output);
+			Assert.Contains("MedalGetDialog_Text1", output);
+			string exUnlock = Array.Find(screens, x => x.Contains("Areana_UnlockExAreana"));
+			Assert.NotNull(exUnlock);
+			Assert.Contains("[ExAreanaButton]", screens[Array.IndexOf(screens, exUnlock) + 1]);
+			Assert.True(_champion.time < TimeSpan.FromSeconds(60), "took " + _champion.time);
+		}
+
+		[Fact]
+		public void AnExArenaBattleTakesItsFeeAndPaysItsFirstRewardAndTheClearIsSaved()
+		{
+			string battle = _champion.run.Run(OneBlow + "tap FooterAreanaButton\nwait 300\ntap ExAreanaButton\ntap RankButton0\nscreen\n"
+				+ "tap Page1/Item0\ntap NextButton\nscreen\ntap YesButton\nwait 300\nwait 6000\nscreen\n"
+				+ "tap YesButton\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\nscreen\n");
+			Assert.DoesNotContain("[Exception]", battle);
+			string[] screens = Screens(battle);
+			Assert.Contains("Areana_EnemySelect_Progress 0 3", screens[1]);
+			Assert.Contains("RewardLabel: Areana_EnemySelect_EnemyFirstReward", screens[1]);
+			Assert.Contains("Areana_EnemySelect_ExBattleConfirm", screens[2]);
+			Assert.Contains("Common_MoneyFormat 5000\n  [YesButton]", screens[2]);
+			int money = int.Parse(Regex.Match(screens[2], @"Text: Common_MoneyFormat (\d+)").Groups[1].Value);
+			Assert.Contains("[CheckBattleEnd] Enemy Dead", battle);
+			Assert.Matches(@"BattleResult_ExFirstRewardDialog \S+", screens[3]);
+			Assert.Contains("Text: Common_MoneyFormat " + (money - 5000), screens[3]);
+			Assert.Contains("ChangeScene Result ==> Areana", battle);
+
+			// Saved: on the next start the opponent is cleared and offers its repeat reward.
+			string saved = _champion.run.Run("tap FooterAreanaButton\nwait 300\ntap ExAreanaButton\ntap RankButton0\nscreen\n");
+			Assert.Contains("Areana_EnemySelect_Progress 1 3", saved);
+			Assert.Contains("[Item0]\n  Name: ", saved);
+			Assert.Matches(@"\[Item0\]\n  Name: .*\n  Round: .*\n  RewardLabel: Areana_EnemySelect_EnemyReward\n", saved);
+		}
+
+		[Fact]
+		public void AnExRankNotOpenedAndAFightWithoutAnOpponentAreRefused()
+		{
+			string output = _champion.run.Run("tap FooterAreanaButton\nwait 300\ntap ExAreanaButton\ntap RankButton1\nscreen\n"
+				+ "tap RankButton0\ntap NextButton\nscreen\ntap YesButton\nscreen\n");
+			string[] screens = Screens(output);
+			Assert.Contains("[RankButton0]\n", screens[1]);
+			Assert.Contains("[RankButton1 (off)]", screens[1]);
+			Assert.Contains("Areana_ExRankSelect_Title", screens[1]);
+			Assert.Contains("Areana_EnemySelect_NotSelectedError", screens[2]);
+			Assert.DoesNotContain("ChangeScene Areana ==> Battle", output);
+			Assert.DoesNotContain("Areana_EnemySelect_NotSelectedError", screens[3]);
+			Assert.Contains("Areana_EnemySelect_Progress", screens[3]);
+		}
+	}
+}
