@@ -135,11 +135,12 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void AnExArenaBattleTakesItsFeeAndPaysItsFirstRewardAndTheClearIsSaved()
+		public void ExArenaBattlesTakeTheirFeeAndPayTheirFirstRewardAndClearingRankDOpensRankCAndIsSaved()
 		{
 			string battle = _champion.run.Run(OneBlow + "tap FooterAreanaButton\nwait 300\ntap ExAreanaButton\ntap RankButton0\nscreen\n"
 				+ "tap Page1/Item0\ntap NextButton\nscreen\ntap YesButton\nwait 300\nwait 6000\nscreen\n"
-				+ "tap YesButton\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\nscreen\n");
+				+ "tap YesButton\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\n"
+				+ Fight("ExAreanaButton\ntap RankButton0", 1) + Fight("ExAreanaButton\ntap RankButton0", 2));
 			Assert.DoesNotContain("[Exception]", battle);
 			string[] screens = Screens(battle);
 			Assert.Contains("Areana_EnemySelect_Progress 0 3", screens[1]);
@@ -147,26 +148,33 @@ namespace Game.Tests
 			Assert.Contains("Areana_EnemySelect_ExBattleConfirm", screens[2]);
 			Assert.Contains("Common_MoneyFormat 5000\n  [YesButton]", screens[2]);
 			int money = int.Parse(Regex.Match(screens[2], @"Text: Common_MoneyFormat (\d+)").Groups[1].Value);
-			Assert.Contains("[CheckBattleEnd] Enemy Dead", battle);
 			Assert.Matches(@"BattleResult_ExFirstRewardDialog \S+", screens[3]);
 			Assert.Contains("Text: Common_MoneyFormat " + (money - 5000), screens[3]);
-			Assert.Contains("ChangeScene Result ==> Areana", battle);
+			Assert.Equal(3, Regex.Matches(battle, @"ResultCtrl.OnStartScene: .*_won:True").Count);
+			Assert.Contains("[ResultCtrl] D Rank All Clear\n[ResultCtrl] Mark Rank Complete\nResetFirstRewardItemIndex:C", battle);
+			Assert.Contains("(sound) JingleAreanaRankUp", battle);
 
-			// Saved: on the next start the opponent is cleared and offers its repeat reward.
-			string saved = _champion.run.Run("tap FooterAreanaButton\nwait 300\ntap ExAreanaButton\ntap RankButton0\nscreen\n");
-			Assert.Contains("Areana_EnemySelect_Progress 1 3", saved);
-			Assert.Contains("[Item0]\n  Name: ", saved);
-			Assert.Matches(@"\[Item0\]\n  Name: .*\n  Round: .*\n  RewardLabel: Areana_EnemySelect_EnemyReward\n", saved);
+			// Saved: on the next start rank C is open, rank D's opponents are cleared and offer their
+			// repeat reward, and the championship is still won.
+			string saved = _champion.run.Run("tap FooterAreanaButton\nwait 300\ntap ExAreanaButton\nscreen\ntap RankButton0\nscreen\n"
+				+ "tap CloseButton\ntap CloseButton\ntap ChampionshipButton\nscreen\n");
+			screens = Screens(saved);
+			Assert.Contains("[RankButton1]\n", screens[1]);
+			Assert.Contains("[RankButton2 (off)]", screens[1]);
+			Assert.Contains("Areana_EnemySelect_Progress 3 3", screens[2]);
+			Assert.Matches(@"\[Item0\]\n  Name: .*\n  Round: .*\n  RewardLabel: Areana_EnemySelect_EnemyReward\n", screens[2]);
+			Assert.Contains("Areana_EnemySelect_Progress 3 3", screens[3]);
+			Assert.DoesNotContain("Areana_EnemySelect_EnemyFirstReward", screens[3]);
 		}
 
 		[Fact]
 		public void AnExRankNotOpenedAndAFightWithoutAnOpponentAreRefused()
 		{
-			string output = _champion.run.Run("tap FooterAreanaButton\nwait 300\ntap ExAreanaButton\ntap RankButton1\nscreen\n"
+			string output = _champion.run.Run("tap FooterAreanaButton\nwait 300\ntap ExAreanaButton\ntap RankButton2\nscreen\n"
 				+ "tap RankButton0\ntap NextButton\nscreen\ntap YesButton\nscreen\n");
 			string[] screens = Screens(output);
 			Assert.Contains("[RankButton0]\n", screens[1]);
-			Assert.Contains("[RankButton1 (off)]", screens[1]);
+			Assert.Contains("[RankButton2 (off)]", screens[1]);
 			Assert.Contains("Areana_ExRankSelect_Title", screens[1]);
 			Assert.Contains("Areana_EnemySelect_NotSelectedError", screens[2]);
 			Assert.DoesNotContain("ChangeScene Areana ==> Battle", output);
