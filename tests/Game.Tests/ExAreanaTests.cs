@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -18,35 +19,39 @@ namespace Game.Tests
 			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
 			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\n" +
 			"tap TutorialCloseButton\n" + OneBlow +
-			"tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AutoBattleButton\n" + Battle("AreanaButton\ntap RankButton0", 0);
+			"tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AutoBattleButton\n" + Battle("AreanaButton\ntap RankButton0", 0, true);
 
 		/// <summary>The debug menu's player one-blow switch, on (it is not saved).</summary>
 		const string OneBlow = "tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\n";
 
-		/// <summary>Ten Item_0071 (a turn each) through the debug menu's item add, used at once in the Garden.</summary>
-		const string TenTurnsMore =
-			"tap FooterGardenButton\nwait 300\ntap OpenButton\ntap ItemAddButton\ntype Item0/ID 19\ntype Item0/Num 10\ntap ItemAddMenu/Panel/Button\ntap ItemAddMenu/Button\ntap OpenButton\n" +
-			"tap item_button\ntap Item1\ntap BuyButton\ntap Figures/Item1/UpButton\ntap YesButton\nwait 300\ntap CloseButton\n";
+		/// <summary>
+		/// Thirty Item_0071 (a turn each) through the debug menu's item add, used at once in the
+		/// Garden: the contract's turns would end before the championship.
+		/// </summary>
+		const string TurnsMore =
+			"tap FooterGardenButton\nwait 300\ntap OpenButton\ntap ItemAddButton\ntype Item0/ID 19\ntype Item0/Num 30\ntap ItemAddMenu/Panel/Button\ntap ItemAddMenu/Button\ntap OpenButton\n" +
+			"tap item_button\ntap Item1\ntap BuyButton\ntap Figures/Item1/UpButton\ntap Figures/Item1/UpButton\ntap Figures/Item1/UpButton\ntap YesButton\nwait 300\ntap CloseButton\n";
+
+		/// <summary>From the footer, Battle.</summary>
+		static string Fight(string open, int item, bool rankUp = false)
+		{
+			return "tap FooterAreanaButton\nwait 300\n" + Battle(open, item, rankUp);
+		}
 
 		/// <summary>
 		/// From the arena's menu (opened by the button given) to the opponent (its place in the list:
-		/// three a page), the battle and through the result's screens back to the arena.
+		/// three a page), the battle, the result's screens (the rank-up's touch and its medal and
+		/// food limit dialogs if it ranks up) and back in the arena the dialogs that follow (the
+		/// events a story episode opens, an unlock).
 		/// </summary>
-		static string Fight(string open, int item)
-		{
-			return "tap FooterAreanaButton\nwait 300\n" + Battle(open, item);
-		}
-
-		/// <summary>Fight, from the arena's menu.</summary>
-		static string Battle(string open, int item)
+		static string Battle(string open, int item, bool rankUp)
 		{
 			var s = new StringBuilder("tap " + open + "\n");
-			for (int i = 0; i < item / 3; ++i)
-			{
-				s.Append("tap RightArrow\n");
-			}
+			s.Append(string.Concat(Enumerable.Repeat("tap RightArrow\n", item / 3)));
 			s.Append("tap Page1/Item" + item % 3 + "\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 6000\n");
-			s.Append("screen\ntap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\nscreen\ntap Button\ntap Button\ntap Button\nwait 600\n");
+			s.Append("screen\ntap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\n");
+			s.Append(rankUp ? "touch\nscreen\ntap Button\ntap Button\ntap Button\n" : "");
+			s.Append("wait 600\n" + string.Concat(Enumerable.Repeat("screen\ntap YesButton\nwait 300\n", 5)));
 			return s.ToString();
 		}
 
@@ -62,21 +67,20 @@ namespace Game.Tests
 
 			public Champion()
 			{
-				var s = new StringBuilder(ToFirstWin + TenTurnsMore);
+				var s = new StringBuilder(ToFirstWin + TurnsMore);
 				int[] opponents = { 0, 2, 3, 3, 6, 1 };
 				for (int rank = 1; rank < opponents.Length; ++rank)
 				{
 					for (int i = 0; i < opponents[rank]; ++i)
 					{
-						s.Append(Fight("AreanaButton\ntap RankButton" + rank, i));
+						s.Append(Fight("AreanaButton\ntap RankButton" + rank, i, i == opponents[rank] - 1));
 					}
 				}
-				s.Append("screen\ntap YesButton\nwait 120\nscreen\ntap ChampionshipButton\nscreen\ntap CloseButton\n");
+				s.Append("tap ChampionshipButton\nscreen\ntap CloseButton\n");
 				s.Append(Fight("ChampionshipButton", 0));
 				s.Append("tap FooterAreanaButton\nwait 300\ntap ChampionshipButton\nscreen\ntap CloseButton\n");
 				s.Append(Fight("ChampionshipButton", 1));
-				s.Append(Fight("ChampionshipButton", 2));
-				s.Append("screen\ntap YesButton\nwait 120\nscreen\n");
+				s.Append(Fight("ChampionshipButton", 2, true));
 				var start = DateTime.Now;
 				output = run.Run(s.ToString());
 				time = DateTime.Now - start;
@@ -112,11 +116,10 @@ namespace Game.Tests
 			Assert.Equal(19, Regex.Matches(output, @"ResultCtrl.OnStartScene: .*_won:True").Count);
 
 			string[] screens = Screens(output);
-			string unlock = Array.Find(screens, x => x.Contains("Areana_UnlockChampionship"));
-			Assert.NotNull(unlock);
-			string menu = screens[Array.IndexOf(screens, unlock) + 1];
-			Assert.Contains("[ChampionshipButton]", menu);
-			Assert.DoesNotContain("[ExAreanaButton]", menu);
+			int unlock = Array.FindIndex(screens, x => x.Contains("Areana_UnlockChampionship"));
+			Assert.True(unlock > 0);
+			Assert.DoesNotContain(screens.Take(unlock), x => x.Contains("[ChampionshipButton]"));
+			Assert.Contains(screens.Skip(unlock), x => x.Contains("[ChampionshipButton]") && !x.Contains("[ExAreanaButton]"));
 			string[] lists = Array.FindAll(screens, x => x.Contains("Areana_EnemySelect_Progress"));
 			Assert.Contains("Areana_EnemySelect_Progress 0 3", lists[0]);
 			Assert.Contains("RewardLabel: Areana_EnemySelect_EnemyFirstReward\n  Text: Common_MoneyFormat 5000\n  Text: Item_0013\n  [Item1]", lists[0]);
@@ -128,9 +131,10 @@ namespace Game.Tests
 			// The third win completes the championship: a medal, and the Ex arena opens at rank D.
 			Assert.Contains("ExAreanaData.Initialize\nResetFirstRewardItemIndex:D\n============== Determine Result Finish", output);
 			Assert.Contains("MedalGetDialog_Text1", output);
-			string exUnlock = Array.Find(screens, x => x.Contains("Areana_UnlockExAreana"));
-			Assert.NotNull(exUnlock);
-			Assert.Contains("[ExAreanaButton]", screens[Array.IndexOf(screens, exUnlock) + 1]);
+			int exUnlock = Array.FindIndex(screens, x => x.Contains("Areana_UnlockExAreana"));
+			Assert.True(exUnlock > 0);
+			Assert.DoesNotContain(screens.Take(exUnlock), x => x.Contains("[ExAreanaButton]"));
+			Assert.Contains(screens.Skip(exUnlock), x => x.Contains("[ExAreanaButton]"));
 			Assert.True(_champion.time < TimeSpan.FromSeconds(60), "took " + _champion.time);
 		}
 
@@ -139,8 +143,8 @@ namespace Game.Tests
 		{
 			string battle = _champion.run.Run(OneBlow + "tap FooterAreanaButton\nwait 300\ntap ExAreanaButton\ntap RankButton0\nscreen\n"
 				+ "tap Page1/Item0\ntap NextButton\nscreen\ntap YesButton\nwait 300\nwait 6000\nscreen\n"
-				+ "tap YesButton\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\n"
-				+ Fight("ExAreanaButton\ntap RankButton0", 1) + Fight("ExAreanaButton\ntap RankButton0", 2));
+				+ "tap YesButton\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 900\ntap YesButton\nwait 300\ntap YesButton\nwait 300\n"
+				+ Fight("ExAreanaButton\ntap RankButton0", 1) + Fight("ExAreanaButton\ntap RankButton0", 2, true));
 			Assert.DoesNotContain("[Exception]", battle);
 			string[] screens = Screens(battle);
 			Assert.Contains("Areana_EnemySelect_Progress 0 3", screens[1]);
