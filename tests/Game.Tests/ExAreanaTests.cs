@@ -175,7 +175,8 @@ namespace Game.Tests
 		public void AnExRankNotOpenedAndAFightWithoutAnOpponentAreRefused()
 		{
 			string output = _champion.run.Run("tap FooterAreanaButton\nwait 300\ntap ExAreanaButton\ntap RankButton2\nscreen\n"
-				+ "tap RankButton0\ntap NextButton\nscreen\ntap YesButton\nscreen\n");
+				+ "tap RankButton0\ntap NextButton\nscreen\ntap YesButton\nscreen\n"
+				+ "tap CloseButton\ntap CloseButton\ntap ChampionshipButton\ntap NextButton\nscreen\ntap YesButton\n");
 			string[] screens = Screens(output);
 			Assert.Contains("[RankButton0]\n", screens[1]);
 			Assert.Contains("[RankButton2 (off)]", screens[1]);
@@ -184,6 +185,9 @@ namespace Game.Tests
 			Assert.DoesNotContain("ChangeScene Areana ==> Battle", output);
 			Assert.DoesNotContain("Areana_EnemySelect_NotSelectedError", screens[3]);
 			Assert.Contains("Areana_EnemySelect_Progress", screens[3]);
+			// The championship's list refuses it the same way.
+			Assert.Contains("Areana_EnemySelect_NotSelectedError", screens[4]);
+			Assert.Contains("Areana_EnemySelect_Progress 3 3", screens[4]);
 		}
 	}
 }
