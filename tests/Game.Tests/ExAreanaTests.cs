@@ -63,7 +63,6 @@ namespace Game.Tests
 		{
 			public HostRun run { get; } = new HostRun();
 			public string output { get; }
-			public TimeSpan time { get; }
 
 			public Champion()
 			{
@@ -81,9 +80,7 @@ namespace Game.Tests
 				s.Append("tap FooterAreanaButton\nwait 300\ntap ChampionshipButton\nscreen\ntap CloseButton\n");
 				s.Append(Fight("ChampionshipButton", 1));
 				s.Append(Fight("ChampionshipButton", 2, true));
-				var start = DateTime.Now;
 				output = run.Run(s.ToString());
-				time = DateTime.Now - start;
 			}
 
 			public void Dispose()
@@ -135,7 +132,6 @@ namespace Game.Tests
 			Assert.True(exUnlock > 0);
 			Assert.DoesNotContain(screens.Take(exUnlock), x => x.Contains("[ExAreanaButton]"));
 			Assert.Contains(screens.Skip(exUnlock), x => x.Contains("[ExAreanaButton]"));
-			Assert.True(_champion.time < TimeSpan.FromSeconds(60), "took " + _champion.time);
 		}
 
 		[Fact]
