@@ -50,11 +50,12 @@ namespace App
 			{
 				return;
 			}
+			// An event battle keeps its context for the episode that plays after the battle.
 			if ( currentContext.allowedTermination )
 			{
 				currentContext.Terminate();
+				currentContext = null;
 			}
-			currentContext = null;
 		}
 
 		public static void SetAfterBattleEpisodeNumber( MasterData.Story mstStory )
