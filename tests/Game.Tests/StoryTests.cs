@@ -59,11 +59,11 @@ namespace Game.Tests
 				Assert.Contains("Episode_Blue1): id:Blue1_02", chapter2);
 				Assert.Contains("PlayEpisode: Episode_SunnyStory1", chapter2);
 
-				// Chapter 3 follows the wins at rank B: the item event in the World, then the daily battle, which
-				// opens the DP shop.
+				// Chapter 3 follows the wins at rank B: the item event in the World (drawn again after the second win),
+				// then the daily battle, which opens the DP shop.
 				string chapter3 = run.Run(BattleSkip + Win(2, 0)
 					+ "tap FooterAdventureButton\nwait 300\ntouch\nwait 300\ntap OKButton\nwait 300\n"
-					+ Win(2, 1) + "tap FooterAdventureButton\nwait 300\ntap TutorialCloseButton\nscreen\ntouch\nwait 300\nscreen\n"
+					+ Win(2, 1) + "tap FooterAdventureButton\nwait 300\ntap TutorialCloseButton\nscreen\ntouch\nwait 300\ntap OKButton\nwait 300\ntouch\nwait 300\nscreen\n"
 					+ "tap YesButton\nwait 300\nscreen\ntap DragonSelectCancelButton\nwait 60\ntap YesButton\nwait 300\n");
 				Assert.DoesNotContain("[Exception]", chapter3);
 				Assert.Contains("PlayEpisode: Episode_Chapter3_1", chapter3);
