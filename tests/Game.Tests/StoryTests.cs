@@ -1,9 +1,14 @@
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Game.Tests
 {
 	public class StoryTests
 	{
+		const string BattleSkip = "tap OpenButton\ntap BattleSkip\ntap OpenButton\n";
+
 		/// <summary>
 		/// The first start, the contract, the tutorial adventure and the tutorial battle (won at once with the
 		/// debug menu's battle skip), to the arena after Episode_Areana2.
@@ -18,60 +23,155 @@ namespace Game.Tests
 			"tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 1200\n" +
 			ThroughResult;
 
-		const string BattleSkip = "tap OpenButton\ntap BattleSkip\ntap OpenButton\n";
-
-		/// <summary>The result's screens, then the episode that follows and the events it opens.</summary>
+		/// <summary>The result's screens (a rank-up's too), then the episode that follows and the events it opens.</summary>
 		const string ThroughResult = "tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\n" +
-			"screen\ntap YesButton\nwait 300\ntap YesButton\nwait 300\n";
+			"screen\ntap YesButton\nwait 300\ntap YesButton\nwait 300\ntap YesButton\nwait 300\n";
+
+		/// <summary>The farewell of the dragon whose contract is over (its photo, gifts and PvP entry), then the next contract.</summary>
+		static readonly string FarewellAndContract =
+			"tap Mover/Button\nwait 120\ntap YesButton\nwait 120\ntap TutorialCloseButton\nwait 120\ntap ButtonYesNo/YesButton\nwait 120\n" +
+			"tap ShutterButton\ntap NoButton\ntap CloseButton\nwait 900\n" +
+			string.Concat(Enumerable.Repeat("tap Mover/Button\nwait 120\ntap YesButton\nwait 120\ntap GrowUPNextButton\nwait 120\ntap Button\nwait 300\n", 3)) +
+			"screen\ntap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Pip\ntap DecideButton\ntap YesButton\ntap YesButton\nwait 300\n";
+
+		/// <summary>The daily battle in the World: Magos touched, the battle taken (paid for after the first of the day) with the dragon kept from the farewell.</summary>
+		const string DailyBattle = "touch\nwait 300\nscreen\ntap YesButton\nwait 300\ntap DragonSelectDecideButton\nwait 300\ntap TutorialCloseButton\nwait 1200\n" +
+			"tap YesButton\ntap Button\ntap GrowUPNextButton\nwait 300\ntap Button\nwait 600\nscreen\ntap YesButton\nwait 300\n";
 
 		/// <summary>A won arena battle (battle skip) against the opponent of that rank and slot.</summary>
-		static string Win(int rank, int item)
+		static string Win(int rank, string item)
 		{
-			return "tap FooterAreanaButton\nwait 300\ntap AreanaButton\ntap RankButton" + rank + "\ntap Item" + item + "\ntap NextButton\ntap YesButton\nwait 300\n" +
+			return "tap FooterAreanaButton\nwait 300\ntap AreanaButton\ntap RankButton" + rank + "\ntap " + item + "\ntap NextButton\ntap YesButton\nwait 300\n" +
 				"tap TutorialCloseButton\nwait 1200\n" + ThroughResult;
 		}
 
+		/// <summary>Won battles against the rank D opponent (no rank-up, no episode) until the contract's turns are over.</summary>
+		static string WinsUntilTheContractEnds(string output)
+		{
+			int turns = int.Parse(Regex.Matches(output, @"Common_RemainTurn (\d+)").Last().Groups[1].Value);
+			var script = new StringBuilder(BattleSkip);
+			for (int i = 0; i < turns; i++)
+			{
+				script.Append("tap FooterAreanaButton\nwait 300\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 1500\n"
+					+ "tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntap Button\nwait 600\n");
+			}
+			return script + "screen\n";
+		}
+
+		static string Play(HostRun run, string script)
+		{
+			string output = run.Run(script);
+			Assert.DoesNotContain("[Exception]", output);
+			return output;
+		}
+
 		[Fact]
-		public void ArenaWinsPlayTheChaptersWhoseEventsOpenAndRun()
+		public void ArenaWinsPlayChaptersTwoAndThreeWhoseEventsRun()
 		{
 			using (var run = new HostRun())
 			{
-				// Chapter 2 follows the first and second wins at rank C: the growth event (a drug taken) opens.
-				string chapter2 = run.Run(ThroughTutorial + Win(1, 0)
+				// Chapter 2_1 follows the first win at rank C and opens the growth event: its drug is taken.
+				string chapter2 = Play(run, ThroughTutorial + Win(1, "Item0")
 					+ "tap FooterGardenButton\nwait 300\ntouch\nwait 300\nscreen\ntap YesButton\nwait 300\n"
-					+ "tap GrowUPNextButton\nwait 300\ntap GrowUPNextButton\nwait 300\ntap GrowUPNextButton\nwait 300\ntap GrowUPNextButton\nwait 300\ntap GrowUPNextButton\nwait 600\n"
-					// The story battle in the arena asks for a dragon kept from an earlier contract: none yet, so it is called off.
-					+ Win(1, 1) + "touch\nwait 300\nscreen\ntap YesButton\nwait 300\nscreen\ntap DragonSelectCancelButton\nwait 60\ntap YesButton\nwait 300\n"
-					// The sub story in the Garden.
-					+ "tap FooterGardenButton\nwait 300\ntouch\nwait 600\n");
-				Assert.DoesNotContain("[Exception]", chapter2);
+					+ string.Concat(Enumerable.Repeat("tap GrowUPNextButton\nwait 300\n", 5)) + "screen\n");
 				Assert.Contains("PlayEpisode: Episode_Areana2", chapter2);
 				Assert.Contains("PlayEpisode: Episode_Chapter2_1", chapter2);
 				Assert.Contains("Event_OpenEvent", chapter2);
 				Assert.Contains("EventContextGrowDragon.Initialize", chapter2);
 				Assert.Contains("Text: Event_GrowthDragon_Drug", chapter2);
 				Assert.Contains("Lottery result. goodEffectNum:", chapter2);
-				Assert.Contains("PlayEpisode: Episode_Chapter2_2", chapter2);
-				Assert.Contains("EventContextBattle.Initialize", chapter2);
-				Assert.Contains("Text: Event_Battle_Confirm", chapter2);
-				Assert.Contains("Text: Event_Battle_ChoseDragon", chapter2);
-				Assert.Contains("[DragonSelectDecideButton (off)]", chapter2);
-				Assert.Contains("Episode_Blue1): id:Blue1_02", chapter2);
-				Assert.Contains("PlayEpisode: Episode_SunnyStory1", chapter2);
 
-				// Chapter 3 follows the wins at rank B: the item event in the World (drawn again after the second win),
-				// then the daily battle, which opens the DP shop.
-				string chapter3 = run.Run(BattleSkip + Win(2, 0)
+				// The contract runs out on rank D; the farewell keeps the dragon for the story battles.
+				string over = Play(run, WinsUntilTheContractEnds(chapter2));
+				Assert.Contains("Garden_Bye_ContractOver Rex", over);
+
+				// The next dragon climbs again: chapter 2_2 follows the second win at rank C. Its story battle is
+				// fought with Rex and its episode after the battle pays the reward; the sub story plays in the Garden.
+				string battle = Play(run, FarewellAndContract + BattleSkip + Win(0, "Item0") + Win(1, "Item0") + Win(1, "Item1")
+					+ "touch\nwait 300\nscreen\ntap YesButton\nwait 300\nscreen\ntap DragonSelectDecideButton\nwait 300\ntap TutorialCloseButton\nwait 1200\n"
+					+ "tap YesButton\ntap Button\ntap GrowUPNextButton\nwait 300\ntap Button\nwait 600\nscreen\ntap YesButton\nwait 300\ntap OKButton\nwait 300\n"
+					+ "tap FooterGardenButton\nwait 300\ntouch\nwait 600\n");
+				Assert.Contains("Text: Garden_Contract_Intro", battle);
+				Assert.Contains("PlayEpisode: Episode_Chapter2_2", battle);
+				Assert.Contains("EventContextBattle.Initialize", battle);
+				Assert.Contains("Text: Event_Battle_Confirm", battle);
+				Assert.Contains("Text: Event_Battle_ChoseDragon", battle);
+				Assert.Contains("_won:True, _fromPvP:False, _pvpMemberDragon:True", battle);
+				Assert.Contains("PlayEpisode: Episode_Blue2", battle);
+				Assert.Contains("ItemGetDialog_GetMoney", battle);
+				Assert.Contains("PlayEpisode: Episode_SunnyStory1", battle);
+
+				// Chapter 3 follows the wins at rank B: the item event in the World (drawn again after the second
+				// win), then the daily battle, which opens the DP shop; its points don't buy an item yet.
+				string chapter3 = Play(run, BattleSkip + Win(2, "Item0")
 					+ "tap FooterAdventureButton\nwait 300\ntouch\nwait 300\ntap OKButton\nwait 300\n"
-					+ Win(2, 1) + "tap FooterAdventureButton\nwait 300\ntap TutorialCloseButton\nscreen\ntouch\nwait 300\ntap OKButton\nwait 300\ntouch\nwait 300\nscreen\n"
-					+ "tap YesButton\nwait 300\nscreen\ntap DragonSelectCancelButton\nwait 60\ntap YesButton\nwait 300\n");
-				Assert.DoesNotContain("[Exception]", chapter3);
+					+ Win(2, "Item1") + "tap FooterAdventureButton\nwait 300\ntap TutorialCloseButton\nscreen\ntouch\nwait 300\ntap OKButton\nwait 300\n"
+					+ DailyBattle + "tap DPShop\nwait 120\ntap Item0\ntap BuyButton\nwait 60\nscreen\n");
 				Assert.Contains("PlayEpisode: Episode_Chapter3_1", chapter3);
 				Assert.Contains("EventContextGetItem.Initialize", chapter3);
 				Assert.Contains("PlayEpisode: Episode_Chapter3_2", chapter3);
 				Assert.Contains("[DPShop]", chapter3);
 				Assert.Contains("EventContextDailyBattle.Initialize", chapter3);
-				Assert.Contains("Text: Event_Battle_ChoseDragon", chapter3);
+				Assert.Contains("PlayEpisode: Episode_Magos2", chapter3);
+				Assert.Contains("Text: Event_Battle_GetDailyPoint 10", chapter3);
+				Assert.Contains("Text: World_DPShop_PointNotEnough", chapter3);
+			}
+		}
+
+		[Fact]
+		public void TheLastChapterOpensTheTreasureLotteryAndTheRodSmithAndDailyPointsBuyInTheDPShop()
+		{
+			using (var run = new HostRun())
+			{
+				// Every opponent from rank C to SS (rank S on two pages; SS adds a medal): chapter 6_1 follows and opens five events.
+				var climb = new StringBuilder(ThroughTutorial);
+				climb.Append(Win(1, "Item0") + Win(1, "Item1"));
+				for (int rank = 2; rank <= 3; rank++)
+				{
+					for (int i = 0; i < 3; i++)
+					{
+						climb.Append(Win(rank, "Item" + i));
+					}
+				}
+				for (int page = 1; page <= 2; page++)
+				{
+					for (int i = 0; i < 3; i++)
+					{
+						climb.Append(Win(4, "Page" + page + "/Item" + i));
+					}
+				}
+				climb.Append(Win(5, "Item0").Replace("tap Button\nwait 600\n", "tap Button\nwait 600\ntap Button\nwait 600\n") + "tap YesButton\nwait 300\ntap YesButton\nwait 300\n");
+				// The treasure lottery in the Garden (its first draw free; gold short for another), the first medal story in the arena, then (a turn later) the rod
+				// smith, whose rod costs more gold than there is.
+				string chapter6 = Play(run, climb + "tap FooterGardenButton\nwait 300\ntouch\nwait 600\nscreen\ntap NextButton\nwait 120\nscreen\ntap YesButton\nwait 600\n"
+					+ "tap FooterAreanaButton\nwait 300\ntouch\nwait 600\ntap YesButton\nwait 300\ntap YesButton\nwait 300\ntap YesButton\nwait 300\n"
+					+ "tap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 1500\n"
+					+ "tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntap Button\nwait 600\n"
+					+ "tap FooterGardenButton\nwait 300\ntouch\nwait 600\nscreen\n");
+				for (int i = 1; i <= 6; i++)
+				{
+					Assert.Contains("PlayEpisode: Episode_Chapter" + (i < 6 ? "5_" + i : "6_1"), chapter6);
+				}
+				Assert.Contains("[ResultCtrl] SS Rank All Clear", chapter6);
+				Assert.Contains("EventContextTreasureLot.Initialize", chapter6);
+				Assert.Contains("ChangeScene Garden ==> TreasureLot", chapter6);
+				Assert.Contains("Num: Event_TreasureLot_PossessNum", chapter6);
+				Assert.Contains("Text: Event_TreasureLot_NotEnoughMoney", chapter6);
+				Assert.Contains("PlayEpisode: Episode_MedalStory1", chapter6);
+				Assert.DoesNotContain("[Error] Open Event is not include any Episode", chapter6);
+				Assert.Contains("EventContextRodSmith.Initialize", chapter6);
+				Assert.Contains("RodSmithProgress:0", chapter6);
+				Assert.Contains("Episode_Usank1): id:Usank1_04", chapter6);
+
+				// After the farewell of the dragon that won SS, it wins two daily battles (the second paid for):
+				// enough points for the DP shop.
+				string over = Play(run, WinsUntilTheContractEnds(chapter6));
+				Assert.Contains("Garden_Bye_ContractOver Rex", over);
+				string shop = Play(run, FarewellAndContract + BattleSkip + "tap FooterAdventureButton\nwait 300\ntap TutorialCloseButton\n"
+					+ DailyBattle + DailyBattle + "tap DPShop\nwait 120\ntap Item0\ntap BuyButton\nwait 60\ntap YesButton\nwait 120\nscreen\n");
+				Assert.Contains("Text: Event_Battle_ConfirmPayMoney", shop);
+				Assert.Equal(2, Regex.Matches(shop, "PlayEpisode: Episode_Magos2").Count);
+				Assert.Contains("Text: World_DPShop_ThankYou", shop);
 			}
 		}
 	}
