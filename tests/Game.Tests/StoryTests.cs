@@ -76,6 +76,7 @@ namespace Game.Tests
 					+ string.Concat(Enumerable.Repeat("tap GrowUPNextButton\nwait 300\n", 5)) + "screen\n");
 				Assert.Contains("PlayEpisode: Episode_Areana2", chapter2);
 				Assert.Contains("PlayEpisode: Episode_Chapter2_1", chapter2);
+				Assert.DoesNotContain("PlayEpisode: Episode_Chapter2_2", chapter2);
 				Assert.Contains("Event_OpenEvent", chapter2);
 				Assert.Contains("EventContextGrowDragon.Initialize", chapter2);
 				Assert.Contains("Text: Event_GrowthDragon_Drug", chapter2);
