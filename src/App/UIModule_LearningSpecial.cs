@@ -1,207 +1,28 @@
-using System.Collections;
-using System.Collections.Generic;
-using UnityEngine;
-using UnityEngine.UI;
-
 namespace App
 {
 	/// <summary>
-	/// Panel for the current dragon's specials: level-ups, learning a new one (with the choice of
-	/// one to forget when every slot is taken: SpecialSlot0.., or DontLearnButton) and a plain
-	/// showing. Each waits for GrowUPNextButton when done.
+	/// The learning panel for the current dragon's specials (SpecialSlot0..).
 	/// </summary>
-	public class UIModule_LearningSpecial
+	public class UIModule_LearningSpecial : UIModule_Learning<MasterData.Special>
 	{
-		public enum LeanringResult
-		{
-			None,
-			Learned,
-			NotLearned,
-		}
+		static DragonData.Specials specials { get { return GameData.current.currentDragon.specials; } }
 
-		GameObject	_root;
-		Text		_titleText;
-		Text		_messageText;
-		UIButton[]	_slotButtons;
-		Text[]		_slotTexts;
-		UIButton	_dontLearnButton;
-		UIButton	_nextButton;
-		int			_chosenSlot;
-		LeanringResult	_learningResult;
+		protected override string slotName { get { return "SpecialSlot"; } }
+		protected override int slotNum { get { return 3; } }
+		protected override int learnedNum { get { return specials.Length; } }
+		protected override MasterData.Special Learned(int slot) { return (int)specials[slot] != 0 ? specials.mstAry[slot] : null; }
+		protected override void Change(int slot, MasterData.Special mstNew) { specials.Change(mstNew.id, slot); }
+		protected override int KindOf(MasterData.Special mst) { return (int)mst.kind; }
+		protected override int LevelOf(MasterData.Special mst) { return mst.level; }
+		protected override string NameOf(MasterData.Special mst) { return mst.name; }
 
-		public UIButton nextButton { get { return _nextButton; } }
-		public LeanringResult learningResult { get { return _learningResult; } }
-
-		public void Initialize(Transform root)
-		{
-			_root = root.gameObject;
-			_titleText = root.Find("Title").GetComponent<Text>();
-			_messageText = root.Find("Message").GetComponent<Text>();
-			var slots = root.Find("Slots");
-			_slotButtons = new UIButton[3];
-			_slotTexts = new Text[_slotButtons.Length];
-			for (int i = 0; i < _slotButtons.Length; i++)
-			{
-				int slot = i;
-				_slotButtons[i] = slots.Find("SpecialSlot" + i).GetComponent<UIButton>();
-				_slotButtons[i].onClick.AddListener(() => _chosenSlot = slot);
-				_slotTexts[i] = _slotButtons[i].transform.Find("Text").GetComponent<Text>();
-			}
-			_dontLearnButton = root.Find("DontLearnButton").GetComponent<UIButton>();
-			_dontLearnButton.onClick.AddListener(() => _chosenSlot = -1);
-			_dontLearnButton.transform.Find("Text").GetComponent<Text>().text = LTX.LeanSpecial_DontLean;
-			_nextButton = root.Find("GrowUPNextButton").GetComponent<UIButton>();
-			_nextButton.transform.Find("Text").GetComponent<Text>().text = LTX.Common_Next;
-		}
-
-		public void SetActive(bool active)
-		{
-			_root.SetActive(active);
-		}
-
-		public IEnumerator CoUpdateLevelUP(MasterData.Special mstNext)
-		{
-			return CoUpdateLevelUP(new MasterData.Special[] { mstNext });
-		}
-
-		/// <summary>
-		/// Raises each special of the same kind to the given level (one already there stays as it is).
-		/// </summary>
-		public IEnumerator CoUpdateLevelUP(IList<MasterData.Special> mstNexts)
-		{
-			var specials = GameData.current.currentDragon.specials;
-			foreach (var mstNext in mstNexts)
-			{
-				for (int i = 0; i < specials.Length; i++)
-				{
-					if ((int)specials[i] != 0 && specials.mstAry[i].kind == mstNext.kind && specials.mstAry[i].level < mstNext.level)
-					{
-						specials.Change(mstNext.id, i);
-						break;
-					}
-				}
-			}
-			ShowSlots(null, Color.white);
-			_messageText.text = string.Empty;
-			yield return CoWaitNext();
-		}
-
-		/// <summary>
-		/// Learns the special into a free slot; with no free slot the player picks one to forget or
-		/// gives up. A special of the same kind at a higher or equal level is not learned.
-		/// </summary>
-		public IEnumerator CoUpdateLearning(MasterData.Special mstNew)
-		{
-			_learningResult = LeanringResult.NotLearned;
-			var specials = GameData.current.currentDragon.specials;
-			ShowSlots(mstNew, Color.white);
-			SetActive(true);
-
-			int slot = -1;
-			for (int i = 0; i < specials.Length; i++)
-			{
-				if ((int)specials[i] != 0 && specials.mstAry[i].kind == mstNew.kind)
-				{
-					if (specials.mstAry[i].level >= mstNew.level)
-					{
-						_messageText.text = LTX.LeanSpecial_HigherLevel;
-						yield return CoWaitNext();
-						yield break;
-					}
-					slot = i;
-					break;
-				}
-			}
-			if (slot < 0)
-			{
-				for (int i = 0; i < specials.Length; i++)
-				{
-					if ((int)specials[i] == 0)
-					{
-						slot = i;
-						break;
-					}
-				}
-			}
-
-			while (slot < 0)
-			{
-				_messageText.text = LTX.LeanSpecial_NeedForget;
-				_chosenSlot = -2;
-				SetChoosing(true);
-				while (_chosenSlot == -2)
-				{
-					yield return null;
-				}
-				SetChoosing(false);
-
-				if (_chosenSlot < 0)
-				{
-					yield return DialogWindow.CoOpenYesNo(LTX.LeanSpecial_ConfirmGiveup);
-					if (DialogWindow.result == DialogWindow.Result.Yes)
-					{
-						_messageText.text = LTX.LeanSpecial_DoneGiveup;
-						yield return CoWaitNext();
-						yield break;
-					}
-					continue;
-				}
-
-				yield return DialogWindow.CoOpenYesNo(string.Format(LTX.LeanSpecial_ConfirmForget, (string)specials.mstAry[_chosenSlot].name));
-				if (DialogWindow.result == DialogWindow.Result.Yes)
-				{
-					_messageText.text = LTX.LeanSpecial_DoneForget;
-					slot = _chosenSlot;
-				}
-			}
-
-			specials.Change(mstNew.id, slot);
-			_learningResult = LeanringResult.Learned;
-			ShowSlots(mstNew, Color.yellow);
-			_messageText.text = LTX.LeanSpecial_Lean;
-			yield return CoWaitNext();
-		}
-
-		/// <summary>
-		/// Shows the specials with the given one marked in color, and the next button.
-		/// </summary>
-		public IEnumerator CoUpdateShow(MasterData.Special mstMark, Color color)
-		{
-			ShowSlots(mstMark, color);
-			_messageText.text = string.Empty;
-			SetChoosing(false);
-			_nextButton.gameObject.SetActive(true);
-			SetActive(true);
-			yield break;
-		}
-
-		void ShowSlots(MasterData.Special mstMark, Color markColor)
-		{
-			var specials = GameData.current.currentDragon.specials;
-			_titleText.text = mstMark != null ? string.Format("{0} Lv{1}", (string)mstMark.name, mstMark.level) : string.Empty;
-			for (int i = 0; i < _slotButtons.Length; i++)
-			{
-				bool filled = i < specials.Length && (int)specials[i] != 0;
-				_slotTexts[i].text = filled ? string.Format("{0} Lv{1}", (string)specials.mstAry[i].name, specials.mstAry[i].level) : string.Empty;
-				_slotTexts[i].color = filled && mstMark != null && specials.mstAry[i].kind == mstMark.kind ? markColor : Color.white;
-			}
-		}
-
-		void SetChoosing(bool choosing)
-		{
-			for (int i = 0; i < _slotButtons.Length; i++)
-			{
-				_slotButtons[i].interactable = choosing;
-			}
-			_dontLearnButton.gameObject.SetActive(choosing);
-		}
-
-		IEnumerator CoWaitNext()
-		{
-			SetChoosing(false);
-			_nextButton.gameObject.SetActive(true);
-			SetActive(true);
-			yield return new WaitForClickButton(_nextButton);
-		}
+		protected override string textDontLearn { get { return LTX.LeanSpecial_DontLean; } }
+		protected override string textHigherLevel { get { return LTX.LeanSpecial_HigherLevel; } }
+		protected override string textNeedForget { get { return LTX.LeanSpecial_NeedForget; } }
+		protected override string textConfirmGiveup { get { return LTX.LeanSpecial_ConfirmGiveup; } }
+		protected override string textDoneGiveup { get { return LTX.LeanSpecial_DoneGiveup; } }
+		protected override string textConfirmForget { get { return LTX.LeanSpecial_ConfirmForget; } }
+		protected override string textDoneForget { get { return LTX.LeanSpecial_DoneForget; } }
+		protected override string textLearned { get { return LTX.LeanSpecial_Lean; } }
 	}
 }
