@@ -24,7 +24,7 @@ namespace Host
 				typeof(SpriteManager), typeof(StorySystem), typeof(EffectManager), typeof(PostEffectFade),
 				typeof(EventSystem));
 
-			Player.RegisterScene("Boot", new RootSpec("Boot", typeof(BootScene)) { Children = LangTabs("UIRoot/Default/LangSelect"), Setup = go => GroupLangTabs(go, "UIRoot/Default/LangSelect") });
+			Player.RegisterScene("Boot", new RootSpec("Boot", typeof(BootScene)) { Setup = go => LangTabs(go) });
 			Player.RegisterScene("Blank", new RootSpec("Blank", typeof(BlankScene)));
 			Player.RegisterScene("Dummy");
 			Player.RegisterScene(SceneSystem.CommonUISceneName,
@@ -43,10 +43,10 @@ namespace Host
 				new RootSpec("DropRodSelect", typeof(UIDropRodSelect)),
 				new RootSpec("BreederSkillDialog", typeof(App.Garden.BreederSkillDialog)));
 			Player.RegisterScene(SceneSystem.DebugSceneName, new RootSpec("DebugMenu", typeof(DebugMenu)));
-			Player.RegisterScene("Garden", new RootSpec("Garden", typeof(App.Garden.GardenCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupGarden(go) });
-			Player.RegisterScene("World", new RootSpec("World", typeof(App.World.WorldCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupWorld(go) });
+			Player.RegisterScene("Garden", new RootSpec("Garden", typeof(App.Garden.GardenCtrl)) { Setup = go => SetupGarden(go) });
+			Player.RegisterScene("World", new RootSpec("World", typeof(App.World.WorldCtrl)) { Setup = go => SetupWorld(go) });
 			Player.RegisterScene("ADV", new RootSpec("ADV", typeof(ADVCtrl)) { Setup = go => SetupADV(go) });
-			Player.RegisterScene("Areana", new RootSpec("Areana", typeof(App.Areana.AreanaCtrl)) { Children = StandPoints("SpriteRoot/Objects/Chara"), Setup = go => SetupAreana(go) });
+			Player.RegisterScene("Areana", new RootSpec("Areana", typeof(App.Areana.AreanaCtrl)) { Setup = go => SetupAreana(go) });
 			Player.RegisterScene("Battle", new RootSpec("Battle", typeof(App.Battle.BattleCtrl)) { Setup = go => SetupBattle(go) }, new RootSpec("PauseDialogWindow", typeof(App.Battle.PauseDialogWindow)));
 			Player.RegisterScene("BattlePrepare", new RootSpec("BattlePrepare", typeof(App.BattlePrepare.BattlePrepareCtrl)) { Setup = go => SetupBattlePrepare(go) });
 			Player.RegisterScene("AutoBattlePrepare", new RootSpec("AutoBattlePrepare", typeof(App.AutoBattlePrepare.AutoBattlePrepareCtrl)) { Setup = go => SetupAutoBattlePrepare(go) });
@@ -57,7 +57,7 @@ namespace Host
 				Setup = go => Set(go.GetComponent<Prologue>(), "_localizedLogoSprites", Blanks<UnityEngine.Sprite>(System.Enum.GetNames(typeof(Language)).Length)),
 			});
 			Player.RegisterScene("VersionUpGuide");
-			Player.RegisterScene("SwitchLanguage", new RootSpec("SwitchLanguage", typeof(SwitchLanguage)) { Children = LangTabs("UIRoot/Default/LangSelect"), Setup = go => GroupLangTabs(go, "UIRoot/Default/LangSelect") });
+			Player.RegisterScene("SwitchLanguage", new RootSpec("SwitchLanguage", typeof(SwitchLanguage)) { Setup = go => LangTabs(go) });
 			Player.RegisterScene("TreasureLot", new RootSpec("TreasureLot", typeof(App.TreasureLot.TreasureLot)) { Setup = go => SetupTreasureLot(go) });
 		}
 
@@ -74,15 +74,14 @@ namespace Host
 		static partial void SetupMISC(GameObject root);
 		static partial void SetupTreasureLot(GameObject root);
 
-		/// <summary>The characters' stand points P1..P9 that SceneCtrl.InitializeCharaStandPoints counts.</summary>
-		static string[] StandPoints(string parent)
+		/// <summary>The characters' stand points P1..P(last) that SceneCtrl.InitializeCharaStandPoints counts.</summary>
+		static void StandPoints(GameObject root, int last)
 		{
-			var paths = new string[9];
-			for (int i = 0; i < paths.Length; ++i)
+			var chara = root.transform.Find("SpriteRoot/Objects/Chara");
+			for (int i = 1; i <= last; ++i)
 			{
-				paths[i] = parent + "/P" + (i + 1);
+				chara.Find("P" + i);
 			}
-			return paths;
 		}
 
 		/// <summary>A serialized field's value as the scene file holds it.</summary>
@@ -102,27 +101,45 @@ namespace Host
 			return items;
 		}
 
-		/// <summary>The language tabs are one toggle group.</summary>
-		static void GroupLangTabs(GameObject root, string module)
+		/// <summary>The language tabs, one for each language, that UILangSelectModule counts.</summary>
+		static void LangTabs(GameObject root)
 		{
-			var tabs = root.transform.Find(module + "/Panel/Tabs");
-			var group = tabs.gameObject.AddComponent<UnityEngine.UI.ToggleGroup>();
-			for (int i = 0; i < tabs.childCount; ++i)
+			Tabs(root.transform.Find("UIRoot/Default/LangSelect/Panel/Tabs"), System.Enum.GetNames(typeof(Language)).Length);
+		}
+
+		/// <summary>Children Tab0..Tab(n-1) that a screen counts, toggles of one group.</summary>
+		static void Tabs(Transform parent, int count)
+		{
+			var group = parent.gameObject.AddComponent<UnityEngine.UI.ToggleGroup>();
+			for (int i = 0; i < count; ++i)
 			{
-				tabs.GetChild(i).GetComponent<UnityEngine.UI.Toggle>().group = group;
+				parent.Find("Tab" + i).GetComponent<UnityEngine.UI.Toggle>().group = group;
 			}
 		}
 
-		/// <summary>The language tabs, one for each language, that UILangSelectModule counts.</summary>
-		static string[] LangTabs(string module)
+		/// <summary>Children Item0..Item(n-1) that a screen counts.</summary>
+		static void Items(Transform parent, int count)
 		{
-			var names = System.Enum.GetNames(typeof(Language));
-			var paths = new string[names.Length];
-			for (int i = 0; i < names.Length; ++i)
+			for (int i = 0; i < count; ++i)
 			{
-				paths[i] = module + "/Panel/Tabs/Tab" + i;
+				parent.Find("Item" + i);
 			}
-			return paths;
+		}
+
+		/// <summary>
+		/// A ScrollRect holding an InfiniteScroll whose page template (_itemBase) holds the page's
+		/// items root with its slots Item0..Item(n-1); pages page objects (one: the page in view).
+		/// </summary>
+		static InfiniteScroll PagedScroll<TRoot>(Transform parent, int itemNum, int pages = 1) where TRoot : UIScrollItemsRoot
+		{
+			parent.Find("ScrollView").gameObject.AddComponent<UnityEngine.UI.ScrollRect>();
+			var scroll = parent.Find("ScrollView/Content").gameObject.AddComponent<InfiniteScroll>();
+			var page = parent.Find("ScrollView/Content/Page");
+			page.gameObject.AddComponent<TRoot>();
+			Items(page, itemNum);
+			Set(scroll, "_itemBase", page.gameObject);
+			Set(scroll, "_instantiateItemCount", pages);
+			return scroll;
 		}
 	}
 }

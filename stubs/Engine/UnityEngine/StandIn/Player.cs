@@ -19,9 +19,6 @@ namespace UnityEngine.StandIn
 
 		public Type[] Components { get; }
 
-		/// <summary>Paths of plain children under the root ("a/b/c"), for scene content the code counts rather than finds.</summary>
-		public string[] Children { get; set; } = new string[0];
-
 		/// <summary>Sets what else the scene holds on the built root (serialized values of its components), before Awake.</summary>
 		public Action<GameObject> Setup { get; set; }
 	}

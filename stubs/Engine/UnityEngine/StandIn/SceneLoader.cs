@@ -52,30 +52,6 @@ namespace UnityEngine.StandIn
 			}
 		}
 
-		static void AddChildren(GameObject root, string[] paths)
-		{
-			foreach (string path in paths)
-			{
-				Transform parent = root.transform;
-				foreach (string part in path.Split('/'))
-				{
-					Transform child = null;
-					for (int i = 0; i < parent.childCount && child == null; i++)
-					{
-						if (parent.GetChild(i).name == part)
-						{
-							child = parent.GetChild(i);
-						}
-					}
-					if (child == null)
-					{
-						child = Blank.Child(parent, part);
-					}
-					parent = child;
-				}
-			}
-		}
-
 		internal static void Queue(string name, LoadSceneMode mode, AsyncOperation op)
 		{
 			_pending.Add(new Request { name = name, mode = mode, op = op });
@@ -138,7 +114,6 @@ namespace UnityEngine.StandIn
 					foreach (RootSpec spec in Registered[index].Value)
 					{
 						GameObject root = BuildRoot(spec.Name, spec.Components);
-						AddChildren(root, spec.Children);
 						if (spec.Setup != null)
 						{
 							spec.Setup(root);
