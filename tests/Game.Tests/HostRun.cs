@@ -26,6 +26,8 @@ namespace Game.Tests
 			};
 			info.Environment["GAME_DATA_PATH"] = dataPath;
 			info.Environment["GAME_CACHE_PATH"] = Path.Combine(dataPath, "cache");
+			// The scripts rest on one random sequence (the tutorial course's map, the contract's races).
+			info.Environment["GAME_RANDOM_SEED"] = "0";
 			foreach (var pair in environment)
 			{
 				info.Environment[pair.Key] = pair.Value;

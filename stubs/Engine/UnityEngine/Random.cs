@@ -1,9 +1,10 @@
-// Stand-in for UnityEngine.Random (engine): a seeded generator, so a run is repeatable.
+// Stand-in for UnityEngine.Random (engine): seeded anew at each start, as Unity does;
+// the GAME_RANDOM_SEED setting fixes the seed, so a run is repeatable.
 namespace UnityEngine
 {
 	public static class Random
 	{
-		static System.Random _random = new System.Random(0);
+		static System.Random _random = new System.Random(int.TryParse(System.Environment.GetEnvironmentVariable("GAME_RANDOM_SEED"), out int seed) ? seed : System.Environment.TickCount);
 
 		public static void InitState(int seed)
 		{
