@@ -12,7 +12,8 @@ namespace Host
 	/// <summary>
 	/// Does Unity's part for the game's scripts: registers what each prefab and scene holds,
 	/// starts the engine stand-in on the Boot scene and reads the user's taps, one a line:
-	/// tap NAME, type NAME TEXT, touch [X Y] (the screen), wait N (frames), screen.
+	/// tap NAME, type NAME TEXT (or a dropdown's option), touch [X Y] (the screen), back (the device's back key), wait N (frames), screen.
+	/// At the end of the input the player closes the application.
 	/// </summary>
 	public static class Program
 	{
@@ -40,6 +41,7 @@ namespace Host
 			{
 				PrintScreen(Console.Out);
 			}
+			Application.Quit();
 			return 0;
 		}
 
@@ -59,15 +61,21 @@ namespace Host
 					return false;
 				case "type":
 					output.WriteLine("> type " + words[1]);
+					string typed = words.Length > 2 ? words[2] : string.Empty;
 					var field = Find(words[1])?.GetComponents<InputField>().FirstOrDefault();
-					if (field == null)
+					var dropdown = Find(words[1])?.GetComponents<Dropdown>().FirstOrDefault();
+					if (field != null)
 					{
-						output.WriteLine("no active input field: " + words[1]);
+						field.text = typed;
+						field.onEndEdit.Invoke(field.text);
+					}
+					else if (dropdown != null && dropdown.options.Any(o => o.text.StartsWith(typed)))
+					{
+						dropdown.value = dropdown.options.FindIndex(o => o.text.StartsWith(typed));
 					}
 					else
 					{
-						field.text = words.Length > 2 ? words[2] : string.Empty;
-						field.onEndEdit.Invoke(field.text);
+						output.WriteLine("no active input field or dropdown option: " + line.Substring(5));
 					}
 					Player.Step(FramesAfterInput);
 					return false;
@@ -76,6 +84,11 @@ namespace Host
 					var point = words.Length > 2 ? new Vector2(float.Parse(words[1]), float.Parse(words[2])) : new Vector2(Screen.width / 2f, Screen.height / 2f);
 					Lean.Touch.LeanTouch.SimulateTap(point);
 					Player.Touch(point);
+					Player.Step(FramesAfterInput);
+					return false;
+				case "back":
+					output.WriteLine("> back");
+					Player.Press(KeyCode.Escape);
 					Player.Step(FramesAfterInput);
 					return false;
 				case "wait":
@@ -155,6 +168,11 @@ namespace Host
 				if (field != null)
 				{
 					output.WriteLine("  {" + go.name + ": " + field.text + "}");
+				}
+				var dropdown = go.GetComponents<Dropdown>().FirstOrDefault();
+				if (dropdown != null && dropdown.options.Count > 0)
+				{
+					output.WriteLine("  <" + go.transform.parent.parent.name + "/" + go.transform.parent.name + "/" + go.name + ": " + dropdown.options[dropdown.value].text + ">");
 				}
 			}
 			output.WriteLine("----");

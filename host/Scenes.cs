@@ -74,13 +74,19 @@ namespace Host
 		static partial void SetupMISC(GameObject root);
 		static partial void SetupTreasureLot(GameObject root);
 
-		/// <summary>The characters' stand points P1..P(last) that SceneCtrl.InitializeCharaStandPoints counts.</summary>
+		/// <summary>
+		/// The characters' stand points P1..P(last) that SceneCtrl.InitializeCharaStandPoints counts, each
+		/// at its own place: Pn under the screen point X = 80 + 160 * ((n - 1) % 8), Y = 120 + 240 * ((n - 1) / 8),
+		/// as the main camera (at the origin, 10 units high) sees it.
+		/// </summary>
 		static void StandPoints(GameObject root, int last)
 		{
 			var chara = root.transform.Find("SpriteRoot/Objects/Chara");
+			float unitsPerPixel = 10f / Screen.height;
 			for (int i = 1; i <= last; ++i)
 			{
-				chara.Find("P" + i);
+				float x = 80 + 160 * ((i - 1) % 8) - Screen.width / 2f, y = 120 + 240 * ((i - 1) / 8) - Screen.height / 2f;
+				chara.Find("P" + i).position = new Vector3(x * unitsPerPixel, y * unitsPerPixel, 0f);
 			}
 		}
 
@@ -88,6 +94,13 @@ namespace Host
 		internal static void Set(object component, string field, object value)
 		{
 			component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(component, value);
+		}
+
+		/// <summary>A Button whose onClick calls the component's method, as the scene file's persistent listener does.</summary>
+		static void OnClick(Transform button, Component target, string method)
+		{
+			var call = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			button.gameObject.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(() => call.Invoke(target, null));
 		}
 
 		/// <summary>Blank placeholders of missing art.</summary>

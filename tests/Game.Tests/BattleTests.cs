@@ -75,6 +75,14 @@ namespace Game.Tests
 				Assert.DoesNotContain("[RankButton2]", saved);
 				Assert.Contains("[CheckBattleEnd] Player Retired", saved);
 				Assert.Contains("_won:False", saved);
+
+				// The arena's battle prepare screen: its choice of the enemy's dragon fights, and the battle comes back to it.
+				string prepared = run.Run(DebugSwitch("BattlePlayerOneBlow") + "tap FooterAreanaButton\nwait 300\ntap BattlePrepareButton\nwait 300\n"
+					+ "type Enemy/DragonLabel/Dropdown1 DRAGON_0002\ntap Button\nwait 1200\nscreen\n");
+				Assert.Contains("ChangeScene BattlePrepare ==> Battle", prepared);
+				Assert.Contains("EnemyDragon[0]:Race_1201", prepared);
+				Assert.Contains("ChangeScene Battle ==> BattlePrepare", prepared);
+				Assert.Contains("<Enemy/DragonLabel/Dropdown1: DRAGON_0002", prepared);
 			}
 		}
 	}

@@ -158,10 +158,12 @@ namespace Game.Tests
 				Assert.Contains("Garden_Shop_CannotBuyReason_Gold", screens[3]);
 				Assert.DoesNotContain("Buy Amount:", output.Substring(output.LastIndexOf("Money:3600")));
 
-				string inventory = Play(run, "tap item_button\nscreen\n");
+				string inventory = Play(run, "tap item_button\nscreen\nback\nscreen\n");
 				Assert.Contains("Common_MoneyFormat 100", inventory);
 				Assert.Contains("Num: x11", inventory);
 				Assert.Contains("Num: x12", inventory);
+				// The back key closes the inventory.
+				Assert.DoesNotContain("Num: x11", inventory.Substring(inventory.IndexOf("> back")));
 			}
 		}
 

@@ -34,8 +34,8 @@ namespace Game.Tests
 			string.Concat(Enumerable.Repeat("tap Mover/Button\nwait 120\ntap YesButton\nwait 120\ntap GrowUPNextButton\nwait 120\ntap Button\nwait 300\n", 3)) +
 			"screen\ntap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Pip\ntap DecideButton\ntap YesButton\ntap YesButton\nwait 300\n";
 
-		/// <summary>The daily battle in the World: Magos touched, the battle taken (paid for after the first of the day) with the dragon kept from the farewell.</summary>
-		const string DailyBattle = "touch\nwait 300\nscreen\ntap YesButton\nwait 300\ntap DragonSelectDecideButton\nwait 300\ntap TutorialCloseButton\nwait 1200\n" +
+		/// <summary>The daily battle in the World: Magos touched (at P7), the battle taken (paid for after the first of the day) with the dragon kept from the farewell.</summary>
+		const string DailyBattle = "touch 1040 120\nwait 300\nscreen\ntap YesButton\nwait 300\ntap DragonSelectDecideButton\nwait 300\ntap TutorialCloseButton\nwait 1200\n" +
 			"tap YesButton\ntap Button\ntap GrowUPNextButton\nwait 300\ntap Button\nwait 600\nscreen\ntap YesButton\nwait 300\n";
 
 		/// <summary>A won arena battle (battle skip) against the opponent of that rank and slot.</summary>
@@ -72,7 +72,7 @@ namespace Game.Tests
 			{
 				// Chapter 2_1 follows the first win at rank C and opens the growth event: its drug is taken.
 				string chapter2 = Play(run, ThroughTutorial + Win(1, "Item0")
-					+ "tap FooterGardenButton\nwait 300\ntouch\nwait 300\nscreen\ntap YesButton\nwait 300\n"
+					+ "tap FooterGardenButton\nwait 300\ntouch 720 360\nwait 300\nscreen\ntap YesButton\nwait 300\n"
 					+ string.Concat(Enumerable.Repeat("tap GrowUPNextButton\nwait 300\n", 5)) + "screen\n");
 				Assert.Contains("PlayEpisode: Episode_Areana2", chapter2);
 				Assert.Contains("PlayEpisode: Episode_Chapter2_1", chapter2);
@@ -89,9 +89,9 @@ namespace Game.Tests
 				// The next dragon climbs again: chapter 2_2 follows the second win at rank C. Its story battle is
 				// fought with Rex and its episode after the battle pays the reward; the sub story plays in the Garden.
 				string battle = Play(run, FarewellAndContract + BattleSkip + Win(0, "Item0") + Win(1, "Item0") + Win(1, "Item1")
-					+ "touch\nwait 300\nscreen\ntap YesButton\nwait 300\nscreen\ntap DragonSelectDecideButton\nwait 300\ntap TutorialCloseButton\nwait 1200\n"
+					+ "touch 1040 360\nwait 300\nscreen\ntap YesButton\nwait 300\nscreen\ntap DragonSelectDecideButton\nwait 300\ntap TutorialCloseButton\nwait 1200\n"
 					+ "tap YesButton\ntap Button\ntap GrowUPNextButton\nwait 300\ntap Button\nwait 600\nscreen\ntap YesButton\nwait 300\ntap OKButton\nwait 300\n"
-					+ "tap FooterGardenButton\nwait 300\ntouch\nwait 600\n");
+					+ "tap FooterGardenButton\nwait 300\ntouch 80 120\nwait 600\n");
 				Assert.Contains("Text: Garden_Contract_Intro", battle);
 				Assert.Contains("PlayEpisode: Episode_Chapter2_2", battle);
 				Assert.Contains("EventContextBattle.Initialize", battle);
@@ -105,11 +105,11 @@ namespace Game.Tests
 				// Chapter 3 follows the wins at rank B: the item event in the World (drawn again after the second
 				// win), then the daily battle, which opens the DP shop; its points don't buy an item yet.
 				string chapter3 = Play(run, BattleSkip + Win(2, "Item0")
-					+ "tap FooterAdventureButton\nwait 300\ntouch\nwait 300\ntap OKButton\nwait 300\n"
-					+ Win(2, "Item1") + "tap FooterAdventureButton\nwait 300\ntap TutorialCloseButton\nscreen\ntouch\nwait 300\ntap OKButton\nwait 300\n"
+					+ "tap FooterAdventureButton\nwait 300\ntouch 1200 120\nwait 300\ntap OKButton\nwait 300\n"
+					+ Win(2, "Item1") + "tap FooterAdventureButton\nwait 300\ntap TutorialCloseButton\nscreen\ntouch 1200 120\nwait 300\ntap OKButton\nwait 300\n"
 					+ DailyBattle + "tap DPShop\nwait 120\ntap Item0\ntap BuyButton\nwait 60\nscreen\n");
 				Assert.Contains("PlayEpisode: Episode_Chapter3_1", chapter3);
-				Assert.Contains("EventContextGetItem.Initialize", chapter3);
+				Assert.Equal(2, Regex.Matches(chapter3, "EventContextGetItem.Initialize").Count);
 				Assert.Contains("PlayEpisode: Episode_Chapter3_2", chapter3);
 				Assert.Contains("[DPShop]", chapter3);
 				Assert.Contains("EventContextDailyBattle.Initialize", chapter3);
@@ -144,11 +144,11 @@ namespace Game.Tests
 				climb.Append(Win(5, "Item0").Replace("tap Button\nwait 600\n", "tap Button\nwait 600\ntap Button\nwait 600\n") + "tap YesButton\nwait 300\ntap YesButton\nwait 300\n");
 				// The treasure lottery in the Garden (its first draw free; gold short for another), the first medal story in the arena, then (a turn later) the rod
 				// smith, whose rod costs more gold than there is.
-				string chapter6 = Play(run, climb + "tap FooterGardenButton\nwait 300\ntouch\nwait 600\nscreen\ntap NextButton\nwait 120\nscreen\ntap YesButton\nwait 600\n"
-					+ "tap FooterAreanaButton\nwait 300\ntouch\nwait 600\ntap YesButton\nwait 300\ntap YesButton\nwait 300\ntap YesButton\nwait 300\n"
+				string chapter6 = Play(run, climb + "tap FooterGardenButton\nwait 300\ntouch 720 600\nwait 600\nscreen\ntap NextButton\nwait 120\nscreen\ntap YesButton\nwait 600\n"
+					+ "tap FooterAreanaButton\nwait 300\ntouch 880 600\nwait 600\ntap YesButton\nwait 300\ntap YesButton\nwait 300\ntap YesButton\nwait 300\n"
 					+ "tap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 1500\n"
 					+ "tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntap Button\nwait 600\n"
-					+ "tap FooterGardenButton\nwait 300\ntouch\nwait 600\nscreen\n");
+					+ "tap FooterGardenButton\nwait 300\ntouch 880 360\nwait 600\nscreen\ntap YesButton\nwait 300\ntouch 720 600\nwait 600\n");
 				for (int i = 1; i <= 6; i++)
 				{
 					Assert.Contains("PlayEpisode: Episode_Chapter" + (i < 6 ? "5_" + i : "6_1"), chapter6);
@@ -163,6 +163,8 @@ namespace Game.Tests
 				Assert.Contains("EventContextRodSmith.Initialize", chapter6);
 				Assert.Contains("RodSmithProgress:0", chapter6);
 				Assert.Contains("Episode_Usank1): id:Usank1_04", chapter6);
+				// The treasure lottery's girl is touched at her own place while the rod smith stands in the Garden.
+				Assert.Equal(2, Regex.Matches(chapter6, "EventContextTreasureLot.Initialize").Count);
 
 				// After the farewell of the dragon that won SS, it wins two daily battles (the second paid for):
 				// enough points for the DP shop.

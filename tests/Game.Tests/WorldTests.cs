@@ -56,6 +56,8 @@ namespace Game.Tests
 				Assert.Contains("ADV_DestWin_CourseHelp Adventure_0701 3", output);
 				// The tutorial's trip can't be called off.
 				Assert.Contains("ADV_CancelInTutorial", output);
+				// The end of the input closes the application: the trip is saved.
+				Assert.Contains("ADVCtrl.OnApplicationQuit\nSave:", output);
 			}
 		}
 

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Input, Touch, TouchPhase, Screen and SystemInfo (engine): no device; a screen tap from the host is a touch that begins in one frame and ends in the next.
+// Stand-in for UnityEngine.Input, Touch, TouchPhase, Screen and SystemInfo (engine): no device; a screen tap from the host is a touch that begins in one frame and ends in the next, a key from the host is down in the next frame.
 using System;
 using System.Collections.Generic;
 
@@ -8,6 +8,8 @@ namespace UnityEngine
 	{
 		static readonly Queue<Touch[]> _coming = new Queue<Touch[]>();
 		static Touch[] _touches = new Touch[0];
+		static KeyCode? _comingKey;
+		static KeyCode? _keyDown;
 
 		internal static void Tap(Vector2 position)
 		{
@@ -15,9 +17,16 @@ namespace UnityEngine
 			_coming.Enqueue(new[] { new Touch { position = position, phase = TouchPhase.Ended } });
 		}
 
+		internal static void Press(KeyCode key)
+		{
+			_comingKey = key;
+		}
+
 		internal static void NextFrame()
 		{
 			_touches = _coming.Count > 0 ? _coming.Dequeue() : new Touch[0];
+			_keyDown = _comingKey;
+			_comingKey = null;
 		}
 
 		public static bool multiTouchEnabled { get; set; } = true;
@@ -44,7 +53,7 @@ namespace UnityEngine
 
 		public static bool GetKeyDown(KeyCode key)
 		{
-			return false;
+			return _keyDown == key;
 		}
 	}
 

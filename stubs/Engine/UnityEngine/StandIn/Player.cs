@@ -60,6 +60,12 @@ namespace UnityEngine.StandIn
 			Input.Tap(position);
 		}
 
+		/// <summary>A key (the device's back key is Escape) is pressed: it is down in the next frame.</summary>
+		public static void Press(KeyCode key)
+		{
+			Input.Press(key);
+		}
+
 		// Inspect with GetComponents<T>(): GetComponent<T>() on a blank object adds a missing T.
 		public static IEnumerable<GameObject> AllObjects()
 		{
