@@ -5,7 +5,8 @@ namespace App
 {
 	/// <summary>
 	/// Status sheet of one dragon: name, race, personality, rank, the six stats, abilities,
-	/// specials and battle record. The Garden mode adds the contract turns of the dragon being raised.
+	/// specials and battle record. The Garden mode adds the contract turns of the dragon being raised
+	/// and the status comment that fits it.
 	/// </summary>
 	public class UIModule_StatusView
 	{
@@ -20,6 +21,7 @@ namespace App
 		Text	_raceText;
 		Text	_rankText;
 		Text	_turnText;
+		Text	_commentText;
 		Text[]	_statusTexts = new Text[6];
 		Text[]	_abilityTexts;
 		Text[]	_specialTexts;
@@ -33,6 +35,8 @@ namespace App
 			_rankText = root.Find("Rank").GetComponent<Text>();
 			_turnText = root.Find("Turn").GetComponent<Text>();
 			_turnText.gameObject.SetActive(mode == Mode.Garden);
+			_commentText = root.Find("Comment").GetComponent<Text>();
+			_commentText.gameObject.SetActive(mode == Mode.Garden);
 
 			string[] names = { LTX.Common_StatusHP, LTX.Common_StatusPOW, LTX.Common_StatusHIT, LTX.Common_StatusDEF, LTX.Common_StatusAVO, LTX.Common_StatusSPD };
 			for (int i = 0; i < names.Length; i++)
@@ -65,6 +69,7 @@ namespace App
 			if (_mode == Mode.Garden)
 			{
 				_turnText.text = string.Format(LTX.Common_TurnProgress, dragon.contractTurn, dragon.contractPeriod);
+				_commentText.text = Garden.StCommentUtil.DetermineComment();
 			}
 
 			var values = dragon.GetStatusValues();

@@ -76,6 +76,17 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TheStatusScreenShowsTheCommentThatFitsTheDragon()
+		{
+			using (var run = new HostRun())
+			{
+				StartWithPuff(run);
+				// A new dragon (rank 1, no turn, win or prize yet) fits the first comment of each of those categories.
+				Assert.Matches(new Regex(@"Comment: StComment_000[1-4]\n"), Play(run, "tap st_button\nscreen\n").Replace("\r", ""));
+			}
+		}
+
+		[Fact]
 		public void FoodIsUsedUpAndGrowsTheStatusAndAFoodPastItsDailyLimitIsRefused()
 		{
 			using (var run = new HostRun())

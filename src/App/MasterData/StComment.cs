@@ -22,10 +22,10 @@ namespace App.MasterData
 		static readonly StComment[] _recoards = new StComment[]
 		{
 			new StComment(global::App.MasterEnum.StComment.None, 0, global::App.MasterEnum.StCommentCategory.None, 0, new Lstring("", "")),
-			new StComment(global::App.MasterEnum.StComment.StComment_0001, 1, global::App.MasterEnum.StCommentCategory.StCommentCategory_Rank, 0, new Lstring("Growing up nicely.", "Growing up nicely.")),
-			new StComment(global::App.MasterEnum.StComment.StComment_0002, 2, global::App.MasterEnum.StCommentCategory.StCommentCategory_Turn, 0, new Lstring("Time flies together.", "Time flies together.")),
-			new StComment(global::App.MasterEnum.StComment.StComment_0003, 3, global::App.MasterEnum.StCommentCategory.StCommentCategory_WinNum, 0, new Lstring("Getting used to battles.", "Getting used to battles.")),
-			new StComment(global::App.MasterEnum.StComment.StComment_0004, 4, global::App.MasterEnum.StCommentCategory.StCommentCategory_Prize, 0, new Lstring("Aiming for a prize.", "Aiming for a prize.")),
+			new StComment(global::App.MasterEnum.StComment.StComment_0001, 1, global::App.MasterEnum.StCommentCategory.StCommentCategory_Rank, 0, new Lstring("JP:StComment_0001", "StComment_0001")),
+			new StComment(global::App.MasterEnum.StComment.StComment_0002, 2, global::App.MasterEnum.StCommentCategory.StCommentCategory_Turn, 0, new Lstring("JP:StComment_0002", "StComment_0002")),
+			new StComment(global::App.MasterEnum.StComment.StComment_0003, 3, global::App.MasterEnum.StCommentCategory.StCommentCategory_WinNum, 0, new Lstring("JP:StComment_0003", "StComment_0003")),
+			new StComment(global::App.MasterEnum.StComment.StComment_0004, 4, global::App.MasterEnum.StCommentCategory.StCommentCategory_Prize, 0, new Lstring("JP:StComment_0004", "StComment_0004")),
 		};
 		public static StComment[] recoards { get { return _recoards; } }
 
