@@ -26,7 +26,8 @@ namespace App
         }
 
         /// <summary>
-        /// Rebuilds every rank empty, discarding any progress, and opens only the first rank.
+        /// Rebuilds every rank empty, discarding any progress, opens only the first rank and draws
+        /// the first-clear rewards.
         /// </summary>
         public void Initialize()
         {
@@ -36,6 +37,7 @@ namespace App
                 ranks[i].battleList = new List<Battle>();
             }
             ranks[0].opened = true;
+            ResetFirstRewardItemIndex();
         }
 
         public bool IsRankAllClear(AreanaRank rank)

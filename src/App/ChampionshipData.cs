@@ -7,8 +7,8 @@ using App.MasterEnum;
 namespace App
 {
     /// <summary>
-    /// Championship progress keyed by race category. Categories are created lazily, so Initialize
-    /// has nothing to set up.
+    /// Championship progress keyed by race category. Categories are created lazily; Initialize
+    /// only draws the first-clear rewards.
     /// </summary>
     [MessagePackObject(true)]
     public class ChampionshipData
@@ -23,6 +23,7 @@ namespace App
 
         public void Initialize()
         {
+            ResetFirstRewardItemIndex();
         }
 
         /// <summary>

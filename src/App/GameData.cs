@@ -644,6 +644,7 @@ namespace App
             this.areanaData.Initialize();
 
             this.championshipData.ResetOnNewContract();
+            this.championshipData.ResetFirstRewardItemIndex();
         }
 
         #region プレイヤーが所持する資源に関する処理

@@ -119,9 +119,12 @@ namespace Game.Tests
 			Assert.Contains(screens.Skip(unlock), x => x.Contains("[ChampionshipButton]") && !x.Contains("[ExAreanaButton]"));
 			string[] lists = Array.FindAll(screens, x => x.Contains("Areana_EnemySelect_Progress"));
 			Assert.Contains("Areana_EnemySelect_Progress 0 3", lists[0]);
-			Assert.Contains("RewardLabel: Areana_EnemySelect_EnemyFirstReward\n  Text: Common_MoneyFormat 5000\n  Text: Item_0013\n  [Item1]", lists[0]);
-			// The first win is paid and kept: the opponent offers its repeat reward now.
-			Assert.Contains("BattleResult_FirstRewardDialog Common_MoneyFormat 5000 Item_0013", output);
+			// The first-clear items are drawn by their rates (not each the first of the list); the first win pays the one offered and
+			// keeps it: the opponent offers its repeat reward now.
+			var firsts = Regex.Matches(lists[0], @"RewardLabel: Areana_EnemySelect_EnemyFirstReward\n  Text: Common_MoneyFormat 5000\n  Text: (Item_\d+)");
+			Assert.Equal(3, firsts.Count);
+			Assert.NotEqual(3, firsts.Cast<Match>().Count(x => x.Groups[1].Value == "Item_0013"));
+			Assert.Contains("BattleResult_FirstRewardDialog Common_MoneyFormat 5000 " + firsts[0].Groups[1].Value, output);
 			Assert.Contains("Areana_EnemySelect_Progress 1 3", lists[1]);
 			Assert.Contains("RewardLabel: Areana_EnemySelect_EnemyReward\n  Text: Common_MoneyFormat 1000\n  Text: Item_0081\n  [Item1]", lists[1]);
 

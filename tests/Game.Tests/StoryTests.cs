@@ -38,11 +38,14 @@ namespace Game.Tests
 		const string DailyBattle = "touch\nwait 300\nscreen\ntap YesButton\nwait 300\ntap DragonSelectDecideButton\nwait 300\ntap TutorialCloseButton\nwait 1200\n" +
 			"tap YesButton\ntap Button\ntap GrowUPNextButton\nwait 300\ntap Button\nwait 600\nscreen\ntap YesButton\nwait 300\n";
 
-		/// <summary>A won arena battle (battle skip) against the opponent of that rank and slot.</summary>
-		static string Win(int rank, string item)
+		/// <summary>
+		/// A won arena battle (battle skip) against the opponent of that rank and slot; without a rank-up,
+		/// no touch (it would touch a character standing in the arena).
+		/// </summary>
+		static string Win(int rank, string item, bool rankUp = true)
 		{
 			return "tap FooterAreanaButton\nwait 300\ntap AreanaButton\ntap RankButton" + rank + "\ntap " + item + "\ntap NextButton\ntap YesButton\nwait 300\n" +
-				"tap TutorialCloseButton\nwait 1200\n" + ThroughResult;
+				"tap TutorialCloseButton\nwait 1200\n" + (rankUp ? ThroughResult : ThroughResult.Replace("touch\n", ""));
 		}
 
 		/// <summary>Won battles against the rank D opponent (no rank-up, no episode) until the contract's turns are over.</summary>
@@ -126,19 +129,19 @@ namespace Game.Tests
 			{
 				// Every opponent from rank C to SS (rank S on two pages; SS adds a medal): chapter 6_1 follows and opens five events.
 				var climb = new StringBuilder(ThroughTutorial);
-				climb.Append(Win(1, "Item0") + Win(1, "Item1"));
+				climb.Append(Win(1, "Item0", false) + Win(1, "Item1"));
 				for (int rank = 2; rank <= 3; rank++)
 				{
 					for (int i = 0; i < 3; i++)
 					{
-						climb.Append(Win(rank, "Item" + i));
+						climb.Append(Win(rank, "Item" + i, i == 2));
 					}
 				}
 				for (int page = 1; page <= 2; page++)
 				{
 					for (int i = 0; i < 3; i++)
 					{
-						climb.Append(Win(4, "Page" + page + "/Item" + i));
+						climb.Append(Win(4, "Page" + page + "/Item" + i, page == 2 && i == 2));
 					}
 				}
 				climb.Append(Win(5, "Item0").Replace("tap Button\nwait 600\n", "tap Button\nwait 600\ntap Button\nwait 600\n") + "tap YesButton\nwait 300\ntap YesButton\nwait 300\n");

@@ -21,7 +21,9 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
-				string first = run.Run(Contracted + TutorialAdventure + "screen\n");
+				// The course in a start of its own: its map is drawn from the start's random sequence.
+				run.Run(Contracted);
+				string first = run.Run(TutorialAdventure + "screen\n");
 				Assert.Contains("ChangeScene World ==> ADV", first);
 				Assert.Contains("Click ADV Advance by money:300", first);
 				Assert.Contains("mapData:(Map UID:", first);
