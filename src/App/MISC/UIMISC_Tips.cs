@@ -72,7 +72,7 @@ namespace App.MISC
 			var sb = new StringBuilder();
 			foreach (MasterEnum.Tips id in System.Enum.GetValues(typeof(MasterEnum.Tips)))
 			{
-				if (id == MasterEnum.Tips.None || (int)id / TipsKindBlock != kindValue)
+				if (id == MasterEnum.Tips.None || id == MasterEnum.Tips.MaxNum || (int)id / TipsKindBlock != kindValue)
 				{
 					continue;
 				}
