@@ -5,7 +5,7 @@ using UnityEngine.UI;
 namespace App
 {
 	/// <summary>
-	/// デバッグメニュー (Debug シーン)。各トグルでデバッグ用の動作を切り替え、アイテム追加・地図作成を開く。
+	/// デバッグメニュー (Debug シーン)。各トグルでデバッグ用の動作を切り替え、アイテム追加・地図作成・オートバトル準備を開く。
 	/// </summary>
 	public class DebugMenu : SingletoneMonoBehaviour<DebugMenu>
 	{
@@ -36,6 +36,7 @@ namespace App
 			transform.Find( "OpenButton" ).GetComponent<UIButton>().onClick.SetListener( OnClickOpen );
 			_panel.transform.Find( "ItemAddButton" ).GetComponent<UIButton>().onClick.SetListener( _itemAddMenu.Open );
 			_panel.transform.Find( "MapMakeButton" ).GetComponent<UIButton>().onClick.SetListener( _mapMakeMenu.Open );
+			_panel.transform.Find( "AutoBattlePrepareButton" ).GetComponent<UIButton>().onClick.SetListener( OnClickAutoBattlePrepare );
 
 			BindToggle( "FoodLimitIgnore", v => foodLimitIgnore = v );
 			BindToggle( "AlwaysRareBalloon", v => AlwaysRareBalloon = v );
@@ -59,6 +60,12 @@ namespace App
 		private void OnClickOpen()
 		{
 			_panel.SetActive( !_panel.activeSelf );
+		}
+
+		private void OnClickAutoBattlePrepare()
+		{
+			_panel.SetActive( false );
+			SingletoneMonoBehaviour<SceneSystem>.instance.ChangeScene( SceneName.AutoBattlePrepare );
 		}
 
 		private void BindToggle( string name, Action<bool> setter )

@@ -77,5 +77,24 @@ namespace Game.Tests
 				Assert.Contains("_won:False", saved);
 			}
 		}
+
+		[Fact]
+		public void TheDebugMenuOpensTheAutoBattleSceneWhoseBattlesAddTheirCRCsToTheTotalShown()
+		{
+			using (var run = new HostRun())
+			{
+				const string battle = "tap Panel/Button\nwait 3000\nscreen\n";
+				string output = run.Run(ToArena.Substring(0, ToArena.IndexOf("tap FooterAdventureButton")) + "tap OpenButton\ntap AutoBattlePrepareButton\nwait 120\nscreen\n" + battle + battle);
+				Assert.DoesNotContain("[Exception]", output);
+				Assert.Equal(2, Regex.Matches(output, "ChangeScene Battle ==> AutoBattlePrepare").Count);
+				var totals = Regex.Matches(output, @"CRC: CRC total: ([0-9A-F]{8})");
+				Assert.Equal(3, totals.Count);
+				Assert.Equal("00000000", totals[0].Groups[1].Value);
+				uint first = System.Convert.ToUInt32(totals[1].Groups[1].Value, 16);
+				Assert.NotEqual(0u, first);
+				// The same battle again (the same dragons and seed): its CRC is added once more.
+				Assert.Equal(unchecked(first * 2), System.Convert.ToUInt32(totals[2].Groups[1].Value, 16));
+			}
+		}
 	}
 }
