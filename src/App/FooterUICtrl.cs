@@ -17,6 +17,7 @@ namespace App
 		GameObject		_root;
 		UIAnimator		_uiAnimator;
 		UIButton[]		_menuButtons = new UIButton[Menus.Length];
+		Text[]			_labelTexts = new Text[Menus.Length];
 		GameObject[]	_exclamations = new GameObject[Menus.Length];
 		GameObject[]	_activeMarks = new GameObject[Menus.Length];
 		Text			_moneyText;
@@ -33,13 +34,12 @@ namespace App
 			var mover = _root.transform.Find("Mover");
 			_uiAnimator = mover.GetComponent<UIAnimator>();
 
-			string[] labels = { LTX.Footer_Garden, LTX.Footer_ADV, LTX.Footer_Areana, LTX.Footer_MISC };
 			for (int i = 0; i < Menus.Length; i++)
 			{
 				var menu = Menus[i];
 				var button = mover.Find("Footer" + menu + "Button").GetComponent<UIButton>();
 				button.onClick.AddListener(() => OnClickMenu(menu));
-				button.transform.Find("Text").GetComponent<Text>().text = labels[i];
+				_labelTexts[i] = button.transform.Find("Text").GetComponent<Text>();
 				_menuButtons[i] = button;
 				_exclamations[i] = button.transform.Find("Exclamation").gameObject;
 				_exclamations[i].SetActive(false);
@@ -52,11 +52,20 @@ namespace App
 			_levelText = mover.Find("Level/Text").GetComponent<Text>();
 		}
 
+		/// <summary>
+		/// Shown, the menus' labels are in the language chosen, which a first start chooses after
+		/// the footer is made.
+		/// </summary>
 		public void SetVisibility(bool visible)
 		{
 			_root.SetActive(visible);
 			if (visible)
 			{
+				string[] labels = { LTX.Footer_Garden, LTX.Footer_ADV, LTX.Footer_Areana, LTX.Footer_MISC };
+				for (int i = 0; i < Menus.Length; i++)
+				{
+					_labelTexts[i].text = labels[i];
+				}
 				UpdateMoneyDisplay();
 				UpdateTurnDisplay();
 			}

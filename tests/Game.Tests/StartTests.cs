@@ -25,6 +25,18 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AFirstStartInJapaneseShowsTheFootersLabelsInJapanese()
+		{
+			using (var run = new HostRun())
+			{
+				string output = run.Run(FirstStart.Replace("tap Tab1", "tap Tab0"));
+				Assert.Contains("Text: JP:Footer_Garden", output);
+				Assert.Contains("Text: JP:Footer_MISC", output);
+				Assert.DoesNotContain("Text: Footer_Garden", output);
+			}
+		}
+
+		[Fact]
 		public void NextStaysOffUntilThePrivacyPolicyIsAgreedTo()
 		{
 			using (var run = new HostRun())
