@@ -305,6 +305,7 @@ namespace App
                     // Recalculates bonuses on GameData.current.currentDragon, not on the dragon
                     // that owns this ability.
                     GameData.current.currentDragon.InitializeAddedStatus();
+                    AchievementUtil.AddProgress(MasterEnum.AchievementKind.Ability, 1);
                 }
             }
 
@@ -370,6 +371,7 @@ namespace App
                 
                 __ary[oldSlot] = (short)newID;
                 LoadMasterData();
+                AchievementUtil.AddProgress(MasterEnum.AchievementKind.Special, 1);
             }
             /// <summary>i = newID; </summary>
             public void Change(MasterEnum.Special oldID, MasterEnum.Special newID)

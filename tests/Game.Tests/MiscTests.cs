@@ -170,7 +170,7 @@ namespace Game.Tests
 				Assert.Contains("PlayEpisode: Episode_Areana2", tutorial);
 				Assert.DoesNotContain("[Exception]", tutorial);
 
-				string output = run.Run("tap achievement_button\nwait 60\nscreen\ntap Item2\ntap GetButton\nscreen\ntap YesButton\ntap Item0\ntap GetButton\nscreen\ntap YesButton\n" +
+				string output = run.Run("tap achievement_button\nwait 60\nscreen\ntap Item2\ntap GetButton\nscreen\ntap YesButton\ntap Item0\ntap GetButton\ntap YesButton\ntap Item0\ntap GetButton\nscreen\ntap YesButton\n" +
 					"tap GetAllButton\nscreen\ntap YesButton\ntap GetAllButton\nscreen\ntap YesButton\ntap CloseButton\nwait 200\n" +
 					ToMisc + "tap Button1\ntap Tab2\nscreen\ntap Item0\ntap DecideButton\nscreen\ntap Item0\ntap DecideButton\nscreen\ntap CloseButton\ntap Item1\ntap DecideButton\nscreen\ntap CloseButton\ntap CloseButton\nscreen\n");
 				string achievements = output.Substring(0, output.IndexOf("> tap FooterMISCButton")).Replace("\r", "");
@@ -183,7 +183,7 @@ namespace Game.Tests
 				string one = After(achievements, "> tap Item2");
 				Assert.Contains("Text: AchievementUI_GetReward Common_MoneyFormat 100", one);
 				Assert.Contains("Text: Common_MoneyFormat " + (money + 100), one);
-				// A level not reached is refused.
+				// A level not reached is refused (the fast clear's next, rank C's, once rank D's is received).
 				Assert.Contains("Text: AchievementUI_CantReceive\n  [YesButton]", After(achievements, "> tap Item0"));
 				// The rest at once, and then nothing is left to receive.
 				string all = achievements.Substring(achievements.IndexOf("> tap GetAllButton"));
@@ -260,6 +260,43 @@ namespace Game.Tests
 				Assert.Contains("[Tab1 on]", medals);
 				Assert.Contains("<color=yellow>" + name + "</color>", medals);
 				Assert.Contains("???", medals);
+			}
+		}
+
+		[Fact]
+		public void TheTipsFourthTabListsItsTips()
+		{
+			using (var run = new HostRun())
+			{
+				string output = run.Run(FirstStart + Contract + ToMisc + "tap Button3\ntap Tab3\nscreen\n");
+				Assert.DoesNotContain("[Exception]", output);
+				string tips = After(output, "> tap Tab3");
+				Assert.Contains("[Tab3 on]", tips);
+				Assert.Contains("Body: Tips_0301", tips);
+			}
+		}
+
+		[Fact]
+		public void AWinAtRankCAndALearnedAbilityAdvanceTheirAchievementsWhichPay()
+		{
+			using (var run = new HostRun())
+			{
+				run.Run(ThroughTutorial);
+				// Rank D won (rank 0, the rank achievement's first level) and rank C's first opponent (rank 1, its second
+				// level), and an ability learned from the shop's first ability item.
+				string output = run.Run("tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\ntap FooterAreanaButton\nwait 300\ntap AutoBattleButton\n"
+					+ "tap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 3000\n" + ThroughResult
+					+ "tap FooterAreanaButton\nwait 300\ntap AreanaButton\ntap RankButton1\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 3000\n"
+					+ ThroughResult.Replace("touch\ntap Button\n", "") + "tap YesButton\nwait 300\n"
+					+ "tap FooterGardenButton\nwait 300\ntap shop_button\ntap Tab2\ntap Item0\ntap BuyButton\ntap YesButton\ntap CloseButton\n"
+					+ "tap item_button\ntap Tab1\ntap Item0\ntap BuyButton\ntap YesButton\nwait 120\ntap GrowUPNextButton\ntap CloseButton\n"
+					+ "tap achievement_button\nwait 60\ntap Item1\ntap GetButton\ntap YesButton\ntap Item1\ntap GetButton\nscreen\ntap YesButton\n"
+					+ "tap RightArrow\ntap RightArrow\nscreen\ntap Item0\ntap GetButton\nscreen\n").Replace("\r", "");
+				string rank = After(output, "> tap Item1");
+				Assert.Contains("Text: AchievementUI_GetReward Common_MoneyFormat 200", rank);
+				Assert.Contains("LevelText: Achievement_0103\n  Explain: Achievement_0103\n  ProgressText: 1/2", rank);
+				Assert.Contains("LevelText: Achievement_1001\n  Explain: Achievement_1001\n  ProgressText: 1/1", After(output, "> tap RightArrow"));
+				Assert.Contains("Text: AchievementUI_GetReward Common_MoneyFormat 100", After(output, "> tap Item0"));
 			}
 		}
 
