@@ -282,7 +282,7 @@ namespace Game.Tests
 				// The farewell, with its photo, on the next start; then the next contract.
 				string output = Play(run, "screen\ntap Mover/Button\nwait 120\ntap YesButton\nwait 120\ntap TutorialCloseButton\nwait 120\n"
 					+ "tap ButtonYesNo/YesButton\nwait 120\ntap ShutterButton\ntap NoButton\ntap CloseButton\nwait 900\nscreen\n"
-					+ "tap Mover/Button\nwait 120\nscreen\ntap Mover/Button\nwait 300\nscreen\ntap GrowUPNextButton\nwait 120\nscreen\n"
+					+ "tap Mover/Button\nwait 120\nscreen\ntap Mover/Button\nwait 300\ntap YesButton\nwait 300\nscreen\ntap GrowUPNextButton\nwait 120\nscreen\n"
 					+ "tap Mover/Button\nwait 120\nscreen\ntap Mover/Button\nwait 600\nscreen\n"
 					+ "tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Rex\ntap DecideButton\ntap YesButton\ntap YesButton\nwait 300\n"
 					+ "tap breeder_button\ntap Item0\ntap DecideButton\nscreen\ntap Mover/YesButton\nscreen\ntap Item1\ntap DecideButton\ntap Mover/NoButton\nscreen\n"

@@ -216,7 +216,7 @@ namespace Game.Tests
 				run.Run(script.ToString());
 				string output = run.Run("tap Mover/Button\nwait 120\ntap YesButton\nwait 120\ntap TutorialCloseButton\nwait 120\n"
 					+ "tap ButtonYesNo/YesButton\nwait 120\ntap ShutterButton\ntap NoButton\ntap CloseButton\nwait 900\n"
-					+ "tap Mover/Button\nwait 120\ntap Mover/Button\nwait 300\ntap GrowUPNextButton\nwait 120\ntap Mover/Button\nwait 120\ntap Mover/Button\nwait 600\n"
+					+ "tap Mover/Button\nwait 120\ntap Mover/Button\nwait 300\ntap NoButton\nwait 120\ntap GrowUPNextButton\nwait 120\ntap Mover/Button\nwait 120\ntap Mover/Button\nwait 600\n"
 					+ ContractOnly.Replace("Rex", "Max") + "wait 300\n"
 					+ ToMisc + "tap Button1\nwait 120\ntap DecideButton\nscreen\ntap Item0\ntap FavoButton\ntap DecideButton\nscreen\ntap status_button\nscreen\ntap CloseButton\ntap back_button\nscreen\n");
 				string top = After(output, "> tap Button1");

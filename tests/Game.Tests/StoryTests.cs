@@ -31,7 +31,7 @@ namespace Game.Tests
 		static readonly string FarewellAndContract =
 			"tap Mover/Button\nwait 120\ntap YesButton\nwait 120\ntap TutorialCloseButton\nwait 120\ntap ButtonYesNo/YesButton\nwait 120\n" +
 			"tap ShutterButton\ntap NoButton\ntap CloseButton\nwait 900\n" +
-			string.Concat(Enumerable.Repeat("tap Mover/Button\nwait 120\ntap YesButton\nwait 120\ntap GrowUPNextButton\nwait 120\ntap Button\nwait 300\n", 3)) +
+			string.Concat(Enumerable.Repeat("tap Mover/Button\nwait 120\ntap YesButton\nwait 120\ntap GrowUPNextButton\nwait 120\ntap Button\nwait 300\n", 4)) +
 			"screen\ntap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Pip\ntap DecideButton\ntap YesButton\ntap YesButton\nwait 300\n";
 
 		/// <summary>The daily battle in the World: Magos touched, the battle taken (paid for after the first of the day) with the dragon kept from the farewell.</summary>
