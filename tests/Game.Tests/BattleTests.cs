@@ -10,11 +10,11 @@ namespace Game.Tests
 		/// adventure that opens the arena.
 		/// </summary>
 		const string ToArena =
-			"tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n" +
+			"tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntap MessageNextButton\nwait 300\ntouch\nwait 600\ntap MessageNextButton\nwait 300\n" +
 			"tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Rex\ntap DecideButton\ntap YesButton\ntap YesButton\nwait 300\n" +
-			"tap TutorialCloseButton\nwait 300\n" +
-			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
-			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\n" +
+			"tap TutorialCloseButton\nwait 300\ntap MessageNextButton\nwait 300\n" +
+			"tap FooterAdventureButton\nwait 300\ntap MessageNextButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
+			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\ntap MessageNextButton\nwait 300\n" +
 			"tap TutorialCloseButton\n";
 
 		/// <summary>The debug menu's switch of that name, on.</summary>
@@ -24,7 +24,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>The arena's first opponent (rank D), from the footer to the battle.</summary>
-		const string FightRankD = "tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\n";
+		const string FightRankD = "tap FooterAreanaButton\nwait 300\ntap MessageNextButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\n";
 
 		/// <summary>
 		/// Through the result's screens back to the arena: the first-clear reward and a medal, the
@@ -40,7 +40,7 @@ namespace Game.Tests
 				// The tutorial battle, lost to the debug menu's enemy one-blow; a pause stops the clock,
 				// and retiring is refused in the tutorial.
 				string pause = "wait 120\ntap Button_Pause\nscreen\nwait 300\nscreen\ntap NoButton\nscreen\ntap YesButton\n";
-				string lost = run.Run(ToArena + DebugSwitch("BattleEnemyOneBlow") + FightRankD + pause + "wait 3000\n" + ThroughResult + "screen\n");
+				string lost = run.Run(ToArena + DebugSwitch("BattleEnemyOneBlow") + FightRankD + pause + "wait 3000\n" + ThroughResult + "tap MessageNextButton\nwait 300\nscreen\n");
 				Assert.Contains("PlayEpisode: Episode_Areana1", lost);
 				Assert.Contains("[CheckBattleEnd] Player Dead", lost);
 				Assert.Contains("ChangeScene Areana ==> Battle", lost);

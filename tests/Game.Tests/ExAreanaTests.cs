@@ -13,13 +13,13 @@ namespace Game.Tests
 		/// won at one blow in auto battle.
 		/// </summary>
 		static readonly string ToFirstWin =
-			"tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n" +
+			"tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntap MessageNextButton\nwait 300\ntouch\nwait 600\ntap MessageNextButton\nwait 300\n" +
 			"tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Rex\ntap DecideButton\ntap YesButton\ntap YesButton\nwait 300\n" +
-			"tap TutorialCloseButton\nwait 300\n" +
-			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
-			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\n" +
+			"tap TutorialCloseButton\nwait 300\ntap MessageNextButton\nwait 300\n" +
+			"tap FooterAdventureButton\nwait 300\ntap MessageNextButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
+			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\ntap MessageNextButton\nwait 300\n" +
 			"tap TutorialCloseButton\n" + OneBlow +
-			"tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AutoBattleButton\n" + Battle("AreanaButton\ntap RankButton0", 0, true);
+			"tap FooterAreanaButton\nwait 300\ntap MessageNextButton\nwait 300\ntap TutorialCloseButton\ntap AutoBattleButton\n" + Battle("AreanaButton\ntap RankButton0", 0, true);
 
 		/// <summary>The debug menu's player one-blow switch, on (it is not saved).</summary>
 		const string OneBlow = "tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\n";
@@ -51,7 +51,7 @@ namespace Game.Tests
 			s.Append("tap Page1/Item" + item % 3 + "\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 6000\n");
 			s.Append("screen\ntap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\n");
 			s.Append(rankUp ? "touch\nscreen\ntap Button\ntap Button\ntap Button\n" : "");
-			s.Append("wait 600\n" + string.Concat(Enumerable.Repeat("screen\ntap YesButton\nwait 300\n", 5)));
+			s.Append("wait 600\ntap MessageNextButton\nwait 300\n" + string.Concat(Enumerable.Repeat("screen\ntap YesButton\nwait 300\n", 5)));
 			return s.ToString();
 		}
 

@@ -5,8 +5,8 @@ namespace Game.Tests
 {
 	public class GardenTests
 	{
-		const string FirstStart = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n";
-		const string Contract = "tap NextButton\ntap Case1\ntap DecideButton\ntap YesButton\ntype InputField Puff\ntap DecideButton\ntap YesButton\ntap YesButton\ntap TutorialCloseButton\n";
+		const string FirstStart = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntap MessageNextButton\nwait 300\ntouch\nwait 600\ntap MessageNextButton\nwait 300\n";
+		const string Contract = "tap NextButton\ntap Case1\ntap DecideButton\ntap YesButton\ntype InputField Puff\ntap DecideButton\ntap YesButton\ntap YesButton\ntap TutorialCloseButton\ntap MessageNextButton\nwait 300\n";
 
 		/// <summary>Starts the program for the first time and contracts the first dragon, Puff.</summary>
 		static void StartWithPuff(HostRun run)
@@ -51,7 +51,7 @@ namespace Game.Tests
 				Assert.Contains("Common_RemainTurn 20", screens[4]);
 				Assert.DoesNotContain("Garden_Contract_InputName", screens[4]);
 
-				string next = Play(run, "tap st_button\nscreen\n");
+				string next = Play(run, "tap MessageNextButton\nwait 300\ntap st_button\nscreen\n");
 				Assert.Contains("Dargon under contract", next);
 				Assert.Contains("Name: Puff", next);
 			}
@@ -263,12 +263,12 @@ namespace Game.Tests
 			{
 				// The tutorial's adventure and battle, then 18 won battles until the contract's 20 turns are over.
 				var script = new System.Text.StringBuilder(FirstStart + Contract
-					+ "wait 300\ntap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n"
+					+ "wait 300\ntap FooterAdventureButton\nwait 300\ntap MessageNextButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n"
 					+ "tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\n"
-					+ "tap GrowUPNextButton\nwait 600\ntap TutorialCloseButton\n"
-					+ "tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\n"
+					+ "tap GrowUPNextButton\nwait 600\ntap MessageNextButton\nwait 300\ntap TutorialCloseButton\n"
+					+ "tap FooterAreanaButton\nwait 300\ntap MessageNextButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\n"
 					+ "wait 300\ntap TutorialCloseButton\nwait 7200\ntap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\n"
-					+ "wait 300\ntouch\ntap Button\nwait 600\n"
+					+ "wait 300\ntouch\ntap Button\nwait 600\ntap MessageNextButton\nwait 300\n"
 					+ "tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\ntap FooterAreanaButton\nwait 300\ntap AutoBattleButton\n");
 				for (int i = 0; i < 18; i++)
 				{

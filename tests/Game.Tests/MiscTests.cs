@@ -6,9 +6,9 @@ namespace Game.Tests
 {
 	public class MiscTests
 	{
-		const string FirstStart = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n";
+		const string FirstStart = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntap MessageNextButton\nwait 300\ntouch\nwait 600\ntap MessageNextButton\nwait 300\n";
 		const string ContractOnly = "tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Rex\ntap DecideButton\ntap YesButton\ntap YesButton\n";
-		const string Contract = ContractOnly + "tap TutorialCloseButton\nwait 300\n";
+		const string Contract = ContractOnly + "tap TutorialCloseButton\nwait 300\ntap MessageNextButton\nwait 300\n";
 		const string ToMisc = "tap FooterMISCButton\nwait 200\n";
 
 		/// <summary>
@@ -16,10 +16,10 @@ namespace Game.Tests
 		/// after which the header's buttons and the album are open.
 		/// </summary>
 		const string ThroughTutorial = FirstStart + Contract +
-			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
-			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\ntap TutorialCloseButton\n" +
-			FightRankD + "wait 7200\n" + ThroughResult;
-		const string FightRankD = "tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\n";
+			"tap FooterAdventureButton\nwait 300\ntap MessageNextButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
+			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\ntap MessageNextButton\nwait 300\ntap TutorialCloseButton\n" +
+			FightRankD + "wait 7200\n" + ThroughResult + "tap MessageNextButton\nwait 300\n";
+		const string FightRankD = "tap FooterAreanaButton\nwait 300\ntap MessageNextButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\n";
 		const string ThroughResult = "tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\n";
 
 		/// <summary>The output from the last line that starts with the given text.</summary>
@@ -93,7 +93,7 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
-				string first = run.Run(FirstStart + Contract + ToMisc + "tap Button8\ntap Button6\ntap CloseButton\ntap Button5\nscreen\ntap FooterAdventureButton\nwait 300\n");
+				string first = run.Run(FirstStart + Contract + ToMisc + "tap Button8\ntap Button6\ntap CloseButton\ntap Button5\nscreen\ntap FooterAdventureButton\nwait 300\ntap MessageNextButton\nwait 300\n");
 				Assert.Contains("(sound) ADV", first);
 				Assert.Contains("(sound) Decide", first.Substring(0, first.IndexOf("> tap Button8")));
 				string muted = After(first, "> tap Button6");
@@ -117,7 +117,7 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
-				string output = run.Run(FirstStart + ContractOnly + "screen\ntap TutorialCloseButton\nscreen\n");
+				string output = run.Run(FirstStart + ContractOnly + "screen\ntap TutorialCloseButton\nscreen\ntap MessageNextButton\nwait 300\n");
 				string shown = After(output, "> tap YesButton");
 				Assert.Contains("[TutorialCloseButton]", shown);
 				Assert.Contains("L1: ", shown);
@@ -129,7 +129,7 @@ namespace Game.Tests
 				Assert.NotEqual("", garden);
 
 				// The next start shows it no more; the first adventure shows its own page.
-				string next = run.Run("screen\ntap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\nscreen\ntap TutorialCloseButton\nscreen\n");
+				string next = run.Run("screen\ntap FooterAdventureButton\nwait 300\ntap MessageNextButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\nscreen\ntap TutorialCloseButton\nscreen\n");
 				Assert.Contains("CanPlayEpisode: Episode(Episode_Contract2) has already played", next);
 				Assert.DoesNotContain("[TutorialCloseButton]", next.Substring(0, next.IndexOf("> tap FooterAdventureButton")));
 				string adventure = After(next, "> tap YesButton");
@@ -146,7 +146,7 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
-				string output = run.Run(FirstStart + Contract + "tap FooterAdventureButton\nwait 300\n");
+				string output = run.Run(FirstStart + Contract + "tap FooterAdventureButton\nwait 300\ntap MessageNextButton\nwait 300\n");
 				int prologue = output.IndexOf("PlayEpisode: Episode_Prologue");
 				int contract1 = output.IndexOf("PlayEpisode: Episode_Contract1");
 				int contract2 = output.IndexOf("PlayEpisode: Episode_Contract2");

@@ -12,7 +12,7 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
-				string first = run.Run("tap Toggle\ntap NextButton\ntap Tab0\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n");
+				string first = run.Run("tap Toggle\ntap NextButton\ntap Tab0\ntap NextButton\ntap NoButton\nwait 300\ntap MessageNextButton\nwait 300\ntouch\nwait 600\ntap MessageNextButton\nwait 300\n");
 				Assert.Contains("GameData.Initialize", first);
 				string uuid = Regex.Match(run.Run(string.Empty), @"GameData\.OnLoad\. uuid:(\S+)").Groups[1].Value;
 				Assert.NotEmpty(uuid);

@@ -10,17 +10,17 @@ namespace Game.Tests
 {
 	public class ServicesTests
 	{
-		const string FirstStart = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n";
+		const string FirstStart = "tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntap MessageNextButton\nwait 300\ntouch\nwait 600\ntap MessageNextButton\nwait 300\n";
 
 		// The rest of the tutorial after the contract: the first adventure (its start, then its end), then the first arena
 		// battle, won at one blow (debug menu), and its result.
 		const string TutorialAdventure =
 			"tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\n" +
-			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n";
+			"tap FooterAdventureButton\nwait 300\ntap MessageNextButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n";
 		const string TutorialRest =
-			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\ntap TutorialCloseButton\n" +
-			"tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 3000\n" +
-			"tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\n";
+			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\ntap MessageNextButton\nwait 300\ntap TutorialCloseButton\n" +
+			"tap FooterAreanaButton\nwait 300\ntap MessageNextButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 3000\n" +
+			"tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\ntap MessageNextButton\nwait 300\n";
 		const string Tutorial = TutorialAdventure + TutorialRest;
 		const string ToVsMode = "tap FooterAreanaButton\nwait 300\ntap PvPButton\nwait 120\ntap TutorialCloseButton\nwait 120\ntap DragonSelectDecideButton\n";
 		const string UploadWithPassword = "tap FooterMISCButton\ntap Button2\ntap ConfirmButton\ntap DecideButton\ntype PasswdField pass1234\ntap YesButton\nwait 120\nscreen\ntap CopyButton\ntap CloseButton\nscreen\n";
@@ -29,7 +29,7 @@ namespace Game.Tests
 		/// <summary>The contract of the first dragon, under that name.</summary>
 		static string Contract(string name)
 		{
-			return "tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField " + name + "\ntap DecideButton\ntap YesButton\ntap YesButton\ntap TutorialCloseButton\nwait 300\n";
+			return "tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField " + name + "\ntap DecideButton\ntap YesButton\ntap YesButton\ntap TutorialCloseButton\nwait 300\ntap MessageNextButton\nwait 300\n";
 		}
 
 		/// <summary>The printed screens of a run's output, in order (the first holds what came before them).</summary>

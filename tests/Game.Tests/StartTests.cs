@@ -4,7 +4,7 @@ namespace Game.Tests
 {
 	public class StartTests
 	{
-		const string FirstStart = "screen\ntap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\nscreen\n";
+		const string FirstStart = "screen\ntap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntap MessageNextButton\nwait 300\ntouch\nwait 600\ntap MessageNextButton\nwait 300\nscreen\n";
 
 		[Fact]
 		public void FirstStartGoesThroughPrivacyLanguageAndPrologueToGardenAndTheNextStartGoesStraightThere()

@@ -14,17 +14,17 @@ namespace Game.Tests
 		/// debug menu's battle skip), to the arena after Episode_Areana2.
 		/// </summary>
 		const string ThroughTutorial =
-			"tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n" +
+			"tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntap MessageNextButton\nwait 300\ntouch\nwait 600\ntap MessageNextButton\nwait 300\n" +
 			"tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Rex\ntap DecideButton\ntap YesButton\ntap YesButton\nwait 300\n" +
-			"tap TutorialCloseButton\nwait 300\n" +
-			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
-			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\n" +
+			"tap TutorialCloseButton\nwait 300\ntap MessageNextButton\nwait 300\n" +
+			"tap FooterAdventureButton\nwait 300\ntap MessageNextButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
+			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\ntap MessageNextButton\nwait 300\n" +
 			"tap TutorialCloseButton\n" + BattleSkip +
-			"tap FooterAreanaButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 1200\n" +
+			"tap FooterAreanaButton\nwait 300\ntap MessageNextButton\nwait 300\ntap TutorialCloseButton\ntap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 1200\n" +
 			ThroughResult;
 
 		/// <summary>The result's screens (a rank-up's too), then the episode that follows and the events it opens.</summary>
-		const string ThroughResult = "tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\n" +
+		const string ThroughResult = "tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntouch\ntap Button\nwait 600\ntap MessageNextButton\nwait 300\n" +
 			"screen\ntap YesButton\nwait 300\ntap YesButton\nwait 300\ntap YesButton\nwait 300\n";
 
 		/// <summary>The farewell of the dragon whose contract is over (its photo, gifts and PvP entry), then the next contract.</summary>
@@ -91,7 +91,7 @@ namespace Game.Tests
 				string battle = Play(run, FarewellAndContract + BattleSkip + Win(0, "Item0") + Win(1, "Item0") + Win(1, "Item1")
 					+ "touch\nwait 300\nscreen\ntap YesButton\nwait 300\nscreen\ntap DragonSelectDecideButton\nwait 300\ntap TutorialCloseButton\nwait 1200\n"
 					+ "tap YesButton\ntap Button\ntap GrowUPNextButton\nwait 300\ntap Button\nwait 600\nscreen\ntap YesButton\nwait 300\ntap OKButton\nwait 300\n"
-					+ "tap FooterGardenButton\nwait 300\ntouch\nwait 600\n");
+					+ "tap FooterGardenButton\nwait 300\ntouch\nwait 600\ntap MessageNextButton\nwait 300\n");
 				Assert.Contains("Text: Garden_Contract_Intro", battle);
 				Assert.Contains("PlayEpisode: Episode_Chapter2_2", battle);
 				Assert.Contains("EventContextBattle.Initialize", battle);
@@ -145,10 +145,10 @@ namespace Game.Tests
 				// The treasure lottery in the Garden (its first draw free; gold short for another), the first medal story in the arena, then (a turn later) the rod
 				// smith, whose rod costs more gold than there is.
 				string chapter6 = Play(run, climb + "tap FooterGardenButton\nwait 300\ntouch\nwait 600\nscreen\ntap NextButton\nwait 120\nscreen\ntap YesButton\nwait 600\n"
-					+ "tap FooterAreanaButton\nwait 300\ntouch\nwait 600\ntap YesButton\nwait 300\ntap YesButton\nwait 300\ntap YesButton\nwait 300\n"
+					+ "tap FooterAreanaButton\nwait 300\ntouch\nwait 600\ntap MessageNextButton\nwait 300\ntap YesButton\nwait 300\ntap YesButton\nwait 300\ntap YesButton\nwait 300\n"
 					+ "tap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 1500\n"
 					+ "tap YesButton\ntap Button\ntap GrowUPNextButton\ntap GrowUPNextButton\ntap GrowUPNextButton\nwait 300\ntap Button\nwait 600\n"
-					+ "tap FooterGardenButton\nwait 300\ntouch\nwait 600\nscreen\n");
+					+ "tap FooterGardenButton\nwait 300\ntouch\nwait 600\nscreen\ntap MessageNextButton\nwait 300\n");
 				for (int i = 1; i <= 6; i++)
 				{
 					Assert.Contains("PlayEpisode: Episode_Chapter" + (i < 6 ? "5_" + i : "6_1"), chapter6);

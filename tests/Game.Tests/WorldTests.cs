@@ -6,14 +6,14 @@ namespace Game.Tests
 	{
 		// The first start into the Garden, the contract of the first dragon and the Garden's tutorial.
 		const string Contracted =
-			"tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntouch\nwait 600\n" +
+			"tap Toggle\ntap NextButton\ntap Tab1\ntap NextButton\ntap NoButton\nwait 300\ntap MessageNextButton\nwait 300\ntouch\nwait 600\ntap MessageNextButton\nwait 300\n" +
 			"tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Rex\ntap DecideButton\ntap YesButton\ntap YesButton\nwait 300\n" +
-			"tap TutorialCloseButton\nwait 300\n";
+			"tap TutorialCloseButton\nwait 300\ntap MessageNextButton\nwait 300\n";
 
 		// The tutorial's course on the first island, its time bought off, and its result (its items hold a map).
 		const string TutorialAdventure =
-			"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
-			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\n" +
+			"tap FooterAdventureButton\nwait 300\ntap MessageNextButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
+			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap GrowUPNextButton\nwait 600\ntap MessageNextButton\nwait 300\n" +
 			"tap TutorialCloseButton\n";
 
 		[Fact]
@@ -43,7 +43,7 @@ namespace Game.Tests
 			{
 				// The balloon falls from the scene's spawn point (x 0) to about the screen's 640 260; the first touch on it opens its offer.
 				string output = run.Run(Contracted +
-					"tap FooterAdventureButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
+					"tap FooterAdventureButton\nwait 300\ntap MessageNextButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
 					"touch 100 600\ntouch 100 600\nscreen\nwait 900\ntouch 640 360\ntouch 640 260\ntouch 640 160\ntap YesButton\nwait 300\nscreen\n" +
 					"tap StatusButton\nscreen\ntap CloseButton\ntap CancelButton\nscreen\n");
 				Assert.Contains("StartScene: ADV", output);
