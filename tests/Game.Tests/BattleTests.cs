@@ -77,5 +77,19 @@ namespace Game.Tests
 				Assert.Contains("_won:False", saved);
 			}
 		}
+
+		[Fact]
+		public void InAutoBattleTheAIPlansOfBothDragonsChooseTheirSpecials()
+		{
+			using (var run = new HostRun())
+			{
+				// The tutorial battle in auto battle, without a debug switch: the opponent's plans (its set) and the
+				// player's (its personality's set) pick a special once it is ready.
+				string output = run.Run(ToArena + "tap FooterAreanaButton\nwait 300\ntap MessageNextButton\nwait 300\ntap TutorialCloseButton\ntap AutoBattleButton\n"
+					+ "tap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 3000\n");
+				Assert.Contains("Right: [Use Special]", output);
+				Assert.Contains("Left: [Use Special]", output);
+			}
+		}
 	}
 }
