@@ -62,8 +62,9 @@ namespace Host
 				case "type":
 					output.WriteLine("> type " + words[1]);
 					string typed = words.Length > 2 ? words[2] : string.Empty;
-					var field = Find(words[1])?.GetComponents<InputField>().FirstOrDefault();
-					var dropdown = Find(words[1])?.GetComponents<Dropdown>().FirstOrDefault();
+					var typedInto = Find(words[1]);
+					var field = typedInto?.GetComponents<InputField>().FirstOrDefault();
+					var dropdown = typedInto?.GetComponents<Dropdown>().FirstOrDefault();
 					if (field != null)
 					{
 						field.text = typed;

@@ -45,6 +45,7 @@ namespace App
 			public const string PrefsKey_FixedRandomSeed = "FixedRandomSeed";
 			public const string PrefsKey_EnemyManualOpe = "ManualOpe_Enemy";
 			public const string PrefsKey_FakePvP = "FakePvP";
+			public const int FixedRandomSeed = 21557;
 
 
 
@@ -341,7 +342,7 @@ namespace App
 				BattleCtrl.startParam._autoBattle = _autoBattleToggle.isOn;
 				// Seed 0 is used when the toggle is off; when fake PvP is on, the seed below
 				// overrides this one.
-				BattleCtrl.startParam._randomSeed = _fixedRandomSeedToggle.isOn ? 21557 : 0;
+				BattleCtrl.startParam._randomSeed = _fixedRandomSeedToggle.isOn ? FixedRandomSeed : 0;
 				BattleCtrl.startParam._enemyManualOpe = _enemyManualOpeToggle.isOn;
 				if (_fakePvPToggle.isOn)
 				{

@@ -41,7 +41,7 @@ namespace App
 				BattleCtrl.startParam.SetPlayerByGameData();
 				BattleCtrl.startParam._autoBattle = true;
 				// BattlePrepare's fixed seed, so that the same battles give the same CRCs.
-				BattleCtrl.startParam._randomSeed = 21557;
+				BattleCtrl.startParam._randomSeed = BattlePrepareCtrl.FixedRandomSeed;
 				BattleCtrl.startParam._enemyManualOpe = false;
 				BattleCtrl.startParam._sceneCaller = BattleSceneCaller.AutoBattlePrepare;
 
