@@ -12,7 +12,7 @@ namespace Host
 	/// <summary>
 	/// Does Unity's part for the game's scripts: registers what each prefab and scene holds,
 	/// starts the engine stand-in on the Boot scene and reads the user's taps, one a line:
-	/// tap NAME, type NAME TEXT (or a dropdown's option), touch [X Y] (the screen), back (the device's back key), wait N (frames), screen.
+	/// tap NAME, type NAME TEXT (or a dropdown's option), touch [X Y [N]] (the screen, the finger held N frames), back (the device's back key), wait N (frames), screen.
 	/// At the end of the input the player closes the application.
 	/// </summary>
 	public static class Program
@@ -82,10 +82,12 @@ namespace Host
 					return false;
 				case "touch":
 					output.WriteLine("> touch");
-					var point = words.Length > 2 ? new Vector2(float.Parse(words[1]), float.Parse(words[2])) : new Vector2(Screen.width / 2f, Screen.height / 2f);
+					string[] place = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+					var point = place.Length > 2 ? new Vector2(float.Parse(place[1]), float.Parse(place[2])) : new Vector2(Screen.width / 2f, Screen.height / 2f);
+					int held = place.Length > 3 ? int.Parse(place[3]) : 1;
 					Lean.Touch.LeanTouch.SimulateTap(point);
-					Player.Touch(point);
-					Player.Step(FramesAfterInput);
+					Player.Touch(point, held);
+					Player.Step(Math.Max(FramesAfterInput, held + 1));
 					return false;
 				case "back":
 					output.WriteLine("> back");

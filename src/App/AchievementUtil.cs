@@ -24,19 +24,19 @@ namespace App
 		}
 
 		/// <summary>
-		/// 闘技場のランクを勝ち進んだ
+		/// 闘技場のランクを勝ち進んだ (D の勝利を 1 として記録する)
 		/// </summary>
 		public static void RankProgress( int rank )
 		{
-			SetProgress( MasterEnum.AchievementKind.Rank, rank );
+			SetProgress( MasterEnum.AchievementKind.Rank, rank + 1 );
 		}
 
 		/// <summary>
-		/// 一つ下のランクを全て制覇した状態でランクを初制覇した
+		/// 一つ下のランクを全て制覇した状態でランクを初制覇した (D を 1 として記録する)
 		/// </summary>
 		public static void EarlierRankClear( int rank )
 		{
-			SetProgress( MasterEnum.AchievementKind.FastClear, rank );
+			SetProgress( MasterEnum.AchievementKind.FastClear, rank + 1 );
 		}
 	}
 }

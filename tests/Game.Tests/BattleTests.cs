@@ -110,10 +110,10 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
-				// The tutorial battle in auto battle, without a debug switch: the opponent's plans (its set) and the
-				// player's (its personality's set) pick a special once it is ready.
-				string output = run.Run(ToArena + "tap FooterAreanaButton\nwait 300\ntap MessageNextButton\nwait 300\ntap TutorialCloseButton\ntap AutoBattleButton\n"
-					+ "tap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 3000\n");
+				// An auto battle from the battle prepare screen with its fixed seed, without a debug switch: the
+				// opponent's plans (its set) and the player's (its personality's set) pick a special once it is ready.
+				string output = run.Run(ToArena + "tap FooterAreanaButton\nwait 300\ntap MessageNextButton\nwait 300\ntap TutorialCloseButton\ntap BattlePrepareButton\nwait 300\n"
+					+ "tap AutoPlay\ntap FixedRandomSeed\ntype Player/DragonLabel/Dropdown DRAGON_0001\ntype Enemy/DragonLabel/Dropdown1 DRAGON_0001\ntap Button\nwait 3000\n");
 				Assert.Contains("Right: [Use Special]", output);
 				Assert.Contains("Left: [Use Special]", output);
 			}

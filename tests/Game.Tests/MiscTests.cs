@@ -166,7 +166,8 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
-				string tutorial = run.Run(ThroughTutorial);
+				// The tutorial's battle surely lost (its seed is the clock's).
+				string tutorial = run.Run(ThroughTutorial.Replace(FightRankD, "tap OpenButton\ntap BattleEnemyOneBlow\ntap OpenButton\n" + FightRankD));
 				Assert.Contains("PlayEpisode: Episode_Areana2", tutorial);
 				Assert.DoesNotContain("[Exception]", tutorial);
 
@@ -183,7 +184,9 @@ namespace Game.Tests
 				string one = After(achievements, "> tap Item2");
 				Assert.Contains("Text: AchievementUI_GetReward Common_MoneyFormat 100", one);
 				Assert.Contains("Text: Common_MoneyFormat " + (money + 100), one);
-				// A level not reached is refused (the fast clear's next, rank C's, once rank D's is received).
+				// Before a win the rank and fast clear achievements' first levels are not reached, and are refused.
+				Assert.Contains("LevelText: Achievement_1501\n  Explain: Achievement_1501\n  ProgressText: 0/1", list);
+				Assert.Contains("LevelText: Achievement_0101\n  Explain: Achievement_0101\n  ProgressText: 0/1", list);
 				Assert.Contains("Text: AchievementUI_CantReceive\n  [YesButton]", After(achievements, "> tap Item0"));
 				// The rest at once, and then nothing is left to receive.
 				string all = achievements.Substring(achievements.IndexOf("> tap GetAllButton"));
@@ -282,19 +285,22 @@ namespace Game.Tests
 			using (var run = new HostRun())
 			{
 				run.Run(ThroughTutorial);
-				// Rank D won (rank 0, the rank achievement's first level) and rank C's first opponent (rank 1, its second
-				// level), and an ability learned from the shop's first ability item.
+				// Rank D won (the rank and fast clear achievements' first level) and rank C's first opponent (the rank
+				// achievement's second level), and an ability learned from the shop's first ability item.
 				string output = run.Run("tap OpenButton\ntap BattlePlayerOneBlow\ntap OpenButton\ntap FooterAreanaButton\nwait 300\ntap AutoBattleButton\n"
 					+ "tap AreanaButton\ntap RankButton0\ntap Item0\ntap NextButton\ntap YesButton\nwait 3000\n" + ThroughResult
 					+ "tap FooterAreanaButton\nwait 300\ntap AreanaButton\ntap RankButton1\ntap Item0\ntap NextButton\ntap YesButton\nwait 300\ntap TutorialCloseButton\nwait 3000\n"
 					+ ThroughResult.Replace("touch\ntap Button\n", "") + "tap YesButton\nwait 300\n"
 					+ "tap FooterGardenButton\nwait 300\ntap shop_button\ntap Tab2\ntap Item0\ntap BuyButton\ntap YesButton\ntap CloseButton\n"
 					+ "tap item_button\ntap Tab1\ntap Item0\ntap BuyButton\ntap YesButton\nwait 120\ntap GrowUPNextButton\ntap CloseButton\n"
-					+ "tap achievement_button\nwait 60\ntap Item1\ntap GetButton\ntap YesButton\ntap Item1\ntap GetButton\nscreen\ntap YesButton\n"
+					+ "tap achievement_button\nwait 60\nscreen\ntap Item1\ntap GetButton\ntap YesButton\ntap Item1\ntap GetButton\nscreen\ntap YesButton\n"
 					+ "tap RightArrow\ntap RightArrow\nscreen\ntap Item0\ntap GetButton\nscreen\n").Replace("\r", "");
+				string list = After(output, "> tap achievement_button");
+				Assert.Contains("LevelText: Achievement_1501\n  Explain: Achievement_1501\n  ProgressText: 1/1", list);
+				Assert.Contains("LevelText: Achievement_0101\n  Explain: Achievement_0101\n  ProgressText: 1/1", list);
 				string rank = After(output, "> tap Item1");
 				Assert.Contains("Text: AchievementUI_GetReward Common_MoneyFormat 200", rank);
-				Assert.Contains("LevelText: Achievement_0103\n  Explain: Achievement_0103\n  ProgressText: 1/2", rank);
+				Assert.Contains("LevelText: Achievement_0103\n  Explain: Achievement_0103\n  ProgressText: 2/3", rank);
 				Assert.Contains("LevelText: Achievement_1001\n  Explain: Achievement_1001\n  ProgressText: 1/1", After(output, "> tap RightArrow"));
 				Assert.Contains("Text: AchievementUI_GetReward Common_MoneyFormat 100", After(output, "> tap Item0"));
 			}

@@ -108,11 +108,13 @@ namespace Game.Tests
 				// Chapter 3 follows the wins at rank B: the item event in the World (drawn again after the second
 				// win), then the daily battle, which opens the DP shop; its points don't buy an item yet.
 				string chapter3 = Play(run, BattleSkip + Win(2, "Item0")
-					+ "tap FooterAdventureButton\nwait 300\ntouch 1200 120\nwait 300\ntap OKButton\nwait 300\n"
+					+ "tap FooterAdventureButton\nwait 300\ntouch 1200 120\nwait 300\nscreen\ntap OKButton\nwait 300\n"
 					+ Win(2, "Item1") + "tap FooterAdventureButton\nwait 300\ntap TutorialCloseButton\nscreen\ntouch 1200 120\nwait 300\ntap OKButton\nwait 300\n"
 					+ DailyBattle + "tap DPShop\nwait 120\ntap Item0\ntap BuyButton\nwait 60\nscreen\n");
 				Assert.Contains("PlayEpisode: Episode_Chapter3_1", chapter3);
 				Assert.Equal(2, Regex.Matches(chapter3, "EventContextGetItem.Initialize").Count);
+				// The item dialog names the item given.
+				Assert.Matches(@"Text: ItemGetDialog_Get(Some)?Item Item_\d{4}", chapter3);
 				Assert.Contains("PlayEpisode: Episode_Chapter3_2", chapter3);
 				Assert.Contains("[DPShop]", chapter3);
 				Assert.Contains("EventContextDailyBattle.Initialize", chapter3);
@@ -166,6 +168,8 @@ namespace Game.Tests
 				Assert.Contains("EventContextRodSmith.Initialize", chapter6);
 				Assert.Contains("RodSmithProgress:0", chapter6);
 				Assert.Contains("Episode_Usank1): id:Usank1_04", chapter6);
+				// Its refusal names the rod's cost.
+				Assert.Contains("Text: Usank1_09 Common_MoneyFormat 500000", chapter6);
 				// The treasure lottery's girl is touched at her own place while the rod smith stands in the Garden.
 				Assert.Equal(2, Regex.Matches(chapter6, "EventContextTreasureLot.Initialize").Count);
 
@@ -174,7 +178,9 @@ namespace Game.Tests
 				string over = Play(run, WinsUntilTheContractEnds(chapter6));
 				Assert.Contains("Garden_Bye_ContractOver Rex", over);
 				string shop = Play(run, FarewellAndContract + BattleSkip + "tap FooterAdventureButton\nwait 300\ntap TutorialCloseButton\n"
-					+ DailyBattle + DailyBattle + "tap DPShop\nwait 120\ntap Item0\ntap BuyButton\nwait 60\ntap YesButton\nwait 120\nscreen\n");
+					+ DailyBattle + DailyBattle.Replace("screen\ntap YesButton\nwait 300\ntap Dragon", "screen\ntap MessageNextButton\nwait 300\nscreen\ntap YesButton\nwait 300\ntap Dragon") + "tap DPShop\nwait 120\ntap Item0\ntap BuyButton\nwait 60\ntap YesButton\nwait 120\nscreen\n");
+				// The retry's message names its fee and the tries left today, then the fee is asked.
+				Assert.Contains("Text: Magos1_06 Common_MoneyFormat 10000 2", shop);
 				Assert.Contains("Text: Event_Battle_ConfirmPayMoney", shop);
 				Assert.Equal(2, Regex.Matches(shop, "PlayEpisode: Episode_Magos2").Count);
 				Assert.Contains("Text: World_DPShop_ThankYou", shop);

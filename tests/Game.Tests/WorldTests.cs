@@ -137,15 +137,16 @@ namespace Game.Tests
 				string output = run.Run(Contracted + TutorialAdventure +
 					"tap OpenButton\ntap ItemAddButton\ntype Item0/ID 30\ntype Item1/ID 31\ntype Item1/Num 2\ntap ItemAddMenu/Panel/Button\ntap ItemAddMenu/Button\ntap OpenButton\n" +
 					"tap DestIcon_01\ntap Course0\ntap YesButton\nwait 300\ntap ItemButton\nscreen\ntap Item3\ntap YesButton\ntap Item4\nscreen\n" +
-					"touch 100 600\ntouch 100 600\ntouch 100 600\ntouch 100 600\ntouch 100 600\ntouch 100 600\ntouch 100 600\n");
+					"touch 100 600\ntouch 100 600 600\n");
 				Assert.Contains("[Item3]\n  Text: x1\n  [Item4]\n  Text: x2", output);
 				Assert.Contains("Use AutoTap1. ExpireDate set to", output);
 				Assert.Contains("World_AutoTapStat 0 59 5", output);
 				// A second auto-tap item is not taken while one runs.
 				Assert.Contains("[Item3]\n  Text: x0\n  [Item4]\n  Text: x2", output);
 				Assert.DoesNotContain("ItemAutoTap2", output);
-				// Seven touches keep a finger down for 14 frames: one tap at five a second.
-				Assert.Single(System.Text.RegularExpressions.Regex.Matches(output, @"\(sound\) ADVTap"));
+				// A plain touch keeps a finger down for two frames, no tap at five a second; one held for 600 frames
+				// (ten seconds) taps about fifty times.
+				Assert.InRange(System.Text.RegularExpressions.Regex.Matches(output, @"\(sound\) ADVTap").Count, 45, 55);
 			}
 		}
 	}

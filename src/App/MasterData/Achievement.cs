@@ -4,7 +4,7 @@ namespace App.MasterData
 {
 	/// <summary>
 	/// Achievements (titles) by kind and level: the value of the kind to reach (for Rank and FastClear
-	/// the arena rank recorded, D being 0) and the gold it gives.
+	/// the arena rank won, D being 1) and the gold it gives.
 	/// </summary>
 	public class Achievement
 	{
@@ -25,12 +25,12 @@ namespace App.MasterData
 		static readonly Achievement[] _recoards = new Achievement[]
 		{
 			new Achievement(global::App.MasterEnum.Achievement.None, 0, (global::App.MasterEnum.AchievementKind)0, 0, new Lstring("", ""), new Lstring("", ""), 0, 0),
-			new Achievement(global::App.MasterEnum.Achievement.Achievement_0101, 101, (global::App.MasterEnum.AchievementKind)1, 1, new Lstring("JP:Achievement_0101", "Achievement_0101"), new Lstring("JP:Achievement_0101", "Achievement_0101"), 0, 100),
-			new Achievement(global::App.MasterEnum.Achievement.Achievement_0102, 102, (global::App.MasterEnum.AchievementKind)1, 2, new Lstring("JP:Achievement_0102", "Achievement_0102"), new Lstring("JP:Achievement_0102", "Achievement_0102"), 1, 200),
-			new Achievement(global::App.MasterEnum.Achievement.Achievement_0103, 103, (global::App.MasterEnum.AchievementKind)1, 3, new Lstring("JP:Achievement_0103", "Achievement_0103"), new Lstring("JP:Achievement_0103", "Achievement_0103"), 2, 300),
-			new Achievement(global::App.MasterEnum.Achievement.Achievement_0104, 104, (global::App.MasterEnum.AchievementKind)1, 4, new Lstring("JP:Achievement_0104", "Achievement_0104"), new Lstring("JP:Achievement_0104", "Achievement_0104"), 3, 400),
-			new Achievement(global::App.MasterEnum.Achievement.Achievement_0105, 105, (global::App.MasterEnum.AchievementKind)1, 5, new Lstring("JP:Achievement_0105", "Achievement_0105"), new Lstring("JP:Achievement_0105", "Achievement_0105"), 4, 500),
-			new Achievement(global::App.MasterEnum.Achievement.Achievement_0106, 106, (global::App.MasterEnum.AchievementKind)1, 6, new Lstring("JP:Achievement_0106", "Achievement_0106"), new Lstring("JP:Achievement_0106", "Achievement_0106"), 5, 600),
+			new Achievement(global::App.MasterEnum.Achievement.Achievement_0101, 101, (global::App.MasterEnum.AchievementKind)1, 1, new Lstring("JP:Achievement_0101", "Achievement_0101"), new Lstring("JP:Achievement_0101", "Achievement_0101"), 1, 100),
+			new Achievement(global::App.MasterEnum.Achievement.Achievement_0102, 102, (global::App.MasterEnum.AchievementKind)1, 2, new Lstring("JP:Achievement_0102", "Achievement_0102"), new Lstring("JP:Achievement_0102", "Achievement_0102"), 2, 200),
+			new Achievement(global::App.MasterEnum.Achievement.Achievement_0103, 103, (global::App.MasterEnum.AchievementKind)1, 3, new Lstring("JP:Achievement_0103", "Achievement_0103"), new Lstring("JP:Achievement_0103", "Achievement_0103"), 3, 300),
+			new Achievement(global::App.MasterEnum.Achievement.Achievement_0104, 104, (global::App.MasterEnum.AchievementKind)1, 4, new Lstring("JP:Achievement_0104", "Achievement_0104"), new Lstring("JP:Achievement_0104", "Achievement_0104"), 4, 400),
+			new Achievement(global::App.MasterEnum.Achievement.Achievement_0105, 105, (global::App.MasterEnum.AchievementKind)1, 5, new Lstring("JP:Achievement_0105", "Achievement_0105"), new Lstring("JP:Achievement_0105", "Achievement_0105"), 5, 500),
+			new Achievement(global::App.MasterEnum.Achievement.Achievement_0106, 106, (global::App.MasterEnum.AchievementKind)1, 6, new Lstring("JP:Achievement_0106", "Achievement_0106"), new Lstring("JP:Achievement_0106", "Achievement_0106"), 6, 600),
 			new Achievement(global::App.MasterEnum.Achievement.Achievement_0201, 201, (global::App.MasterEnum.AchievementKind)2, 1, new Lstring("JP:Achievement_0201", "Achievement_0201"), new Lstring("JP:Achievement_0201", "Achievement_0201"), 10, 100),
 			new Achievement(global::App.MasterEnum.Achievement.Achievement_0202, 202, (global::App.MasterEnum.AchievementKind)2, 2, new Lstring("JP:Achievement_0202", "Achievement_0202"), new Lstring("JP:Achievement_0202", "Achievement_0202"), 20, 200),
 			new Achievement(global::App.MasterEnum.Achievement.Achievement_0203, 203, (global::App.MasterEnum.AchievementKind)2, 3, new Lstring("JP:Achievement_0203", "Achievement_0203"), new Lstring("JP:Achievement_0203", "Achievement_0203"), 30, 300),
@@ -130,12 +130,12 @@ namespace App.MasterData
 			new Achievement(global::App.MasterEnum.Achievement.Achievement_1408, 1408, (global::App.MasterEnum.AchievementKind)14, 8, new Lstring("JP:Achievement_1408", "Achievement_1408"), new Lstring("JP:Achievement_1408", "Achievement_1408"), 80, 800),
 			new Achievement(global::App.MasterEnum.Achievement.Achievement_1409, 1409, (global::App.MasterEnum.AchievementKind)14, 9, new Lstring("JP:Achievement_1409", "Achievement_1409"), new Lstring("JP:Achievement_1409", "Achievement_1409"), 90, 900),
 			new Achievement(global::App.MasterEnum.Achievement.Achievement_1410, 1410, (global::App.MasterEnum.AchievementKind)14, 10, new Lstring("JP:Achievement_1410", "Achievement_1410"), new Lstring("JP:Achievement_1410", "Achievement_1410"), 100, 1000),
-			new Achievement(global::App.MasterEnum.Achievement.Achievement_1501, 1501, (global::App.MasterEnum.AchievementKind)15, 1, new Lstring("JP:Achievement_1501", "Achievement_1501"), new Lstring("JP:Achievement_1501", "Achievement_1501"), 0, 100),
-			new Achievement(global::App.MasterEnum.Achievement.Achievement_1502, 1502, (global::App.MasterEnum.AchievementKind)15, 2, new Lstring("JP:Achievement_1502", "Achievement_1502"), new Lstring("JP:Achievement_1502", "Achievement_1502"), 1, 200),
-			new Achievement(global::App.MasterEnum.Achievement.Achievement_1503, 1503, (global::App.MasterEnum.AchievementKind)15, 3, new Lstring("JP:Achievement_1503", "Achievement_1503"), new Lstring("JP:Achievement_1503", "Achievement_1503"), 2, 300),
-			new Achievement(global::App.MasterEnum.Achievement.Achievement_1504, 1504, (global::App.MasterEnum.AchievementKind)15, 4, new Lstring("JP:Achievement_1504", "Achievement_1504"), new Lstring("JP:Achievement_1504", "Achievement_1504"), 3, 400),
-			new Achievement(global::App.MasterEnum.Achievement.Achievement_1505, 1505, (global::App.MasterEnum.AchievementKind)15, 5, new Lstring("JP:Achievement_1505", "Achievement_1505"), new Lstring("JP:Achievement_1505", "Achievement_1505"), 4, 500),
-			new Achievement(global::App.MasterEnum.Achievement.Achievement_1506, 1506, (global::App.MasterEnum.AchievementKind)15, 6, new Lstring("JP:Achievement_1506", "Achievement_1506"), new Lstring("JP:Achievement_1506", "Achievement_1506"), 5, 600),
+			new Achievement(global::App.MasterEnum.Achievement.Achievement_1501, 1501, (global::App.MasterEnum.AchievementKind)15, 1, new Lstring("JP:Achievement_1501", "Achievement_1501"), new Lstring("JP:Achievement_1501", "Achievement_1501"), 1, 100),
+			new Achievement(global::App.MasterEnum.Achievement.Achievement_1502, 1502, (global::App.MasterEnum.AchievementKind)15, 2, new Lstring("JP:Achievement_1502", "Achievement_1502"), new Lstring("JP:Achievement_1502", "Achievement_1502"), 2, 200),
+			new Achievement(global::App.MasterEnum.Achievement.Achievement_1503, 1503, (global::App.MasterEnum.AchievementKind)15, 3, new Lstring("JP:Achievement_1503", "Achievement_1503"), new Lstring("JP:Achievement_1503", "Achievement_1503"), 3, 300),
+			new Achievement(global::App.MasterEnum.Achievement.Achievement_1504, 1504, (global::App.MasterEnum.AchievementKind)15, 4, new Lstring("JP:Achievement_1504", "Achievement_1504"), new Lstring("JP:Achievement_1504", "Achievement_1504"), 4, 400),
+			new Achievement(global::App.MasterEnum.Achievement.Achievement_1505, 1505, (global::App.MasterEnum.AchievementKind)15, 5, new Lstring("JP:Achievement_1505", "Achievement_1505"), new Lstring("JP:Achievement_1505", "Achievement_1505"), 5, 500),
+			new Achievement(global::App.MasterEnum.Achievement.Achievement_1506, 1506, (global::App.MasterEnum.AchievementKind)15, 6, new Lstring("JP:Achievement_1506", "Achievement_1506"), new Lstring("JP:Achievement_1506", "Achievement_1506"), 6, 600),
 		};
 		public static Achievement[] recoards { get { return _recoards; } }
 

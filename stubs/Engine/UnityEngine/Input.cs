@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Input, Touch, TouchPhase, Screen and SystemInfo (engine): no device; a screen tap from the host is a touch that begins in one frame and ends in the next, a key from the host is down in the next frame.
+// Stand-in for UnityEngine.Input, Touch, TouchPhase, Screen and SystemInfo (engine): no device; a screen touch from the host begins in one frame, stays for the frames it is held and ends in the next, a key from the host is down in the next frame.
 using System;
 using System.Collections.Generic;
 
@@ -11,9 +11,13 @@ namespace UnityEngine
 		static KeyCode? _comingKey;
 		static KeyCode? _keyDown;
 
-		internal static void Tap(Vector2 position)
+		internal static void Tap(Vector2 position, int heldFrames)
 		{
 			_coming.Enqueue(new[] { new Touch { position = position, phase = TouchPhase.Began } });
+			for (int i = 1; i < heldFrames; i++)
+			{
+				_coming.Enqueue(new[] { new Touch { position = position, phase = TouchPhase.Stationary } });
+			}
 			_coming.Enqueue(new[] { new Touch { position = position, phase = TouchPhase.Ended } });
 		}
 
@@ -67,6 +71,7 @@ namespace UnityEngine
 	public enum TouchPhase
 	{
 		Began,
+		Stationary,
 		Ended,
 		Canceled
 	}

@@ -54,10 +54,10 @@ namespace UnityEngine.StandIn
 			}
 		}
 
-		/// <summary>A finger taps the screen at that point: the touch begins in the next frame and ends in the one after.</summary>
-		public static void Touch(Vector2 position)
+		/// <summary>A finger touches the screen at that point: the touch begins in the next frame, is held for that many frames and ends in the one after.</summary>
+		public static void Touch(Vector2 position, int heldFrames = 1)
 		{
-			Input.Tap(position);
+			Input.Tap(position, heldFrames);
 		}
 
 		/// <summary>A key (the device's back key is Escape) is pressed: it is down in the next frame.</summary>
