@@ -48,7 +48,7 @@ namespace Game.Tests
 				string output = run.Run(Contracted +
 					"tap FooterAdventureButton\nwait 300\ntap MessageNextButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
 					"touch 100 600\ntouch 100 600\nscreen\nwait 900\ntouch 640 360\ntouch 640 260\ntouch 640 160\ntap YesButton\nwait 300\nscreen\n" +
-					"tap StatusButton\nscreen\ntap CloseButton\ntap CancelButton\nscreen\n");
+					"tap ItemButton\ntap ItemButton\ntap StatusButton\nscreen\ntap CloseButton\ntap CancelButton\nscreen\n");
 				Assert.Contains("StartScene: ADV", output);
 				Assert.Contains("> touch\n(sound) ADVTap\n---- screen", output);
 				Assert.DoesNotContain("RemainTime: 3:00", output);
@@ -56,6 +56,7 @@ namespace Game.Tests
 				Assert.Contains("Tap Balloon! 0", output);
 				Assert.Contains("VideoShow: qiqiu", output);
 				Assert.Contains("(sound) ADVBalloonBurst", output);
+				// The destination's button is back after the item window is opened and closed.
 				Assert.Contains("ADV_DestWin_CourseHelp Adventure_0701 3", output);
 				// The tutorial's trip can't be called off.
 				Assert.Contains("ADV_CancelInTutorial", output);

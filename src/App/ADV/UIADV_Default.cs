@@ -362,9 +362,9 @@ namespace App.ADV
 
         private void OnClickCloseItemWin()
         {
-            // Header buttons and the status button are hidden here too, the same as on opening.
-            SingletoneMonoBehaviour<HeaderUICtrl>.instance.SetVisibilityButtons(false);
-            SetStatusButtonVisibility(false);
+            // Header buttons and the status button hidden on opening are shown again here.
+            SingletoneMonoBehaviour<HeaderUICtrl>.instance.SetVisibilityButtons(true);
+            SetStatusButtonVisibility(true);
             _itemWin._root.SetActive(false);
         }
 
