@@ -944,9 +944,9 @@ namespace App
             // マップか否かをくじ引きする。
             // プレゼントボックスを引くことが出来なかった場合は必ず有効。
             int mapIndex = -1;
-            // The map lottery runs when no box was won. When a box was won it runs only if there
+            // The map lottery runs when no box was won and there is at least one slot. When a box was won it runs only if there
             // are at least two slots, so the map and the box never share a slot.
-            if (indexOfPresentItem < 0 || itemDrawCount >= 2)
+            if ((indexOfPresentItem < 0 && itemDrawCount > 0) || itemDrawCount >= 2)
             {
                 MapLevel mapLevel = MapLevel.None;
                 int lotteryValue = Random.Range(0, 100) + 1;
@@ -1481,7 +1481,7 @@ namespace App
                 // creating with initial time, rare, prize
                 for (int bi = 0; bi < maxCreateNumber; bi++)
                 {
-                    bool rare = true;
+                    bool rare = Utility.RandomRateCheck(balRareRate);
                 
                     if (SingletoneMonoBehaviour<DebugMenu>.instance.AlwaysRareBalloon)
                     {

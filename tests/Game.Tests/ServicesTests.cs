@@ -183,10 +183,14 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
-				// A rare balloon (the adventure's first) falls after two taps and lands at about the screen's 640 260.
+				// Seed 1: the tutorial course brings no present box, whose offer the script would meet.
+				run.environment["GAME_RANDOM_SEED"] = "1";
+				// A rare balloon (the adventure's first; all are rare, debug menu) falls after two taps and lands at about the screen's
+				// 640 260.
+				string rare = "tap OpenButton\ntap AlwaysRareBalloon\ntap OpenButton\n";
 				string balloon = "touch 100 600\ntouch 100 600\nwait 600\ntouch 640 260\nscreen\ntap YesButton\nwait 300\nscreen\n";
 				string header = "screen\ntap purchase_button\ntap YesButton\nwait 60\nscreen\ntap purchase_button\nscreen\n";
-				string output = run.Run(FirstStart + Contract("Pochi") + TutorialAdventure + balloon + TutorialRest + header);
+				string output = run.Run(FirstStart + Contract("Pochi") + rare + TutorialAdventure + balloon + TutorialRest + header);
 				string[] screens = Screens(output);
 				int[] rewards = { 10000, 20000, 50000, 100000 };
 

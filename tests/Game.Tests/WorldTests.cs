@@ -10,7 +10,8 @@ namespace Game.Tests
 			"tap NextButton\ntap Case0\ntap DecideButton\ntap YesButton\ntype InputField Rex\ntap DecideButton\ntap YesButton\ntap YesButton\nwait 300\n" +
 			"tap TutorialCloseButton\nwait 300\ntap MessageNextButton\nwait 300\n";
 
-		// The tutorial's course on the first island, its time bought off, and its result (its items hold a map and a present box, whose gold a video pays).
+		// The tutorial's course on the first island, its time bought off, and its result (its items hold a map, and with seed 603 a present box, whose gold
+		// a video pays).
 		const string TutorialAdventure =
 			"tap FooterAdventureButton\nwait 300\ntap MessageNextButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
 			"tap AdvanceButton\ntap YesButton\nwait 600\ntap Button\nwait 600\ntap GrowUPNextButton\nwait 300\ntap NextButton\nwait 300\ntap YesButton\nwait 300\ntap GrowUPNextButton\nwait 600\ntap MessageNextButton\nwait 300\n" +
@@ -21,7 +22,9 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
-				// The course in a start of its own: its map is drawn from the start's random sequence.
+				// The course in a start of its own: its map is drawn from the start's random sequence, which with seed 603 gives a
+				// map of abilities and a present box.
+				run.environment["GAME_RANDOM_SEED"] = "603";
 				run.Run(Contracted);
 				string first = run.Run(TutorialAdventure + "screen\n");
 				Assert.Contains("ChangeScene World ==> ADV", first);
@@ -44,8 +47,9 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
-				// The balloon falls from the scene's spawn point (x 0) to about the screen's 640 260; the first touch on it opens its offer.
-				string output = run.Run(Contracted +
+				// The balloon (all rare, debug menu) falls from the scene's spawn point (x 0) to about the screen's 640 260; the first touch
+				// on it opens its offer.
+				string output = run.Run(Contracted + "tap OpenButton\ntap AlwaysRareBalloon\ntap OpenButton\n" +
 					"tap FooterAdventureButton\nwait 300\ntap MessageNextButton\nwait 300\ntap DestIcon_10\ntap Course0\ntap YesButton\nwait 300\ntap TutorialCloseButton\n" +
 					"touch 100 600\ntouch 100 600\nscreen\nwait 900\ntouch 640 360\ntouch 640 260\ntouch 640 160\ntap YesButton\nwait 300\nscreen\n" +
 					"tap ItemButton\ntap ItemButton\ntap StatusButton\nscreen\ntap CloseButton\ntap CancelButton\nscreen\n");
@@ -70,6 +74,8 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
+				// Seed 1: the tutorial course brings a map.
+				run.environment["GAME_RANDOM_SEED"] = "1";
 				string output = run.Run(Contracted + TutorialAdventure +
 					"tap Multi\ntap Item0\ntap SelectButton\ntap Item2\ntap SelectButton\ntap Tab1\ntap Item0\n" +
 					"tap SelectButton\ntap SelectButton\ntap SelectButton\ntap SelectButton\nscreen\ntap CancelButton\ntap CancelButton\n" +
@@ -93,6 +99,8 @@ namespace Game.Tests
 		{
 			using (var run = new HostRun())
 			{
+				// Seed 1: the tutorial course brings a map.
+				run.environment["GAME_RANDOM_SEED"] = "1";
 				string output = run.Run(Contracted + TutorialAdventure +
 					"tap Use\ntap Button\ntap DiscardButton\ntap YesButton\nscreen\ntap YesButton\ntap CloseButton\ntap Use\nscreen\ntap YesButton\n" +
 					"tap DestIcon_01\ntap Course2\nscreen\n");
