@@ -112,7 +112,7 @@ namespace App
 		public static string LoadPath_EnemyCharaSpriteAtlas( int enemyID )
 		{
 			// ※ 敵キャラはプレイヤー用にアトラスを統合させた
-			return $"{SpriteAtlas_AssetDir}{SpriteAtlas_CharaDirName}/emc_{enemyID:D4}.spriteatlas";
+			return $"{SpriteAtlas_ResourceDir}{SpriteAtlas_CharaDirName}/emc_{enemyID:D4}";
 		}
 		public static string AssetPath_CharaSpriteAtlas( string name )
 		{
