@@ -1243,7 +1243,7 @@ namespace App.Battle
 				}
 				else
 				{
-					_result = ((winnerIndex == IndexLeft) ? CombatResult.Win : CombatResult.Lose);
+					_result = (winnerIndex < 0) ? CombatResult.Draw : ((winnerIndex == IndexLeft) ? CombatResult.Win : CombatResult.Lose);
 				}
 
 				_roundWinnerIndex = winnerIndex;
