@@ -46,7 +46,7 @@ public class EffectManager : App.SingletoneMonoBehaviour<EffectManager>
 
 	/// <summary>
 	/// Static and only ever incremented, so hashes stay unique across pooled instances, including
-	/// reused ones, because a reused instance keeps its hash.
+	/// reused ones, because a reused instance is given a new hash.
 	/// </summary>
 	private static int _hashSeed = 0;
 	private const int DefaultSortingOrder = 0;
@@ -273,8 +273,8 @@ public class EffectManager : App.SingletoneMonoBehaviour<EffectManager>
 			inst = new Instance();
 			inst.path = path;
 			inst.used = true;
-			// A hash is assigned only on creation, so a reused instance returns the same hash it
-			// had before.
+			// A new hash is assigned on creation and on every reuse, so an old hash never matches
+			// a later play.
 			inst.hash = ++_hashSeed;
 			inst.go = go;
 			inst.psys = go.GetComponent<ParticleSystem>();
@@ -296,6 +296,7 @@ public class EffectManager : App.SingletoneMonoBehaviour<EffectManager>
 			// Stopping with clear deactivates the object, so it is reactivated before reuse.
 			inst.go.SetActive(true);
 			inst.used = true;
+			inst.hash = ++_hashSeed;
 			var main = inst.psys.main;
 			main.useUnscaledTime = false;
 			for (int i = 0; i < inst.renderers.Length; i++)
