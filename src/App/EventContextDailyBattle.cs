@@ -157,8 +157,9 @@ namespace App
                                 if (DialogWindow.result == DialogWindow.Result.Yes)
                                 {
                                     callbackContext.jumpSeqNum = mstStory.numParam2;
-                                    // Leaves the loop without changing _sequence or charging the
+                                    // Leaves the loop and ends the event without charging the
                                     // fee.
+                                    _sequence = Sequence.End;
                                     break;
                                 }
                                 else
