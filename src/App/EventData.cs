@@ -102,10 +102,10 @@ namespace App
                     prev = MasterData.Episode.Select(episode.prevEpisode);   // 一個前のエピソードを取得
                 }
 
-                // Never steps back onto the first episode (one with no prevEpisode), so an opened
-                // event cannot be rewound past its start. The episode returned to has its seen
-                // flag cleared so it can play again.
-                if (prev != null && prev.prevEpisode != MasterEnum.Episode.None)
+                // With no previous episode (the None record) nothing changes, so an opened event
+                // cannot be rewound past its start. The episode returned to has its seen flag
+                // cleared so it can play again.
+                if (prev != null && prev.id != MasterEnum.Episode.None)
                 {
                     SystemFlagData.SetEpisodeFlag(prev.id, false);
                     nextEpisode = prev.id;
