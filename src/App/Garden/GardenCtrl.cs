@@ -511,6 +511,11 @@ namespace App.Garden
 					// used only when its index equals the slot, so the list must be sorted by
 					// index for later events to be reached.
 					EventData.LuckyEvent luckyEvent = index < eventData.happenLuckyEventList.Count? eventData.happenLuckyEventList[index]: null;
+					if( luckyEvent != null && luckyEvent.index == i && luckyEvent.consume )
+					{
+						++index;
+						continue;
+					}
 					if( luckyEvent != null && luckyEvent.index == i && luckyEvent.consume == false )
 					{
 						var info = new CharaSetupInfo(CharaType.Lucky, Person.Person_012, string.Empty, AnimationName.Garden_Motion01 + i, false, true,
