@@ -603,12 +603,13 @@ namespace App.Garden
                         if (Application.internetReachability == NetworkReachability.NotReachable)
                         {
                             DialogWindow.OpenYes("请检查网络连接", "好的");
-                            // Leaving here skips the save and the move to the contract list; the
-                            // items and money were already added to gameData before this point.
-                            yield break;
+                            // Without a connection the video is skipped and the farewell goes on to
+                            // the save and the contract list.
                         }
-
-                        App.Boot.BootScene.bootinstance.VideoShow("maoxian");
+                        else
+                        {
+                            App.Boot.BootScene.bootinstance.VideoShow("maoxian");
+                        }
                     }
                 }
                 _dialogRoot.SetActive(false);
