@@ -573,10 +573,10 @@ namespace App.Garden
                                 }
                             }
                         }
-                        if (builder.Length == 0)
+                        if ((builder.Length == 0) && (effect.nextLevelRecord != null))
                         {
-                            // With no favoured effect to show, this reads nextLevelRecord without
-                            // the null check done in the else branch below.
+                            // With no favoured effect to show, this shows the count to the next
+                            // level when one exists.
                             int num2 = effect.nextLevelRecord.num - treasure.num;
                             builder.AppendLine(string.Format(LTX.Garden_Inventory_TreasureNoEffect, num2));
                         }
