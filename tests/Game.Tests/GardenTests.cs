@@ -219,6 +219,10 @@ namespace Game.Tests
 				Assert.Contains("NativeShare: ", output);
 				Assert.True(System.IO.File.Exists(System.IO.Path.Combine(run.dataPath, "cache", "photo.png")));
 				Assert.Contains("[photo_button]", screens[3]);
+
+				// Leaving by the back key while the share prompt shows lets time run again: the adventure's story plays.
+				string left = Play(run, "tap photo_button\ntap ShutterButton\nwait 120\nback\nwait 60\ntap FooterAdventureButton\nwait 300\n");
+				Assert.Contains("UpdateEpisode(Episode_Adventure1)", left);
 			}
 		}
 

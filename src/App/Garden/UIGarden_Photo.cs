@@ -252,6 +252,7 @@ namespace App.Garden
 
         protected override void OnClose()
         {
+            Time.timeScale = 1;
             GetParentScene<GardenCtrl>().UnhideAllCharaExclamation();
 
             HeaderUICtrl.instance.SetVisibility(true);
