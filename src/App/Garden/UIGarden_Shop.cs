@@ -696,6 +696,10 @@ class UIGarden_Shop : UILayer {
 		}
 
 		void OnClickBuyDialogYes() {
+			if (!_yesButton._button.interactable) {
+				return;
+			}
+			_yesButton._button.interactable = false;
 			_shopUI.StartCoroutine(CoClickBuyDialogYes());
 		}
 
