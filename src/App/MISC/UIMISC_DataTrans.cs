@@ -132,6 +132,8 @@ namespace App.MISC
 			_s3uploader = S3Uploader.CreateInstance();
 			while (true)
 			{
+				GameData.current.dataBackupInfo.Set(backupCode);
+				GameData.Save();
 				// ゲームデータをzip圧縮する
 				string filename = "__upload";   // ゲームデータではなく別ファイル名でzip化の完了を合わせることで二重実行回避
 				// The zip goes to a temporary file instead of the save file itself, and the zip's
