@@ -146,8 +146,8 @@ namespace App.MasterData
 					rec.mstAcce = null;
 				}
 
-				// Only items with a positive BSkillLevel are listed in the normal shop.
-				if(rec.BSkillLevel > 0)
+				// Only items with a positive shopOrder are listed in the normal shop.
+				if(rec.shopOrder > 0)
 				{
 					shopOrderRecordList.Add( rec );
 				}
