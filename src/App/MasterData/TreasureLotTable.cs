@@ -478,7 +478,7 @@ namespace App.MasterData
 
 				// Inventoryへ登録
 				var elem2 = candidateList[selectIdx];
-				inventory.AddItem(Item.ConvertFromRaceSeqNum(elem2.data.value), elem2.num);
+				inventory.AddItem(Item.ConvertFromRaceSeqNum(elem2.data.value), selectNum);
 
 				// Removing the picked candidate means every other quantity of the same treasure
 				// also stays in the pool for later rounds.
