@@ -122,7 +122,7 @@ namespace App
             if (!_resourceByPath.TryGetValue(path, out var obj)) return;
             _resourceByPath.Remove(path);
 
-            Resources.UnloadAsset(obj);
+            if (!(obj is GameObject)) Resources.UnloadAsset(obj);
         }
     }
 }
