@@ -161,8 +161,11 @@ namespace App
 
             // The factory runs once per attempt, giving each try a new request over the same
             // stream. Nothing here closes the stream, so the caller keeps it.
+            var startPosition = stream.CanSeek ? stream.Position : 0;
             StartCoroutine(CoPutObjectAsync(() =>
             {
+                if (stream.CanSeek)
+                    stream.Position = startPosition;
                 var request = new PutObjectRequest
                 {
                     BucketName = S3BucketName,
@@ -280,10 +283,17 @@ namespace App
                             // Set only on success, so after a failed download lastDownloadData
                             // stays null.
                             _lastDownloadData = new byte[res.ResponseStream.Length];
-                            res.ResponseStream.Read(_lastDownloadData, 0, (int)res.ResponseStream.Length);
-                            result = Result.Successed;
-                            // Returns early so the Failed assignment below is skipped.
-                            return;
+                            int offset = 0;
+                            int read;
+                            while (offset < _lastDownloadData.Length && (read = res.ResponseStream.Read(_lastDownloadData, offset, _lastDownloadData.Length - offset)) > 0)
+                                offset += read;
+                            if (offset == _lastDownloadData.Length)
+                            {
+                                result = Result.Successed;
+                                // Returns early so the Failed assignment below is skipped.
+                                return;
+                            }
+                            _lastDownloadData = null;
                         }
                     }
                     else
