@@ -291,8 +291,8 @@ namespace App
 				SingletoneMonoBehaviour<HeaderUICtrl>.instance.OpenWithAnim();
 			}
 
-			// Header buttons are always hidden here, whatever needHeaderButtons says.
-			SingletoneMonoBehaviour<HeaderUICtrl>.instance.SetVisibilityButtons(false);
+			// Header buttons follow the needHeaderButtons setting of the scene.
+			SingletoneMonoBehaviour<HeaderUICtrl>.instance.SetVisibilityButtons(sceneSetting.needHeaderButtons);
 
 			SingletoneMonoBehaviour<FooterUICtrl>.instance.SetVisibility(sceneSetting.needFooter);
 			if (sceneSetting.needFooter)
