@@ -240,7 +240,10 @@ namespace App
 
 			var sceneCtrl = SceneSystem.GetCurrent<SceneCtrl>();
 
-			sceneCtrl.OnStartScene(SceneCtrl.SceneStartCause.RestartByStorySystem);
+			if (sceneCtrl != null)
+			{
+				sceneCtrl.OnStartScene(SceneCtrl.SceneStartCause.RestartByStorySystem);
+			}
 
 			if (SingletoneMonoBehaviour<SceneSystem>.instance.nowChangingScene)
 			{
@@ -349,7 +352,10 @@ namespace App
 
 			if (sceneCtrl != null)
 			{
-				yield return sceneCtrl.uiCtrl.CoCloseCurrentLayerWithAnim();
+				if (sceneCtrl.uiCtrl != null)
+				{
+					yield return sceneCtrl.uiCtrl.CoCloseCurrentLayerWithAnim();
+				}
 				
 				if (_episodePlayParam.removeEventChara)
 				{
@@ -772,7 +778,10 @@ namespace App
 				{
 					// A reopen may trigger a scene change, and in that case the header and footer
 					// are left closed.
-					sceneCtrl.OnStartScene(SceneCtrl.SceneStartCause.RestartByStorySystem);
+					if (sceneCtrl != null)
+					{
+						sceneCtrl.OnStartScene(SceneCtrl.SceneStartCause.RestartByStorySystem);
+					}
 
 					if (SingletoneMonoBehaviour<SceneSystem>.instance.nowChangingScene)
 					{
