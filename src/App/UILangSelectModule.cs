@@ -89,6 +89,13 @@ namespace App
 				// Resyncs the pending choice with the saved language, so a choice abandoned on an
 				// earlier open does not carry over.
 				ChangeLang(LanguageData.current.language);
+				for (int i = 0; i < _tabToggles.Length; ++i)
+				{
+					if (_tabToggles[i] != null)
+					{
+						_tabToggles[i].isOn = (i == (int)_language);
+					}
+				}
 
 				_done = false;
 
