@@ -428,6 +428,8 @@ namespace App.World
                             result.items = new MasterEnum.Item[]{ remainItem };
                             if (result.mapDataIndexInItems == result.loseItemIndex) {
                                 result.mapDataIndexInItems = 0;
+                            } else {
+                                result.mapDataIndexInItems = -1;
                             }
                         }
 					}
@@ -577,14 +579,15 @@ namespace App.World
                     yield return DialogWindow.CoOpenYesNo(String.Format("是否观看广告获取金币"));
                     if (DialogWindow.result == DialogWindow.Result.Yes)
                     {
-                        // When offline, yield break ends this destination before the items are
-                        // granted. The outer loop still marks it applied.
+                        // When offline, a notice is shown and the items below are still granted.
                         if (Application.internetReachability == NetworkReachability.NotReachable)
                         {
                             DialogWindow.OpenYes(String.Format("请检查网络连接"), ("好的"));
-                            yield break;
                         }
-                        BootScene.bootinstance.VideoShow("maoxian");
+                        else
+                        {
+                            BootScene.bootinstance.VideoShow("maoxian");
+                        }
                     }
                 }
 
