@@ -43,7 +43,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 
 		public static ObscuredInt operator ++(ObscuredInt value)
 		{
-			return new ObscuredInt((int)(value.GetDecrypted() + 1));
+			return new ObscuredInt(value.GetDecrypted() + 1);
 		}
 
 		public bool Equals(ObscuredInt other)
