@@ -53,8 +53,8 @@ namespace DG.Tweening
 					continue;
 				}
 				// As DOTween's safe mode: a tween whose target is destroyed, or that throws, is killed.
-				var owner = tween.target as Object;
-				if (!ReferenceEquals(owner, null) && owner == null)
+				var targetObject = tween.target as Object;
+				if (!ReferenceEquals(targetObject, null) && targetObject == null)
 				{
 					tween.Kill();
 					continue;

@@ -101,9 +101,9 @@ namespace UnityEngine.StandIn
 				{
 					continue;
 				}
-				GameObject cc = CopyTree(child._gameObject, map);
-				cc._transform._parent = go._transform;
-				go._transform._children.Add(cc._transform);
+				GameObject childCopy = CopyTree(child._gameObject, map);
+				childCopy._transform._parent = go._transform;
+				go._transform._children.Add(childCopy._transform);
 			}
 			return go;
 		}
