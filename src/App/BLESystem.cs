@@ -40,7 +40,7 @@ namespace App
                 // A peer on another format version yields an object with only version and
                 // missmatchedVer set, so dragon and rod stay null and callers must check the flag
                 // first.
-                if( data.version != 3 ) {
+                if( data.version != AppConst.PvPNetDataVersion ) {
                     data.missmatchedVer = true;
                     return data;
                 }

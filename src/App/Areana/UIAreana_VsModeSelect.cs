@@ -109,7 +109,7 @@ namespace App.Areana
 			if (_selectedMode == Mode.None) { return; }
 
 			var playerData = new BLESystem.PlayerData();
-			playerData.version  = 3;
+			playerData.version  = AppConst.PvPNetDataVersion;
 
 			// セットアップ
 			{

@@ -46,7 +46,7 @@ namespace App
 				BattleCtrl.startParam._sceneCaller = BattleSceneCaller.AutoBattlePrepare;
 
 				BattleCtrl.startParam._enemyCharaID = PlayerPrefs.GetString(BattlePrepareCtrl.PrefsKey_EnemyChara, "emc_0101");
-				for (int i = 0; i < 5; ++i)
+				for (int i = 0; i < AppConst.RoundMaxNum; ++i)
 				{
 					string dragonID = PlayerPrefs.GetString(BattleCtrl.MakeDragonIDPrefKey(false, i), i == 0 ? MasterData.DebugDragonData.recoards[0].id : string.Empty);
 					BattleCtrl.startParam._enemyDragonDataArray[i] = string.IsNullOrEmpty(dragonID) ? null : DragonData.DebugCreate(dragonID);

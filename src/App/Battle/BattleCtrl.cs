@@ -51,7 +51,7 @@ namespace App.Battle
 				_playerAcces			= new MasterEnum.Accessory[3];
 				_enemyAcces				= new MasterEnum.Accessory[3];
 				_playerDraonData		= null;
-				_enemyDragonDataArray	= new DragonData[5];
+				_enemyDragonDataArray	= new DragonData[AppConst.RoundMaxNum];
 				_mstWrapper				= null;
 				_autoBattle				= false;
 				_randomSeed				= 0;
@@ -186,8 +186,8 @@ namespace App.Battle
 		private float						_groundYPos;
 		private int							_selectedGameSpeed;
 		private CoroutineScheduler			_coroutineScheduler = new CoroutineScheduler();
-		private DragonCtrl[]				_dragonCtrls = new DragonCtrl[2];
-		private BreederCtrl[]				_breederCtrls = new BreederCtrl[2];
+		private DragonCtrl[]				_dragonCtrls = new DragonCtrl[TeamMaxNum];
+		private BreederCtrl[]				_breederCtrls = new BreederCtrl[TeamMaxNum];
 		private List<string>				_instancedEffectPathes = new List<string>();
 		private Side						_reviveSide;
 		private float						_reviveHealRate;
@@ -791,7 +791,7 @@ namespace App.Battle
 						// In round 1 the two dragons enter in random order, with a random delay
 						// between them. In later rounds only the new enemy enters.
 						int index1 = UnityEngine.Random.value < 0.5f ? IndexLeft : IndexRight;
-						int index2 = (index1 + 1) % 2;
+						int index2 = (index1 + 1) % TeamMaxNum;
 						coroutineScheduler.StartCoroutine(CoUpdate_Appear(index1, () => finish1 = true));
 						float delayTime = UnityEngine.Random.Range(vp.BattleDragonAppearDelayMin, vp.BattleDragonAppearDelayMax);
 						yield return new BattleWaitForSeconds(delayTime);
@@ -1361,7 +1361,7 @@ namespace App.Battle
 			while (true)
 			{
 				// The left breeder is read without a null check. Only the right rod may be null.
-				PauseDialogWindow.OpenYesNo(LTX.Battle_PauseDialogYouName, LTX.Battle_PauseDialogOpponentName, _dragonCtrls[0], _dragonCtrls[1], _breederCtrls[0].rodData, (_breederCtrls[1] != null) ? _breederCtrls[1].rodData : null);
+				PauseDialogWindow.OpenYesNo(LTX.Battle_PauseDialogYouName, LTX.Battle_PauseDialogOpponentName, _dragonCtrls[IndexLeft], _dragonCtrls[IndexRight], _breederCtrls[IndexLeft].rodData, (_breederCtrls[IndexRight] != null) ? _breederCtrls[IndexRight].rodData : null);
 				yield return new WaitWhile(() => PauseDialogWindow.result == PauseDialogWindow.Result.None);
 
 				if (PauseDialogWindow.result == PauseDialogWindow.Result.Yes)

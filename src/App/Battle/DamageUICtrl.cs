@@ -16,7 +16,7 @@ public class DamageUICtrl : MonoBehaviour
 	/// <summary>
 	/// Largest value that fits five digits, 99999; larger values are clamped to it.
 	/// </summary>
-	static readonly int DisplayableDamage = (int)Mathf.Pow(10f, 5f) - 1;
+	static readonly int DisplayableDamage = (int)Mathf.Pow(10f, MaxFigure) - 1;
 
 	Sprite _hyphenSprite;
 	Sequence _sequence;
@@ -33,9 +33,9 @@ public class DamageUICtrl : MonoBehaviour
 	Sprite[,] _numberSprites = new Sprite[2,10]; // [red, green][0~9]
 
 	// ダメージ・回復量表示に使用するオブジェクト
-	SpriteRenderer[] _renderers = new SpriteRenderer[6];
+	SpriteRenderer[] _renderers = new SpriteRenderer[MaxChara];
 
-	Vector3[,] _initialLocalPositions = new Vector3[6, 6];
+	Vector3[,] _initialLocalPositions = new Vector3[MaxChara, MaxChara];
 
 	Vector3 _initialLocalPos = Vector3.zero;
 	Vector3 _initialLocalScale = Vector3.one;

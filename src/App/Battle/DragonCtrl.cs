@@ -621,12 +621,12 @@ namespace App.Battle
 		{
 			if(debugOneBlow)
 			{
-				return 9999;
+				return AppConst.MaxDamage;
 			}
 
 			if(debugMaxDamage)
 			{
-				return 9999;
+				return AppConst.MaxDamage;
 			}
 
 			float value = 0;
@@ -700,7 +700,7 @@ namespace App.Battle
 
 			// The result is always between 1 and 9999 after rounding, which matches the cap that
 			// HealInternal puts on heals.
-			return (int)Mathf.Clamp(Mathf.Round(value), 1.0f, 9999.0f);
+			return (int)Mathf.Clamp(Mathf.Round(value), 1.0f, AppConst.MaxDamage);
 		}
 
 		public void Heal(float rateForMaxHP, bool directApply = false)
@@ -750,7 +750,7 @@ namespace App.Battle
 		{
 			// The amount is capped at 9999 and HP is clamped to MaxHP, but a negative amount would
 			// still lower HP.
-			amount = Mathf.Min(amount, 9999);
+			amount = Mathf.Min(amount, AppConst.MaxDamage);
 
 			float beforeHP = _status.HP;
 			_status.HP = Mathf.Min(_status.MaxHP, _status.HP + amount);

@@ -62,9 +62,9 @@ public class DragonStatus
 	private BasicParameter _multipleParam = new BasicParameter();
 	private BasicParameter _param = new BasicParameter();
 	/// <summary>ステータス効果</summary>
-	private readonly Effect[] _effects = new Effect[34];
+	private readonly Effect[] _effects = new Effect[(int)Mst.StatusEffectKind.ENUM_MAX];
 	/// <summary>バフデバフ効果情報</summary>
-	private readonly BuffDebuffSet[] _buffdebuffSets = new BuffDebuffSet[7];
+	private readonly BuffDebuffSet[] _buffdebuffSets = new BuffDebuffSet[(int)Mst.BuffST.MaxNum];
 
 	public DragonStatus(DragonCtrl owner, StatusUICtrl uiCtrl) {
 		_owner = owner;

@@ -156,7 +156,7 @@ namespace App.Battle
 
 			var page = panel.Find("Win0");
 			Page pageCtrl = new Page();
-			_pages[0] = pageCtrl;
+			_pages[(int)WindowType.Status] = pageCtrl;
 			pageCtrl._root = page.gameObject;
 			pageCtrl._left = new App.UI.SideBySide.StatusWindow();
 			pageCtrl._left.Initialize(page.Find("Left"), pageCtrl);
@@ -171,7 +171,7 @@ namespace App.Battle
 
 			page = panel.Find("Win1");
 			pageCtrl = new Page();
-			_pages[1] = pageCtrl;
+			_pages[(int)WindowType.Ability] = pageCtrl;
 			pageCtrl._root = page.gameObject;
 			pageCtrl._left = new App.UI.SideBySide.AbilityWindow(InfoMessageWindowType.Battle);
 			pageCtrl._left.Initialize(page.Find("Left"), pageCtrl);
@@ -184,7 +184,7 @@ namespace App.Battle
 
 			page = panel.Find("Win2");
 			pageCtrl = new Page();
-			_pages[2] = pageCtrl;
+			_pages[(int)WindowType.Special] = pageCtrl;
 			pageCtrl._root = page.gameObject;
 			pageCtrl._left = new App.UI.SideBySide.SpecialWindow(InfoMessageWindowType.Battle);
 			pageCtrl._left.Initialize(page.Find("Left"), pageCtrl);
@@ -281,7 +281,7 @@ namespace App.Battle
 		{
             Debug.Log("OnClickLeftArrow:" + Time.frameCount);
 			// Wraps around: Status goes back to Special.
-			ChangeWindow((int)_currentWindow == 0 ? WindowType.Special : _currentWindow - 1);
+			ChangeWindow(_currentWindow == WindowType.Status ? WindowType.Special : _currentWindow - 1);
 		}
 
 		private void OnClickRightArrow()

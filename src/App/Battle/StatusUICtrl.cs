@@ -61,15 +61,15 @@ namespace App.Battle
             
             _statusEffectImages = new UsableObjectRepository<Image>(statusIconImages);
 
-            // 34 matches the loop below, which casts each index to a StatusEffectKind; the second
+            // ENUM_MAX matches the loop below, which casts each index to a StatusEffectKind; the second
             // dimension caps per-level sprites at StatusEffectIconLevelMax.
-            _statusEffectSprites = new Sprite[34, StatusEffectIconLevelMax];
+            _statusEffectSprites = new Sprite[(int)StatusEffectKind.ENUM_MAX, StatusEffectIconLevelMax];
 
-            _existsStatusEffectIconPerLevel = new bool[34];
+            _existsStatusEffectIconPerLevel = new bool[(int)StatusEffectKind.ENUM_MAX];
 
             var atlas = SpriteManager.GetOrLoadAtlas(SpriteAtlasID.BattleB);
 
-            for (int i = 0; i < 34; ++i)
+            for (int i = 0; i < (int)StatusEffectKind.ENUM_MAX; ++i)
             {
                 var effectKind = (StatusEffectKind)i;
 

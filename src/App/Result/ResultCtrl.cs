@@ -442,7 +442,7 @@ namespace App.Result
                             // Ranks 6 and 7 lie past SS and stand for championship unlocked and
                             // championship complete. _rankupRank passes the value to the RankUp
                             // screen.
-                            dragon.rank = 6;
+                            dragon.rank = (int)AreanaRank.AC;
                             startParam._rankupRank = dragon.rank; //今回の周回をRankupUILayerで演出する
                             // This flag is read by the arena scene, and it is cleared in
                             // ChangeNextUI when the next scene is not the arena.
@@ -454,7 +454,7 @@ namespace App.Result
                             cat.everCompleteStat = true; //Event用
                             startParam._rankup = true;
 
-                            dragon.rank = 7;
+                            dragon.rank = (int)AreanaRank.GC;
                             startParam._rankupRank = dragon.rank; //今回の周回をRankupUILayerで演出する
 
                             startParam._medalCompleteChampionship = true;
