@@ -425,12 +425,12 @@ internal class UIAreana_RankSelect : UILayer
 
 	protected override void OnInitialize( GameObject root )
 	{
-		var _win	= _rootTrans.Find( "win" );
+		var win	= _rootTrans.Find( "win" );
 		for( int i = 0; i < _items.Length; i++ )
 		{
 			// Copied into a local on each iteration so every listener captures its own rank.
 			AreanaRank rank = (AreanaRank)i;
-			var rootTrans		= _win.Find( string.Format( "RankButton{0}", i ) );
+			var rootTrans		= win.Find( string.Format( "RankButton{0}", i ) );
 
 			var item = new Item();
 			item._button = rootTrans.GetComponent<UIButton>();
@@ -441,7 +441,7 @@ internal class UIAreana_RankSelect : UILayer
 			_items[i] = item;
 		}
 
-		var closeButton	= _win.Find( "CloseButton" ).GetComponent<UIButton>();
+		var closeButton	= win.Find( "CloseButton" ).GetComponent<UIButton>();
 		closeButton.onClick.SetListener( OnClickClose );
 	}
 
@@ -526,11 +526,11 @@ internal class UIAreana_ExRankSelect : UILayer
 
 	protected override void OnInitialize( GameObject root )
 	{
-		var _win	= _rootTrans.Find( "win" );
+		var win	= _rootTrans.Find( "win" );
 		for( int i = 0; i < _items.Length; i++ )
 		{
 			ExAreanaRank rank = (ExAreanaRank)i;
-			var rootTrans		= _win.Find( string.Format( "RankButton{0}", i ) );
+			var rootTrans		= win.Find( string.Format( "RankButton{0}", i ) );
 
 			var item = new Item();
 			item._button = rootTrans.GetComponent<UIButton>();
@@ -541,7 +541,7 @@ internal class UIAreana_ExRankSelect : UILayer
 			_items[i] = item;
 		}
 
-		var closeButton	= _win.Find( "CloseButton" ).GetComponent<UIButton>();
+		var closeButton	= win.Find( "CloseButton" ).GetComponent<UIButton>();
 		closeButton.onClick.SetListener( OnClickClose );
 	}
 

@@ -565,23 +565,23 @@ namespace App.Areana
 		void ChangeSceneToBattle()
 		{
 			// バトルシーンに遷移
-			var startParam	= BattleCtrl.startParam;
+			var battleParam	= BattleCtrl.startParam;
 
 			// The left player is always the host, on both devices. _localPlayerSide then tells the
 			// battle which side this device controls.
-			startParam._playerCharaID	= AppPath.ShortFilename_PlayerCharaSPA((Sex)_leftPlayerData.sex);
-			startParam._playerRod		= _leftPlayerData.rod;
-			startParam.SetPlayerAcce
+			battleParam._playerCharaID	= AppPath.ShortFilename_PlayerCharaSPA((Sex)_leftPlayerData.sex);
+			battleParam._playerRod		= _leftPlayerData.rod;
+			battleParam.SetPlayerAcce
 			(
 				(MasterEnum.Accessory)_leftPlayerData.acce1,
 				(MasterEnum.Accessory)_leftPlayerData.acce2,
 				(MasterEnum.Accessory)_leftPlayerData.acce3
 			);
-			startParam._playerDraonData	= _leftPlayerData.dragon.data;
+			battleParam._playerDraonData	= _leftPlayerData.dragon.data;
 
-			startParam._enemyCharaID	= AppPath.ShortFilename_PlayerCharaSPA((Sex)_rightPlayerData.sex);
-			startParam._enemyRod		= _rightPlayerData.rod;
-			startParam.SetEnemyAcce
+			battleParam._enemyCharaID	= AppPath.ShortFilename_PlayerCharaSPA((Sex)_rightPlayerData.sex);
+			battleParam._enemyRod		= _rightPlayerData.rod;
+			battleParam.SetEnemyAcce
 			(
 				(MasterEnum.Accessory)_rightPlayerData.acce1,
 				(MasterEnum.Accessory)_rightPlayerData.acce2,
@@ -589,12 +589,12 @@ namespace App.Areana
 			);
 			// The battle takes an array of enemy dragons; in this mode there is only the one
 			// opponent dragon.
-			startParam._enemyDragonDataArray = new DragonData[] { _rightPlayerData.dragon.data };
+			battleParam._enemyDragonDataArray = new DragonData[] { _rightPlayerData.dragon.data };
 
-			startParam._autoBattle		= true;
-			startParam._randomSeed		= _battleRandomSeed;
-			startParam._sceneCaller		= BattleSceneCaller.PvP;
-			startParam._localPlayerSide	= UIAreana_VsRoom.startParam.host ? App.Battle.Side.Left : App.Battle.Side.Right;
+			battleParam._autoBattle		= true;
+			battleParam._randomSeed		= _battleRandomSeed;
+			battleParam._sceneCaller		= BattleSceneCaller.PvP;
+			battleParam._localPlayerSide	= startParam.host ? App.Battle.Side.Left : App.Battle.Side.Right;
 
 			SceneSystem.instance.ChangeScene(SceneName.Battle);
 		}

@@ -181,10 +181,10 @@ namespace App.Battle
 			AbilityModule mod = FindActivatableModule(MasterEnum.AbilityKind.Adrenaline);
 			if (mod == null) { return; }
 
-			float hpRate = mod.GetValuePercentage();
+			float threshold = mod.GetValuePercentage();
 			// Fires only when the HP rate is strictly below the threshold, e.g. value 30 means
 			// below 0.30; activatable is then cleared so it fires once per battle.
-			if (HPRate >= hpRate) { return; }
+			if (HPRate >= threshold) { return; }
 
 			// 効果発動.
 			_owner.status.AddStatusEffect(MasterEnum.StatusEffect.BstPOW_1);

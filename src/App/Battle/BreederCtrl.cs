@@ -294,12 +294,12 @@ public class BreederCtrl : MonoBehaviour
 					case SpriteData.LocatorID.RodAttach:
 						//SpriteData内の座標はドット絵の座標系で保持されているため、
 						//Scaleを乗算後、単位に変換する。
-						var x = locator._offset;
+						var offset = locator._offset;
 						// Locator offsets are in pixel-art space, so they are scaled by the rod's
 						// scale and mirrored with its flip before conversion to units.
-						x = Vector2Extension.Flip(Vector2.Scale(x, _rodTransform.localScale), _rodRenderer.flipX, _rodRenderer.flipY); 
+						offset = Vector2Extension.Flip(Vector2.Scale(offset, _rodTransform.localScale), _rodRenderer.flipX, _rodRenderer.flipY); 
 
-						_rodTransform.localPosition = x * _spriteCtrl.currentUnitPerPixel;
+						_rodTransform.localPosition = offset * _spriteCtrl.currentUnitPerPixel;
 						// Locator rotation is negated to match Unity's Z-axis rotation direction.
 						_rodTransform.localRotation = Quaternion.Euler(0, 0, -locator._rotation);
 						break;

@@ -18,7 +18,7 @@ namespace App.Battle
     public class TotalDmgCtrl : MonoBehaviour
     {
         private CanvasGroup _canvasGroup;
-        private Text _damage;
+        private Text _damageText;
         private Sequence _tweenSeq;
 
         Vector3 _initialLocalPos = Vector3.zero;
@@ -28,7 +28,7 @@ namespace App.Battle
         private void Awake()
         {
             _canvasGroup = GetComponent<CanvasGroup>();
-            _damage = transform.Find("Text1").GetComponent<Text>();
+            _damageText = transform.Find("Text1").GetComponent<Text>();
             _canvasGroup.alpha = 0;
         }
 
@@ -48,7 +48,7 @@ namespace App.Battle
         {
             // Damage is shown with a leading minus, e.g. 120 displays as "-120" below the TOTAL
             // label.
-            _damage.text = string.Format("<size=30>TOTAL</size>\n-{0}", totalDamage);
+            _damageText.text = string.Format("<size=30>TOTAL</size>\n-{0}", totalDamage);
 
 
             if (_tweenSeq != null)

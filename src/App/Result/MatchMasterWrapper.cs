@@ -104,19 +104,19 @@ namespace App.Result
 			int money = cleared ? rewardMoney : firstRwdMoney;
 			MasterEnum.Item item = cleared ? this.rewardItem : this.firstRwdItem;
 			int itemNum = cleared ? this.rewardItemNum : this.firstRwdItemNum;
-			int money2 = 0;
-			int ap = 0;
+			int totalMoney = 0;
+			int dp = 0;
 			{
-				money2 = money;
+				totalMoney = money;
 				if (item != MasterEnum.Item.None)
 				{
-					// This item is turned into money: itemNum is added to money2 instead of being
+					// This item is turned into money: itemNum is added to totalMoney instead of being
 					// put in the inventory.
 					if(item == MasterEnum.Item.Item_0501){
-						money2 += itemNum;
+						totalMoney += itemNum;
 					}
 					else if(item == MasterEnum.Item.Item_0502){
-						ap += itemNum;
+						dp += itemNum;
 					}
 					else{
 						MasterData.Item itemInfo = MasterData.Item.Select(item);
@@ -131,16 +131,16 @@ namespace App.Result
 				firstClear = true;
 				SetCleared();
 			}
-			if (money2 > 0)
+			if (totalMoney > 0)
 			{
-				GameData.current.AddMoney(money2, false);
+				GameData.current.AddMoney(totalMoney, false);
 				// Prize is a running total on the current dragon; the Prize achievement below is
 				// set to this total.
-				GameData.current.currentDragon.prize += money2;
+				GameData.current.currentDragon.prize += totalMoney;
 			}
-			if (ap > 0)
+			if (dp > 0)
 			{
-				GameData.current.AddDP(ap);
+				GameData.current.AddDP(dp);
 			}
 			// Win progress goes up on every call, whether or not it is a first clear.
 			AchievementUtil.AddProgress(MasterEnum.AchievementKind.Win, 1);
