@@ -564,10 +564,8 @@ namespace App.Battle
 
 			// Time.deltaTime is scaled, so a higher game speed adds more milliseconds per frame
 			// and runs more fixed ticks. At x2, a 16 ms frame adds 32 ms and runs two ticks.
-			float g_fDeltaTime			= Time.deltaTime;
-
 			int timeSpanMS				= 16;
-			int thisUpdateTimeMS		= (int)(g_fDeltaTime * 1000);
+			int thisUpdateTimeMS		= (int)(Time.deltaTime * 1000);
 			_updateTime					+= thisUpdateTimeMS;
 			// The battle runs in fixed 16 ms steps, and the remainder carries over to the next
 			// frame. A 40 ms frame runs two ticks and keeps 8 ms. At timeScale 0 nothing

@@ -241,8 +241,7 @@ public class DragonStatus
 	public MstD.StatusEffect GetEnabledStatusEffect(Mst.StatusEffectKind kind) {
 		int level = GetEffectLevel(kind);
 		if (level > 0) {
-			var statusEffect = MstD.StatusEffect.Select(kind, level);
-			return statusEffect;
+			return MstD.StatusEffect.Select(kind, level);
 		}
 		return null;
 	}
@@ -287,17 +286,16 @@ public class DragonStatus
 			return;
 		}
 
-		var stst = MstD.StatusEffect.Select(statusEffect);
-		var ststk = MstD.StatusEffectKind.Select(stst.kind);
-		var bst = ststk.buffST;
+		var mstEffect = MstD.StatusEffect.Select(statusEffect);
+		var mstKind = MstD.StatusEffectKind.Select(mstEffect.kind);
+		var bst = mstKind.buffST;
 
 		if (bst != Mst.BuffST.None) {
 			var buffdebuffSet = _buffdebuffSets[(int)bst];
-			var stBst = MstD.BuffST.Select(bst);
-			int maxLevel = stBst.maxLevel;
+			int maxLevel = MstD.BuffST.Select(bst).maxLevel;
 
 			Effect effect, reverseEffect;
-			if (ststk.isBuff) {
+			if (mstKind.isBuff) {
 				effect = buffdebuffSet._buff;
 				reverseEffect = buffdebuffSet._debuff;
 			}
@@ -306,7 +304,7 @@ public class DragonStatus
 				reverseEffect = buffdebuffSet._buff;
 			}
 
-			int level = stst.level;
+			int level = mstEffect.level;
 			// An opposing effect is cancelled first. Example: a level 1 buff against an active
 			// level 3 debuff gives 1-3 = -2, so the debuff stays at level 2 and no buff is added;
 			// a level 4 buff gives +1, so the debuff is reset and the buff gains 1 level.
@@ -326,8 +324,8 @@ public class DragonStatus
 				// Levels stack up to the stat's maximum, but the duration is replaced rather than
 				// added.
 				effect._level = UnityEngine.Mathf.Min(effect._level + level, maxLevel);
-				float extend = _owner.abilityCtrl.CheckStatusEffectExtend(ststk);
-				float d = stst.duration + extend;
+				float extend = _owner.abilityCtrl.CheckStatusEffectExtend(mstKind);
+				float d = mstEffect.duration + extend;
 				// NOTE:特性による負の効果時間短縮
 				if (effect._mstKind.badSE) {
 					if (IsEnabledEffect(Mst.StatusEffectKind.RedBadDuration))
@@ -341,20 +339,20 @@ public class DragonStatus
 		else {
 			// Effects outside the buff/debuff pairs take the new level and power outright,
 			// overwriting any running instance instead of stacking.
-			var effect = _effects[(int)ststk.id];
-			float d = stst.duration;
+			var effect = _effects[(int)mstKind.id];
+			float d = mstEffect.duration;
 			if (effect._mstKind.badSE) {
 				if (IsEnabledEffect(Mst.StatusEffectKind.RedBadDuration))
 					d = UnityEngine.Mathf.Max(0, d - d * GetEnabledStatusEffect(Mst.StatusEffectKind.RedBadDuration).fPower);
 			}
-			effect._level    = stst.level;
+			effect._level    = mstEffect.level;
 			effect._duration = d;
 			effect._remainTime = d;
-			effect._power    = stst.fPower;
+			effect._power    = mstEffect.fPower;
 			UnityEngine.Debug.Log("Set StatusEffect: " + statusEffect);
 		}
 
-		_uiCtrl.AddDisplayStatusEffectText(ststk.id);
+		_uiCtrl.AddDisplayStatusEffectText(mstKind.id);
 	}
 
 	private bool IsNoEffectByHealthyStatus(Mst.StatusEffect statusEffect) {
@@ -486,33 +484,27 @@ public class DragonStatus
 		switch (effect._mstKind.id) {
 			case Mst.StatusEffectKind.BstPOW: // 攻撃力UP
 			case Mst.StatusEffectKind.RedPOW: // 攻撃力DOWN
-				float pow = MstD.StatusEffect.Select(effect._mstKind.id, effect.level).fPower;
-				p._POW *= pow;
+				p._POW *= MstD.StatusEffect.Select(effect._mstKind.id, effect.level).fPower;
 				break;
 			case Mst.StatusEffectKind.BstHIT: // 命中UP
 			case Mst.StatusEffectKind.RedHIT: // 命中DOWN
-				float hit = MstD.StatusEffect.Select(effect._mstKind.id, effect.level).fPower;
-				p._HIT *= hit;
+				p._HIT *= MstD.StatusEffect.Select(effect._mstKind.id, effect.level).fPower;
 				break;
 			case Mst.StatusEffectKind.BstDEF: // 防御UP
 			case Mst.StatusEffectKind.RedDEF: // 防御DOWN
-				float def = MstD.StatusEffect.Select(effect._mstKind.id, effect.level).fPower;
-				p._DEF *= def;
+				p._DEF *= MstD.StatusEffect.Select(effect._mstKind.id, effect.level).fPower;
 				break;
 			case Mst.StatusEffectKind.BstAVO: // 回避UP
 			case Mst.StatusEffectKind.RedAVO: // 回避DOWN
-				float avo = MstD.StatusEffect.Select(effect._mstKind.id, effect.level).fPower;
-				p._AVO *= avo;
+				p._AVO *= MstD.StatusEffect.Select(effect._mstKind.id, effect.level).fPower;
 				break;
 			case Mst.StatusEffectKind.BstSPD: // 速度UP
 			case Mst.StatusEffectKind.RedSPD: // 速度DOWN
-				float spd = MstD.StatusEffect.Select(effect._mstKind.id, effect.level).fPower;
-				p._SPD *= spd;
+				p._SPD *= MstD.StatusEffect.Select(effect._mstKind.id, effect.level).fPower;
 				break;
 			case Mst.StatusEffectKind.BstCRI: // クリティカルUP
 			case Mst.StatusEffectKind.RedCRI: // クリティカルDOWN
-				float cri = MstD.StatusEffect.Select(effect._mstKind.id, effect.level).fPower;
-				p._CRI *= cri;
+				p._CRI *= MstD.StatusEffect.Select(effect._mstKind.id, effect.level).fPower;
 				break;
 		}
 	}

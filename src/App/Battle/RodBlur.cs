@@ -66,8 +66,7 @@ namespace App.Battle
                     }
                 }
                 float normalize = Mathf.Clamp01(_timer / FadeDuration);
-                float c_y = 60f;
-                float y = c_y * normalize;
+                float y = 60f * normalize;
                 // Rises 60 units across one cycle, starting 7 below the source and shifted 5 plus
                 // the random offset to the side.
                 _transform.position = _sourceTransform.position + new Vector3(5 + _xOffset, y - 7, 0f);

@@ -89,8 +89,7 @@ namespace App.Battle
                     // 0 gives "_01".
                     var spriteName = string.Format("{0}_{1:D2}", statusEffectKind.iconName, j+1);
 
-                    var sprite = atlas.GetSprite(spriteName);
-                    _statusEffectSprites[i, j] = sprite;
+                    _statusEffectSprites[i, j] = atlas.GetSprite(spriteName);
                 }
 
                 _existsStatusEffectIconPerLevel[i] = statusEffectKind.existsIconPerLv; 
@@ -290,8 +289,7 @@ namespace App.Battle
                 // second of three icons moves the third into slot 1.
                 for (int i = 0; i < _enableStatusList.Count; i++)
                 {
-                    var transform = _enableStatusList[i]._image.transform;
-                    transform.localPosition = _statusEffectImagePositions[i];
+                    _enableStatusList[i]._image.transform.localPosition = _statusEffectImagePositions[i];
                 }
             }
         }
