@@ -36,7 +36,7 @@ namespace App
 		
 		            // Drops the placeholder row, which exists only so index 0 and key 0 resolve to
 		            // something.
-		            if (record.id == 0) continue;
+		            if (record.id == App.MasterEnum.AchievementKind.None) continue;
 		
 		            records.Add(record);
 		        }

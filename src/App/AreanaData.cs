@@ -19,7 +19,7 @@ namespace App
         /// One slot per AreanaRank value, indexed by the cast enum. Slots stay null until
         /// Initialize runs.
         /// </summary>
-        public Rank[] ranks = new Rank[6];
+        public Rank[] ranks = new Rank[(int)AreanaRank.Num];
 
         public AreanaData()
         {

@@ -176,7 +176,7 @@ namespace App
             {
                 var mst = MasterData.BSkill.recoards[i];
                 // A row with id 0 is skipped as a placeholder row.
-                if ((int)mst.id == 0)
+                if (mst.id == MasterEnum.BSkill.None)
                     continue;
                 if (mst.skillPoint != 0)
                     continue;
@@ -194,7 +194,7 @@ namespace App
             for (int i = 0; i < MasterData.BSkillKind.recoards.Length; ++i)
             {
                 var mst = MasterData.BSkillKind.recoards[i];
-                if ((int)mst.id == 0)
+                if (mst.id == MasterEnum.BSkillKind.None)
                     continue;
 
                 if (!IsSkillLearned(mst.id))
@@ -327,7 +327,7 @@ namespace App
                         if (mstRod.BSkillLevel <= oldLevel) continue;
                         if (mstRod.BSkillLevel > newLevel)  continue;
                         // Rods with releaseVer above 3 are never opened through this skill.
-                        if (mstRod.releaseVer > 3) continue;
+                        if (mstRod.releaseVer > AppConst.ReleaseVersion) continue;
                         openManager.OpenNewRod(mstRod.id);
                     }
                     foreach (var mstItem in MasterData.Item.recoards)
@@ -345,7 +345,7 @@ namespace App
                 case MasterEnum.BSkillKind.BSkillKind_ADVDest:
                     foreach (var mstADV in MasterData.ADV.recoards)
                     {
-                        if ((int)mstADV.id == 0) continue;
+                        if (mstADV.id == MasterEnum.ADV.None) continue;
                         if (mstADV.BSkillLevel <= oldLevel) continue;
                         if (mstADV.BSkillLevel > newLevel) continue;
                         if (!GameData.current.advOpenData.OpenNew(mstADV.id)) continue;

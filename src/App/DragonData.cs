@@ -261,7 +261,7 @@ namespace App
         {
             // The period is capped at 70, which keeps it inside the signed byte range used for
             // storage.
-            contractPeriod = Mathf.Min(contractPeriod + turn, 70); //70を上限にしとく
+            contractPeriod = Mathf.Min(contractPeriod + turn, AppConst.MaxContractPeriod); //70を上限にしとく
             FooterUICtrl.instance.UpdateTurnDisplay();
         }
         public int GetRemainTurn()
@@ -478,7 +478,7 @@ namespace App
             data.baseDEF = reader.ReadInt32();
             data.baseAVO = reader.ReadInt32();
             data.baseSPD = reader.ReadInt32();
-            var abilities = new MasterEnum.Ability[4];
+            var abilities = new MasterEnum.Ability[AbilityMaxNum];
             abilities[0] = (MasterEnum.Ability)reader.ReadInt32();
             abilities[1] = (MasterEnum.Ability)reader.ReadInt32();
             abilities[2] = (MasterEnum.Ability)reader.ReadInt32();
@@ -581,7 +581,7 @@ namespace App
             //契約ターン追加していきます (契約期間　＝　本来の契約期間　＋　ターン期間追加効果値)
             int addTurnNum = (int)GameData.current.additionalTurn;
             // The new dragon's period is capped at 50, which is below the 70 cap in AddMaxTurn.
-            drg.contractPeriod = Mathf.Min(raceMst.contractPeriod + addTurnNum, 50);
+            drg.contractPeriod = Mathf.Min(raceMst.contractPeriod + addTurnNum, AppConst.MaxInitialContractPeriod);
 
             // OnLoad reloads the master data and attaches the shared treasure inventory, which the
             // earlier InitializeAbilities call could not include.
@@ -690,7 +690,7 @@ namespace App
                 if (MasterData.AbilityKind.recoards[i].id == MasterEnum.AbilityKind.None) continue; //None
                 abilityIDList.Add(MasterData.AbilityKind.recoards[i].id);
             }
-            var abilityIndices = Utility.MakeRandomIndices(0, abilityIDList.Count, 4); //4つだけランダムに抽出しとく
+            var abilityIndices = Utility.MakeRandomIndices(0, abilityIDList.Count, AbilityMaxNum); //4つだけランダムに抽出しとく
 
             //特技の種類は全部
             var typeHash = new HashSet<int>();

@@ -126,7 +126,7 @@ namespace App
                         case MasterEnum.DragonGrowthEvent.DragonGrowthEvent_TurnUP:
                             // TurnUP is dropped once the contract period is exactly 70; the later
                             // grant is clamped to the same limit, so 70 is treated as the maximum.
-                            if (GameData.current.currentDragon.contractPeriod == 70) { continue; }
+                            if (GameData.current.currentDragon.contractPeriod == AppConst.MaxContractPeriod) { continue; }
                             break;
                     }
                     Debug.LogFormat("GoodEffect Lottery add candidate:{0}, rate:" + record.id, record.ratio);
@@ -211,7 +211,7 @@ namespace App
                             addTurn = Random.Range(choosedRecord.min, choosedRecord.max + 1);
                             // Clamp so the contract period never passes 70, e.g. period 66 and a
                             // roll of 8 gives only 4 turns.
-                            addTurn = Mathf.Min(addTurn, 70 - GameData.current.currentDragon.contractPeriod);
+                            addTurn = Mathf.Min(addTurn, AppConst.MaxContractPeriod - GameData.current.currentDragon.contractPeriod);
                             break;
                     }
                 }

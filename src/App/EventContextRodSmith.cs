@@ -63,9 +63,9 @@ namespace App
                     {
                         // Already holding 3 ultimate rods needs an extra confirm, since a fourth
                         // forces one to be dropped.
-                        if(GameData.current.inventory.GetUltimateRodNum() >= 3)
+                        if(GameData.current.inventory.GetUltimateRodNum() >= AppConst.UltimateRodNumLimit)
                         {
-                            yield return DialogWindow.CoOpenYesNo(string.Format(LTX.Event_RodSmith_ConfirmUltimate, 3, 3, 3 + 1));
+                            yield return DialogWindow.CoOpenYesNo(string.Format(LTX.Event_RodSmith_ConfirmUltimate, AppConst.UltimateRodNumLimit, AppConst.UltimateRodNumLimit, AppConst.UltimateRodNumLimit + 1));
                             if (DialogWindow.result == DialogWindow.Result.No)
                             {
                                 callbackContext.jumpSeqNum = mstStory.numParam;
@@ -121,10 +121,10 @@ namespace App
                         // The new rod sits at index 0, so picking 0 in the drop dialog means
                         // keeping the old rods and discarding the new one.
                         ultimateRods.Insert(0, newRodData);// 装備したかどうか判定するため, 捨てる側のインデックスが0の場合捨てないようにする用, 0は装備していないロッド
-                        if (ultimateRods.Count > 3)
+                        if (ultimateRods.Count > AppConst.UltimateRodNumLimit)
                         {
                             // 捨てるのを選択してロッドを破棄する
-                            yield return DialogWindow.CoOpenYes(string.Format(LTX.Event_RodSmith_DropUltimate, 3), null);
+                            yield return DialogWindow.CoOpenYes(string.Format(LTX.Event_RodSmith_DropUltimate, AppConst.UltimateRodNumLimit), null);
                             UIDropRodSelect.instance.Open(ultimateRods);
                             while (UIDropRodSelect.instance.result == UIDropRodSelect.Result.None)
                             {

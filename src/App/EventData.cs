@@ -659,7 +659,7 @@ namespace App
             // The count check stops nothing here, since happenEventList was just cleared and gains
             // entries only later. Every open event is scanned for candidates.
             for (int i = 0; i < this.openEventList.Count &&
-                            this.happenEventList.Count < 3; i++)
+                            this.happenEventList.Count < AppConst.EventConcurrentHappenLimit; i++)
             {
                 OpenEvent openEvent = this.openEventList[i];
 
@@ -750,7 +750,7 @@ namespace App
                 // Fills at most 3 slots; i counts filled slots and j walks candidates. A candidate
                 // skipped for a shared scene and position uses no slot, so a later candidate can
                 // still fill it.
-                for (int i = 0, j = 0; j < lotteryMasterEvents.Count && i < 3; j++)
+                for (int i = 0, j = 0; j < lotteryMasterEvents.Count && i < AppConst.EventConcurrentHappenLimit; j++)
                 {
                     var mstEvent = lotteryMasterEvents[j];
 

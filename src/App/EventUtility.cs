@@ -97,7 +97,7 @@ namespace App
 
 			foreach ( var mstEvent in openList )
 			{
-				if ( mstEvent.releaseVer > 3 ) continue;
+				if ( mstEvent.releaseVer > AppConst.ReleaseVersion ) continue;
 				if ( eventData.GetOpenData( mstEvent.id ) != null ) continue;
 
 				eventData.Open( mstEvent.id );

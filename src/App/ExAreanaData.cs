@@ -16,7 +16,7 @@ namespace App
     public class ExAreanaData
     {
         public bool newOpened;
-        public Rank[] ranks = new Rank[6];
+        public Rank[] ranks = new Rank[(int)ExAreanaRank.Num];
 
         public ExAreanaData()
         {

@@ -439,7 +439,7 @@ namespace App
             {
                 this.version = Utility.ConvertVersionAtoI( UnityEngine.Application.version );
 
-                this.releaseVer = 3;
+                this.releaseVer = AppConst.ReleaseVersion;
 
                 this.gameDataConnID = 0;
             }
@@ -663,9 +663,9 @@ namespace App
             this.__money += add;
             this.recordData.earnMoney += ( ObscuredInt ) add;
 
-            if ( (long)this.__money > 999999999L )
+            if ( (long)this.__money > AppConst.MaxMoney )
             {
-                this.__money = 999999999L;
+                this.__money = AppConst.MaxMoney;
             }
 
             if ( withUpdateUI

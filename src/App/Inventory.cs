@@ -84,7 +84,7 @@ namespace App {
           App.TreasurePossessionInventory.instance.UpdateNum(id);
         }
         else {
-          item.num = Mathf.Clamp(item.num + num, 0, 999);
+          item.num = Mathf.Clamp(item.num + num, 0, AppConst.ItemMaxNum);
 
           if (master.category == MasterEnum.ItemCategory.ItemCategory_Contract) {
             var cto = MasterData.ContractItem.Select(master.id);
@@ -414,7 +414,7 @@ namespace App {
 
     public void AddMap(MapData mapData) {
       // Caps held maps at 60 by dropping the oldest one first.
-      if (_mapList.Count == 60) {
+      if (_mapList.Count == AppConst.MapMaxNum) {
         Debug.LogFormat("_mapList.Count == AppConst.MapMaxNum, drop oldest map: " + _mapList[0]);
         _mapList.RemoveAt(0);
       }

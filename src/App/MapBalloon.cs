@@ -200,7 +200,7 @@ namespace App
                     var record = MapBalloon.recoards[i];
                     // Skips the placeholder, so passing MapCategory.None with level 0 still
                     // returns null instead of the empty row.
-                    if (record.id == 0)
+                    if (record.id == App.MasterEnum.MapBalloon.None)
                     {
                         continue;
                     }

@@ -143,7 +143,7 @@ namespace App
 			foreach ( var mstRod in MasterData.Rod.recoards )
 			{
 				if ( !mstRod.forMedal ) continue;
-				if ( mstRod.releaseVer > 3 ) continue;
+				if ( mstRod.releaseVer > AppConst.ReleaseVersion ) continue;
 				if ( mstRod.ultimateRod )
 				{
 					if ( hasUltimate ) continue;

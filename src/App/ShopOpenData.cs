@@ -79,7 +79,7 @@ namespace App
 			foreach ( var mstRod in MasterData.Rod.recoards )
 			{
 				if ( mstRod.BSkillLevel <= 0 || mstRod.BSkillLevel > freeLevel ) continue;
-				if ( mstRod.releaseVer > 3 ) continue;
+				if ( mstRod.releaseVer > AppConst.ReleaseVersion ) continue;
 				OpenNewRod( mstRod.id );
 			}
 			foreach ( var mstItem in MasterData.Item.recoards )

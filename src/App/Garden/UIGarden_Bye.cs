@@ -628,7 +628,7 @@ namespace App.Garden
                 // Contract length plus the added turns is capped at 50. Example: period 40 and 5
                 // already added gives diff 5, so an increase of 8 adds only 5, though the message
                 // still shows 8.
-                int diff = 50 - (dragonRaceData.contractPeriod + additionalTurn);
+                int diff = AppConst.MaxInitialContractPeriod - (dragonRaceData.contractPeriod + additionalTurn);
                 if (diff > 0)
                 {
                     int incTurn = VarietyParam.instance.FarewellIncreaseTurnEachRank.SafeGetArrayElem(dragonRank);

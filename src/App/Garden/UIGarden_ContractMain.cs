@@ -111,7 +111,7 @@ namespace App.Garden
 			{
 				turnText += "\n" + string.Format(LTX.Garden_Contract_TurnAdded, additionalTurn);
 			}
-			if (dragon.contractPeriod >= 50)
+			if (dragon.contractPeriod >= AppConst.MaxInitialContractPeriod)
 			{
 				turnText += "\n" + LTX.Garden_Contract_TurnMax;
 			}

@@ -490,7 +490,7 @@ namespace App.Garden
                             // gives the number of uses worth making. For example, a contract
                             // period of 50 and turnAdd 8 give ceil(20 / 8) = 3. A period at or
                             // above 70 gives 0, and 0 is treated as no limit by UseDialog.Open.
-                            int num2 = Mathf.Max(0, 70 - GameData.current.currentDragon.contractPeriod);
+                            int num2 = Mathf.Max(0, AppConst.MaxContractPeriod - GameData.current.currentDragon.contractPeriod);
                             useFoodLimitLv = Mathf.CeilToInt(((float) num2) / ((float) item._mstItem.turnAdd));
                         }
                     }
@@ -651,7 +651,7 @@ namespace App.Garden
                 // This uses the same formula as the food usage cap in OnClickUse. The item counts
                 // as unusable only once the contract period has reached 70, because any positive
                 // shortfall rounds up to at least 1.
-                int a = Mathf.Max(0, 70 - GameData.current.currentDragon.contractPeriod);
+                int a = Mathf.Max(0, AppConst.MaxContractPeriod - GameData.current.currentDragon.contractPeriod);
                 return ((Mathf.CeilToInt(((float) a) / ((float) this._mstItem.turnAdd)) > 0) ? true : false);
             }
 

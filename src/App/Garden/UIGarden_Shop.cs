@@ -551,7 +551,7 @@ class UIGarden_Shop : UILayer {
 		public override Vector2 iconOffset { get { return AppConst.ItemIconOffset; } }
 		public override bool canBuy {
 			// An item stops being buyable at 999 held, matching the limit used in BuyDialog.Open.
-			get { return GameData.current.IsMoneyEnought(price) && GameData.current.inventory.GetItemNum(_mstItem.id) < 999; }
+			get { return GameData.current.IsMoneyEnought(price) && GameData.current.inventory.GetItemNum(_mstItem.id) < AppConst.ItemMaxNum; }
 		}
 
 		public override void AddToInventory(int num) {
@@ -563,7 +563,7 @@ class UIGarden_Shop : UILayer {
 			if (!GameData.current.IsMoneyEnought(price)) {
 				return LTX.Garden_Shop_CannotBuyReason_Gold;
 			}
-			if (GameData.current.inventory.GetItemNum(_mstItem.id) >= 999) {
+			if (GameData.current.inventory.GetItemNum(_mstItem.id) >= AppConst.ItemMaxNum) {
 				return LTX.Garden_Shop_CannotBuyReason_TooMany;
 			}
 			return null;
@@ -674,7 +674,7 @@ class UIGarden_Shop : UILayer {
 				// Keeps the held count plus the purchase at or below 999, the same cap that canBuy
 				// and GetCannotBuyReason check. For example, holding 995 with 8 affordable gives
 				// 4.
-				_numOfCanBuy = Mathf.Min(999 - num, _numOfCanBuy);
+				_numOfCanBuy = Mathf.Min(AppConst.ItemMaxNum - num, _numOfCanBuy);
 				Debug.LogFormat("_numOfCanBuy:{0}", _numOfCanBuy);
 				_possesionNumText.text = num.ToString();
 			}

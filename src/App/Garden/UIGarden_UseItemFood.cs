@@ -157,7 +157,7 @@ namespace App.Garden
 
                 // Turns are only added while contractPeriod is below 70; otherwise a refusal
                 // message is shown.
-                if (GameData.current.currentDragon.contractPeriod < 70)
+                if (GameData.current.currentDragon.contractPeriod < AppConst.MaxContractPeriod)
                 {
                     yield return CoPlayUseEffect(MasterEnum.Effect.GardenTurnUp, false);
 

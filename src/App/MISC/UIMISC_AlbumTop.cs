@@ -664,7 +664,7 @@ namespace App.MISC
 					var help = helpList[i];
 					if (SystemFlagData.GetFlag(help.sysFlag) == false)
 						break;
-					if (3 < help.releaseVer)
+					if (AppConst.ReleaseVersion < help.releaseVer)
 						break;
 
 					selectedHelp = help;

@@ -53,10 +53,10 @@ namespace App.MISC
 				var daysSinceBackup = GameClock.Now - GameData.current.dataBackupInfo.backupDate;
 				// A code counts as valid for 30 days; after 10 days the dialog shows 20 days left.
 				// An expired record is cleared and a new code is issued.
-				if(daysSinceBackup.Days < 30)
+				if(daysSinceBackup.Days < AppConst.BackUpAgainElapsedDays)
 				{//30日未満は有効とする
 					yield return DialogWindow.CoOpenYes(
-					string.Format(LTX.MISC_DataBackup_AlreadyBackedUp, userID, password, GameData.current.dataBackupInfo.backupDate.ToString("yyyy/MM/dd HH:mm:ss"), 30 - daysSinceBackup.Days));
+					string.Format(LTX.MISC_DataBackup_AlreadyBackedUp, userID, password, GameData.current.dataBackupInfo.backupDate.ToString("yyyy/MM/dd HH:mm:ss"), AppConst.BackUpAgainElapsedDays - daysSinceBackup.Days));
 					OnClickClose();
 					yield break;
 				}

@@ -154,7 +154,7 @@ namespace App.MasterData
 
 				// A DP price of zero still counts as listed; only negative prices are left out,
 				// and items released after version 3 stay hidden.
-				if(rec.dpShopPrice >=0 && rec.dpShopReleaseVer <= 3 )
+				if(rec.dpShopPrice >=0 && rec.dpShopReleaseVer <= AppConst.ReleaseVersion )
 				{
 					dpShopRecordList.Add( rec );
 				}

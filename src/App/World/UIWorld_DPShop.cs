@@ -109,7 +109,7 @@ namespace App.World
                 {
                     // 999 is the holding limit, and the buy dialog caps the amount by the same
                     // value.
-                    return GameData.current.IsDPEnough(price) && GameData.current.inventory.GetItemNum(_mstItem.id) < 999;
+                    return GameData.current.IsDPEnough(price) && GameData.current.inventory.GetItemNum(_mstItem.id) < AppConst.ItemMaxNum;
                 }
             }
             public override void AddToInventory(int num)
@@ -121,7 +121,7 @@ namespace App.World
             {
                 // When both checks fail, the too-many reason takes precedence over the points
                 // reason.
-                if (GameData.current.inventory.GetItemNum(_mstItem.id) >= 999)
+                if (GameData.current.inventory.GetItemNum(_mstItem.id) >= AppConst.ItemMaxNum)
                 {
                     return LTX.Garden_Shop_CannotBuyReason_TooMany;
                 }
@@ -1047,7 +1047,7 @@ namespace App.World
                     _numOfCanBuy = (int)(GameData.current.dailyPoint / product.price);
                     int owningNum = GameData.current.inventory.GetItemNum((App.MasterEnum.Item)product.masterID);
                     // Also caps by the 999 holding limit. With 995 owned, min(999 - 995, 8) = 4.
-                    _numOfCanBuy = Mathf.Min(999 - owningNum, _numOfCanBuy);
+                    _numOfCanBuy = Mathf.Min(AppConst.ItemMaxNum - owningNum, _numOfCanBuy);
 
                     Debug.LogFormat("_numOfCanBuy:{0}", _numOfCanBuy);
 

@@ -227,7 +227,7 @@ namespace App.World
         {
           uiItem._root.SetActive(false);
         }
-        else if (mstADVLoc.releaseVer > 3)
+        else if (mstADVLoc.releaseVer > AppConst.ReleaseVersion)
         {
           uiItem._root.SetActive(false);
         }
