@@ -11,8 +11,8 @@ namespace App
 	public class UIModule_StatusGrowUP
 	{
 		GameObject	_root;
-		Text[]		_valueTexts = new Text[6];
-		Text[]		_growTexts = new Text[6];
+		Text[]		_valueTexts = new Text[(int)StatusElement.Length];
+		Text[]		_growTexts = new Text[(int)StatusElement.Length];
 		UIButton	_nextButton;
 
 		public void Initialize(Transform root)

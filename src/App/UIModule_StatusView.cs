@@ -22,7 +22,7 @@ namespace App
 		Text	_rankText;
 		Text	_turnText;
 		Text	_commentText;
-		Text[]	_statusTexts = new Text[6];
+		Text[]	_statusTexts = new Text[(int)StatusElement.Length];
 		Text[]	_abilityTexts;
 		Text[]	_specialTexts;
 		Text	_battleResultText;

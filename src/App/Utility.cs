@@ -322,7 +322,7 @@ namespace App
 				if(checkRet == NameCheckResult.LengthOver) {
 					// The 8 and 16 passed to the message match the 16-unit limit in CheckName,
 					// where a full-width character counts 2.
-					msg = string.Format(LTX.Garden_Contract_NameLenOver, 8, 16);
+					msg = string.Format(LTX.Garden_Contract_NameLenOver, AppConst.NameLengthMax, 16);
 				}
 				else {
 					msg = string.Format(LTX.Garden_Contract_NameNGChar, ngWord);
@@ -663,7 +663,7 @@ namespace App
 
 		public static int[] CalculateFinalStatusValues(int[] baseStatusValues, int[] growStatusValues)
 		{
-			var retArray = new int[6];
+			var retArray = new int[(int)StatusElement.Length];
 
 			for(int i=0; i<retArray.Length; i++) {
 				retArray[i] = Mathf.Clamp(baseStatusValues[i] + growStatusValues[i], 0, AppConst.StatusMaxValueArray[i]);

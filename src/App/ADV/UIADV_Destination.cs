@@ -17,7 +17,7 @@ public class UIADV_Destination : UILayer
 	/// Indexed by the MapCategory value, so the size must cover the highest category placed in
 	/// OnInitialize.
 	/// </summary>
-	private DetailPanel[]	_detailPanels = new DetailPanel[4];		// 各カテゴリの数と合わせる
+	private DetailPanel[]	_detailPanels = new DetailPanel[(int)App.MasterEnum.MapCategory.MaxNum];		// 各カテゴリの数と合わせる
 
 
 	void SetInfoMessage( string msg )

@@ -28,7 +28,7 @@ namespace App.Garden
         private InfiniteScroll _scroll;
         private int _uiItemNumInPage;
         private int _selectedItem = -1;
-        private int[] _newItemNumInPages = new int[4];
+        private int[] _newItemNumInPages = new int[(int)TabKind.MaxNum];
         public static StartParam startParam = new StartParam();
         private bool _needUpdatePutContractItem;
         private GameObject _foodLimitInfoRoot;
@@ -148,7 +148,7 @@ namespace App.Garden
 
         private void InitializeProducts()
         {
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < (int)TabKind.MaxNum; i++)
             {
                 this._newItemNumInPages[i] = 0;
             }
@@ -948,7 +948,7 @@ namespace App.Garden
                 component.GetComponentInChildren<Text>().text = LTX.Common_Cancel2;
                 Transform transform3 = transform.Find("AmountWin");
                 Transform parent = transform.Find("Figures");
-                this._figures = new Figure[2];
+                this._figures = new Figure[FigureMax];
                 for (int i = 0; i < this._figures.Length; i++)
                 {
                     Text numText = transform3.Find("Amount" + i).GetComponent<Text>();
@@ -972,7 +972,7 @@ namespace App.Garden
                 this._icon.sprite = SpriteManager.GetOrLoadAtlas(atlasID).GetSprite(product.iconName);
                 this._icon.SetNativeSize();
                 this._iconRectTrans.anchoredPosition = AppConst.ItemIconOffset;
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < FigureMax; i++)
                 {
                     // Every open resets the amount to 1: the ones digit is 1 and the tens digit is
                     // 0.

@@ -472,7 +472,7 @@ namespace App.World
     private IEnumerator CoOpenTutorial()
     {
       // ADVの位置アイコンの設定
-      for (int i = 1; i < 11; i++)
+      for (int i = 1; i < (int)App.MasterEnum.ADVLocation.MaxNum; i++)
       {
         UIItem uiItem = _uiItems[i];
         App.MasterData.ADVLocation mstADVLoc = App.MasterData.ADVLocation.Select((App.MasterEnum.ADVLocation)i);
@@ -497,8 +497,7 @@ namespace App.World
       }
 
       var advOpenData = GameData.current.advOpenData;
-      // Index 10 is written directly here, standing for the Tutorial location id.
-      advOpenData.statusOfLocations[10] = ADVOpenData.Status.Open;
+      advOpenData.statusOfLocations[(int)App.MasterEnum.ADVLocation.Tutorial] = ADVOpenData.Status.Open;
       // この位置にあるADVも全て新着にする
       for (int i = 0; i < App.MasterData.ADV.recoards.Length; i++)
       {
@@ -522,7 +521,7 @@ namespace App.World
     private bool[] MakeRecommendLocationStats()
     {
       // Eleven flags, indexed by location id; flag 0 is never set.
-      var advLocRecommendFlags = new bool[11];
+      var advLocRecommendFlags = new bool[(int)App.MasterEnum.ADVLocation.MaxNum];
       var dragon = GameData.current.currentDragon;
 
       var hMax = Mathf.Max(new int[] { dragon.POW, dragon.HIT, dragon.DEF, dragon.AVO, dragon.SPD });

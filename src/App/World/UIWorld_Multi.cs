@@ -63,7 +63,7 @@ namespace App.World {
 		/// Indexed by MapCategory; slots without a panel stay null and are skipped in
 		/// SetDetailPanel.
 		/// </summary>
-		App.World.MapList.DetailPanel[] _detailPanels = new App.World.MapList.DetailPanel[4];
+		App.World.MapList.DetailPanel[] _detailPanels = new App.World.MapList.DetailPanel[(int)App.MasterEnum.MapCategory.MaxNum];
 
 		void SetInfoMessage(string msg) {
 			SingletoneMonoBehaviour<InfoMessageUICtrl>.instance.Display(InfoMessageWindowType.Default, msg, InfoMessageSpeeker.Nav02);
