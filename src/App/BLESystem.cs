@@ -227,7 +227,7 @@ namespace App
                 return;
             }
             var g = new GameObject("BLESystem");
-            _instance = (BLESystem)g.AddComponent<T>();
+            _instance = g.AddComponent<T>();
         }
         /// <summary>
         /// Cleanup runs before Destroy so the bridge is shut down while the component is still

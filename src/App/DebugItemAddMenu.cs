@@ -90,7 +90,7 @@ namespace App
 
 			void OnValueChangedIDInputField(string newValue)
 			{
-				var id = (MasterEnum.Item)GetInputID();
+				var id = GetInputID();
 
 				var master = MasterData.Item.Select(id);
 				_nameText.text = master != null ? master.name : "None";

@@ -194,37 +194,37 @@ namespace App
         {
             if (baseHP < setValues[0])
             {
-                AchievementUtil.SetProgress(MasterEnum.AchievementKind.HP, (int)setValues[0]);
+                AchievementUtil.SetProgress(MasterEnum.AchievementKind.HP, setValues[0]);
             }
             baseHP = setValues[0];
 
             if (basePOW < setValues[1])
             {
-                AchievementUtil.SetProgress(MasterEnum.AchievementKind.POW, (int)setValues[1]);
+                AchievementUtil.SetProgress(MasterEnum.AchievementKind.POW, setValues[1]);
             }
             basePOW = setValues[1];
             
             if (baseHIT < setValues[2])
             {
-                AchievementUtil.SetProgress(MasterEnum.AchievementKind.HIT, (int)setValues[2]);
+                AchievementUtil.SetProgress(MasterEnum.AchievementKind.HIT, setValues[2]);
             }
             baseHIT = setValues[2];
             
             if (baseDEF < setValues[3])
             {
-                AchievementUtil.SetProgress(MasterEnum.AchievementKind.DEF, (int)setValues[3]);
+                AchievementUtil.SetProgress(MasterEnum.AchievementKind.DEF, setValues[3]);
             }
             baseDEF = setValues[3];
             
             if (baseAVO < setValues[4])
             {
-                AchievementUtil.SetProgress(MasterEnum.AchievementKind.AVO, (int)setValues[4]);
+                AchievementUtil.SetProgress(MasterEnum.AchievementKind.AVO, setValues[4]);
             }
             baseAVO = setValues[4];
             
             if (baseSPD < setValues[5])
             {
-                AchievementUtil.SetProgress(MasterEnum.AchievementKind.SPD, (int)setValues[5]);
+                AchievementUtil.SetProgress(MasterEnum.AchievementKind.SPD, setValues[5]);
             }
             baseSPD = setValues[5];
         }
@@ -251,7 +251,7 @@ namespace App
             contractTurn = Mathf.Min(contractTurn + addNum, contractPeriod);
             // The total turn count below still increases by one whatever addNum is or whether the
             // cap was hit.
-            AchievementUtil.SetProgress(MasterEnum.AchievementKind.Turn, (int)contractTurn);
+            AchievementUtil.SetProgress(MasterEnum.AchievementKind.Turn, contractTurn);
 
             GameData.current.totalTurn++;
         }

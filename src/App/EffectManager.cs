@@ -268,7 +268,7 @@ public class EffectManager : App.SingletoneMonoBehaviour<EffectManager>
 		if (inst == null)
 		{
 			var prefab = ResourceLoader.Load<GameObject>(path);
-			var go = (GameObject)Instantiate(prefab, _effectRootTrans);
+			var go = Instantiate(prefab, _effectRootTrans);
 
 			inst = new Instance();
 			inst.path = path;

@@ -20,7 +20,7 @@ public class EffectPrefabSpawner : MonoBehaviour
 	{
 		// The prefab is spawned as a child each time this awakes; it plays only if requested and
 		// must have a ParticleSystem on its root.
-		GameObject inst = (GameObject)Instantiate(_prefab, transform);
+		GameObject inst = Instantiate(_prefab, transform);
 
 		if(_playOnAwake)
 		{

@@ -48,7 +48,7 @@ namespace App
 			_itemBase.SetActive(false);
 			for (int i = 0; i < _instantiateItemCount; i++)
 			{
-				var page = (GameObject)Instantiate(_itemBase, transform);
+				var page = Instantiate(_itemBase, transform);
 				page.name = _itemBase.name + i;
 				_pages.Add(page);
 			}

@@ -47,7 +47,7 @@ namespace App
 			var info = (UILayerInfo)System.Attribute.GetCustomAttribute(layer.GetType(), typeof(UILayerInfo));
 			if (info != null && !string.IsNullOrEmpty(info.AssetPath))
 			{
-				var instance = (GameObject)Object.Instantiate(ResourceLoader.Load<GameObject>(info.AssetPath), parent);
+				var instance = Object.Instantiate(ResourceLoader.Load<GameObject>(info.AssetPath), parent);
 				instance.name = layerName;
 				root = instance.transform;
 				root.SetSiblingIndex((int)info.level);

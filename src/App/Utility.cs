@@ -70,7 +70,7 @@ namespace App
 		{
 			// Masks the high 16 bits and shifts them back down; MakeVersionNumber(2, 5) gives
 			// 131077, which splits back into major 2 and minor 5.
-			major = (int)(version & (0xffff << 16)) >> 16;
+			major = (version & (0xffff << 16)) >> 16;
 			minor = version & 0xffff;
 		}
 
@@ -937,13 +937,13 @@ namespace App
 					// Map levels are 1-based and each category's items are consecutive, so level 2
 					// Cave is Item_0802. MakeMapCategoryAndLevel is the inverse and must stay in
 					// step with this.
-					return (MasterEnum.Item)(MasterEnum.Item.Item_0801 + ((int)mapLevel - 1));
+					return MasterEnum.Item.Item_0801 + ((int)mapLevel - 1);
 				}
 				case MasterEnum.MapCategory.Special: {
-					return (MasterEnum.Item)(MasterEnum.Item.Item_0811 + ((int)mapLevel - 1));
+					return MasterEnum.Item.Item_0811 + ((int)mapLevel - 1);
 				}
 				case MasterEnum.MapCategory.Ability: {
-					return (MasterEnum.Item)(MasterEnum.Item.Item_0821 + ((int)mapLevel - 1));
+					return MasterEnum.Item.Item_0821 + ((int)mapLevel - 1);
 				}
 				default: {
 					UnityEngine.Debug.LogError("[MakeMapItemID] Unexpected MapCategory: " + mapCategory);

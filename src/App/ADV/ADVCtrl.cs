@@ -770,7 +770,7 @@ namespace App.ADV
 				if(Application.internetReachability == NetworkReachability.NotReachable)
 					continue;
 				// 出現させる
-				GameObject go = GameObject.Instantiate (pfBalloon,_balloonsRoot) as GameObject;
+				GameObject go = GameObject.Instantiate (pfBalloon,_balloonsRoot);
 				ADVBalloonCtrl balloonCtrl = go.GetComponent<ADVBalloonCtrl>();
 				Vector3 spawnPos;
 				int spawnPosIndex;

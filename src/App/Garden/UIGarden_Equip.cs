@@ -308,7 +308,7 @@ namespace App.Garden
                     uiItem._root.SetActive(true);
                     var item = _currentTabProducts[currentItemIndex];
                     uiItem._icon.sprite = sprites.GetSprite(item.iconName);
-                    item.AdjustIconTransform(uiItem._icon, (RectTransform)uiItem._iconRectTrans);
+                    item.AdjustIconTransform(uiItem._icon, uiItem._iconRectTrans);
                     uiItem._newMarkRoot.SetActive(item.newMark);
                     if (_tabKind == TabKind.Rod)
                     {

@@ -745,7 +745,7 @@ namespace App.Garden
             {
                 get
                 {
-                    return (int) this._mstItem.shopOrder;
+                    return this._mstItem.shopOrder;
                 }
             }
 

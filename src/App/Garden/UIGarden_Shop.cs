@@ -670,7 +670,7 @@ class UIGarden_Shop : UILayer {
 				// Integer division rounds down to the number of whole units the player can afford.
 				// For example, 250 money at a price of 30 gives 8.
 				_numOfCanBuy = (int)(GameData.current.GetMoney() / _product.price);
-				var num = (int)GameData.current.inventory.GetItemNum((MasterEnum.Item)_product.masterID);
+				var num = GameData.current.inventory.GetItemNum((MasterEnum.Item)_product.masterID);
 				// Keeps the held count plus the purchase at or below 999, the same cap that canBuy
 				// and GetCannotBuyReason check. For example, holding 995 with 8 affordable gives
 				// 4.

@@ -85,8 +85,8 @@ namespace App.MasterData
 		/// </summary>
 		static void Preprocess_AbilityAndSpecial()
 		{
-			int itemCategoryID_Special = (int)ItemCategory.Select( MasterEnum.ItemCategory.ItemCategory_Special ).idStart;
-			int itemCategoryID_Ability = (int)ItemCategory.Select( MasterEnum.ItemCategory.ItemCategory_Ability ).idStart;
+			int itemCategoryID_Special = ItemCategory.Select( MasterEnum.ItemCategory.ItemCategory_Special ).idStart;
+			int itemCategoryID_Ability = ItemCategory.Select( MasterEnum.ItemCategory.ItemCategory_Ability ).idStart;
 
 			// アビリティ 属性 の出力
 			for (int i = 0; i < Item.recoards.Length; ++i) {

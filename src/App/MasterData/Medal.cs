@@ -164,7 +164,7 @@ namespace App.MasterData
 			App.MasterEnum.Person		id
 			)
 		{
-			return (App.MasterEnum.Medal)((int)MemoryBattleIDStart + (int)id);
+			return (App.MasterEnum.Medal)(MemoryBattleIDStart + (int)id);
 		}
 
 		public static Medal[]			recoards { get { return(_recoards); } }

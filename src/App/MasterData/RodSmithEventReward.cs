@@ -56,7 +56,7 @@ namespace App.MasterData
 		///idを引数としたディクショナリ
 		///</summary>
 		private static readonly Dictionary<int, RodSmithEventReward> _keymap = new Dictionary<int, RodSmithEventReward>() {
-			{(int)1, _recoards[(int)RIDX._0]},
+			{1, _recoards[(int)RIDX._0]},
 		};
 
 		///<summary>
