@@ -27,10 +27,9 @@ public class ApplovinAdListener : MonoBehaviour
 
 		if (ev.Contains("REWARDAPPROVEDINFO"))
 		{
-			var separator = '|';
 			// A reward event is expected as "…|amount|label"; with fewer than three parts the
 			// indexing throws.
-			var info_array = ev.Split(separator);
+			var info_array = ev.Split('|');
 
 			var jsonResult = info_array[1];
 			var label = info_array[2];

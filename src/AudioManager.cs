@@ -102,9 +102,7 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 			var bgmMst = App.MasterData.BGM.Select( bgm );
 			var path = $"Audio/BGM/{bgmMst.path}";
 
-			var audioClip = ResourceLoader.Load<AudioClip>( path );
-
-			_audioClipsBGM[(int)bgm] = audioClip;
+			_audioClipsBGM[(int)bgm] = ResourceLoader.Load<AudioClip>( path );
 		}
 
 		return _audioClipsBGM[(int)bgm];
@@ -248,9 +246,7 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 		{
 			string path = SEAudioClipDir + App.MasterData.SoundEffect.Select( id ).path;
 
-			var audioClip = ResourceLoader.Load<AudioClip>( path );
-
-			_audioClipsSE[ (int)id ] = audioClip;
+			_audioClipsSE[ (int)id ] = ResourceLoader.Load<AudioClip>( path );
 		}
 		return _audioClipsSE[ (int)id ];
 	}

@@ -1510,7 +1510,7 @@ namespace App
                         prize = 20000;
                     }
 
-                    Balloon balloon = new Balloon
+                    _balloons[bi] = new Balloon
                     {
                         rare = rare,
                         prize = prize,
@@ -1518,8 +1518,6 @@ namespace App
                         broken = false,
                         seenByPlayer = false
                     };
-
-                    _balloons[bi] = balloon;
                 }
 
                 System.Array.Sort<Balloon>(_balloons, CompareBalloon);

@@ -15,8 +15,7 @@ namespace App
 			_uiItems = new UIItem [4];
 			for (int i = 0; i < _uiItems.Length; ++i)
 			{
-				var ui = new UIItem(panel.Find("Item" + i));
-				_uiItems[i] = ui;
+				_uiItems[i] = new UIItem(panel.Find("Item" + i));
 			}
 
 			rootTrans.Find("Button").GetComponent<UIButton>().onClick.SetListener(OnClickBack);

@@ -156,13 +156,12 @@ namespace App
             {
                 // The seed covers int.MinValue up to int.MaxValue - 1, because the upper bound of
                 // the int Range is exclusive.
-                HappenEvent happenEvent = new HappenEvent()
+                return new HappenEvent()
                 {
                     id = id_,
                     randomSeed = UnityEngine.Random.Range(int.MinValue, int.MaxValue),
                     consume = false
                 };
-                return happenEvent;
             }
 
             /// <summary>

@@ -342,8 +342,7 @@ namespace App {
     /// 所持ロッドのバーストタイムを集計。全て足した値を返す
     /// </summary>
     public float CalculateRodBurstTime() {
-      VarietyParam vp = VarietyParam.instance;
-      float rodBurstTime = vp.RodBurstEnabledBasicTimeSeconds;
+      float rodBurstTime = VarietyParam.instance.RodBurstEnabledBasicTimeSeconds;
       for (int i = 0; i < _rodList.Count; ++i) {
         Rod rod = _rodList[i];
         rodBurstTime += rod.mstRod.burstTime;

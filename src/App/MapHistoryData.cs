@@ -95,12 +95,11 @@ public class MapHistoryData
         }
 
         // 新規にリストに追加
-        Map newData = new Map(){
+        _mapList.Add(new Map(){
             _url = url,
             _date = DateTime.Now,
             _newMark = true,
-        };
-        _mapList.Add(newData);
+        });
 
         // リストが有り余っていたら古いデータを削除
         while(_mapList.Count > HistoryMaxNum){

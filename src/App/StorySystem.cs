@@ -297,8 +297,7 @@ namespace App
 
 		public bool TryPlayEpisode(MasterEnum.Episode episode)
 		{
-			var param = new EpisodePlayParam(true, true);
-			return TryPlayEpisode(episode, param);
+			return TryPlayEpisode(episode, new EpisodePlayParam(true, true));
 		}
 
 		public bool TryPlayEpisode(MasterEnum.Episode episode, EpisodePlayParam param)

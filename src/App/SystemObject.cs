@@ -92,8 +92,7 @@ public class SystemObject : SingletoneMonoBehaviour<SystemObject>
 
 	public String FetchOpenURL()
 	{
-		String value = null;
-		return value;
+		return null;
 	}
 
 	public void OnOpenUrl(String callbackData)

@@ -8,9 +8,7 @@ namespace App
         public static bool disableTapArrowGuard{ get; set; }
 		public void OnSetButtonChild(UIButton button)
 		{
-            var rectTrans = button.GetComponent<RectTransform>();
-            var rect = rectTrans.rect;
-            var pos = rect.center;
+            var pos = button.GetComponent<RectTransform>().rect.center;
 			// Killing the running tween first stops a second call from stacking another yoyo loop
 			// on the same transform.
 			transform.DOKill();

@@ -72,8 +72,7 @@ namespace App
 			_nameText.text = (string)rod.mstRod.name;
 			_helpText.text = rod.helpText;
 			_newMark.SetActive(_selectedIndex == 0);
-			var inventory = GameData.current.inventory;
-			_equipMark.SetActive(inventory._rodList.IndexOf(rod) == GameData.current.breederData.equipRodIndex);
+			_equipMark.SetActive(GameData.current.inventory._rodList.IndexOf(rod) == GameData.current.breederData.equipRodIndex);
 			_pageText.text = string.Format("{0}/{1}", _selectedIndex + 1, _rods.Count);
 		}
 

@@ -835,8 +835,7 @@ namespace App
 		public static int[] MakeRandomIndices(int min, int count, int indicesNum)
 		{
 			var idxList = new System.Collections.Generic.List<int>();
-			var enumerable = System.Linq.Enumerable.Range(min, count);
-			var workList = new System.Collections.Generic.List<int>(enumerable);
+			var workList = new System.Collections.Generic.List<int>(System.Linq.Enumerable.Range(min, count));
 
 			// Draws without replacement; indicesNum must not exceed count, or Range(0, 0) gives 0
 			// on an empty list and the read throws.

@@ -721,8 +721,6 @@ namespace App.ADV
 		{
 			System.TimeSpan ts = new System.TimeSpan();
 		
-			ADVData advData = GameData.current.advData;
-			
 			// 風船選択条件が無かったら何もしない
 			if(_destData._balloons == null || _destData._balloons.Length == 0) return;
 			
@@ -837,8 +835,7 @@ namespace App.ADV
 			}
 
 			// 空きスロットからチョイス
-			int randMax = list.Count;
-			int slotIndex = Random.Range( 0, randMax );
+			int slotIndex = Random.Range( 0, list.Count );
 			slotIndex = list[ slotIndex ];
 
 			// ステータスを使用中に変更
@@ -851,7 +848,6 @@ namespace App.ADV
 
 		public IEnumerator CoBalloonBroken(ADVBalloonCtrl balloonCtrl)
 		{
-			ADVData advData = GameData.current.advData;
 			ADVData.Balloon balloon = _destData._balloons[ balloonCtrl.balloonDataIndex ];
 
 			bool gaveMoney = false;

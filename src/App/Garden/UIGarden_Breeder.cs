@@ -374,8 +374,6 @@ namespace App.Garden
 
 			public void Set(BSkillKind mstBSkillKind)
 			{
-				BreederData breeder = GameData.current.breederData;
-
 				_mstBSkillKind = mstBSkillKind;
 				_maxLevel = MasterData.BSkillKind.MaxLevel(_mstBSkillKind.id);
 				_nowLevel = GameData.current.breederData.GetSkillLevel(_mstBSkillKind.id);

@@ -594,7 +594,6 @@ namespace App.Garden
                 yield return new App.WaitForClickButton(_nextButton);
                 _nextButton.gameObject.SetActive(false);
 
-                int DragonEndEmoney = 0;
                 if (goods._adMoney > 0)
                 {
                     yield return DialogWindow.CoOpenYesNo("是否观看视频获取金币");

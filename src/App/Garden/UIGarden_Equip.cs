@@ -506,13 +506,12 @@ namespace App.Garden
             // True when the chosen sex already wears this accessory, in which case the press
             // removes it instead of equipping it.
             bool take_off = false;
-            ProductAccessory productAccessory = product;
-            Debug.Log("OnClickEquipAcce:" + sex + " be equip:" + productAccessory.acceID + " | now:" + breeder.ToStringEquipedAcces());
+            Debug.Log("OnClickEquipAcce:" + sex + " be equip:" + product.acceID + " | now:" + breeder.ToStringEquipedAcces());
             {
-                var pos = productAccessory.mstAcce.partsPos;
+                var pos = product.mstAcce.partsPos;
                 if(sex == Sex.Male)
                 {
-                    if(productAccessory.boyEquiped)
+                    if(product.boyEquiped)
                     {
                         breeder.EquipAcceBoy(MasterEnum.Accessory.None, pos);
                         take_off = true;
@@ -520,16 +519,16 @@ namespace App.Garden
                     {
                         // An accessory is worn by only one character, so it is first taken off the
                         // girl before the boy puts it on.
-                        if(productAccessory.girlEquiped)
+                        if(product.girlEquiped)
                         {
                             breeder.EquipAcceGirl(MasterEnum.Accessory.None, pos);
                             SetEquipedAcceIndices(Sex.Female, pos, -1);
                         }
-                        breeder.EquipAcceBoy(productAccessory.acceID, pos);
+                        breeder.EquipAcceBoy(product.acceID, pos);
                     }
                 }else
                 {
-                    if(productAccessory.girlEquiped)
+                    if(product.girlEquiped)
                     {
                         breeder.EquipAcceGirl(MasterEnum.Accessory.None, pos);
                         take_off = true;
@@ -537,12 +536,12 @@ namespace App.Garden
                     {
                         // Same rule in reverse: the boy loses the accessory before the girl gets
                         // it.
-                        if(productAccessory.boyEquiped)
+                        if(product.boyEquiped)
                         {
                             breeder.EquipAcceBoy(MasterEnum.Accessory.None, pos);
                             SetEquipedAcceIndices(Sex.Male, pos, -1);
                         }
-                        breeder.EquipAcceGirl(productAccessory.acceID, pos);
+                        breeder.EquipAcceGirl(product.acceID, pos);
                     }
                 }
             }
@@ -550,7 +549,7 @@ namespace App.Garden
 
             // Updates the pressed sex's slot last, after any removal from the other sex has
             // already cleared that mark.
-            SetEquipedAcceIndices(sex, productAccessory.mstAcce.partsPos, take_off ? -1 : _selectedItem);
+            SetEquipedAcceIndices(sex, product.mstAcce.partsPos, take_off ? -1 : _selectedItem);
             GameData.Save();
 
             AudioManager.instance.PlaySE(MasterEnum.SoundEffect.ItemEquip);

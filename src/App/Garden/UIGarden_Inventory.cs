@@ -85,8 +85,7 @@ namespace App.Garden
             Transform transform = this._rootTrans.Find("Mover");
             Transform parent = transform.Find("Win");
             this._pageIndexText = parent.Find("PageIndex").GetComponent<Text>();
-            InfiniteScroll componentInChildren = parent.GetComponentInChildren<ScrollRect>().GetComponentInChildren<InfiniteScroll>();
-            this._scroll = componentInChildren;
+            this._scroll = parent.GetComponentInChildren<ScrollRect>().GetComponentInChildren<InfiniteScroll>();
             this._scroll.Initialize(new UnityAction<int, GameObject>(this.OnUpdateScrollItem));
             this._scroll.onViewItemChange.AddListener(itemNo =>
             {
@@ -1099,7 +1098,6 @@ namespace App.Garden
 
             private void OnAmountChanged(int num, int figure, bool withCheck)
             {
-                int num2 = this._figures[figure].num;
                 this._figures[figure].num = num;
                 int useNum = CalcAmount(this._figures);
                 // The typed amount is only clamped when it goes over the cap. An amount of zero is
@@ -1145,8 +1143,7 @@ namespace App.Garden
             {
                 this._totalAmount = amount;
                 // Yes is enabled only for amounts from 1 up to the cap.
-                bool flag = (this._totalAmount <= this._numOfCanUse) && (this._totalAmount != 0);
-                this._yesButton._button.interactable = flag;
+                this._yesButton._button.interactable = (this._totalAmount <= this._numOfCanUse) && (this._totalAmount != 0);
             }
 
             private class Figure

@@ -596,19 +596,18 @@ class UIGarden_Shop : UILayer {
 
 		public BuyDialog(UIGarden_Shop shopUI, Transform rootTrans) {
 			_shopUI = shopUI;
-			var trans = rootTrans;
-			_root = trans.gameObject;
-			_title = trans.FindRecursive("Title").GetComponentInChildren<UnityEngine.UI.Text>();
-			_icon = trans.FindRecursive("Base/ItemIcon").GetComponent<UnityEngine.UI.Image>();
+			_root = rootTrans.gameObject;
+			_title = rootTrans.FindRecursive("Title").GetComponentInChildren<UnityEngine.UI.Text>();
+			_icon = rootTrans.FindRecursive("Base/ItemIcon").GetComponent<UnityEngine.UI.Image>();
 			_iconRectTrans = _icon.GetComponent<RectTransform>();
-			_buyMoney = trans.FindRecursive("InfoWin/Money").GetComponent<UnityEngine.UI.Text>();
-			_possesionNumText = trans.FindRecursive("InfoWin/Possesion").GetComponent<UnityEngine.UI.Text>();
-			trans.FindRecursive("InfoWin/Possesion/Title").GetComponent<UnityEngine.UI.Text>().text = LTX.Garden_Shop_PossesionTitle;
-			trans.FindRecursive("InfoWin/Possesion/Unit").GetComponent<UnityEngine.UI.Text>().text = LTX.Garden_Shop_PossesionUnit;
-			trans.FindRecursive("InfoWin/Money/Title").GetComponent<UnityEngine.UI.Text>().text = LTX.Garden_Shop_MoneyTitle;
-			_yesButton = new ButtonProxy(trans.FindRecursive("YesButton"), this.OnClickBuyDialogYes);
+			_buyMoney = rootTrans.FindRecursive("InfoWin/Money").GetComponent<UnityEngine.UI.Text>();
+			_possesionNumText = rootTrans.FindRecursive("InfoWin/Possesion").GetComponent<UnityEngine.UI.Text>();
+			rootTrans.FindRecursive("InfoWin/Possesion/Title").GetComponent<UnityEngine.UI.Text>().text = LTX.Garden_Shop_PossesionTitle;
+			rootTrans.FindRecursive("InfoWin/Possesion/Unit").GetComponent<UnityEngine.UI.Text>().text = LTX.Garden_Shop_PossesionUnit;
+			rootTrans.FindRecursive("InfoWin/Money/Title").GetComponent<UnityEngine.UI.Text>().text = LTX.Garden_Shop_MoneyTitle;
+			_yesButton = new ButtonProxy(rootTrans.FindRecursive("YesButton"), this.OnClickBuyDialogYes);
 			_yesButton.SetText(LTX.Common_Buy);
-			var _noButton = trans.FindRecursive("NoButton").GetComponent<UIButton>();
+			var _noButton = rootTrans.FindRecursive("NoButton").GetComponent<UIButton>();
 			_noButton.onClick.SetListener(this.OnClickBuyDialogNo);
 			_noButton.GetComponentInChildren<UnityEngine.UI.Text>().text = LTX.Common_Cancel2;
 

@@ -978,11 +978,9 @@ namespace App.MasterData
 				this._specialIdList.Add(MasterEnum.SpecialTools.ValueOf(specialIdList[i]));
 			}
 			// フレーバーテキスト。
-			var _flavorText = "";
-			// Joining the uint onto an empty string gives its decimal text. For example, 111
-			// becomes "111" and 99997 becomes "99997". The stored flavour text is therefore this
-			// number as a string, and many rows share the same value.
-			this._flavorText = _flavorText + flavorText;
+			// The stored flavour text is the uint's decimal text. For example, 111 becomes "111"
+			// and 99997 becomes "99997", and many rows share the same value.
+			this._flavorText = flavorText.ToString();
 			// プレイヤーレベル。
 			this._playerLv = playerLv;
 		}

@@ -955,30 +955,29 @@ namespace App.World
             {
                 _shopUI = shopUI;
 
-                Transform p = rootTrans;
-                _root = p.gameObject;
+                _root = rootTrans.gameObject;
 
-                _title = p.FindRecursive("Title").GetComponentInChildren<Text>();
-                _icon = p.FindRecursive("Base/ItemIcon").GetComponent<Image>();
+                _title = rootTrans.FindRecursive("Title").GetComponentInChildren<Text>();
+                _icon = rootTrans.FindRecursive("Base/ItemIcon").GetComponent<Image>();
                 _iconRectTrans = _icon.GetComponent<RectTransform>();
-                _buyMoney = p.FindRecursive("InfoWin/Money").GetComponent<Text>();
-                _possesionNumText = p.FindRecursive("InfoWin/Possesion").GetComponent<Text>();
-                p.FindRecursive("InfoWin/Possesion/Title").GetComponent<Text>().text = LTX.Garden_Shop_PossesionTitle;
-                p.FindRecursive("InfoWin/Possesion/Unit").GetComponent<Text>().text = LTX.Garden_Shop_PossesionUnit;
-                p.FindRecursive("InfoWin/Money/Title").GetComponent<Text>().text = LTX.Garden_Shop_MoneyTitle;
+                _buyMoney = rootTrans.FindRecursive("InfoWin/Money").GetComponent<Text>();
+                _possesionNumText = rootTrans.FindRecursive("InfoWin/Possesion").GetComponent<Text>();
+                rootTrans.FindRecursive("InfoWin/Possesion/Title").GetComponent<Text>().text = LTX.Garden_Shop_PossesionTitle;
+                rootTrans.FindRecursive("InfoWin/Possesion/Unit").GetComponent<Text>().text = LTX.Garden_Shop_PossesionUnit;
+                rootTrans.FindRecursive("InfoWin/Money/Title").GetComponent<Text>().text = LTX.Garden_Shop_MoneyTitle;
 
                 // ボタン(Yes)
-                _yesButton = new ButtonProxy(p.FindRecursive("YesButton"), this.OnClickBuyDialogYes, null);
+                _yesButton = new ButtonProxy(rootTrans.FindRecursive("YesButton"), this.OnClickBuyDialogYes, null);
                 _yesButton.SetText(LTX.Common_Buy);
                 // ボタン(No)
-                UIButton noButton = p.FindRecursive("NoButton").GetComponent<UIButton>();
+                UIButton noButton = rootTrans.FindRecursive("NoButton").GetComponent<UIButton>();
                 noButton.onClick.SetListener(OnClickBuyDialogNo);
                 // テキスト
                 noButton.GetComponentInChildren<Text>().text = LTX.Common_Cancel2;
 
                 // 個数増減ケタ
-                Transform amountWinTrans = p.FindRecursive("AmountWin");
-                Transform figureTrans = p.FindRecursive("Figures");
+                Transform amountWinTrans = rootTrans.FindRecursive("AmountWin");
+                Transform figureTrans = rootTrans.FindRecursive("Figures");
                 _figures = new Figure[FigureMax];
                 for (int i = 0; i < _figures.Length; i++)
                 {
