@@ -1492,20 +1492,20 @@ namespace App
 
                     // System.Random.Next(1, 100) returns 1..99. 1..55 gives 2000, 56..85 gives
                     // 5000, 86..95 gives 10000 and 96..99 gives 20000.
-                    int j = rnd.Next(1, 100);
-                    if (j > 0 && j < 56)
+                    int roll = rnd.Next(1, 100);
+                    if (roll > 0 && roll < 56)
                     {
                         prize = 2000;
                     }
-                    else if (j > 55 && j < 86)
+                    else if (roll > 55 && roll < 86)
                     {
                         prize = 5000;
                     }
-                    else if (j > 85 && j < 96)
+                    else if (roll > 85 && roll < 96)
                     {
                         prize = 10000;
                     }
-                    else if (j > 95 && j <= 100)
+                    else if (roll > 95 && roll <= 100)
                     {
                         prize = 20000;
                     }

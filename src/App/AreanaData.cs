@@ -164,16 +164,16 @@ namespace App
         /// </summary>
         public void ResetFirstRewardItemIndex() 
         {
-            foreach(var cah in MasterData.Areana.recoards)
+            foreach(var mstBattle in MasterData.Areana.recoards)
             {
-                if(cah.id == MasterEnum.Areana.None)
+                if(mstBattle.id == MasterEnum.Areana.None)
                 {
                     continue;
                 }
-                var battle = GetOrAddBattle(cah.id);
+                var battle = GetOrAddBattle(mstBattle.id);
                 // The rates are drawn against a fixed total of 100, unlike the extra arena, which
                 // uses each rate set's own total.
-                battle.firstRwdItemIndex = Utility.LotteryByRateArray(cah._firstRewrdItemRates, 100);
+                battle.firstRwdItemIndex = Utility.LotteryByRateArray(mstBattle._firstRewrdItemRates, 100);
             }
         }
     }

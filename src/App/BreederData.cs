@@ -235,9 +235,9 @@ namespace App
             // Refund equals the skill points of every table row up to the current level. Records
             // are assumed to be in level order; for level 3 with points 1 and 2 on levels 1 and 2,
             // the refund is 3.
-            for (int lv = 0; lv < MasterData.BLvTable.recoards.Length; ++lv)
+            for (int i = 0; i < MasterData.BLvTable.recoards.Length; ++i)
             {
-                var record = MasterData.BLvTable.recoards[lv];
+                var record = MasterData.BLvTable.recoards[i];
                 if (record.level == level)
                 {
                     break;

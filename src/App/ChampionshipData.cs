@@ -197,14 +197,14 @@ namespace App
 
         public void ResetFirstRewardItemIndex()
         {
-            foreach (var cah in MasterData.ChampionShip.recoards)
+            foreach (var mstBattle in MasterData.ChampionShip.recoards)
             {
-                if (cah.id == MasterEnum.ChampionShip.None)
+                if (mstBattle.id == MasterEnum.ChampionShip.None)
                 {
                     continue;
                 }
-                var battle = GetOrAddBattle(cah.id);
-                battle.firstRwdItemIndex = Utility.LotteryByRateArray(cah._firstRewrdItemRates, 100);
+                var battle = GetOrAddBattle(mstBattle.id);
+                battle.firstRwdItemIndex = Utility.LotteryByRateArray(mstBattle._firstRewrdItemRates, 100);
             }
         }
     }

@@ -724,20 +724,20 @@ namespace App
             drg.baseAVO = UnityEngine.Random.Range(200, AppConst.StatusMaxValueArray[4]);
             drg.baseSPD = UnityEngine.Random.Range(400, AppConst.StatusMaxValueArray[5]);
 
-            var ails = new MasterEnum.Ability[] {
+            var abilityIDs = new MasterEnum.Ability[] {
                 MasterData.Ability.Select(abilityIDList[abilityIndices[0]], UnityEngine.Random.Range(1, 4)).id,
                 MasterData.Ability.Select(abilityIDList[abilityIndices[1]], UnityEngine.Random.Range(1, 4)).id,
                 MasterData.Ability.Select(abilityIDList[abilityIndices[2]], UnityEngine.Random.Range(1, 4)).id,
                 MasterData.Ability.Select(abilityIDList[abilityIndices[3]], UnityEngine.Random.Range(1, 4)).id
             };
-            drg.InitializeAbilities(ails);
+            drg.InitializeAbilities(abilityIDs);
 
-            var sps = new MasterEnum.Special[] {
+            var specialIDs = new MasterEnum.Special[] {
                 MasterData.Special.Select(typeList[typeInices[0]], UnityEngine.Random.Range(1, 4)).id,
                 MasterData.Special.Select(typeList[typeInices[1]], UnityEngine.Random.Range(1, 4)).id,
                 MasterData.Special.Select(typeList[typeInices[2]], UnityEngine.Random.Range(1, 4)).id
             };
-            drg.specials.Set(sps);
+            drg.specials.Set(specialIDs);
 
             drg.aiSetID = 801;
             drg.contractPeriod = 0;

@@ -84,15 +84,15 @@ namespace App
         public void ResetFirstRewardItemIndex(ExAreanaRank resetBottomRank) 
         {
             Debug.Log("ResetFirstRewardItemIndex:" + resetBottomRank);
-            foreach(var cah in MasterData.ExAreana.recoards)
+            foreach(var mstBattle in MasterData.ExAreana.recoards)
             {
-                if(cah.id == MasterEnum.ExAreana.None)
+                if(mstBattle.id == MasterEnum.ExAreana.None)
                 {
                     continue;
                 }
 
                 // Compares by enum order, so this assumes lower rank values mean lower ranks.
-                if(cah.rank < (int)resetBottomRank)
+                if(mstBattle.rank < (int)resetBottomRank)
                 {
                     continue;
                 }
@@ -100,7 +100,7 @@ namespace App
                 // The player's current inventory decides eligibility, so a redraw after acquiring
                 // items gives a different pool.
                 var inventory = GameData.current.inventory;
-                var rateSet = new MasterData.ExAreana.RateSet(cah._rateSet);
+                var rateSet = new MasterData.ExAreana.RateSet(mstBattle._rateSet);
                 //インデックスを削除によって破壊しないようにするために、Indexリストを作る
                 List<int> indexs = Enumerable.Range(0, rateSet.firstRwdRates.Count).ToList();
                 //消す予定の行からになるべく処理するように雑処理
@@ -148,7 +148,7 @@ namespace App
                 }
 
                 //battleクリア後に、indexからitem_idが引けるようにする
-                var battle = GetOrAddBattle(cah.id);
+                var battle = GetOrAddBattle(mstBattle.id);
                 // If every item was filtered out, no draw happens and the previous
                 // firstRwdItemIndex stays as it was.
                 if(rateSet.firstRwdRates.Count > 0)

@@ -202,38 +202,38 @@ namespace App
         }
         private void OnClickPurchase()
         {
-            int Ads = 0;//獲取獎勵
-            TimeSpan ts1 = new TimeSpan();
+            int rewardGold = 0;//獲取獎勵
+            TimeSpan sinceLastAd = new TimeSpan();
             // The last ad time is kept in PlayerPrefs as a string and parsed with the current
             // culture.
             if (PlayerPrefs.HasKey("SHOPADtime"))
             {
-                DateTime Time = Convert.ToDateTime(PlayerPrefs.GetString("SHOPADtime"));
-                ts1 = DateTime.Now.Subtract(Time);              
+                DateTime lastAdTime = Convert.ToDateTime(PlayerPrefs.GetString("SHOPADtime"));
+                sinceLastAd = DateTime.Now.Subtract(lastAdTime);              
             }
             System.Random ran = new System.Random();
-            // Next(1, 100) returns 1 to 99, so the top band only ever gets 96 to 99. Ads is
+            // Next(1, 100) returns 1 to 99, so the top band only ever gets 96 to 99. rewardGold is
             // computed but not used below.
-            int RandKey = ran.Next(1, 100);
-            if (RandKey>0 && RandKey<56)
+            int roll = ran.Next(1, 100);
+            if (roll>0 && roll<56)
             {
-                Ads = 2000;
+                rewardGold = 2000;
             }
-            else if (RandKey>55 && RandKey<86)
+            else if (roll>55 && roll<86)
             {
-                Ads = 5000;
+                rewardGold = 5000;
             }
-            else if (RandKey > 85 && RandKey < 96)
+            else if (roll > 85 && roll < 96)
             {
-                Ads = 10000;
+                rewardGold = 10000;
             }
-            else if (RandKey > 95 && RandKey <= 100)
+            else if (roll > 95 && roll <= 100)
             {
-                Ads = 20000;
+                rewardGold = 20000;
             }
             // The prompt is offered when no previous time is stored or more than 5 minutes have
             // passed; otherwise a "don't click too often" message is shown.
-            if (ts1.TotalMinutes > 5|| !PlayerPrefs.HasKey("SHOPADtime"))//判断是否5分钟
+            if (sinceLastAd.TotalMinutes > 5|| !PlayerPrefs.HasKey("SHOPADtime"))//判断是否5分钟
             {
                 DialogWindow.OpenYesNo("是否观看广告获取金币", "是", "否", () => 
                 {
