@@ -15,11 +15,11 @@ namespace App
             private ResourceRequest _request;
             private Object _obj;
 
-            public Handler(string path, ResourceRequest r, Object o)
+            public Handler(string path, ResourceRequest request, Object obj)
             {
                 _path = path;
-                _request = r;
-                _obj = o;
+                _request = request;
+                _obj = obj;
             }
 
             /// <summary>

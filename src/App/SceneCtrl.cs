@@ -199,10 +199,10 @@ namespace App
 			List<EventData.DailyBattleEvent> dbeList = eventData.dailyBattleEventList;
 			for (int i = 0; i < dbeList.Count; ++i)
 			{
-				EventData.DailyBattleEvent hbe = dbeList[i];
+				EventData.DailyBattleEvent dbe = dbeList[i];
 				// Daily counts are reset before the loop below reads battleCount, so a new day is
 				// checked against a cleared count.
-				hbe.CheckDayilyReset();
+				dbe.CheckDayilyReset();
 			}
 
 			for (int i = 0; i < eventData.happenEventList.Count; ++i)

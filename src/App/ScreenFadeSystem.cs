@@ -399,11 +399,11 @@ namespace App{
 					_timer = Mathf.Min(_timer + Time.unscaledDeltaTime, _duration);
 					
 					// フェード処理.
-					float delta = Mathf.Clamp01(_timer/_duration);
-					_currentFade.Update(delta, _status==Status.FadeIN_Now);
+					float inProgress = Mathf.Clamp01(_timer/_duration);
+					_currentFade.Update(inProgress, _status==Status.FadeIN_Now);
 					
 					// フェード完了処理.
-					if(delta >= 1.0f){
+					if(inProgress >= 1.0f){
 						_status = Status.FadeIN_Completely;
 						_currentFade.CompleteIN();
 						// Cleared so the next OUT or IN picks its module afresh; SetFadeType then
@@ -418,11 +418,11 @@ namespace App{
 					_timer = Mathf.Min(_timer + Time.unscaledDeltaTime, _duration);
 					
 					// フェード処理.
-					float delta2 = Mathf.Clamp01(_timer/_duration);
-					_currentFade.Update(delta2, _status==Status.FadeIN_Now);
+					float outProgress = Mathf.Clamp01(_timer/_duration);
+					_currentFade.Update(outProgress, _status==Status.FadeIN_Now);
 					
 					// フェード完了処理.
-					if(delta2 >= 1.0f){
+					if(outProgress >= 1.0f){
 						_status = Status.FadeOUT_Completely;
 						// _currentFade is kept after OUT so the following IN reverses the same
 						// module.

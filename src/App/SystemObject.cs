@@ -309,8 +309,8 @@ public class SystemObject : SingletoneMonoBehaviour<SystemObject>
 	{
 		if (_errorMessage == null) { return; }
 
-		var st = new Vector2(Screen.width / 800f, Screen.height / 400f);
-		GUIUtility.ScaleAroundPivot(st, Vector2.zero);
+		var guiScale = new Vector2(Screen.width / 800f, Screen.height / 400f);
+		GUIUtility.ScaleAroundPivot(guiScale, Vector2.zero);
 
 
 		GUILayout.BeginHorizontal();

@@ -48,8 +48,8 @@ namespace App
 			{
 				return -1f;
 			}
-			Vector3 vector = base.transform.position + _offset;
-			float sqrMagnitude = (vector - wldTouchPos).sqrMagnitude;
+			Vector3 center = base.transform.position + _offset;
+			float sqrMagnitude = (center - wldTouchPos).sqrMagnitude;
 			// Compared squared to avoid a square root; with radius 100 a touch at distance 120
 			// gives 14400 > 10000 and misses.
 			if (sqrMagnitude > _radius * _radius)

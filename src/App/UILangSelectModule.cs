@@ -52,11 +52,11 @@ namespace App
 					Language lang = (Language)i;
 					tabTrans.GetComponentInChildren<Text>().text = labels[i];
 					Toggle toggle = tabTrans.GetComponent<Toggle>();
-					toggle.onValueChanged.AddListener((stat) =>
+					toggle.onValueChanged.AddListener((isOn) =>
 					{
 						// The selected-language check stops the sound and the change from firing
 						// again when a tab that is already on is set again.
-						if (stat && _language != lang)
+						if (isOn && _language != lang)
 						{
 							SingletoneMonoBehaviour<AudioManager>.instance.PlaySE(MasterEnum.SoundEffect.Decide);
 							ChangeLang(lang);
