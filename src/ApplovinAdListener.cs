@@ -31,10 +31,10 @@ public class ApplovinAdListener : MonoBehaviour
 			// indexing throws.
 			var info_array = ev.Split('|');
 
-			var jsonResult = info_array[1];
+			var amountText = info_array[1];
 			var label = info_array[2];
 
-			double amount = System.Double.Parse(jsonResult);
+			double amount = System.Double.Parse(amountText);
 			if (OnShowReward != null)
 			{
 				OnShowReward( amount , label );

@@ -51,9 +51,9 @@ public class ApplovinAdModule : IAdModule
 	/// </summary>
 	public void Initialize()
 	{
-		var _listener = new GameObject("ApplovinAdListener");
-		var adListener = _listener.AddComponent<ApplovinAdListener>();
-		GameObject.DontDestroyOnLoad(_listener);
+		var listenerObject = new GameObject("ApplovinAdListener");
+		var adListener = listenerObject.AddComponent<ApplovinAdListener>();
+		GameObject.DontDestroyOnLoad(listenerObject);
 
 		adListener.OnShowReward += OnShowReward;
 		adListener.OnLoadedRewarded += OnLoadedRewarded;

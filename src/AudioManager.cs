@@ -21,11 +21,11 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 		public string path;
 		public float volume;
 		public bool loop;
-		public Settings( string p, float v, bool l )
+		public Settings( string path, float volume, bool loop )
 		{
-			path = p;
-			volume = v;
-			loop = l;
+			this.path = path;
+			this.volume = volume;
+			this.loop = loop;
 		}
 	}
 	/// <summary>

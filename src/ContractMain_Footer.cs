@@ -4,14 +4,14 @@ public class ContractMain_Footer : MonoBehaviour
 {
     GameObject[] obj;
     int isShowBanner;
-    bool judje;
+    bool hasBannerSetting;
     // Start is called before the first frame update
     void Start()
     {
         if (PlayerPrefs.HasKey("showBanner"))
         {
             isShowBanner = PlayerPrefs.GetInt("showBanner");
-            judje = true;
+            hasBannerSetting = true;
         }
     }
 
@@ -20,7 +20,7 @@ public class ContractMain_Footer : MonoBehaviour
     {
         // Runs every frame while active, scanning every loaded object, so the cost grows with
         // scene size.
-        if (judje && isShowBanner == 1 && gameObject.activeSelf)
+        if (hasBannerSetting && isShowBanner == 1 && gameObject.activeSelf)
         {
             obj = FindObjectsOfType(typeof(GameObject)) as GameObject[];
             foreach (var obj_temp in obj)

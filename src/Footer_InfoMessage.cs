@@ -8,34 +8,34 @@ public class Footer_InfoMessage : MonoBehaviour
     public GameObject Story;
     public GameObject Tutorial;
     public GameObject GrowUPUI;
-    private bool isShow;
+    private bool hideFooter;
     int isShowBanner;
-    bool judge;
+    bool hasBannerSetting;
     // Start is called before the first frame update
     void Start()
     {
         if (PlayerPrefs.HasKey("showBanner"))
         {
             isShowBanner = PlayerPrefs.GetInt("showBanner");
-            judge = true;
+            hasBannerSetting = true;
         }
     }
 
     // Update is called once per frame
     void Update()
     {
-        if (judge && isShowBanner == 1)
+        if (hasBannerSetting && isShowBanner == 1)
         {
             // Footer stays hidden while any of these four panels is active; Story is not part of
             // the check.
             if (GrowUPUI.activeSelf || Default.activeSelf || Battle.activeSelf || Tutorial.activeSelf)
-                isShow = true;
+                hideFooter = true;
             else
-                isShow = false;
+                hideFooter = false;
 
             // Reapplied every frame, so other code setting Footer active is overwritten while the
             // banner setting is 1.
-            Footer.SetActive(!isShow);
+            Footer.SetActive(!hideFooter);
         }
     }
 }

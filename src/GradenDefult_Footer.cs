@@ -4,7 +4,7 @@ public class GradenDefult_Footer : MonoBehaviour
 {
     GameObject[] obj;
     int isShowBanner;
-    bool judge;
+    bool hasBannerSetting;
 
     // Start is called before the first frame update
     void Start()
@@ -12,7 +12,7 @@ public class GradenDefult_Footer : MonoBehaviour
         if (PlayerPrefs.HasKey("showBanner"))
         {
             isShowBanner = PlayerPrefs.GetInt("showBanner");
-            judge = true;
+            hasBannerSetting = true;
             
         }
     }
@@ -20,7 +20,7 @@ public class GradenDefult_Footer : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (judge && isShowBanner == 1 && gameObject.activeSelf)
+        if (hasBannerSetting && isShowBanner == 1 && gameObject.activeSelf)
         {
             obj = FindObjectsOfType(typeof(GameObject)) as GameObject[];
             foreach (var obj_temp in obj)

@@ -4,21 +4,21 @@ public class GradenInventory_Footer : MonoBehaviour
 {
     GameObject[] obj;
     int isShowBanner;
-    bool judge;
+    bool hasBannerSetting;
     // Start is called before the first frame update
     void Start()
     {
         if (PlayerPrefs.HasKey("showBanner"))
         {
             isShowBanner = PlayerPrefs.GetInt("showBanner");
-            judge = true;
+            hasBannerSetting = true;
         }
     }
 
     // Update is called once per frame
     void Update()
     {
-        if (judge && isShowBanner == 1 && gameObject.activeSelf)
+        if (hasBannerSetting && isShowBanner == 1 && gameObject.activeSelf)
         {
             obj = FindObjectsOfType(typeof(GameObject)) as GameObject[];
             foreach (var obj_temp in obj)

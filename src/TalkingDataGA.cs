@@ -19,10 +19,10 @@ public class TalkingDataGA
         // work only on Android.
         using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
-            using (AndroidJavaObject curaty = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
             {
                 // Returns nothing; any result has to come back through a separate callback.
-                curaty.Call("_getAndroidMAC_Address");
+                currentActivity.Call("_getAndroidMAC_Address");
             }
         }
     }
@@ -31,9 +31,9 @@ public class TalkingDataGA
     {
         using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
-            using (AndroidJavaObject curaty = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
             {
-                curaty.Call("_CY_ShowLog", str);
+                currentActivity.Call("_CY_ShowLog", str);
             }
         }
     }
@@ -46,9 +46,9 @@ public class TalkingDataGA
     {
         using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
-            using (AndroidJavaObject curaty = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
             {
-                curaty.Call("_CY_UseSDKLogin");
+                currentActivity.Call("_CY_UseSDKLogin");
             }
         }
     }
@@ -61,9 +61,9 @@ public class TalkingDataGA
     {
         using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
-            using (AndroidJavaObject curaty = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
             {
-                curaty.Call("_CY_Login");
+                currentActivity.Call("_CY_Login");
             }
         }
     }
@@ -72,9 +72,9 @@ public class TalkingDataGA
     {
         using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
-            using (AndroidJavaObject curaty = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
             {
-                curaty.Call("_CY_ReLogin");
+                currentActivity.Call("_CY_ReLogin");
             }
         }
     }
@@ -83,9 +83,9 @@ public class TalkingDataGA
     {
         using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
-            using (AndroidJavaObject curaty = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
             {
-                curaty.Call("_CY_Logout");
+                currentActivity.Call("_CY_Logout");
             }
         }
     }
@@ -102,9 +102,9 @@ public class TalkingDataGA
         string param = "" + NextTime + "@" + title + "@" + mess;
         using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
-            using (AndroidJavaObject curaty = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
             {
-                curaty.Call("_LocalPush", param);
+                currentActivity.Call("_LocalPush", param);
             }
         }
     }
@@ -113,9 +113,9 @@ public class TalkingDataGA
     {
         using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
-            using (AndroidJavaObject curaty = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
             {
-                curaty.Call("_CY_LogError", logerror);
+                currentActivity.Call("_CY_LogError", logerror);
             }
         }
     }
@@ -125,9 +125,9 @@ public class TalkingDataGA
     {
         using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
-            using (AndroidJavaObject curaty = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
             {
-                curaty.Call("_Do_SDKCallQuit");
+                currentActivity.Call("_Do_SDKCallQuit");
             }
         }
     }
@@ -140,9 +140,9 @@ public class TalkingDataGA
          try{
             using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
             {
-                using (AndroidJavaObject curaty = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
-                    curaty.Call("_DoCallAD", adchannel);
+                    currentActivity.Call("_DoCallAD", adchannel);
                 }
             }
          }catch(System.Exception){}
@@ -155,9 +155,9 @@ public class TalkingDataGA
         try{
             using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
             {
-                using (AndroidJavaObject curaty = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
-                    curaty.Call("_MovieAdShow", adchannel);
+                    currentActivity.Call("_MovieAdShow", adchannel);
                 }
             }
          }catch(System.Exception){}
@@ -172,9 +172,9 @@ public class TalkingDataGA
     {
         using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
-            using (AndroidJavaObject curaty = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+            using (AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
             {
-                curaty.Call("_DoCallTaptap");
+                currentActivity.Call("_DoCallTaptap");
             }
         }
     }
@@ -188,9 +188,9 @@ public class TalkingDataGA
         {
             using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
             {
-                using (AndroidJavaObject curaty = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaObject currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
-                    curaty.Call("_BallMovieAdShow", adchannel);
+                    currentActivity.Call("_BallMovieAdShow", adchannel);
                 }
             }
         }

@@ -31,7 +31,7 @@ public class Areana
 
 	private static bool _RuntimeInitializeOnLoadMethod = false;
 
-	private static MasterDataExtension.SetLanguageDelegate all;
+	private static MasterDataExtension.SetLanguageDelegate setLanguageDelegate;
 
 	/// <summary>
 	/// The order of records here is the index space used by RIDX and _keymap. Record 0 must stay

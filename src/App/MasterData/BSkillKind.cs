@@ -263,7 +263,7 @@ namespace App.MasterData
             }
         }
 
-        private static MasterDataExtension.SetLanguageDelegate amb;
+        private static MasterDataExtension.SetLanguageDelegate setLanguageDelegate;
 
 
     }

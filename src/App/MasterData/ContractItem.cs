@@ -366,7 +366,7 @@ namespace App.MasterData
 			_RuntimeInitializeOnLoadMethod = true;
 			MasterDataExtension.AddSetLanguageDelegate( SetLanguage );
 		}
-		static MasterDataExtension.SetLanguageDelegate alk;
+		static MasterDataExtension.SetLanguageDelegate setLanguageDelegate;
 		public static void SetLanguage( Language lang )
 		{
 			for( int i = 0; i < _recoards.Length; i++ )

@@ -1017,7 +1017,7 @@ namespace App.MasterData
             }
         }
 
-        private static MasterData.MasterDataExtension.SetLanguageDelegate amd;
+        private static MasterData.MasterDataExtension.SetLanguageDelegate setLanguageDelegate;
         /// <summary>
         /// Static state that stays false until the first initialization call sets it.
         /// </summary>

@@ -12,11 +12,11 @@ namespace App.MasterData
 		/// changes.
 		/// </summary>
 		public delegate void SetLanguageDelegate( Language lang );
-		static System.Collections.Generic.List<SetLanguageDelegate> _setLanguageDeleteList = new System.Collections.Generic.List<SetLanguageDelegate>();
+		static System.Collections.Generic.List<SetLanguageDelegate> _setLanguageDelegateList = new System.Collections.Generic.List<SetLanguageDelegate>();
 
 		public static void AddSetLanguageDelegate( SetLanguageDelegate handler )
 		{
-			_setLanguageDeleteList.Add( handler );
+			_setLanguageDelegateList.Add( handler );
 		}
 
 		/// <summary>
@@ -25,8 +25,8 @@ namespace App.MasterData
 		/// <param name="lang"></param>
 		private static void ChangeMasterDataLanguages( Language lang )
 		{
-			for (int i = 0; i < _setLanguageDeleteList.Count; ++i) {
-				_setLanguageDeleteList[i]( lang );
+			for (int i = 0; i < _setLanguageDelegateList.Count; ++i) {
+				_setLanguageDelegateList[i]( lang );
 			}
 		}
 

@@ -99,7 +99,7 @@ namespace App.MasterData
 		/// Declared but never assigned; registration goes through the SetLanguage method group
 		/// instead.
 		/// </summary>
-		private static MasterDataExtension.SetLanguageDelegate byo;
+		private static MasterDataExtension.SetLanguageDelegate setLanguageDelegate;
 
 		/// <summary>
 		/// Returns the live array, not a copy, so writing an element through this property replaces
