@@ -69,7 +69,7 @@ namespace App.Garden
         //------------------------------------------------------------------------
         // function.
         //------------------------------------------------------------------------
-        void SetBuyButtonColor(bool canEquip)
+        void SetEquipButtonColor(bool canEquip)
         {
             switch(_tabKind)
             {
@@ -204,7 +204,7 @@ namespace App.Garden
             _equipedRodIndex = productRodList.FindIndex(x => x.rodData.ID == breeder.equipRod.ID);
             _productRods = productRodList.ToArray();
             _tabNewMarks[0].SetActive(0 < newMarkNum);
-            _newItemNumInPages[0] = newMarkNum;
+            _newItemNumInPages[(int)TabKind.Rod] = newMarkNum;
             // Every sex and position starts at -1, meaning nothing is equipped there, before the
             // accessory scan fills them in.
             for (int i = 0; i < 2; i++)
@@ -246,7 +246,7 @@ namespace App.Garden
             }
             _productAcces = productAcceList.ToArray();
             _tabNewMarks[1].SetActive(0 < newAcceMarkNum);
-            _newItemNumInPages[1] = newAcceMarkNum;
+            _newItemNumInPages[(int)TabKind.Accessory] = newAcceMarkNum;
         }
 
         private static int ProductSortComp(Product a, Product b)
@@ -460,13 +460,13 @@ namespace App.Garden
                 // A rod that is already equipped greys the equip button; accessory buttons stay
                 // active because pressing them again takes the item off.
                 if(_tabKind == TabKind.Rod)
-                    SetBuyButtonColor(!product.equiped);
-                else SetBuyButtonColor(true);
+                    SetEquipButtonColor(!product.equiped);
+                else SetEquipButtonColor(true);
             }
             else
             {
                 _selectedItem = -1;
-                SetBuyButtonColor(false);
+                SetEquipButtonColor(false);
             }
         }
 

@@ -55,9 +55,9 @@ namespace App.Garden
             return ((mstItem.foodLimitLv == 0) || (GameData.current.foodConsumeData.GetUsableNum(mstItem.foodLimitLv) > 0));
         }
 
-        private void SetUseButtonColor(bool canBuy)
+        private void SetUseButtonColor(bool canUse)
         {
-            this._useButton.SetColor(canBuy);
+            this._useButton.SetColor(canUse);
         }
 
         private void SetInfoMessage(string msg)
@@ -82,10 +82,10 @@ namespace App.Garden
 
         protected override void OnInitialize(GameObject root)
         {
-            Transform transform = this._rootTrans.Find("Mover");
-            Transform parent = transform.Find("Win");
-            this._pageIndexText = parent.Find("PageIndex").GetComponent<Text>();
-            this._scroll = parent.GetComponentInChildren<ScrollRect>().GetComponentInChildren<InfiniteScroll>();
+            Transform moverTrans = this._rootTrans.Find("Mover");
+            Transform winTrans = moverTrans.Find("Win");
+            this._pageIndexText = winTrans.Find("PageIndex").GetComponent<Text>();
+            this._scroll = winTrans.GetComponentInChildren<ScrollRect>().GetComponentInChildren<InfiniteScroll>();
             this._scroll.Initialize(new UnityAction<int, GameObject>(this.OnUpdateScrollItem));
             this._scroll.onViewItemChange.AddListener(itemNo =>
             {
@@ -99,22 +99,22 @@ namespace App.Garden
             // The number of slots per page comes from the child count of the item template.
             this._uiItemNumInPage = this._scroll.GetComponentInChildren<UIScrollItemsRoot>(true).transform.childCount;
             string[] strArray = new string[] { LTX.Garden_Item_Tab1, LTX.Garden_Item_Tab2, LTX.Garden_Item_Tab3, LTX.Garden_Item_Tab4 };
-            Transform transform2 = transform.Find("Tabs");
-            this._tabNewMarks = new GameObject[transform2.childCount];
-            this._tabToggles = new Toggle[transform2.childCount];
-            for (int i = 0; i < transform2.childCount; i++)
+            Transform tabsRoot = moverTrans.Find("Tabs");
+            this._tabNewMarks = new GameObject[tabsRoot.childCount];
+            this._tabToggles = new Toggle[tabsRoot.childCount];
+            for (int i = 0; i < tabsRoot.childCount; i++)
             {
                 // Tabs are looked up by the name "Tab" + index. A missing child leaves its entries
                 // in _tabToggles and _tabNewMarks null.
-                Transform transform3 = transform2.Find("Tab" + i);
-                if (transform3 != null)
+                Transform tabTrans = tabsRoot.Find("Tab" + i);
+                if (tabTrans != null)
                 {
                     TabKind tabKind = (TabKind)i;
-                    transform3.GetComponentInChildren<Text>().text = strArray[i];
-                    Toggle toggle = transform3.GetComponent<Toggle>();
-                    toggle.onValueChanged.AddListener(stat =>
+                    tabTrans.GetComponentInChildren<Text>().text = strArray[i];
+                    Toggle toggle = tabTrans.GetComponent<Toggle>();
+                    toggle.onValueChanged.AddListener(isOn =>
                     {
-                        if (stat)
+                        if (isOn)
                         {
                             // The selection sound is skipped while the screen is opening, since
                             // OnOpen turns a toggle on from code.
@@ -125,24 +125,24 @@ namespace App.Garden
                             this.OnClickTab(tabKind);
                         }
                     });
-                    this._tabNewMarks[i] = transform3.Find("NewMark").gameObject;
+                    this._tabNewMarks[i] = tabTrans.Find("NewMark").gameObject;
                     this._tabToggles[i] = toggle;
                 }
             }
             this._useDialog = new UseDialog();
-            this._useDialog.Initialize(this, transform.Find("UseDialog"));
+            this._useDialog.Initialize(this, moverTrans.Find("UseDialog"));
             this._useDialog.Close();
-            this._leftArrowButton = transform.Find("LeftArrow").GetComponent<UIButton>();
+            this._leftArrowButton = moverTrans.Find("LeftArrow").GetComponent<UIButton>();
             this._leftArrowButton.onClick.SetListener(new UnityAction(this.OnClickLeftArrow));
-            this._rightArrowButton = transform.Find("RightArrow").GetComponent<UIButton>();
+            this._rightArrowButton = moverTrans.Find("RightArrow").GetComponent<UIButton>();
             this._rightArrowButton.onClick.SetListener(new UnityAction(this.OnClickRightArrow));
-            transform.Find("CloseButton").GetComponent<UIButton>().onClick.SetListener(new UnityAction(this.OnClickClose));
-            this._useButton = new ButtonProxy(transform.Find("BuyButton"), new UnityAction(this.OnClickUse), null);
+            moverTrans.Find("CloseButton").GetComponent<UIButton>().onClick.SetListener(new UnityAction(this.OnClickClose));
+            this._useButton = new ButtonProxy(moverTrans.Find("BuyButton"), new UnityAction(this.OnClickUse), null);
             this.SetUseButtonColor(false);
-            Transform transform5 = transform.Find("Treasure");
-            this._treasureInfoRoot = transform5.gameObject;
-            transform5.Find("Label").GetComponent<Text>().text = LTX.Garden_Inventory_TreasureLabel;
-            new ButtonProxy(transform5.Find("Base"), new UnityAction(this.OnClickTreasureInfo), null);
+            Transform treasureTrans = moverTrans.Find("Treasure");
+            this._treasureInfoRoot = treasureTrans.gameObject;
+            treasureTrans.Find("Label").GetComponent<Text>().text = LTX.Garden_Inventory_TreasureLabel;
+            new ButtonProxy(treasureTrans.Find("Base"), new UnityAction(this.OnClickTreasureInfo), null);
         }
 
         private void InitializeProducts()
@@ -158,11 +158,11 @@ namespace App.Garden
                 where x.num > 0
                 orderby x.ID
                 select x)).ToArray<Inventory.Item>();
-            List<ProductItem> list = new List<ProductItem>();
-            List<ProductItem> list2 = new List<ProductItem>();
-            List<ProductItem> list3 = new List<ProductItem>();
-            List<ProductItem> list4 = new List<ProductItem>();
-            List<ProductItem> list5 = new List<ProductItem>();
+            List<ProductItem> foodList = new List<ProductItem>();
+            List<ProductItem> abilityList = new List<ProductItem>();
+            List<ProductItem> specialList = new List<ProductItem>();
+            List<ProductItem> contractList = new List<ProductItem>();
+            List<ProductItem> treasureList = new List<ProductItem>();
             for (int j = 0; j < itemArray.Length; j++)
             {
                 Inventory.Item item = itemArray[j];
@@ -170,56 +170,56 @@ namespace App.Garden
                 switch (mstItem.category)
                 {
                     case MasterEnum.ItemCategory.ItemCategory_Food:
-                        list.Add(new ProductItem(item, mstItem));
+                        foodList.Add(new ProductItem(item, mstItem));
                         if (item.newMark)
                         {
-                            this._newItemNumInPages[0]++;
+                            this._newItemNumInPages[(int)TabKind.Food]++;
                         }
                         break;
 
                     case MasterEnum.ItemCategory.ItemCategory_Ability:
-                        list2.Add(new ProductItemAbility(item, mstItem));
+                        abilityList.Add(new ProductItemAbility(item, mstItem));
                         if (item.newMark)
                         {
-                            this._newItemNumInPages[1]++;
+                            this._newItemNumInPages[(int)TabKind.Ability]++;
                         }
                         break;
 
                     case MasterEnum.ItemCategory.ItemCategory_Special:
-                        list3.Add(new ProductItemSpecial(item, mstItem));
+                        specialList.Add(new ProductItemSpecial(item, mstItem));
                         if (item.newMark)
                         {
-                            this._newItemNumInPages[2]++;
+                            this._newItemNumInPages[(int)TabKind.Special]++;
                         }
                         break;
 
                     case MasterEnum.ItemCategory.ItemCategory_Contract:
-                        list4.Add(new ProductItemContract(item, mstItem));
+                        contractList.Add(new ProductItemContract(item, mstItem));
                         if (item.newMark)
                         {
-                            this._newItemNumInPages[3]++;
+                            this._newItemNumInPages[(int)TabKind.Important]++;
                         }
                         break;
 
                     case MasterEnum.ItemCategory.ItemCategory_Treasure:
                         // Treasures share tab 3 (Important) with contract items, so both add to
                         // that tab's new count.
-                        list5.Add(new ProductItemTreasure(item, mstItem));
+                        treasureList.Add(new ProductItemTreasure(item, mstItem));
                         if (item.newMark)
                         {
-                            this._newItemNumInPages[3]++;
+                            this._newItemNumInPages[(int)TabKind.Important]++;
                         }
                         break;
                 }
             }
             // Food is not sorted and stays in ID order. Contract items also stay in ID order, and
             // the sorted treasures are appended after them.
-            list2.Sort(new Comparison<ProductItem>(UIGarden_Inventory.ProductSortComp));
-            list3.Sort(new Comparison<ProductItem>(UIGarden_Inventory.ProductSortComp));
-            list5.Sort(new Comparison<ProductItem>(UIGarden_Inventory.ProductSortComp));
-            list4.AddRange(list5);
+            abilityList.Sort(new Comparison<ProductItem>(UIGarden_Inventory.ProductSortComp));
+            specialList.Sort(new Comparison<ProductItem>(UIGarden_Inventory.ProductSortComp));
+            treasureList.Sort(new Comparison<ProductItem>(UIGarden_Inventory.ProductSortComp));
+            contractList.AddRange(treasureList);
             // The array order must match TabKind: Food, Ability, Special, Important.
-            this._productsArray = new Product[][] { list.ToArray(), list2.ToArray(), list3.ToArray(), list4.ToArray() };
+            this._productsArray = new Product[][] { foodList.ToArray(), abilityList.ToArray(), specialList.ToArray(), contractList.ToArray() };
         }
 
         protected override void OnOpen()
@@ -261,35 +261,35 @@ namespace App.Garden
 
         private void OnUpdateScrollItem(int scrollItemIndex, GameObject scrollItemRoot)
         {
-            SpriteAtlas orLoadAtlas = SpriteManager.GetOrLoadAtlas(SpriteAtlasID.IconsB);
-            SpriteAtlas atlas2 = SpriteManager.GetOrLoadAtlas(SpriteAtlasID.IconsP);
+            SpriteAtlas iconsB = SpriteManager.GetOrLoadAtlas(SpriteAtlasID.IconsB);
+            SpriteAtlas iconsP = SpriteManager.GetOrLoadAtlas(SpriteAtlasID.IconsP);
             // Each scroll item is one page. Its first product index is the page number times the
             // slots per page; for example, page 2 with 12 slots starts at product 24.
-            int no = scrollItemIndex * this._uiItemNumInPage;
-            UIScrollItemsRoot componentInChildren = scrollItemRoot.GetComponentInChildren<UIScrollItemsRoot>();
-            for (int i = 0; i < componentInChildren.uiItems.Length; i++)
+            int productIndex = scrollItemIndex * this._uiItemNumInPage;
+            UIScrollItemsRoot itemsRoot = scrollItemRoot.GetComponentInChildren<UIScrollItemsRoot>();
+            for (int i = 0; i < itemsRoot.uiItems.Length; i++)
             {
-                UIInventoryItem uiItem = componentInChildren.uiItems[i] as UIInventoryItem;
+                UIInventoryItem uiItem = itemsRoot.uiItems[i] as UIInventoryItem;
                 // Slots past the end of the product list are hidden, so the last page can be
                 // partly filled.
-                if (no < this._currentTabProducts.Length)
+                if (productIndex < this._currentTabProducts.Length)
                 {
                     uiItem._root.SetActive(true);
-                    Product product = this._currentTabProducts[no];
-                    SpriteAtlas atlas3 = product.useSpriteAtlasIconB ? orLoadAtlas : atlas2;
-                    uiItem._icon.sprite = atlas3.GetSprite(product.iconName);
+                    Product product = this._currentTabProducts[productIndex];
+                    SpriteAtlas atlas = product.useSpriteAtlasIconB ? iconsB : iconsP;
+                    uiItem._icon.sprite = atlas.GetSprite(product.iconName);
                     uiItem._icon.SetNativeSize();
                     uiItem._iconRectTrans.anchoredPosition = AppConst.ItemIconOffset;
                     uiItem._newMarkRoot.SetActive(product.newMark);
                     uiItem._num.text = "x" + product.num;
                     uiItem.SetColor(Color.white);
-                    uiItem._cursor.enabled = this._selectedItem == no;
+                    uiItem._cursor.enabled = this._selectedItem == productIndex;
                     // AddListener adds a new handler each time the page is filled. Clicking
                     // selects by the uiItem's own itemIndex, not by this loop's counter.
                     uiItem._button.onClick.AddListener(delegate {
                         this.SetSelectedItem(uiItem);
                     });
-                    no++;
+                    productIndex++;
                 }
                 else
                 {
@@ -372,9 +372,9 @@ namespace App.Garden
                 {
                     this._selectedItem = uiItem.itemIndex;
                     Product product = this._currentTabProducts[this._selectedItem];
-                    bool flag = product is ProductItemTreasure;
+                    bool isTreasure = product is ProductItemTreasure;
                     // Treasures cannot be used, so the use button is hidden while one is selected.
-                    this._useButton.SetActive(!flag);
+                    this._useButton.SetActive(!isTreasure);
                     if (product.newMark)
                     {
                         product.newMark = false;
@@ -387,18 +387,18 @@ namespace App.Garden
                             this._tabNewMarks[(int) this._tabKind].SetActive(false);
                         }
                     }
-                    if (flag)
+                    if (isTreasure)
                     {
                         MasterEnum.DragonRace race = MasterData.Item.ConvertToRaceID((MasterEnum.Item)product.masterID);
-                        MasterData.DragonRace race2 = MasterData.DragonRace.Select(race);
+                        MasterData.DragonRace mstRace = MasterData.DragonRace.Select(race);
                         // A race id of 0 means no valid race. In that case no help message is set
                         // and the treasure info stays hidden.
-                        if ((race2 != null) && (race2.id != 0))
+                        if ((mstRace != null) && (mstRace.id != 0))
                         {
                             StringBuilder builder = new StringBuilder();
                             builder.AppendLine(product.helpMsg);
                             builder.Append("<color=#32CD32FF>");
-                            int[] numArray = Utility.MakeTreasureBonusStatusValues(race2, product.num);
+                            int[] numArray = Utility.MakeTreasureBonusStatusValues(mstRace, product.num);
                             bool flag2 = true;
                             int num = 0;
                             // Lists each non-zero bonus out of the six statuses. Items are
@@ -489,8 +489,8 @@ namespace App.Garden
                             // gives the number of uses worth making. For example, a contract
                             // period of 50 and turnAdd 8 give ceil(20 / 8) = 3. A period at or
                             // above 70 gives 0, and 0 is treated as no limit by UseDialog.Open.
-                            int num2 = Mathf.Max(0, AppConst.MaxContractPeriod - GameData.current.currentDragon.contractPeriod);
-                            useFoodLimitLv = Mathf.CeilToInt(((float) num2) / ((float) item._mstItem.turnAdd));
+                            int turnsToMax = Mathf.Max(0, AppConst.MaxContractPeriod - GameData.current.currentDragon.contractPeriod);
+                            useFoodLimitLv = Mathf.CeilToInt(((float) turnsToMax) / ((float) item._mstItem.turnAdd));
                         }
                     }
                     this._useDialog.Open(product, useFoodLimitLv, product.useSpriteAtlasIconB ? SpriteAtlasID.IconsB : SpriteAtlasID.IconsP);
@@ -527,8 +527,8 @@ namespace App.Garden
                 if (treasure != null)
                 {
                     MasterEnum.DragonRace race = MasterData.Item.ConvertToRaceID((MasterEnum.Item)treasure.masterID);
-                    MasterData.DragonRace race2 = MasterData.DragonRace.Select(race);
-                    if ((race2 != null) && (race2.id != 0))
+                    MasterData.DragonRace mstRace = MasterData.DragonRace.Select(race);
+                    if ((mstRace != null) && (mstRace.id != 0))
                     {
                         MasterData.TreasureEffect effect = MasterData.TreasureEffect.Select(treasure.num);
                         StringBuilder builder = new StringBuilder();
@@ -537,37 +537,37 @@ namespace App.Garden
                             // Only statuses the race favours at Favored or above are listed.
                             // The loop index i is used both as the StatusElement value and as the
                             // index into statusEffects.
-                            if ((race2.GetFavoredLevel((StatusElement) i) >= (int)FavoredStatusLevel.Favored) && (effect.statusEffects[i] != 0))
+                            if ((mstRace.GetFavoredLevel((StatusElement) i) >= (int)FavoredStatusLevel.Favored) && (effect.statusEffects[i] != 0))
                             {
-                                MasterData.StatusEffect effect2 = MasterData.StatusEffect.Select(effect.statusEffects[i]);
+                                MasterData.StatusEffect statusEffect = MasterData.StatusEffect.Select(effect.statusEffects[i]);
                                 switch (((StatusElement) i))
                                 {
                                     case StatusElement.HP:
                                         // For HP, the text shows 100 minus power, not power
                                         // itself.
-                                        builder.AppendLine(string.Format(LTX.Garden_Inventory_TreasureEffect1, 100 - effect2.power));
+                                        builder.AppendLine(string.Format(LTX.Garden_Inventory_TreasureEffect1, 100 - statusEffect.power));
                                         break;
 
                                     case StatusElement.POW:
-                                        builder.AppendLine(string.Format(LTX.Garden_Inventory_TreasureEffect2, effect2.power));
+                                        builder.AppendLine(string.Format(LTX.Garden_Inventory_TreasureEffect2, statusEffect.power));
                                         break;
 
                                     case StatusElement.HIT:
                                         // For HIT, power is added to the base maximum multi-hit
                                         // count.
-                                        builder.AppendLine(string.Format(LTX.Garden_Inventory_TreasureEffect3, VarietyParam.instance.MultiBeatHitCountMax + effect2.power));
+                                        builder.AppendLine(string.Format(LTX.Garden_Inventory_TreasureEffect3, VarietyParam.instance.MultiBeatHitCountMax + statusEffect.power));
                                         break;
 
                                     case StatusElement.DEF:
-                                        builder.AppendLine(string.Format(LTX.Garden_Inventory_TreasureEffect4, effect2.power));
+                                        builder.AppendLine(string.Format(LTX.Garden_Inventory_TreasureEffect4, statusEffect.power));
                                         break;
 
                                     case StatusElement.AVO:
-                                        builder.AppendLine(string.Format(LTX.Garden_Inventory_TreasureEffect5, effect2.power));
+                                        builder.AppendLine(string.Format(LTX.Garden_Inventory_TreasureEffect5, statusEffect.power));
                                         break;
 
                                     case StatusElement.SPD:
-                                        builder.AppendLine(string.Format(LTX.Garden_Inventory_TreasureEffect6, effect2.power));
+                                        builder.AppendLine(string.Format(LTX.Garden_Inventory_TreasureEffect6, statusEffect.power));
                                         break;
                                 }
                             }
@@ -650,8 +650,8 @@ namespace App.Garden
                 // This uses the same formula as the food usage cap in OnClickUse. The item counts
                 // as unusable only once the contract period has reached 70, because any positive
                 // shortfall rounds up to at least 1.
-                int a = Mathf.Max(0, AppConst.MaxContractPeriod - GameData.current.currentDragon.contractPeriod);
-                return ((Mathf.CeilToInt(((float) a) / ((float) this._mstItem.turnAdd)) > 0) ? true : false);
+                int turnsToMax = Mathf.Max(0, AppConst.MaxContractPeriod - GameData.current.currentDragon.contractPeriod);
+                return ((Mathf.CeilToInt(((float) turnsToMax) / ((float) this._mstItem.turnAdd)) > 0) ? true : false);
             }
 
             public override string helpMsg
@@ -940,11 +940,11 @@ namespace App.Garden
                 this._icon = transform.Find("Base/ItemIcon").GetComponent<Image>();
                 this._iconRectTrans = this._icon.GetComponent<RectTransform>();
                 this._possesionNumText = transform.Find("InfoWin/Possesion").GetComponent<Text>();
-                this._yesButton = new ButtonProxy(transform.Find("YesButton"), new UnityAction(this.OnClickBuyDialogYes), null);
+                this._yesButton = new ButtonProxy(transform.Find("YesButton"), new UnityAction(this.OnClickUseDialogYes), null);
                 this._yesButton.SetText(LTX.Common_Use);
-                UIButton component = transform.Find("NoButton").GetComponent<UIButton>();
-                component.onClick.SetListener(new UnityAction(this.OnClickBuyDialogNo));
-                component.GetComponentInChildren<Text>().text = LTX.Common_Cancel2;
+                UIButton noButton = transform.Find("NoButton").GetComponent<UIButton>();
+                noButton.onClick.SetListener(new UnityAction(this.OnClickUseDialogNo));
+                noButton.GetComponentInChildren<Text>().text = LTX.Common_Cancel2;
                 Transform transform3 = transform.Find("AmountWin");
                 Transform parent = transform.Find("Figures");
                 this._figures = new Figure[FigureMax];
@@ -978,12 +978,12 @@ namespace App.Garden
                     this._figures[i].num = (i == 0) ? 1 : 0;
                     this._figures[i].UpdateNumText();
                 }
-                bool flag = false;
+                bool singleUseOnly = false;
                 if (product is ProductItem)
                 {
                     if (product is ProductItemAbility || product is ProductItemSpecial)
                     {
-                        flag = true;
+                        singleUseOnly = true;
                     }
                     else
                     {
@@ -995,12 +995,12 @@ namespace App.Garden
                             case MasterEnum.ItemSubCategory.AllABILvUpFood:
                             case MasterEnum.ItemSubCategory.SPLvUpFood:
                             case MasterEnum.ItemSubCategory.AllSPLvUpFood:
-                                flag = true;
+                                singleUseOnly = true;
                                 break;
                         }
                     }
                 }
-                if (flag)
+                if (singleUseOnly)
                 {
                     for (int j = 0; j < this._figures.Length; j++)
                     {
@@ -1025,7 +1025,7 @@ namespace App.Garden
                 // Ability, Special and the listed level-up or reset foods are capped at one use
                 // per dialog. For these, the digit buttons are hidden and the ones digit stays
                 // fixed at 1.
-                this._numOfCanUse = flag ? 1 : itemNum;
+                this._numOfCanUse = singleUseOnly ? 1 : itemNum;
                 Debug.LogFormat("_numOfCanBuy:{0}", new object[] { this._numOfCanUse });
                 this._possesionNumText.text = itemNum.ToString();
                 this.SetTotalAmount(1);
@@ -1060,7 +1060,7 @@ namespace App.Garden
                 return true;
             }
 
-            private void OnClickBuyDialogYes()
+            private void OnClickUseDialogYes()
             {
                 if (this._product is ProductItemAbility)
                 {
@@ -1086,7 +1086,7 @@ namespace App.Garden
                 this.Close();
             }
 
-            private void OnClickBuyDialogNo()
+            private void OnClickUseDialogNo()
             {
                 this.Close();
             }
@@ -1129,14 +1129,14 @@ namespace App.Garden
             {
                 // Figure i has weight 10^i, so figure 0 is the ones digit and figure 1 is the tens
                 // digit. For example, figures {7, 3} give 7 + 30 = 37.
-                int num = 1;
-                int num2 = 0;
+                int digit = 1;
+                int amount = 0;
                 for (int i = 0; i < figures.Length; i++)
                 {
-                    num2 += figures[i].num * num;
-                    num *= 10;
+                    amount += figures[i].num * digit;
+                    digit *= 10;
                 }
-                return num2;
+                return amount;
             }
 
             private void SetTotalAmount(int amount)
@@ -1161,16 +1161,16 @@ namespace App.Garden
                     this._numText = numText;
                     this._numText.text = this._num.ToString();
                     this._onAmountChanged = onAmountChanged;
-                    UIButton component = rootTrans.Find("UpButton").GetComponent<UIButton>();
-                    component.onClick.SetListener(delegate {
+                    UIButton upButton = rootTrans.Find("UpButton").GetComponent<UIButton>();
+                    upButton.onClick.SetListener(delegate {
                         this.OnClickChangeNum(1);
                     });
-                    this._upButtonRoot = component.gameObject;
-                    UIButton button2 = rootTrans.Find("DownButton").GetComponent<UIButton>();
-                    button2.onClick.SetListener(delegate {
+                    this._upButtonRoot = upButton.gameObject;
+                    UIButton downButton = rootTrans.Find("DownButton").GetComponent<UIButton>();
+                    downButton.onClick.SetListener(delegate {
                         this.OnClickChangeNum(-1);
                     });
-                    this._downButtonRoot = button2.gameObject;
+                    this._downButtonRoot = downButton.gameObject;
                 }
 
                 public int num
