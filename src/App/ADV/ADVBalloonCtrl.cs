@@ -158,8 +158,8 @@ namespace App.ADV
             to.z = 0f;
 
             // Squared distances avoid a square root; radius 50 compares against 2500.
-            float dist = (to - from).sqrMagnitude;
-            if (dist > _tapRadius * _tapRadius) return;
+            float sqrDist = (to - from).sqrMagnitude;
+            if (sqrDist > _tapRadius * _tapRadius) return;
 
             Debug.Log("Tap Balloon! " + balloonDataIndex);
             cur.nowBombingBalloon = true;

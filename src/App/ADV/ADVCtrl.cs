@@ -195,13 +195,13 @@ namespace App.ADV
 			if(startCause == SceneStartCause.FirstStart)
 			{
 				// 風船UI
-				Transform balloonUI = this.transform.Find("UIRoot/BalloonUI");
-				balloonUI.gameObject.SetActive( true );
+				Transform balloonUIRoot = this.transform.Find("UIRoot/BalloonUI");
+				balloonUIRoot.gameObject.SetActive( true );
 				_balloonUIs = new BalloonUI[BalloonConcurrentlyNum];
 				for(int i=0; i<BalloonConcurrentlyNum; i++)
 				{
 					BalloonUI ballonUI = new BalloonUI();
-					ballonUI._root = balloonUI.Find( string.Format("Item{0}", i) ).gameObject;
+					ballonUI._root = balloonUIRoot.Find( string.Format("Item{0}", i) ).gameObject;
 					ballonUI._text = ballonUI._root.transform.Find( "Text" ).GetComponent<Text>();
 					ballonUI._icon = ballonUI._root.transform.Find( "Text/Icon").GetComponent<Image>();
 					ballonUI.SetActive(false);

@@ -81,42 +81,42 @@ public class UIADV_Destination : UILayer
 		var		currentDestination			= GameData.current.advData.GetCurrentDest();
 		IListItem	[] items				= new IListItem[ destinationData.Length ];
 
-		bool	find	= true;
+		bool	beforeCurrent	= true;
 
 		// Each destination uses the UI item at the same index, so destinations must not outnumber
 		// the child objects under "Items".
 		for( int i = 0; i < destinationData.Length; i++ )
 		{
-			var _dest = destinationData[i];
+			var dest = destinationData[i];
 			IListItem item = null;
 			// A destination carrying a map copy becomes a map entry; any other destination is
 			// treated as a course looked up by its ADV id.
-			if ( _dest.mapDataCopy != null )
+			if ( dest.mapDataCopy != null )
 			{
-				item = new MapDestItem( _dest );
+				item = new MapDestItem( dest );
 			}
 			else
 			{
-				item = new CourseDestItem( _dest );
+				item = new CourseDestItem( dest );
 			}
 
 			items[i] = item;
 
 			// 操作選択を合わせる
-			if ( find && ( _dest == currentDestination ) )
+			if ( beforeCurrent && ( dest == currentDestination ) )
 			{
 				selectedIndex = i;
-				find = false;
+				beforeCurrent = false;
 			}
 
 			// UI設定
 			var     uiItem      = _uiItems[i];
 			uiItem.SetActive( true );
 			uiItem._cursor.enabled = false;
-			uiItem._nowMark.SetActive( _dest == currentDestination );
-			// Entries before the current destination keep find true and get the done mark; the
-			// current one and everything after it do not.
-			uiItem._doneMark.SetActive( find );
+			uiItem._nowMark.SetActive( dest == currentDestination );
+			// Entries before the current destination keep beforeCurrent true and get the done
+			// mark; the current one and everything after it do not.
+			uiItem._doneMark.SetActive( beforeCurrent );
 
 
 			// カテゴリ毎のUI

@@ -11,7 +11,7 @@ namespace App.Garden
 
 		public static string DetermineComment()
 		{
-			List<int> list = new List<int>();
+			List<int> commentIds = new List<int>();
 			int[] statusValues = GameData.current.currentDragon.GetStatusValues();
 			// HP is scaled by 0.2 before min/max so it is compared on the same footing as the
 			// other stats, e.g. HP 500 counts as 100.
@@ -24,22 +24,22 @@ namespace App.Garden
 				MasterEnum.StCommentCategory stCommentCategory = (MasterEnum.StCommentCategory)i;
 				if (i != 0)
 				{
-					List<MasterData.StComment> list2 = MasterData.StComment.Select(stCommentCategory);
+					List<MasterData.StComment> categoryComments = MasterData.StComment.Select(stCommentCategory);
 					// Walks each category from the end and takes the first match, so later master
 					// entries win over earlier ones.
-					for (int num = list2.Count - 1; num >= 0; num--)
+					for (int num = categoryComments.Count - 1; num >= 0; num--)
 					{
-						if (IsAchievedStComment(list2[num], minStatus, maxStatus))
+						if (IsAchievedStComment(categoryComments[num], minStatus, maxStatus))
 						{
-							list.Add((int)list2[num].id);
+							commentIds.Add((int)categoryComments[num].id);
 							break;
 						}
 					}
 				}
 			}
-			// Throws if no comment matched, since Range(0, 0) gives 0 and the list is empty.
-			int index = UnityEngine.Random.Range(0, list.Count);
-			return MasterData.StComment.Select((MasterEnum.StComment)list[index]).text;
+			// Throws if no comment matched, since Range(0, 0) gives 0 and the commentIds is empty.
+			int index = UnityEngine.Random.Range(0, commentIds.Count);
+			return MasterData.StComment.Select((MasterEnum.StComment)commentIds[index]).text;
 		}
 
 		private static bool IsAchievedStComment(MasterData.StComment mstStComment, int minStatus, int maxStatus)
@@ -63,15 +63,15 @@ namespace App.Garden
 			{
 				// Must use the same 0.2 scaling as the status array or the min/max equality checks
 				// would never match.
-				int num2 = (int)((float)currentDragon.HP * HPMaxValueNormalizeRate);
+				int scaledHP = (int)((float)currentDragon.HP * HPMaxValueNormalizeRate);
 				switch (mstStComment.condition)
 				{
 				// Condition 0 means lowest stat, 1 highest stat, 2 at or above the stat cap; any
 				// other value falls through to false.
 				case 0:
-					return num2 == minStatus;
+					return scaledHP == minStatus;
 				case 1:
-					return num2 == maxStatus;
+					return scaledHP == maxStatus;
 				case 2:
 					// The cap check uses raw HP, not the scaled value.
 					return currentDragon.HP >= AppConst.StatusMaxValueArray[0];

@@ -607,9 +607,9 @@ class UIGarden_Shop : UILayer {
 			rootTrans.FindRecursive("InfoWin/Money/Title").GetComponent<UnityEngine.UI.Text>().text = LTX.Garden_Shop_MoneyTitle;
 			_yesButton = new ButtonProxy(rootTrans.FindRecursive("YesButton"), this.OnClickBuyDialogYes);
 			_yesButton.SetText(LTX.Common_Buy);
-			var _noButton = rootTrans.FindRecursive("NoButton").GetComponent<UIButton>();
-			_noButton.onClick.SetListener(this.OnClickBuyDialogNo);
-			_noButton.GetComponentInChildren<UnityEngine.UI.Text>().text = LTX.Common_Cancel2;
+			var noButton = rootTrans.FindRecursive("NoButton").GetComponent<UIButton>();
+			noButton.onClick.SetListener(this.OnClickBuyDialogNo);
+			noButton.GetComponentInChildren<UnityEngine.UI.Text>().text = LTX.Common_Cancel2;
 
 			var amountRootTrans = rootTrans.FindRecursive("AmountWin");
 			var figuresTrans = rootTrans.FindRecursive("Figures");

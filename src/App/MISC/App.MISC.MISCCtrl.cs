@@ -241,31 +241,31 @@ namespace App.MISC
             _currentPageIndex = page;
 
             for (var i = 0; i < _uiSubPageItems.Length; i++) {
-                var subPage = _uiSubPageItems[i];
+                var uiItem = _uiSubPageItems[i];
 
                 // Flat index over all entries, e.g. page 1, button 2 gives 1 * 9 + 2 = 11.
                 var itemIndex = _currentPageIndex * _uiSubPageItems.Length + i;
                 // Slots past the end of the array are hidden rather than reused.
                 if (itemIndex < _subPageInfoArray.Length) {
-                    var subScene = _subPageInfoArray[itemIndex];
-                    if (!subScene._enable) {
-                        subPage._button.SetActive(false);
+                    var subPageData = _subPageInfoArray[itemIndex];
+                    if (!subPageData._enable) {
+                        uiItem._button.SetActive(false);
                         continue;
                     }
 
-                    subPage._button.SetActive(true);
-                    subPage._button.SetText(subScene._label);
+                    uiItem._button.SetActive(true);
+                    uiItem._button.SetText(subPageData._label);
                     // Entries without a sprite name keep whatever icon the button already shows.
-                    if (subScene._spriteName != null) {
-                        subPage._icon.sprite = atlas.GetSprite(subScene._spriteName);
+                    if (subPageData._spriteName != null) {
+                        uiItem._icon.sprite = atlas.GetSprite(subPageData._spriteName);
                     }
-                    subPage._exclamMark.enabled = subScene._isEnableExclam != null ? subScene._isEnableExclam() : false;
+                    uiItem._exclamMark.enabled = subPageData._isEnableExclam != null ? subPageData._isEnableExclam() : false;
                     // Toggle entries repaint their own text and icon, overriding the label just
                     // set.
-                    if (subScene._onDisplay != null) subScene._onDisplay(subPage);
+                    if (subPageData._onDisplay != null) subPageData._onDisplay(uiItem);
                 }
                 else {
-                    subPage._button.SetActive(false);
+                    uiItem._button.SetActive(false);
                 }
             }
 

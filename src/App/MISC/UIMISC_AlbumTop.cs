@@ -557,7 +557,7 @@ namespace App.MISC
 
 			protected override void OnUpdateScrollItem(int scrollItemIndex, GameObject scrollItemRoot)
 			{
-				var mPerson = SpriteManager.GetOrLoadAtlas(SpriteAtlasID.Person);
+				var personAtlas = SpriteManager.GetOrLoadAtlas(SpriteAtlasID.Person);
 				int listItemIndex = scrollItemIndex * _uiItemNumInPage;
 
 				var uiItemsRoot = scrollItemRoot.GetComponentInChildren<UIScrollItemsRoot>();
@@ -580,7 +580,7 @@ namespace App.MISC
 						}
 						else
 						{
-							uiItem._icon.sprite = mPerson.GetSprite(person.albumIcon);
+							uiItem._icon.sprite = personAtlas.GetSprite(person.albumIcon);
 							uiItem._icon.SetNativeSize();
 							uiItem._newMarkRoot.SetActive(album.IsNew(person.id));
 						}

@@ -205,11 +205,11 @@ namespace App.MISC
 		protected override void OnOpen()
 		{
 			SingletoneMonoBehaviour<HeaderUICtrl>.instance.SetMenuWinText(LTX.MISC_Credit_Title);
-			TabKind row = TabKind.Credit;
+			TabKind firstTab = TabKind.Credit;
 			// Setting isOn may already fire the listener and switch tabs; the direct ChangeTab
 			// call covers the case where Credit is still the stored tab and the listener skips it.
-			_tabToggles[(int)row].isOn = true;
-			ChangeTab(row);
+			_tabToggles[(int)firstTab].isOn = true;
+			ChangeTab(firstTab);
 		}
 
 		private void ChangeTab(TabKind tabKind)

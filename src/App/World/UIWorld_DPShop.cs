@@ -1149,15 +1149,15 @@ namespace App.World
             // 購入額確認
             static int CalcAmount(Figure[] figures)
             {
-                int basic = 1;
+                int digit = 1;
                 int totalAmount = 0;
                 for (int i = 0; i < figures.Length; i++)
                 {
                     // figures[0] is the ones digit and each later figure is ten times the one
                     // before. Digits [7, 3] give 7 + 3 * 10 = 37, and two figures reach at most
                     // 99.
-                    totalAmount += figures[i].num * basic;
-                    basic *= 10;
+                    totalAmount += figures[i].num * digit;
+                    digit *= 10;
                 }
                 return totalAmount;
             }

@@ -126,13 +126,13 @@ namespace App.World
         var name = string.Format("DestIcon_{0:D2}", (int)locId);
         // Each location needs a scene object named DestIcon_NN, its id padded to two digits (id 3
         // gives DestIcon_03); a missing object fails on the next line.
-        var tmpTrans = _rootTrans.FindRecursive(name);
-        item._root = tmpTrans.gameObject;
-        item._icon = tmpTrans.GetComponent<Image>();
-        item._label = tmpTrans.GetComponentInChildren<Text>();
-        item._button = tmpTrans.GetComponent<UIButton>();
-        item._newMarkRoot = tmpTrans.Find("NewMark").gameObject;
-        item._recommendRoot = tmpTrans.Find("Recommend").gameObject;
+        var iconTrans = _rootTrans.FindRecursive(name);
+        item._root = iconTrans.gameObject;
+        item._icon = iconTrans.GetComponent<Image>();
+        item._label = iconTrans.GetComponentInChildren<Text>();
+        item._button = iconTrans.GetComponent<UIButton>();
+        item._newMarkRoot = iconTrans.Find("NewMark").gameObject;
+        item._recommendRoot = iconTrans.Find("Recommend").gameObject;
         item._recommendRoot.GetComponentInChildren<UnityEngine.UI.Text>().text = LTX.World_Recommend;
         item._icon.sprite = SpriteManager.GetOrLoadAtlas(SpriteAtlasID.IconsB).GetSprite(mstADVLoc.iconName);
 
