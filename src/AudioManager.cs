@@ -148,13 +148,13 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 	/// </summary>
 	public void PauseBGM()
 	{
-		if (_audioSourceBGM[0].isPlaying)
-			_audioSourceBGM[0].Pause();
+		if (_audioSourceBGM[(int)BGMChannel.Main].isPlaying)
+			_audioSourceBGM[(int)BGMChannel.Main].Pause();
 	}
 
 	public void ResumeBGM()
 	{
-		_audioSourceBGM[0].UnPause();
+		_audioSourceBGM[(int)BGMChannel.Main].UnPause();
 	}
 
 	/// <summary>

@@ -21,7 +21,7 @@ namespace App
 			private Dropdown _plDragonDropdown;
 			private Dropdown _plRodDropdown;
 			private Dropdown _enRodDropdown;
-			private Dropdown[] _enDragonDropdown = new Dropdown[5];
+			private Dropdown[] _enDragonDropdown = new Dropdown[AppConst.RoundMaxNum];
 			private Toggle _autoBattleToggle;
 			private Toggle _fixedRandomSeedToggle;
 			private Toggle _enemyManualOpeToggle;
@@ -199,7 +199,7 @@ namespace App
 
 					Transform enTrans = transform.Find("Canvas/Panel/Enemy");
 					_enCharaDropdown = SetupDropdown(enTrans, "CharaLabel/Dropdown", false, false, CharaIDs, CharaNames, enCharaOptList.ToArray());
-					for (int i = 0; i < 5; ++i)
+					for (int i = 0; i < AppConst.RoundMaxNum; ++i)
 					{
 						// Only the first enemy dragon slot is mandatory; slots 2 to 5 get a "None"
 						// option at index 0.
@@ -273,7 +273,7 @@ namespace App
 				// Enemy dragons are stored as a contiguous run; the first missing key ends the
 				// restore, matching how OnClickBattleStart deletes keys from the first "None"
 				// onward.
-				for (int i = 0, end = 5; i < end; ++i)
+				for (int i = 0, end = AppConst.RoundMaxNum; i < end; ++i)
 				{
 					string dragonID = GetPrefs(BattleCtrl.MakeDragonIDPrefKey(false, i), string.Empty);
 					if (!string.IsNullOrEmpty(dragonID))
@@ -400,7 +400,7 @@ namespace App
 					SetPrefs(PrefsKey_EnemyChara, id);
 				}
 
-				for (int i = 0; i < 5; ++i)
+				for (int i = 0; i < AppConst.RoundMaxNum; ++i)
 				{
 					var optionData = _enDragonDropdown[i].options[_enDragonDropdown[i].value];
 					// The first "None" ends the lineup: later slots are ignored and their saved
@@ -408,7 +408,7 @@ namespace App
 					if (optionData.text == NoneOpt)
 					{
 						// 以降は保存しない.
-						while (i < 5)
+						while (i < AppConst.RoundMaxNum)
 						{
 							DeletePrefs(BattleCtrl.MakeDragonIDPrefKey(false, i));
 							++i;

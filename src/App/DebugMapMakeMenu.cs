@@ -57,9 +57,9 @@ namespace App
 
 		private void OnClickMake()
 		{
-			// The first toggle that is on wins in the order Cave, Special, Ability, mapping to 1,
-			// 2, 3; none on gives 0, which is None.
-			MasterEnum.MapCategory category = (MasterEnum.MapCategory)(_toggles[0].isOn ? 1 : (_toggles[1].isOn ? 2 : _toggles[2].isOn ? 3 : 0));
+			// The first toggle that is on wins in the order Cave, Special, Ability; none on gives
+			// None.
+			MasterEnum.MapCategory category = _toggles[0].isOn ? MasterEnum.MapCategory.Cave : (_toggles[1].isOn ? MasterEnum.MapCategory.Special : _toggles[2].isOn ? MasterEnum.MapCategory.Ability : MasterEnum.MapCategory.None);
 			if(category == MasterEnum.MapCategory.None)
 			{
 				Debug.LogError("地図カテゴリが選択されていません");

@@ -166,14 +166,13 @@ namespace App
             {
                 if (stream.CanSeek)
                     stream.Position = startPosition;
-                var request = new PutObjectRequest
+                return new PutObjectRequest
                 {
                     BucketName = S3BucketName,
                     Key = key,
                     InputStream = stream,
                     CannedACL = S3CannedACL.Private// AWSのS3に書き込まれ、あなたおよびあなたが認証情報を提供したIAM（AWS IdentityおよびAccess Management）ユーザーのみがデータオブジェクトにアクセスできます。
                 };
-                return request;
             }));
         }
 
@@ -249,13 +248,11 @@ namespace App
 
             StartCoroutine(CoGetObjectAsync(() =>
             {
-                var request = new GetObjectRequest
+                return new GetObjectRequest
                 {
                     BucketName = S3BucketName,
                     Key = key,
                 };
-
-                return request;
             }));
         }
 
@@ -341,14 +338,13 @@ namespace App
 
             StartCoroutine(CoCopyObjectAsync(() =>{
                 // Source and destination are the same bucket; only the key changes.
-                var request = new CopyObjectRequest
+                return new CopyObjectRequest
                 {
                     SourceBucket = S3BucketName,
                     DestinationBucket = S3BucketName,
                     SourceKey = srcKey,
                     DestinationKey = destKey,
                 };
-                return request;
             }));
         }
 
@@ -413,12 +409,11 @@ namespace App
             {
                 // S3 answers a delete of a missing key with success, so deleting an absent object
                 // ends Successed.
-                var request = new DeleteObjectRequest
+                return new DeleteObjectRequest
                 {
                     BucketName = S3BucketName,
                     Key = key
                 };
-                return request;
             }));
         }
 
@@ -492,14 +487,13 @@ namespace App
 
             StartCoroutine(CoPutObjectAsync(() =>
             {
-                var request = new PutObjectRequest
+                return new PutObjectRequest
                 {
                     BucketName = S3BucketName,
                     Key = filename,
                     InputStream = stream,
                     CannedACL = S3CannedACL.Private// AWSのS3に書き込まれ、あなたおよびあなたが認証情報を提供したIAM（AWS IdentityおよびAccess Management）ユーザーのみがデータオブジェクトにアクセスできます。
                 };
-                return request;
             }));
         }
 

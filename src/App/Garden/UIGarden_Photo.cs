@@ -63,7 +63,7 @@ namespace App.Garden
 
         GuageItem[] _guageItems = new GuageItem[6];
         /// <summary>通常スキル</summary>
-        SkillItem[] _abilityItems = new SkillItem[4];
+        SkillItem[] _abilityItems = new SkillItem[DragonData.AbilityMaxNum];
         /// <summary>特殊スキル</summary>
         SkillItem[] _specialItems = new SkillItem[3];
 
@@ -122,7 +122,7 @@ namespace App.Garden
             }
             //能力
             var abiRoot = statusRoot.Find("WinAbi");
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < DragonData.AbilityMaxNum; i++)
             {
                 Transform item = abiRoot.Find(string.Format("Abi{0}", i));
                 SkillItem gi = new SkillItem();

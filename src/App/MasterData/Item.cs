@@ -210,7 +210,7 @@ namespace App.MasterData
 		public static bool IsAccessoryID( App.MasterEnum.Item itemID )
 		{
 			App.MasterEnum.Accessory acceID = ConvertToAcceID( itemID );
-			return ( (int)acceID > 0 && (int)acceID < 98 );
+			return ( (int)acceID > 0 && (int)acceID < (int)App.MasterEnum.Accessory.MaxNum );
 		}
 		#endregion
 
