@@ -21,11 +21,11 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 		public string path;
 		public float volume;
 		public bool loop;
-		public Settings( string p, float v, bool l )
+		public Settings( string path, float volume, bool loop )
 		{
-			path = p;
-			volume = v;
-			loop = l;
+			this.path = path;
+			this.volume = volume;
+			this.loop = loop;
 		}
 	}
 	/// <summary>
@@ -102,9 +102,7 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 			var bgmMst = App.MasterData.BGM.Select( bgm );
 			var path = $"Audio/BGM/{bgmMst.path}";
 
-			var audioClip = ResourceLoader.Load<AudioClip>( path );
-
-			_audioClipsBGM[(int)bgm] = audioClip;
+			_audioClipsBGM[(int)bgm] = ResourceLoader.Load<AudioClip>( path );
 		}
 
 		return _audioClipsBGM[(int)bgm];
@@ -150,13 +148,13 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 	/// </summary>
 	public void PauseBGM()
 	{
-		if (_audioSourceBGM[0].isPlaying)
-			_audioSourceBGM[0].Pause();
+		if (_audioSourceBGM[(int)BGMChannel.Main].isPlaying)
+			_audioSourceBGM[(int)BGMChannel.Main].Pause();
 	}
 
 	public void ResumeBGM()
 	{
-		_audioSourceBGM[0].UnPause();
+		_audioSourceBGM[(int)BGMChannel.Main].UnPause();
 	}
 
 	/// <summary>
@@ -248,9 +246,7 @@ public class AudioManager : SingletoneMonoBehaviour<AudioManager>
 		{
 			string path = SEAudioClipDir + App.MasterData.SoundEffect.Select( id ).path;
 
-			var audioClip = ResourceLoader.Load<AudioClip>( path );
-
-			_audioClipsSE[ (int)id ] = audioClip;
+			_audioClipsSE[ (int)id ] = ResourceLoader.Load<AudioClip>( path );
 		}
 		return _audioClipsSE[ (int)id ];
 	}

@@ -944,9 +944,9 @@ namespace App
             // マップか否かをくじ引きする。
             // プレゼントボックスを引くことが出来なかった場合は必ず有効。
             int mapIndex = -1;
-            // The map lottery runs when no box was won. When a box was won it runs only if there
+            // The map lottery runs when no box was won and there is at least one slot. When a box was won it runs only if there
             // are at least two slots, so the map and the box never share a slot.
-            if (indexOfPresentItem < 0 || itemDrawCount >= 2)
+            if ((indexOfPresentItem < 0 && itemDrawCount > 0) || itemDrawCount >= 2)
             {
                 MapLevel mapLevel = MapLevel.None;
                 int lotteryValue = Random.Range(0, 100) + 1;
@@ -1481,7 +1481,7 @@ namespace App
                 // creating with initial time, rare, prize
                 for (int bi = 0; bi < maxCreateNumber; bi++)
                 {
-                    bool rare = true;
+                    bool rare = Utility.RandomRateCheck(balRareRate);
                 
                     if (SingletoneMonoBehaviour<DebugMenu>.instance.AlwaysRareBalloon)
                     {
@@ -1492,25 +1492,25 @@ namespace App
 
                     // System.Random.Next(1, 100) returns 1..99. 1..55 gives 2000, 56..85 gives
                     // 5000, 86..95 gives 10000 and 96..99 gives 20000.
-                    int j = rnd.Next(1, 100);
-                    if (j > 0 && j < 56)
+                    int roll = rnd.Next(1, 100);
+                    if (roll > 0 && roll < 56)
                     {
                         prize = 2000;
                     }
-                    else if (j > 55 && j < 86)
+                    else if (roll > 55 && roll < 86)
                     {
                         prize = 5000;
                     }
-                    else if (j > 85 && j < 96)
+                    else if (roll > 85 && roll < 96)
                     {
                         prize = 10000;
                     }
-                    else if (j > 95 && j <= 100)
+                    else if (roll > 95 && roll <= 100)
                     {
                         prize = 20000;
                     }
 
-                    Balloon balloon = new Balloon
+                    _balloons[bi] = new Balloon
                     {
                         rare = rare,
                         prize = prize,
@@ -1518,8 +1518,6 @@ namespace App
                         broken = false,
                         seenByPlayer = false
                     };
-
-                    _balloons[bi] = balloon;
                 }
 
                 System.Array.Sort<Balloon>(_balloons, CompareBalloon);

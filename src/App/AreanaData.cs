@@ -19,7 +19,7 @@ namespace App
         /// One slot per AreanaRank value, indexed by the cast enum. Slots stay null until
         /// Initialize runs.
         /// </summary>
-        public Rank[] ranks = new Rank[6];
+        public Rank[] ranks = new Rank[(int)AreanaRank.Num];
 
         public AreanaData()
         {
@@ -164,16 +164,16 @@ namespace App
         /// </summary>
         public void ResetFirstRewardItemIndex() 
         {
-            foreach(var cah in MasterData.Areana.recoards)
+            foreach(var mstBattle in MasterData.Areana.recoards)
             {
-                if(cah.id == MasterEnum.Areana.None)
+                if(mstBattle.id == MasterEnum.Areana.None)
                 {
                     continue;
                 }
-                var battle = GetOrAddBattle(cah.id);
+                var battle = GetOrAddBattle(mstBattle.id);
                 // The rates are drawn against a fixed total of 100, unlike the extra arena, which
                 // uses each rate set's own total.
-                battle.firstRwdItemIndex = Utility.LotteryByRateArray(cah._firstRewrdItemRates, 100);
+                battle.firstRwdItemIndex = Utility.LotteryByRateArray(mstBattle._firstRewrdItemRates, 100);
             }
         }
     }

@@ -176,7 +176,7 @@ namespace App
             {
                 var mst = MasterData.BSkill.recoards[i];
                 // A row with id 0 is skipped as a placeholder row.
-                if ((int)mst.id == 0)
+                if (mst.id == MasterEnum.BSkill.None)
                     continue;
                 if (mst.skillPoint != 0)
                     continue;
@@ -194,7 +194,7 @@ namespace App
             for (int i = 0; i < MasterData.BSkillKind.recoards.Length; ++i)
             {
                 var mst = MasterData.BSkillKind.recoards[i];
-                if ((int)mst.id == 0)
+                if (mst.id == MasterEnum.BSkillKind.None)
                     continue;
 
                 if (!IsSkillLearned(mst.id))
@@ -235,9 +235,9 @@ namespace App
             // Refund equals the skill points of every table row up to the current level. Records
             // are assumed to be in level order; for level 3 with points 1 and 2 on levels 1 and 2,
             // the refund is 3.
-            for (int lv = 0; lv < MasterData.BLvTable.recoards.Length; ++lv)
+            for (int i = 0; i < MasterData.BLvTable.recoards.Length; ++i)
             {
-                var record = MasterData.BLvTable.recoards[lv];
+                var record = MasterData.BLvTable.recoards[i];
                 if (record.level == level)
                 {
                     break;
@@ -327,7 +327,7 @@ namespace App
                         if (mstRod.BSkillLevel <= oldLevel) continue;
                         if (mstRod.BSkillLevel > newLevel)  continue;
                         // Rods with releaseVer above 3 are never opened through this skill.
-                        if (mstRod.releaseVer > 3) continue;
+                        if (mstRod.releaseVer > AppConst.ReleaseVersion) continue;
                         openManager.OpenNewRod(mstRod.id);
                     }
                     foreach (var mstItem in MasterData.Item.recoards)
@@ -345,7 +345,7 @@ namespace App
                 case MasterEnum.BSkillKind.BSkillKind_ADVDest:
                     foreach (var mstADV in MasterData.ADV.recoards)
                     {
-                        if ((int)mstADV.id == 0) continue;
+                        if (mstADV.id == MasterEnum.ADV.None) continue;
                         if (mstADV.BSkillLevel <= oldLevel) continue;
                         if (mstADV.BSkillLevel > newLevel) continue;
                         if (!GameData.current.advOpenData.OpenNew(mstADV.id)) continue;

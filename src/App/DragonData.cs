@@ -194,37 +194,37 @@ namespace App
         {
             if (baseHP < setValues[0])
             {
-                AchievementUtil.SetProgress(MasterEnum.AchievementKind.HP, (int)setValues[0]);
+                AchievementUtil.SetProgress(MasterEnum.AchievementKind.HP, setValues[0]);
             }
             baseHP = setValues[0];
 
             if (basePOW < setValues[1])
             {
-                AchievementUtil.SetProgress(MasterEnum.AchievementKind.POW, (int)setValues[1]);
+                AchievementUtil.SetProgress(MasterEnum.AchievementKind.POW, setValues[1]);
             }
             basePOW = setValues[1];
             
             if (baseHIT < setValues[2])
             {
-                AchievementUtil.SetProgress(MasterEnum.AchievementKind.HIT, (int)setValues[2]);
+                AchievementUtil.SetProgress(MasterEnum.AchievementKind.HIT, setValues[2]);
             }
             baseHIT = setValues[2];
             
             if (baseDEF < setValues[3])
             {
-                AchievementUtil.SetProgress(MasterEnum.AchievementKind.DEF, (int)setValues[3]);
+                AchievementUtil.SetProgress(MasterEnum.AchievementKind.DEF, setValues[3]);
             }
             baseDEF = setValues[3];
             
             if (baseAVO < setValues[4])
             {
-                AchievementUtil.SetProgress(MasterEnum.AchievementKind.AVO, (int)setValues[4]);
+                AchievementUtil.SetProgress(MasterEnum.AchievementKind.AVO, setValues[4]);
             }
             baseAVO = setValues[4];
             
             if (baseSPD < setValues[5])
             {
-                AchievementUtil.SetProgress(MasterEnum.AchievementKind.SPD, (int)setValues[5]);
+                AchievementUtil.SetProgress(MasterEnum.AchievementKind.SPD, setValues[5]);
             }
             baseSPD = setValues[5];
         }
@@ -251,7 +251,7 @@ namespace App
             contractTurn = Mathf.Min(contractTurn + addNum, contractPeriod);
             // The total turn count below still increases by one whatever addNum is or whether the
             // cap was hit.
-            AchievementUtil.SetProgress(MasterEnum.AchievementKind.Turn, (int)contractTurn);
+            AchievementUtil.SetProgress(MasterEnum.AchievementKind.Turn, contractTurn);
 
             GameData.current.totalTurn++;
         }
@@ -261,7 +261,7 @@ namespace App
         {
             // The period is capped at 70, which keeps it inside the signed byte range used for
             // storage.
-            contractPeriod = Mathf.Min(contractPeriod + turn, 70); //70を上限にしとく
+            contractPeriod = Mathf.Min(contractPeriod + turn, AppConst.MaxContractPeriod); //70を上限にしとく
             FooterUICtrl.instance.UpdateTurnDisplay();
         }
         public int GetRemainTurn()
@@ -478,7 +478,7 @@ namespace App
             data.baseDEF = reader.ReadInt32();
             data.baseAVO = reader.ReadInt32();
             data.baseSPD = reader.ReadInt32();
-            var abilities = new MasterEnum.Ability[4];
+            var abilities = new MasterEnum.Ability[AbilityMaxNum];
             abilities[0] = (MasterEnum.Ability)reader.ReadInt32();
             abilities[1] = (MasterEnum.Ability)reader.ReadInt32();
             abilities[2] = (MasterEnum.Ability)reader.ReadInt32();
@@ -581,7 +581,7 @@ namespace App
             //契約ターン追加していきます (契約期間　＝　本来の契約期間　＋　ターン期間追加効果値)
             int addTurnNum = (int)GameData.current.additionalTurn;
             // The new dragon's period is capped at 50, which is below the 70 cap in AddMaxTurn.
-            drg.contractPeriod = Mathf.Min(raceMst.contractPeriod + addTurnNum, 50);
+            drg.contractPeriod = Mathf.Min(raceMst.contractPeriod + addTurnNum, AppConst.MaxInitialContractPeriod);
 
             // OnLoad reloads the master data and attaches the shared treasure inventory, which the
             // earlier InitializeAbilities call could not include.
@@ -690,7 +690,7 @@ namespace App
                 if (MasterData.AbilityKind.recoards[i].id == MasterEnum.AbilityKind.None) continue; //None
                 abilityIDList.Add(MasterData.AbilityKind.recoards[i].id);
             }
-            var abilityIndices = Utility.MakeRandomIndices(0, abilityIDList.Count, 4); //4つだけランダムに抽出しとく
+            var abilityIndices = Utility.MakeRandomIndices(0, abilityIDList.Count, AbilityMaxNum); //4つだけランダムに抽出しとく
 
             //特技の種類は全部
             var typeHash = new HashSet<int>();
@@ -724,20 +724,20 @@ namespace App
             drg.baseAVO = UnityEngine.Random.Range(200, AppConst.StatusMaxValueArray[4]);
             drg.baseSPD = UnityEngine.Random.Range(400, AppConst.StatusMaxValueArray[5]);
 
-            var ails = new MasterEnum.Ability[] {
+            var abilityIDs = new MasterEnum.Ability[] {
                 MasterData.Ability.Select(abilityIDList[abilityIndices[0]], UnityEngine.Random.Range(1, 4)).id,
                 MasterData.Ability.Select(abilityIDList[abilityIndices[1]], UnityEngine.Random.Range(1, 4)).id,
                 MasterData.Ability.Select(abilityIDList[abilityIndices[2]], UnityEngine.Random.Range(1, 4)).id,
                 MasterData.Ability.Select(abilityIDList[abilityIndices[3]], UnityEngine.Random.Range(1, 4)).id
             };
-            drg.InitializeAbilities(ails);
+            drg.InitializeAbilities(abilityIDs);
 
-            var sps = new MasterEnum.Special[] {
+            var specialIDs = new MasterEnum.Special[] {
                 MasterData.Special.Select(typeList[typeInices[0]], UnityEngine.Random.Range(1, 4)).id,
                 MasterData.Special.Select(typeList[typeInices[1]], UnityEngine.Random.Range(1, 4)).id,
                 MasterData.Special.Select(typeList[typeInices[2]], UnityEngine.Random.Range(1, 4)).id
             };
-            drg.specials.Set(sps);
+            drg.specials.Set(specialIDs);
 
             drg.aiSetID = 801;
             drg.contractPeriod = 0;

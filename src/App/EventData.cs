@@ -102,10 +102,10 @@ namespace App
                     prev = MasterData.Episode.Select(episode.prevEpisode);   // 一個前のエピソードを取得
                 }
 
-                // Never steps back onto the first episode (one with no prevEpisode), so an opened
-                // event cannot be rewound past its start. The episode returned to has its seen
-                // flag cleared so it can play again.
-                if (prev != null && prev.prevEpisode != MasterEnum.Episode.None)
+                // With no previous episode (the None record) nothing changes, so an opened event
+                // cannot be rewound past its start. The episode returned to has its seen flag
+                // cleared so it can play again.
+                if (prev != null && prev.id != MasterEnum.Episode.None)
                 {
                     SystemFlagData.SetEpisodeFlag(prev.id, false);
                     nextEpisode = prev.id;
@@ -156,13 +156,12 @@ namespace App
             {
                 // The seed covers int.MinValue up to int.MaxValue - 1, because the upper bound of
                 // the int Range is exclusive.
-                HappenEvent happenEvent = new HappenEvent()
+                return new HappenEvent()
                 {
                     id = id_,
                     randomSeed = UnityEngine.Random.Range(int.MinValue, int.MaxValue),
                     consume = false
                 };
-                return happenEvent;
             }
 
             /// <summary>
@@ -659,7 +658,7 @@ namespace App
             // The count check stops nothing here, since happenEventList was just cleared and gains
             // entries only later. Every open event is scanned for candidates.
             for (int i = 0; i < this.openEventList.Count &&
-                            this.happenEventList.Count < 3; i++)
+                            this.happenEventList.Count < AppConst.EventConcurrentHappenLimit; i++)
             {
                 OpenEvent openEvent = this.openEventList[i];
 
@@ -750,7 +749,7 @@ namespace App
                 // Fills at most 3 slots; i counts filled slots and j walks candidates. A candidate
                 // skipped for a shared scene and position uses no slot, so a later candidate can
                 // still fill it.
-                for (int i = 0, j = 0; j < lotteryMasterEvents.Count && i < 3; j++)
+                for (int i = 0, j = 0; j < lotteryMasterEvents.Count && i < AppConst.EventConcurrentHappenLimit; j++)
                 {
                     var mstEvent = lotteryMasterEvents[j];
 

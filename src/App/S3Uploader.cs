@@ -161,16 +161,18 @@ namespace App
 
             // The factory runs once per attempt, giving each try a new request over the same
             // stream. Nothing here closes the stream, so the caller keeps it.
+            var startPosition = stream.CanSeek ? stream.Position : 0;
             StartCoroutine(CoPutObjectAsync(() =>
             {
-                var request = new PutObjectRequest
+                if (stream.CanSeek)
+                    stream.Position = startPosition;
+                return new PutObjectRequest
                 {
                     BucketName = S3BucketName,
                     Key = key,
                     InputStream = stream,
                     CannedACL = S3CannedACL.Private// AWSのS3に書き込まれ、あなたおよびあなたが認証情報を提供したIAM（AWS IdentityおよびAccess Management）ユーザーのみがデータオブジェクトにアクセスできます。
                 };
-                return request;
             }));
         }
 
@@ -246,13 +248,11 @@ namespace App
 
             StartCoroutine(CoGetObjectAsync(() =>
             {
-                var request = new GetObjectRequest
+                return new GetObjectRequest
                 {
                     BucketName = S3BucketName,
                     Key = key,
                 };
-
-                return request;
             }));
         }
 
@@ -280,10 +280,17 @@ namespace App
                             // Set only on success, so after a failed download lastDownloadData
                             // stays null.
                             _lastDownloadData = new byte[res.ResponseStream.Length];
-                            res.ResponseStream.Read(_lastDownloadData, 0, (int)res.ResponseStream.Length);
-                            result = Result.Successed;
-                            // Returns early so the Failed assignment below is skipped.
-                            return;
+                            int offset = 0;
+                            int read;
+                            while (offset < _lastDownloadData.Length && (read = res.ResponseStream.Read(_lastDownloadData, offset, _lastDownloadData.Length - offset)) > 0)
+                                offset += read;
+                            if (offset == _lastDownloadData.Length)
+                            {
+                                result = Result.Successed;
+                                // Returns early so the Failed assignment below is skipped.
+                                return;
+                            }
+                            _lastDownloadData = null;
                         }
                     }
                     else
@@ -331,14 +338,13 @@ namespace App
 
             StartCoroutine(CoCopyObjectAsync(() =>{
                 // Source and destination are the same bucket; only the key changes.
-                var request = new CopyObjectRequest
+                return new CopyObjectRequest
                 {
                     SourceBucket = S3BucketName,
                     DestinationBucket = S3BucketName,
                     SourceKey = srcKey,
                     DestinationKey = destKey,
                 };
-                return request;
             }));
         }
 
@@ -403,12 +409,11 @@ namespace App
             {
                 // S3 answers a delete of a missing key with success, so deleting an absent object
                 // ends Successed.
-                var request = new DeleteObjectRequest
+                return new DeleteObjectRequest
                 {
                     BucketName = S3BucketName,
                     Key = key
                 };
-                return request;
             }));
         }
 
@@ -482,14 +487,13 @@ namespace App
 
             StartCoroutine(CoPutObjectAsync(() =>
             {
-                var request = new PutObjectRequest
+                return new PutObjectRequest
                 {
                     BucketName = S3BucketName,
                     Key = filename,
                     InputStream = stream,
                     CannedACL = S3CannedACL.Private// AWSのS3に書き込まれ、あなたおよびあなたが認証情報を提供したIAM（AWS IdentityおよびAccess Management）ユーザーのみがデータオブジェクトにアクセスできます。
                 };
-                return request;
             }));
         }
 

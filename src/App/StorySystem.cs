@@ -240,7 +240,10 @@ namespace App
 
 			var sceneCtrl = SceneSystem.GetCurrent<SceneCtrl>();
 
-			sceneCtrl.OnStartScene(SceneCtrl.SceneStartCause.RestartByStorySystem);
+			if (sceneCtrl != null)
+			{
+				sceneCtrl.OnStartScene(SceneCtrl.SceneStartCause.RestartByStorySystem);
+			}
 
 			if (SingletoneMonoBehaviour<SceneSystem>.instance.nowChangingScene)
 			{
@@ -294,8 +297,7 @@ namespace App
 
 		public bool TryPlayEpisode(MasterEnum.Episode episode)
 		{
-			var param = new EpisodePlayParam(true, true);
-			return TryPlayEpisode(episode, param);
+			return TryPlayEpisode(episode, new EpisodePlayParam(true, true));
 		}
 
 		public bool TryPlayEpisode(MasterEnum.Episode episode, EpisodePlayParam param)
@@ -349,7 +351,10 @@ namespace App
 
 			if (sceneCtrl != null)
 			{
-				yield return sceneCtrl.uiCtrl.CoCloseCurrentLayerWithAnim();
+				if (sceneCtrl.uiCtrl != null)
+				{
+					yield return sceneCtrl.uiCtrl.CoCloseCurrentLayerWithAnim();
+				}
 				
 				if (_episodePlayParam.removeEventChara)
 				{
@@ -772,7 +777,10 @@ namespace App
 				{
 					// A reopen may trigger a scene change, and in that case the header and footer
 					// are left closed.
-					sceneCtrl.OnStartScene(SceneCtrl.SceneStartCause.RestartByStorySystem);
+					if (sceneCtrl != null)
+					{
+						sceneCtrl.OnStartScene(SceneCtrl.SceneStartCause.RestartByStorySystem);
+					}
 
 					if (SingletoneMonoBehaviour<SceneSystem>.instance.nowChangingScene)
 					{

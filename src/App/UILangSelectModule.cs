@@ -52,11 +52,11 @@ namespace App
 					Language lang = (Language)i;
 					tabTrans.GetComponentInChildren<Text>().text = labels[i];
 					Toggle toggle = tabTrans.GetComponent<Toggle>();
-					toggle.onValueChanged.AddListener((stat) =>
+					toggle.onValueChanged.AddListener((isOn) =>
 					{
 						// The selected-language check stops the sound and the change from firing
 						// again when a tab that is already on is set again.
-						if (stat && _language != lang)
+						if (isOn && _language != lang)
 						{
 							SingletoneMonoBehaviour<AudioManager>.instance.PlaySE(MasterEnum.SoundEffect.Decide);
 							ChangeLang(lang);
@@ -89,6 +89,13 @@ namespace App
 				// Resyncs the pending choice with the saved language, so a choice abandoned on an
 				// earlier open does not carry over.
 				ChangeLang(LanguageData.current.language);
+				for (int i = 0; i < _tabToggles.Length; ++i)
+				{
+					if (_tabToggles[i] != null)
+					{
+						_tabToggles[i].isOn = (i == (int)_language);
+					}
+				}
 
 				_done = false;
 

@@ -70,7 +70,7 @@ namespace App
 		{
 			// Masks the high 16 bits and shifts them back down; MakeVersionNumber(2, 5) gives
 			// 131077, which splits back into major 2 and minor 5.
-			major = (int)(version & (0xffff << 16)) >> 16;
+			major = (version & (0xffff << 16)) >> 16;
 			minor = version & 0xffff;
 		}
 
@@ -322,7 +322,7 @@ namespace App
 				if(checkRet == NameCheckResult.LengthOver) {
 					// The 8 and 16 passed to the message match the 16-unit limit in CheckName,
 					// where a full-width character counts 2.
-					msg = string.Format(LTX.Garden_Contract_NameLenOver, 8, 16);
+					msg = string.Format(LTX.Garden_Contract_NameLenOver, AppConst.NameLengthMax, 16);
 				}
 				else {
 					msg = string.Format(LTX.Garden_Contract_NameNGChar, ngWord);
@@ -663,7 +663,7 @@ namespace App
 
 		public static int[] CalculateFinalStatusValues(int[] baseStatusValues, int[] growStatusValues)
 		{
-			var retArray = new int[6];
+			var retArray = new int[(int)StatusElement.Length];
 
 			for(int i=0; i<retArray.Length; i++) {
 				retArray[i] = Mathf.Clamp(baseStatusValues[i] + growStatusValues[i], 0, AppConst.StatusMaxValueArray[i]);
@@ -835,8 +835,7 @@ namespace App
 		public static int[] MakeRandomIndices(int min, int count, int indicesNum)
 		{
 			var idxList = new System.Collections.Generic.List<int>();
-			var enumerable = System.Linq.Enumerable.Range(min, count);
-			var workList = new System.Collections.Generic.List<int>(enumerable);
+			var workList = new System.Collections.Generic.List<int>(System.Linq.Enumerable.Range(min, count));
 
 			// Draws without replacement; indicesNum must not exceed count, or Range(0, 0) gives 0
 			// on an empty list and the read throws.
@@ -937,13 +936,13 @@ namespace App
 					// Map levels are 1-based and each category's items are consecutive, so level 2
 					// Cave is Item_0802. MakeMapCategoryAndLevel is the inverse and must stay in
 					// step with this.
-					return (MasterEnum.Item)(MasterEnum.Item.Item_0801 + ((int)mapLevel - 1));
+					return MasterEnum.Item.Item_0801 + ((int)mapLevel - 1);
 				}
 				case MasterEnum.MapCategory.Special: {
-					return (MasterEnum.Item)(MasterEnum.Item.Item_0811 + ((int)mapLevel - 1));
+					return MasterEnum.Item.Item_0811 + ((int)mapLevel - 1);
 				}
 				case MasterEnum.MapCategory.Ability: {
-					return (MasterEnum.Item)(MasterEnum.Item.Item_0821 + ((int)mapLevel - 1));
+					return MasterEnum.Item.Item_0821 + ((int)mapLevel - 1);
 				}
 				default: {
 					UnityEngine.Debug.LogError("[MakeMapItemID] Unexpected MapCategory: " + mapCategory);

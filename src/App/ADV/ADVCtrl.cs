@@ -195,13 +195,13 @@ namespace App.ADV
 			if(startCause == SceneStartCause.FirstStart)
 			{
 				// 風船UI
-				Transform balloonUI = this.transform.Find("UIRoot/BalloonUI");
-				balloonUI.gameObject.SetActive( true );
+				Transform balloonUIRoot = this.transform.Find("UIRoot/BalloonUI");
+				balloonUIRoot.gameObject.SetActive( true );
 				_balloonUIs = new BalloonUI[BalloonConcurrentlyNum];
 				for(int i=0; i<BalloonConcurrentlyNum; i++)
 				{
 					BalloonUI ballonUI = new BalloonUI();
-					ballonUI._root = balloonUI.Find( string.Format("Item{0}", i) ).gameObject;
+					ballonUI._root = balloonUIRoot.Find( string.Format("Item{0}", i) ).gameObject;
 					ballonUI._text = ballonUI._root.transform.Find( "Text" ).GetComponent<Text>();
 					ballonUI._icon = ballonUI._root.transform.Find( "Text/Icon").GetComponent<Image>();
 					ballonUI.SetActive(false);
@@ -721,8 +721,6 @@ namespace App.ADV
 		{
 			System.TimeSpan ts = new System.TimeSpan();
 		
-			ADVData advData = GameData.current.advData;
-			
 			// 風船選択条件が無かったら何もしない
 			if(_destData._balloons == null || _destData._balloons.Length == 0) return;
 			
@@ -770,7 +768,7 @@ namespace App.ADV
 				if(Application.internetReachability == NetworkReachability.NotReachable)
 					continue;
 				// 出現させる
-				GameObject go = GameObject.Instantiate (pfBalloon,_balloonsRoot) as GameObject;
+				GameObject go = GameObject.Instantiate (pfBalloon,_balloonsRoot);
 				ADVBalloonCtrl balloonCtrl = go.GetComponent<ADVBalloonCtrl>();
 				Vector3 spawnPos;
 				int spawnPosIndex;
@@ -837,8 +835,7 @@ namespace App.ADV
 			}
 
 			// 空きスロットからチョイス
-			int randMax = list.Count;
-			int slotIndex = Random.Range( 0, randMax );
+			int slotIndex = Random.Range( 0, list.Count );
 			slotIndex = list[ slotIndex ];
 
 			// ステータスを使用中に変更
@@ -851,7 +848,6 @@ namespace App.ADV
 
 		public IEnumerator CoBalloonBroken(ADVBalloonCtrl balloonCtrl)
 		{
-			ADVData advData = GameData.current.advData;
 			ADVData.Balloon balloon = _destData._balloons[ balloonCtrl.balloonDataIndex ];
 
 			bool gaveMoney = false;

@@ -61,15 +61,15 @@ namespace App.Battle
             
             _statusEffectImages = new UsableObjectRepository<Image>(statusIconImages);
 
-            // 34 matches the loop below, which casts each index to a StatusEffectKind; the second
+            // ENUM_MAX matches the loop below, which casts each index to a StatusEffectKind; the second
             // dimension caps per-level sprites at StatusEffectIconLevelMax.
-            _statusEffectSprites = new Sprite[34, StatusEffectIconLevelMax];
+            _statusEffectSprites = new Sprite[(int)StatusEffectKind.ENUM_MAX, StatusEffectIconLevelMax];
 
-            _existsStatusEffectIconPerLevel = new bool[34];
+            _existsStatusEffectIconPerLevel = new bool[(int)StatusEffectKind.ENUM_MAX];
 
             var atlas = SpriteManager.GetOrLoadAtlas(SpriteAtlasID.BattleB);
 
-            for (int i = 0; i < 34; ++i)
+            for (int i = 0; i < (int)StatusEffectKind.ENUM_MAX; ++i)
             {
                 var effectKind = (StatusEffectKind)i;
 
@@ -89,8 +89,7 @@ namespace App.Battle
                     // 0 gives "_01".
                     var spriteName = string.Format("{0}_{1:D2}", statusEffectKind.iconName, j+1);
 
-                    var sprite = atlas.GetSprite(spriteName);
-                    _statusEffectSprites[i, j] = sprite;
+                    _statusEffectSprites[i, j] = atlas.GetSprite(spriteName);
                 }
 
                 _existsStatusEffectIconPerLevel[i] = statusEffectKind.existsIconPerLv; 
@@ -290,8 +289,7 @@ namespace App.Battle
                 // second of three icons moves the third into slot 1.
                 for (int i = 0; i < _enableStatusList.Count; i++)
                 {
-                    var transform = _enableStatusList[i]._image.transform;
-                    transform.localPosition = _statusEffectImagePositions[i];
+                    _enableStatusList[i]._image.transform.localPosition = _statusEffectImagePositions[i];
                 }
             }
         }

@@ -594,7 +594,6 @@ namespace App.Garden
                 yield return new App.WaitForClickButton(_nextButton);
                 _nextButton.gameObject.SetActive(false);
 
-                int DragonEndEmoney = 0;
                 if (goods._adMoney > 0)
                 {
                     yield return DialogWindow.CoOpenYesNo("是否观看视频获取金币");
@@ -603,12 +602,13 @@ namespace App.Garden
                         if (Application.internetReachability == NetworkReachability.NotReachable)
                         {
                             DialogWindow.OpenYes("请检查网络连接", "好的");
-                            // Leaving here skips the save and the move to the contract list; the
-                            // items and money were already added to gameData before this point.
-                            yield break;
+                            // Without a connection the video is skipped and the farewell goes on to
+                            // the save and the contract list.
                         }
-
-                        App.Boot.BootScene.bootinstance.VideoShow("maoxian");
+                        else
+                        {
+                            App.Boot.BootScene.bootinstance.VideoShow("maoxian");
+                        }
                     }
                 }
                 _dialogRoot.SetActive(false);
@@ -627,7 +627,7 @@ namespace App.Garden
                 // Contract length plus the added turns is capped at 50. Example: period 40 and 5
                 // already added gives diff 5, so an increase of 8 adds only 5, though the message
                 // still shows 8.
-                int diff = 50 - (dragonRaceData.contractPeriod + additionalTurn);
+                int diff = AppConst.MaxInitialContractPeriod - (dragonRaceData.contractPeriod + additionalTurn);
                 if (diff > 0)
                 {
                     int incTurn = VarietyParam.instance.FarewellIncreaseTurnEachRank.SafeGetArrayElem(dragonRank);

@@ -551,7 +551,7 @@ class UIGarden_Shop : UILayer {
 		public override Vector2 iconOffset { get { return AppConst.ItemIconOffset; } }
 		public override bool canBuy {
 			// An item stops being buyable at 999 held, matching the limit used in BuyDialog.Open.
-			get { return GameData.current.IsMoneyEnought(price) && GameData.current.inventory.GetItemNum(_mstItem.id) < 999; }
+			get { return GameData.current.IsMoneyEnought(price) && GameData.current.inventory.GetItemNum(_mstItem.id) < AppConst.ItemMaxNum; }
 		}
 
 		public override void AddToInventory(int num) {
@@ -563,7 +563,7 @@ class UIGarden_Shop : UILayer {
 			if (!GameData.current.IsMoneyEnought(price)) {
 				return LTX.Garden_Shop_CannotBuyReason_Gold;
 			}
-			if (GameData.current.inventory.GetItemNum(_mstItem.id) >= 999) {
+			if (GameData.current.inventory.GetItemNum(_mstItem.id) >= AppConst.ItemMaxNum) {
 				return LTX.Garden_Shop_CannotBuyReason_TooMany;
 			}
 			return null;
@@ -596,21 +596,20 @@ class UIGarden_Shop : UILayer {
 
 		public BuyDialog(UIGarden_Shop shopUI, Transform rootTrans) {
 			_shopUI = shopUI;
-			var trans = rootTrans;
-			_root = trans.gameObject;
-			_title = trans.FindRecursive("Title").GetComponentInChildren<UnityEngine.UI.Text>();
-			_icon = trans.FindRecursive("Base/ItemIcon").GetComponent<UnityEngine.UI.Image>();
+			_root = rootTrans.gameObject;
+			_title = rootTrans.FindRecursive("Title").GetComponentInChildren<UnityEngine.UI.Text>();
+			_icon = rootTrans.FindRecursive("Base/ItemIcon").GetComponent<UnityEngine.UI.Image>();
 			_iconRectTrans = _icon.GetComponent<RectTransform>();
-			_buyMoney = trans.FindRecursive("InfoWin/Money").GetComponent<UnityEngine.UI.Text>();
-			_possesionNumText = trans.FindRecursive("InfoWin/Possesion").GetComponent<UnityEngine.UI.Text>();
-			trans.FindRecursive("InfoWin/Possesion/Title").GetComponent<UnityEngine.UI.Text>().text = LTX.Garden_Shop_PossesionTitle;
-			trans.FindRecursive("InfoWin/Possesion/Unit").GetComponent<UnityEngine.UI.Text>().text = LTX.Garden_Shop_PossesionUnit;
-			trans.FindRecursive("InfoWin/Money/Title").GetComponent<UnityEngine.UI.Text>().text = LTX.Garden_Shop_MoneyTitle;
-			_yesButton = new ButtonProxy(trans.FindRecursive("YesButton"), this.OnClickBuyDialogYes);
+			_buyMoney = rootTrans.FindRecursive("InfoWin/Money").GetComponent<UnityEngine.UI.Text>();
+			_possesionNumText = rootTrans.FindRecursive("InfoWin/Possesion").GetComponent<UnityEngine.UI.Text>();
+			rootTrans.FindRecursive("InfoWin/Possesion/Title").GetComponent<UnityEngine.UI.Text>().text = LTX.Garden_Shop_PossesionTitle;
+			rootTrans.FindRecursive("InfoWin/Possesion/Unit").GetComponent<UnityEngine.UI.Text>().text = LTX.Garden_Shop_PossesionUnit;
+			rootTrans.FindRecursive("InfoWin/Money/Title").GetComponent<UnityEngine.UI.Text>().text = LTX.Garden_Shop_MoneyTitle;
+			_yesButton = new ButtonProxy(rootTrans.FindRecursive("YesButton"), this.OnClickBuyDialogYes);
 			_yesButton.SetText(LTX.Common_Buy);
-			var _noButton = trans.FindRecursive("NoButton").GetComponent<UIButton>();
-			_noButton.onClick.SetListener(this.OnClickBuyDialogNo);
-			_noButton.GetComponentInChildren<UnityEngine.UI.Text>().text = LTX.Common_Cancel2;
+			var noButton = rootTrans.FindRecursive("NoButton").GetComponent<UIButton>();
+			noButton.onClick.SetListener(this.OnClickBuyDialogNo);
+			noButton.GetComponentInChildren<UnityEngine.UI.Text>().text = LTX.Common_Cancel2;
 
 			var amountRootTrans = rootTrans.FindRecursive("AmountWin");
 			var figuresTrans = rootTrans.FindRecursive("Figures");
@@ -670,11 +669,11 @@ class UIGarden_Shop : UILayer {
 				// Integer division rounds down to the number of whole units the player can afford.
 				// For example, 250 money at a price of 30 gives 8.
 				_numOfCanBuy = (int)(GameData.current.GetMoney() / _product.price);
-				var num = (int)GameData.current.inventory.GetItemNum((MasterEnum.Item)_product.masterID);
+				var num = GameData.current.inventory.GetItemNum((MasterEnum.Item)_product.masterID);
 				// Keeps the held count plus the purchase at or below 999, the same cap that canBuy
 				// and GetCannotBuyReason check. For example, holding 995 with 8 affordable gives
 				// 4.
-				_numOfCanBuy = Mathf.Min(999 - num, _numOfCanBuy);
+				_numOfCanBuy = Mathf.Min(AppConst.ItemMaxNum - num, _numOfCanBuy);
 				Debug.LogFormat("_numOfCanBuy:{0}", _numOfCanBuy);
 				_possesionNumText.text = num.ToString();
 			}
@@ -696,6 +695,10 @@ class UIGarden_Shop : UILayer {
 		}
 
 		void OnClickBuyDialogYes() {
+			if (!_yesButton._button.interactable) {
+				return;
+			}
+			_yesButton._button.interactable = false;
 			_shopUI.StartCoroutine(CoClickBuyDialogYes());
 		}
 

@@ -53,10 +53,10 @@ namespace App.MISC
 				var daysSinceBackup = GameClock.Now - GameData.current.dataBackupInfo.backupDate;
 				// A code counts as valid for 30 days; after 10 days the dialog shows 20 days left.
 				// An expired record is cleared and a new code is issued.
-				if(daysSinceBackup.Days < 30)
+				if(daysSinceBackup.Days < AppConst.BackUpAgainElapsedDays)
 				{//30日未満は有効とする
 					yield return DialogWindow.CoOpenYes(
-					string.Format(LTX.MISC_DataBackup_AlreadyBackedUp, userID, password, GameData.current.dataBackupInfo.backupDate.ToString("yyyy/MM/dd HH:mm:ss"), 30 - daysSinceBackup.Days));
+					string.Format(LTX.MISC_DataBackup_AlreadyBackedUp, userID, password, GameData.current.dataBackupInfo.backupDate.ToString("yyyy/MM/dd HH:mm:ss"), AppConst.BackUpAgainElapsedDays - daysSinceBackup.Days));
 					OnClickClose();
 					yield break;
 				}
@@ -132,6 +132,8 @@ namespace App.MISC
 			_s3uploader = S3Uploader.CreateInstance();
 			while (true)
 			{
+				GameData.current.dataBackupInfo.Set(backupCode);
+				GameData.Save();
 				// ゲームデータをzip圧縮する
 				string filename = "__upload";   // ゲームデータではなく別ファイル名でzip化の完了を合わせることで二重実行回避
 				// The zip goes to a temporary file instead of the save file itself, and the zip's

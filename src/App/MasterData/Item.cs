@@ -146,15 +146,15 @@ namespace App.MasterData
 					rec.mstAcce = null;
 				}
 
-				// Only items with a positive BSkillLevel are listed in the normal shop.
-				if(rec.BSkillLevel > 0)
+				// Only items with a positive shopOrder are listed in the normal shop.
+				if(rec.shopOrder > 0)
 				{
 					shopOrderRecordList.Add( rec );
 				}
 
 				// A DP price of zero still counts as listed; only negative prices are left out,
 				// and items released after version 3 stay hidden.
-				if(rec.dpShopPrice >=0 && rec.dpShopReleaseVer <= 3 )
+				if(rec.dpShopPrice >=0 && rec.dpShopReleaseVer <= AppConst.ReleaseVersion )
 				{
 					dpShopRecordList.Add( rec );
 				}
@@ -210,7 +210,7 @@ namespace App.MasterData
 		public static bool IsAccessoryID( App.MasterEnum.Item itemID )
 		{
 			App.MasterEnum.Accessory acceID = ConvertToAcceID( itemID );
-			return ( (int)acceID > 0 && (int)acceID < 98 );
+			return ( (int)acceID > 0 && (int)acceID < (int)App.MasterEnum.Accessory.MaxNum );
 		}
 		#endregion
 

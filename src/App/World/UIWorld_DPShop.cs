@@ -109,7 +109,7 @@ namespace App.World
                 {
                     // 999 is the holding limit, and the buy dialog caps the amount by the same
                     // value.
-                    return GameData.current.IsDPEnough(price) && GameData.current.inventory.GetItemNum(_mstItem.id) < 999;
+                    return GameData.current.IsDPEnough(price) && GameData.current.inventory.GetItemNum(_mstItem.id) < AppConst.ItemMaxNum;
                 }
             }
             public override void AddToInventory(int num)
@@ -121,7 +121,7 @@ namespace App.World
             {
                 // When both checks fail, the too-many reason takes precedence over the points
                 // reason.
-                if (GameData.current.inventory.GetItemNum(_mstItem.id) >= 999)
+                if (GameData.current.inventory.GetItemNum(_mstItem.id) >= AppConst.ItemMaxNum)
                 {
                     return LTX.Garden_Shop_CannotBuyReason_TooMany;
                 }
@@ -955,30 +955,29 @@ namespace App.World
             {
                 _shopUI = shopUI;
 
-                Transform p = rootTrans;
-                _root = p.gameObject;
+                _root = rootTrans.gameObject;
 
-                _title = p.FindRecursive("Title").GetComponentInChildren<Text>();
-                _icon = p.FindRecursive("Base/ItemIcon").GetComponent<Image>();
+                _title = rootTrans.FindRecursive("Title").GetComponentInChildren<Text>();
+                _icon = rootTrans.FindRecursive("Base/ItemIcon").GetComponent<Image>();
                 _iconRectTrans = _icon.GetComponent<RectTransform>();
-                _buyMoney = p.FindRecursive("InfoWin/Money").GetComponent<Text>();
-                _possesionNumText = p.FindRecursive("InfoWin/Possesion").GetComponent<Text>();
-                p.FindRecursive("InfoWin/Possesion/Title").GetComponent<Text>().text = LTX.Garden_Shop_PossesionTitle;
-                p.FindRecursive("InfoWin/Possesion/Unit").GetComponent<Text>().text = LTX.Garden_Shop_PossesionUnit;
-                p.FindRecursive("InfoWin/Money/Title").GetComponent<Text>().text = LTX.Garden_Shop_MoneyTitle;
+                _buyMoney = rootTrans.FindRecursive("InfoWin/Money").GetComponent<Text>();
+                _possesionNumText = rootTrans.FindRecursive("InfoWin/Possesion").GetComponent<Text>();
+                rootTrans.FindRecursive("InfoWin/Possesion/Title").GetComponent<Text>().text = LTX.Garden_Shop_PossesionTitle;
+                rootTrans.FindRecursive("InfoWin/Possesion/Unit").GetComponent<Text>().text = LTX.Garden_Shop_PossesionUnit;
+                rootTrans.FindRecursive("InfoWin/Money/Title").GetComponent<Text>().text = LTX.Garden_Shop_MoneyTitle;
 
                 // ボタン(Yes)
-                _yesButton = new ButtonProxy(p.FindRecursive("YesButton"), this.OnClickBuyDialogYes, null);
+                _yesButton = new ButtonProxy(rootTrans.FindRecursive("YesButton"), this.OnClickBuyDialogYes, null);
                 _yesButton.SetText(LTX.Common_Buy);
                 // ボタン(No)
-                UIButton noButton = p.FindRecursive("NoButton").GetComponent<UIButton>();
+                UIButton noButton = rootTrans.FindRecursive("NoButton").GetComponent<UIButton>();
                 noButton.onClick.SetListener(OnClickBuyDialogNo);
                 // テキスト
                 noButton.GetComponentInChildren<Text>().text = LTX.Common_Cancel2;
 
                 // 個数増減ケタ
-                Transform amountWinTrans = p.FindRecursive("AmountWin");
-                Transform figureTrans = p.FindRecursive("Figures");
+                Transform amountWinTrans = rootTrans.FindRecursive("AmountWin");
+                Transform figureTrans = rootTrans.FindRecursive("Figures");
                 _figures = new Figure[FigureMax];
                 for (int i = 0; i < _figures.Length; i++)
                 {
@@ -1047,7 +1046,7 @@ namespace App.World
                     _numOfCanBuy = (int)(GameData.current.dailyPoint / product.price);
                     int owningNum = GameData.current.inventory.GetItemNum((App.MasterEnum.Item)product.masterID);
                     // Also caps by the 999 holding limit. With 995 owned, min(999 - 995, 8) = 4.
-                    _numOfCanBuy = Mathf.Min(999 - owningNum, _numOfCanBuy);
+                    _numOfCanBuy = Mathf.Min(AppConst.ItemMaxNum - owningNum, _numOfCanBuy);
 
                     Debug.LogFormat("_numOfCanBuy:{0}", _numOfCanBuy);
 
@@ -1150,15 +1149,15 @@ namespace App.World
             // 購入額確認
             static int CalcAmount(Figure[] figures)
             {
-                int basic = 1;
+                int digit = 1;
                 int totalAmount = 0;
                 for (int i = 0; i < figures.Length; i++)
                 {
                     // figures[0] is the ones digit and each later figure is ten times the one
                     // before. Digits [7, 3] give 7 + 3 * 10 = 37, and two figures reach at most
                     // 99.
-                    totalAmount += figures[i].num * basic;
-                    basic *= 10;
+                    totalAmount += figures[i].num * digit;
+                    digit *= 10;
                 }
                 return totalAmount;
             }

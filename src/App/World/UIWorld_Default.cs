@@ -126,13 +126,13 @@ namespace App.World
         var name = string.Format("DestIcon_{0:D2}", (int)locId);
         // Each location needs a scene object named DestIcon_NN, its id padded to two digits (id 3
         // gives DestIcon_03); a missing object fails on the next line.
-        var tmpTrans = _rootTrans.FindRecursive(name);
-        item._root = tmpTrans.gameObject;
-        item._icon = tmpTrans.GetComponent<Image>();
-        item._label = tmpTrans.GetComponentInChildren<Text>();
-        item._button = tmpTrans.GetComponent<UIButton>();
-        item._newMarkRoot = tmpTrans.Find("NewMark").gameObject;
-        item._recommendRoot = tmpTrans.Find("Recommend").gameObject;
+        var iconTrans = _rootTrans.FindRecursive(name);
+        item._root = iconTrans.gameObject;
+        item._icon = iconTrans.GetComponent<Image>();
+        item._label = iconTrans.GetComponentInChildren<Text>();
+        item._button = iconTrans.GetComponent<UIButton>();
+        item._newMarkRoot = iconTrans.Find("NewMark").gameObject;
+        item._recommendRoot = iconTrans.Find("Recommend").gameObject;
         item._recommendRoot.GetComponentInChildren<UnityEngine.UI.Text>().text = LTX.World_Recommend;
         item._icon.sprite = SpriteManager.GetOrLoadAtlas(SpriteAtlasID.IconsB).GetSprite(mstADVLoc.iconName);
 
@@ -227,7 +227,7 @@ namespace App.World
         {
           uiItem._root.SetActive(false);
         }
-        else if (mstADVLoc.releaseVer > 3)
+        else if (mstADVLoc.releaseVer > AppConst.ReleaseVersion)
         {
           uiItem._root.SetActive(false);
         }
@@ -472,7 +472,7 @@ namespace App.World
     private IEnumerator CoOpenTutorial()
     {
       // ADVの位置アイコンの設定
-      for (int i = 1; i < 11; i++)
+      for (int i = 1; i < (int)App.MasterEnum.ADVLocation.MaxNum; i++)
       {
         UIItem uiItem = _uiItems[i];
         App.MasterData.ADVLocation mstADVLoc = App.MasterData.ADVLocation.Select((App.MasterEnum.ADVLocation)i);
@@ -497,8 +497,7 @@ namespace App.World
       }
 
       var advOpenData = GameData.current.advOpenData;
-      // Index 10 is written directly here, standing for the Tutorial location id.
-      advOpenData.statusOfLocations[10] = ADVOpenData.Status.Open;
+      advOpenData.statusOfLocations[(int)App.MasterEnum.ADVLocation.Tutorial] = ADVOpenData.Status.Open;
       // この位置にあるADVも全て新着にする
       for (int i = 0; i < App.MasterData.ADV.recoards.Length; i++)
       {
@@ -522,7 +521,7 @@ namespace App.World
     private bool[] MakeRecommendLocationStats()
     {
       // Eleven flags, indexed by location id; flag 0 is never set.
-      var advLocRecommendFlags = new bool[11];
+      var advLocRecommendFlags = new bool[(int)App.MasterEnum.ADVLocation.MaxNum];
       var dragon = GameData.current.currentDragon;
 
       var hMax = Mathf.Max(new int[] { dragon.POW, dragon.HIT, dragon.DEF, dragon.AVO, dragon.SPD });
