@@ -143,9 +143,7 @@ namespace App
 		public static string BytesToString(byte[] bytes)
 		{
 			var builder = new System.Text.StringBuilder();
-			// "X" has no zero padding, so 0x0A becomes "A" and not "0A"; different byte arrays can
-			// give the same string.
-			foreach(var b in bytes) builder.Append(b.ToString("X"));
+			foreach(var b in bytes) builder.Append(b.ToString("X2"));
 			return builder.ToString();
 		}
 
